@@ -1,0 +1,314 @@
+using ValdaLor.Classes;
+using ValdaLor.Code.Utils;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using System;
+using System.ComponentModel;
+using System.Data.OleDb;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace EasyTaxpayer.Factor
+{
+	public partial class BuyAddForm : LocalForm
+	{
+		/// <summary>
+		/// Writes stock-entry records for this invoice only under AccountingPlus or AS and only
+		/// when DisplayData.AutoStore is 2; in every other case nothing is written.
+		/// </summary>
+		private void SaveStoreEntry()
+		{
+			if (Softwares.SelectedSoftware != Constants.Softwares.AccountingPlus && Softwares.SelectedSoftware != Constants.Softwares.AS)
+			{
+				return;
+			}
+			if (DisplayData.AutoStore == 2)
+			{
+				// flag stays true only when every listed line maps to an item whose eWL9GgX2aja is
+				// zero or less; the first positive one clears it.
+				bool flag = true;
+				for (int i = 0; i < KGo9P2dQTjg.Items.Count; i++)
+				{
+					if (aqe9FmnwhId.Find((fhV3mk9GBTkMcixbj3Cm o) => o.BPF9G0ORhLS == int.Parse(KGo9P2dQTjg.Items[i].Tag.ToString())).eWL9GgX2aja > 0)
+					{
+						flag = false;
+						break;
+					}
+				}
+				int num = 0;
+				string cmdText = Constants.SqlPatterns.GetMaxNoInvoice + RBp9FOGN0RM;
+				try
+				{
+					// If the query throws or its result is not an int, num stays 0 and a new entry
+					// header is inserted below.
+					num = (int)OleDbFa.GetValue(cmdText);
+				}
+				catch
+				{
+				}
+				// The log statement runs before the decision, so it also runs on the delete path,
+				// and with 0 when no entry exists yet.
+				OleDbFa.ExecuteNonQuery(Constants.SqlPatterns.LogText + num);
+				if (flag)
+				{
+					// With no line qualifying, the entry numbered num is deleted and no header or
+					// detail rows are written.
+					OleDbFa.ExecuteNonQuery(Constants.SqlPatterns.DeleteBuy + num);
+					return;
+				}
+				cmdText = Constants.SqlPatterns.GetMaxNoEntry;
+				// Unlike the lookups around it, these two casts are unguarded, so a null or
+				// differently typed result throws out of the method after the log statement has
+				// run.
+				int num2 = (int)OleDbFa.GetValue(cmdText);
+				cmdText = Constants.SqlPatterns.GetMaxCode;
+				string text = (string)OleDbFa.GetValue(cmdText);
+				// num is 0 when no entry was found for branch RBp9FOGN0RM: insert a new header;
+				// otherwise update the existing one.
+				if (num == 0)
+				{
+					cmdText = Constants.SqlPatterns.GetMaxNo;
+					int num3 = 1;
+					try
+					{
+						// Falls back to 1 when the query fails, so the first entry becomes number
+						// 1; otherwise it is the current maximum plus one, e.g. 41 gives 42.
+						num3 = (int)OleDbFa.GetValue(cmdText) + 1;
+					}
+					catch
+					{
+					}
+					string value = OleDbFa.FixValue(Constants.SqlPatterns.EntryTable, Constants.SqlPatterns.EntryDateField, Constants.SqlPatterns.EntryNoField, Constants.SqlPatterns.EntryCondition, Constants.FactorPatterns.Entry);
+					cmdText = Constants.SqlPatterns.InsertBuy;
+					// OleDb binds parameters by position, not name, so these AddWithValue calls
+					// must stay in the order the placeholders appear in InsertBuy.
+					OleDbCommand oleDbCommand = new OleDbCommand(cmdText, OleDbFa.Connection);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.No, num3);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.Date, value);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].BPF9G0ORhLS);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].M1e9GHUCRtd);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, eLe9P99GLQN.Value);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.BranchID, RBp9FOGN0RM);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.EmployeeID, User.CurrentUser.ID);
+					oleDbCommand.ExecuteNonQuery();
+					// Detail rows below are tied to the header through num, so it must hold the
+					// new number before the loop.
+					num = num3;
+				}
+				else
+				{
+					// The same positional rule applies to UpdateBuy, where No comes last as the
+					// key.
+					cmdText = Constants.SqlPatterns.UpdateBuy;
+					OleDbCommand oleDbCommand2 = new OleDbCommand(cmdText, OleDbFa.Connection);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].BPF9G0ORhLS);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].M1e9GHUCRtd);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, eLe9P99GLQN.Value);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.Description, tMy9FlSPTsN.Text);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.EmployeeID, User.CurrentUser.ID);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.No, num);
+					oleDbCommand2.ExecuteNonQuery();
+				}
+				cmdText = Constants.SqlPatterns.GetMaxBuyCode;
+				int num4 = 0;
+				try
+				{
+					// Detail codes continue from the current maximum; on failure they start at 1.
+					num4 = (int)OleDbFa.GetValue(cmdText);
+				}
+				catch
+				{
+				}
+				for (int j = 0; j < KGo9P2dQTjg.Items.Count; j++)
+				{
+					// The test here is != 0, while the test above is > 0; items with a negative
+					// eWL9GgX2aja are skipped by the first test but get a detail row here.
+					if (aqe9FmnwhId.Find((fhV3mk9GBTkMcixbj3Cm x) => x.BPF9G0ORhLS == int.Parse(KGo9P2dQTjg.Items[j].Tag.ToString())).eWL9GgX2aja != 0)
+					{
+						// Incremented per written row only, so codes stay consecutive, e.g.
+						// maximum 10 with three qualifying lines gives 11, 12 and 13.
+						num4++;
+						cmdText = Constants.SqlPatterns.InsertBuyDetail;
+						OleDbCommand oleDbCommand3 = new OleDbCommand(cmdText, OleDbFa.Connection);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Code, num4);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.No, num);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, KGo9P2dQTjg.Items[j].Tag);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsName, KGo9P2dQTjg.Items[j].SubItems[1].Text);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Count, double.Parse(KGo9P2dQTjg.Items[j].SubItems[3].Text));
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.BuyAmountOfItem, num2);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.BuyAmount, text);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Description, KGo9P2dQTjg.Items[j].SubItems[8].Text);
+						oleDbCommand3.ExecuteNonQuery();
+						Thread.Sleep(10);
+					}
+				}
+				return;
+			}
+		}
+
+		private void BuyAddForm_FormClosing(object c, FormClosingEventArgs e)
+		{
+			// Asks only for a form with RBp9FOGN0RM equal to 0 and at least one line; answering No
+			// keeps the form open.
+			if (RBp9FOGN0RM == 0 && KGo9P2dQTjg.Items.Count > 0 && MessageBoxFa.Show("اطلاعات وارد شده قبل از پایان شدن ذخیره نخواهد شد." + Settings.MyNewLine + "آیا مایل به خروج از این برنامه هستید؟" + Settings.MyNewLine + "(در صورت انتخاب گزینه خیر اطلاعات وارد شده حفظ خواهد شد)", Constants.FarsiTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
+			{
+				e.Cancel = true;
+			}
+		}
+
+		private void Quantity_TextChanged(object c, EventArgs e)
+		{
+			double result = 0.0;
+			if (double.TryParse(this.jvr9F0ffWn4.Text, out result) && double.TryParse(this.FbH9FPACvtM.Text, out result))
+			{
+				try
+				{
+					this.rO09P4c7S62.Text = (double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text)).ToString();
+				}
+				catch
+				{
+				}
+			}
+			if (double.TryParse(this.jvr9F0ffWn4.Text, out result))
+			{
+				try
+				{
+					this.SNb9Pewbg1l.Text = "0";
+					// Typing a new quantity resets the discount percent to 0 and sets the discount
+					// to quantity times the selected item's nTt9GaZaIpO.
+					this.Gfh9PSusGeC.Text = (double.Parse(this.jvr9F0ffWn4.Text) * this.aqe9FmnwhId[this.dCx9Ftv2Pip.SelectedIndex].nTt9GaZaIpO).ToString();
+				}
+				catch
+				{
+				}
+			}
+			if (!double.TryParse(this.jvr9F0ffWn4.Text, out result) || !double.TryParse(this.Ag29PCr17y4.Text, out result) || !double.TryParse(this.Gfh9PSusGeC.Text, out result))
+			{
+				return;
+			}
+			try
+			{
+				double num = double.Parse(this.Ag29PCr17y4.Text);
+				// Tax is charged on the amount after discount, e.g. 10 × 500 - 200 = 4800 at 9%
+				// gives 432.
+				double num2 = double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text) - double.Parse(this.Gfh9PSusGeC.Text);
+				this.T959PzIHVBP.Text = (num2 * num / 100.0).ToString();
+			}
+			catch
+			{
+			}
+		}
+
+		private void Price_TextChanged(object c, EventArgs e)
+		{
+			double result = 0.0;
+			try
+			{
+				if (double.TryParse(this.jvr9F0ffWn4.Text, out result) && double.TryParse(this.FbH9FPACvtM.Text, out result))
+				{
+					this.rO09P4c7S62.Text = (double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text)).ToString();
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		private void Totals_TextChanged(object c, EventArgs e)
+		{
+			double result = 0.0;
+			if (double.TryParse(this.rO09P4c7S62.Text, out result) && double.TryParse(this.Gfh9PSusGeC.Text, out result) && double.TryParse(this.T959PzIHVBP.Text, out result))
+			{
+				try
+				{
+					// Line total is amount minus discount plus tax, e.g. 5000 - 200 + 432 = 5232.
+					this.xoS9PVJ9JAU.Text = (double.Parse(this.rO09P4c7S62.Text) - double.Parse(this.Gfh9PSusGeC.Text) + double.Parse(this.T959PzIHVBP.Text)).ToString();
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		private void Discount_TextChanged(object c, EventArgs e)
+		{
+			double num = 0.0;
+			double num2 = 0.0;
+			try
+			{
+				num = double.Parse(this.SNb9Pewbg1l.Text);
+				// Caps the percent at 100, so the discount never exceeds the amount; if parsing
+				// fails, whatever was parsed before the failure is used and unparsed values count
+				// as 0.
+				if (num > 100.0)
+				{
+					num = 100.0;
+				}
+				num2 = double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text);
+			}
+			catch
+			{
+			}
+			this.Gfh9PSusGeC.Text = (num2 * num / 100.0).ToString();
+		}
+
+		private void OldItems_AutoSizeColumns(object c, EventArgs e)
+		{
+			ControlTools.ListAutoSizeColumns(CiB9Po8pnTw);
+		}
+
+		private void OldItems_SelectedIndexChanged(object c, EventArgs e)
+		{
+			if (CiB9Po8pnTw.SelectedItems.Count > 0)
+			{
+				llf9PBUXarB.Enabled = true;
+			}
+			else
+			{
+				llf9PBUXarB.Enabled = false;
+			}
+		}
+
+		private void NoActionHandler1(object c, EventArgs e)
+		{
+		}
+
+		private void NoActionHandler2(object c, EventArgs e)
+		{
+		}
+
+		private void TaxPercent_TextChanged(object c, EventArgs e)
+		{
+			double num = 0.0;
+			double num2 = 0.0;
+			try
+			{
+				num = double.Parse(this.Ag29PCr17y4.Text);
+				num2 = double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text) - double.Parse(this.Gfh9PSusGeC.Text);
+			}
+			catch
+			{
+			}
+			// On a parse failure the unparsed values count as 0, so the tax shows as 0 instead of
+			// keeping its old value.
+			this.T959PzIHVBP.Text = (num2 * num / 100.0).ToString();
+		}
+
+		private void NoActionHandler3(object c, EventArgs e)
+		{
+		}
+
+		private void NoActionHandler4(object c, EventArgs e)
+		{
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && DTM9Fy7LqKE != null)
+			{
+				DTM9Fy7LqKE.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,370 @@
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Code.Data;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace EasyTaxpayer.Factor
+{
+    public partial class FactorListForm : LocalForm
+    {
+        private void 搜索_Click(object 发送者, EventArgs 事件)
+        {
+            // The list is hidden during the refresh and shown again afterwards, so it is not
+            // redrawn for each added item.
+            deS9eOMSR7F.Visible = false;
+            刷新列表();
+            deS9eOMSR7F.Visible = true;
+        }
+
+        private void 刷新列表()
+        {
+            // creD is the index of the first column whose header contains "预算". If no column
+            // matches, it stays -1 and filtered rows add nothing to the total.
+            int creD = -1;
+            for (int i = 0; i < deS9eOMSR7F.Columns.Count; i++)
+            {
+                if (deS9eOMSR7F.Columns[i].Text.Contains("预算"))
+                {
+                    creD = i;
+                    break;
+                }
+            }
+
+            double ipmD = 0;
+            double ipmP = 0;
+
+            deS9eOMSR7F.Items.Clear();
+            string abct = WeekTests.NormalizeText(bcn9TGq531A.Text);
+            // With an empty filter, every cached row is shown and the total comes from the
+            // precomputed OfL9Ttp2oJd instead of being summed.
+            if (string.IsNullOrEmpty(abct))
+            {
+                deS9eOMSR7F.Items.AddRange(QRu9T09n37D.ToArray());
+                ipmD = OfL9Ttp2oJd;
+            }
+            else
+            {
+                foreach (var item in QRu9T09n37D)
+                {
+                    for (int pqA = 0; pqA < item.SubItems.Count; pqA++)
+                    {
+                        if (WeekTests.NormalizeText(item.SubItems[pqA].Text).Contains(abct))
+                        {
+                            // A row is added once, on its first matching cell. The break keeps its
+                            // amount from being counted twice.
+                            deS9eOMSR7F.Items.Add(item);
+                            // Cells that do not parse as a number add nothing to the total. The
+                            // row is still listed.
+                            if (creD >= 0 && double.TryParse(item.SubItems[creD].Text, out ipmP))
+                            {
+                                ipmD += ipmP;
+                            }
+                            break;
+                        }
+                    }
+                }
+            }
+
+            HvN9eSEeDGl.Text = "总额:" + Utils.ToNumberStringList(ipmD, true) + StringTable.Get(unchecked(1245531393 - -858906529) ^ 2104427724) + CurrencyLabel.Currency;
+            String daud = deS9eOMSR7F.Items.Count.ToString();
+            rW29TpNAxSt.Text = daud;
+
+            // After every refresh nothing is selected, so all the selection-dependent buttons are
+            // disabled.
+            aBN9eJosFdH.Enabled = p699eIvAR1a.Enabled = gC99eq1QXJk.Enabled = gO39ekVmWol.Enabled = aCc9eQpNfuv.Enabled = false;
+            uSs9ehpBdV9.Enabled = VaU9e4iF5cA.Enabled = ueW9eWcZWTc.Enabled = Aut9eYkw2vs.Enabled = false;
+            nw69eiAXCvQ.Enabled = dHy9es5T5o4.Enabled = hYJ9eMVj6nE.Enabled = tdn9eoHAdF3.Enabled = DGA9e1EsjDG.Enabled = false;
+        }
+
+        private void 隐藏搜索_Click(object 发送者, EventArgs 事件)
+        {
+            if (!Jpt9e7l5yhW.Visible)
+            {
+                Jpt9e7l5yhW.Visible = true;
+                aDZ9el7tyxp.Image = Properties.Resources.up_1_16;
+            }
+            else
+            {
+                Jpt9e7l5yhW.Visible = false;
+                aDZ9el7tyxp.Image = Properties.Resources.down_1_16;
+            }
+        }
+
+        private void 调整列宽_Click(object 发送者, EventArgs 事件)
+        {
+            ControlTools.ListAutoSizeColumns(deS9eOMSR7F);
+        }
+
+        private void ListViewRecords_DoubleClick(object 发送者, EventArgs 事件)
+        {
+            // This assumes at least one selected row whose Tag holds an int record id. The cast
+            // throws otherwise.
+            PostPrintFrom dlg = new PostPrintFrom((int)deS9eOMSR7F.SelectedItems[0].Tag);
+            dlg.ShowDialog();
+        }
+
+        private void 删除_Click(object 发送者, EventArgs 事件)
+        {
+            // The delete needs edit access. The confirmation prompt is only shown to users who
+            // have it.
+            if (!KS49TBFhn1d.HasAccess(AccessRules.Edit, true)) { return; }
+            if (MessageBoxFa.Show("确定要删除吗?", "删除", MessageBoxFaButtons.YesNo,
+                MessageBoxFaIcon.Information) == MBFDialogResult.No) { return; }
+
+            int guid = (int)deS9eOMSR7F.SelectedItems[0].Tag;
+
+            // The connection is opened once and shared by the insert and the archive step, then
+            // closed before the list reloads.
+            Utils.OpenConnection();
+            Database.Execute("INSERT INTO 删除 (用户ID,ID) values (" + User.CurrentUser.ID.ToString() + "," + guid.ToString());
+            存档删除订单();
+            Database.Connection.Close();
+            加载记录();
+        }
+
+        private void 存档删除订单()
+        {
+            if (Software.Current == Constants.Softwares.AccountingPlus || Software.Current == Constants.Softwares.AS)
+            {
+                if (Utils.DisplayData.AutoStore == 2)
+                {
+
+                int ordID = (int)deS9eOMSR7F.SelectedItems[0].Tag;
+                List<int> goodID = new List<int>();
+                List<string> barCodes = new List<string>();
+                List<double> qties = new List<double>();
+                List<string> notes = new List<string>();
+
+                //商品项目信息
+                string sq1 = "SELECT * FROM 订单商品 WHERE 订货单号=" + ordID.ToString() + " ORDER BY 序号";
+                OleDbCommand cmtItem = new OleDbCommand(sq1, Database.Connection);
+                OleDbDataReader dtrItem = cmtItem.ExecuteReader();
+                while (dtrItem.Read())
+                {
+                    goodID.Add((int)dtrItem["商品编号"]);
+                    barCodes.Add(dtrItem["条码"].ToString());
+                    qties.Add(Numeral.ToDouble(dtrItem["数量"].ToString()));
+                    notes.Add(dtrItem["备注"].ToString());
+                }
+                // The reader is closed here because the connection is reused for the next command.
+                dtrItem.Close();
+
+                //数量有效与否
+                if (goodID.Count == 0)
+                {
+                    return;
+                }
+
+                DateTime delDate = DateTime.Today;
+                int custID = 0;
+                string note = "";
+
+                //读取订单基本资料
+                sq1 = "SELECT * FROM 订单记录 WHERE GUID=" + ordID.ToString();
+                OleDbCommand cmtOrd = new OleDbCommand(sq1,
+                    Database.Connection);
+                OleDbDataReader dtrOrd = cmtOrd.ExecuteReader();
+                if (dtrOrd.HasRows)
+                {
+                    dtrOrd.Read();
+                    // If the order row is missing, the customer, note and date keep their
+                    // defaults: 0, empty and today.
+                    custID = int.Parse(dtrOrd["客户编号"].ToString());
+                    note = dtrOrd["备注"].ToString();
+                    delDate = DateTime.Parse(dtrOrd["日期"].ToString());
+                }
+                dtrOrd.Close();
+
+                // The order row is deleted only after its fields have been read into locals,
+                // because the archive insert below needs them.
+                sq1 = "DELETE FROM 订单记录 WHERE GUID=" + ordID.ToString();
+                Database.Execute(sq1);
+                sq1 = "SELECT COUNT(GUID) FROM 删除";
+                int admID = (int)Database.ExecuteScalar(sq1);
+                sq1 = "SELECT MAX(条码) FROM 删除";
+                string adBa = (string)Database.ExecuteScalar(sq1);
+                sq1 = "SELECT MAX(序号) FROM 删除";
+                int ftnmbr = 1;
+                // If 删除 has no rows, MAX returns DBNull and the cast throws, so the number stays
+                // at 1. Otherwise it is one more than the current maximum, e.g. a maximum of 41
+                // gives 42.
+                try { ftnmbr = (int)Database.ExecuteScalar(sq1) + 1; } catch { }
+                string adFac = Database.NewFactorNumber("94", StringTable.Get(1454333678 << 2 ^ 1521813542), StringTable.Get(-530486535 ^ -529983145), StringTable.Get(134044086 ^ 133507700), Constants.FactorPatterns.Exit);
+
+                //增加记录
+                sq1 =
+                        "INSERT INTO 删除 " +
+                        "(序号,条码,客户编号,备注,日期,操作员编号,用户ID) " +
+                        "VALUES (?,?,?,?,?,?,?)";
+                OleDbCommand cmtDel = new OleDbCommand(sq1, Database.Connection);
+                // OleDb binds "?" placeholders by position and ignores the names given here. The
+                // order of AddWithValue calls must follow the column list in the INSERT.
+                cmtDel.Parameters.AddWithValue("[序号]", ftnmbr);
+                cmtDel.Parameters.AddWithValue("[条码]", adFac);
+                cmtDel.Parameters.AddWithValue("[客户编号]", custID);
+                cmtDel.Parameters.AddWithValue("[备注]", note);
+                cmtDel.Parameters.AddWithValue("[日期]", delDate);
+                cmtDel.Parameters.AddWithValue("[操作员编号]", ordID);
+                cmtDel.Parameters.AddWithValue("[用户ID]", User.CurrentUser.ID);
+                cmtDel.ExecuteNonQuery();
+
+                //存储商品项目信息
+                sq1 = "SELECT COUNT(GUID) FROM 删除商品";
+                int im = 0;
+                try { im = (int)Database.ExecuteScalar(sq1); } catch { }
+                for (int i = 0; i < goodID.Count; i++)
+                {
+                    // Row numbers continue from the current row count of 删除商品. If the count query
+                    // fails, they start at 1 for the first item.
+                    im++;
+                    string sq2 =
+                            "INSERT INTO 删除商品 " +
+                            "(序号,操作员编号,客户编号,数量,售价,商品编号,条码,备注) " +
+                            "VALUES (?,?,?,?,?,?,?,?)";
+                    // The values are bound by position as in the header insert, so each
+                    // AddWithValue call must stay in the same order as the column list above.
+                    OleDbCommand cmtDelItem = new OleDbCommand(sq2, Database.Connection);
+                    cmtDelItem.Parameters.AddWithValue("[序号]", im);
+                    // Every item row stores the header's 序号 (ftnmbr), which ties the items to the
+                    // record inserted above.
+                    cmtDelItem.Parameters.AddWithValue("[操作员编号]", ftnmbr);
+                    cmtDelItem.Parameters.AddWithValue("[客户编号]", goodID[i]);
+                    cmtDelItem.Parameters.AddWithValue("[数量]", barCodes[i]);
+                    cmtDelItem.Parameters.AddWithValue("[售价]", qties[i]);
+                    cmtDelItem.Parameters.AddWithValue("[商品编号]", admID);
+                    cmtDelItem.Parameters.AddWithValue("[条码]", adBa);
+                    cmtDelItem.Parameters.AddWithValue("[备注]", notes[i]);
+                    cmtDelItem.ExecuteNonQuery();
+                    Thread.Sleep(10);
+                }
+                }
+            }
+        }
+
+        private void 删除库存记录(int rtryT)
+        {
+            // Pre-sell documents never touch warehouse tables, so the method leaves them alone.
+            if (this.rFi9TZO0RDU == DocTypes.PreSellFactor) { return; }
+            if (Software.Current == Constants.Softwares.AccountingPlus || Software.Current == Constants.Softwares.AS)
+            {
+                // If Gs29TXNPBoo matches none of the cases, mainTable stays empty and the SQL
+                // below has no table name.
+                string mainTable = "";
+                switch (Gs29TXNPBoo)
+                {
+                    case "出库单号": mainTable = "出库记录"; break;
+                    case "入库单号": mainTable = "入库记录"; break;
+                    case "进货单号": mainTable = "订货记录"; break;
+                    case "报废单号": mainTable = "报废记录"; break;
+                }
+                // Without automatic storage the rows are deleted outright and no archive copy is
+                // kept.
+                if (Utils.DisplayData.AutoStore != 2)
+                {
+                    //不自动存储
+                    Database.Execute("DELETE FROM " + mainTable + " WHERE ID=" + rtryT.ToString());
+                    return;
+                }
+
+                //自动存储
+                int guid = 0;
+                string sq0 = "SELECT COUNT(GUID) FROM 删除" + mainTable + " WHERE ID IN (SELECT GUID FROM " + mainTable + ") AND ID=" + rtryT.ToString();
+                // If the scalar query fails or returns a non-int, guid stays 0 and nothing is
+                // archived or deleted.
+                try { guid = (int)Database.ExecuteScalar(sq0); } catch { }
+                if (guid != 0)
+                {
+                    Database.Execute("INSERT INTO 删除" + mainTable + " SELECT * FROM " + mainTable + " WHERE ID=" + guid.ToString());
+                    // The copy into the 删除 table runs before this delete, so the rows still exist
+                    // when they are copied.
+                    Database.Execute("DELETE " + mainTable + ".* FROM " + mainTable + " WHERE ID=" + guid.ToString());
+                    return;
+                }
+            }
+        }
+
+        private void MultipleRecordsSendingSMSForm_Click(object 发送者, EventArgs 事件)
+        {
+            SMSSection 短信 = Array.Find(Software.SMSSections, 匹配发送);
+            zkg9TuPfKCk.Clear();
+            string o1sq = StringTable.Get(821390274 ^ 821380012);
+            for (var pqA = 0; pqA < deS9eOMSR7F.SelectedItems.Count; pqA++)
+            {
+                o1sq = o1sq + Gs29TXNPBoo + StringTable.Get(unchecked(-(412483290)) ^ -412559250) +
+                    deS9eOMSR7F.SelectedItems[pqA].Tag?.ToString() + StringTable.Get(-644059427 ^ 1061617128 ^ -422023621);
+            }
+            // This drops the last three characters, which is the separator added after the final
+            // selected id.
+            o1sq = o1sq.Substring(0, o1sq.Length - 3);
+
+            Utils.OpenConnection();
+            OleDbCommand cmd = new OleDbCommand(StringTable.Get(-1024794260 ^ -1025351792) + Gs29TXNPBoo + StringTable.Get(113631615 ^ 114106641) + Gs29TXNPBoo + StringTable.Get(-1205666649 ^ -1205191463) + Gs29TXNPBoo + StringTable.Get(~-1878791230 ^ 1878316205) + Gs29TXNPBoo + StringTable.Get(87703860 ^ 87196048) + Gs29TXNPBoo + StringTable.Get(1325540525 >> 3 ^ 166233365) + Gs29TXNPBoo + StringTable.Get(~-1943681907 ^ 1943206578) + o1sq, Database.Connection);
+            OleDbDataReader rdr = cmd.ExecuteReader();
+            while (rdr.Read())
+            {
+                // When this field is empty, the message is queued with empty text and no template
+                // substitution.
+                if (rdr[StringTable.Get(1454333678 << 2 ^ 1522314652)].ToString() == "")
+                {
+                    zkg9TuPfKCk.Add(new SMSMessage(rdr[StringTable.Get(unchecked(-(-519227530)) ^ 519249550)].ToString().Trim(), rdr[StringTable.Get(1903225014 ^ 1903246994)].ToString(), ""));
+                }
+                else
+                {
+                    string msg = 短信.Text;
+                    msg = msg.Replace(StringTable.Get(-790525756 >> 1 ^ -395079268), rdr[StringTable.Get(1498465706 ^ 1498649530)].ToString());
+                    msg = msg.Replace(StringTable.Get(87703860 ^ 87627566), rdr[StringTable.Get(unchecked(-(31300725)) ^ -31449733)].ToString());
+                    msg = msg.Replace(StringTable.Get(-735261332 ^ -735077564), rdr[StringTable.Get(1950927088 ^ 1951053816)].ToString());
+                    msg = msg.Replace(StringTable.Get(unchecked(-(31300725)) ^ -31377981), WeekTests.PersianWeek((DateTime)rdr[Gs29TXNPBoo + StringTable.Get(-2114272913 >> 1 ^ -1056966911)]));
+                    msg = msg.Replace(StringTable.Get(1454333678 << 2 ^ 1522413014), Utils.ToNumberString(Numeral.ToDouble(rdr[Gs29TXNPBoo + StringTable.Get(-1661614910 ^ -1661526622)].ToString()), true));
+                    msg = msg.Replace(StringTable.Get(589613812 ^ 589798496), rdr[Gs29TXNPBoo + StringTable.Get(1126625654 ^ 1126459088)].ToString());
+                    msg = msg.Replace(StringTable.Get(2084580326 ^ 2084797738), rdr[Gs29TXNPBoo + StringTable.Get(-954538416 ^ -955090138)].ToString());
+                    msg = msg.Replace(StringTable.Get(-1284161274 ^ -57267601 ^ 1340095903), WeekTests.PersianWeek(DateTime.Today));
+
+                    if (rFi9TZO0RDU == DocTypes.SellFactor)
+                    {
+                        if (Software.Current == Constants.Softwares.Accounting || Software.Current == Constants.Softwares.AccountingPlus)
+                        {
+                            // Only a negative result is reported, as a positive amount. Zero or
+                            // positive results become 0.
+                            double value = PersianDiary.FCode(int.Parse(rdr[StringTable.Get(-954538416 ^ -954518624)].ToString()));
+                            if (value < 0)
+                            {
+                                value *= -1;
+                            } else { value = 0; }
+                            msg = msg.Replace(StringTable.Get(-102562382 ^ -102739290), Utils.ToNumberString(value, true));
+                        }
+                    }
+
+                    zkg9TuPfKCk.Add(new SMSMessage(rdr[StringTable.Get(-723235532 ^ -723150032)].ToString().Trim(), rdr[StringTable.Get(~-1878791230 ^ 1878901273)].ToString(), msg));
+                }
+            }
+            rdr.Close();
+            Database.Connection.Close();
+            // The form receives the shared zkg9TuPfKCk list, which was cleared at the start so
+            // that only this run's messages are sent.
+            SMSSendingForm loginz = new SMSSendingForm(zkg9TuPfKCk);
+            loginz.ShowDialog();
+        }
+
+        private void switchRow(object sender, EventArgs e)
+        {
+
+        }
+
+        private void 打印_Click(object 发送者, EventArgs 事件)
+        {
+
+        }
+
+        private void 导出_Click(object 发送者, EventArgs 事件)
+        {
+
+        }
+    }
+}

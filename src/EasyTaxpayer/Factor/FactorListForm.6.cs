@@ -1,0 +1,18 @@
+#pragma warning disable IDE1006
+using ValdaLor.Code;
+using ValdaLor.Forms;
+
+namespace EasyTaxpayer.Factor
+{
+    public partial class FactorListForm : LocalForm
+    {
+        /// <summary>
+        /// Matches a section to the current document kind by its numeric ID.
+        /// </summary>
+        private bool IsDocTypeSection(SMSSection s)
+        {
+            // Section IDs must use the same integer values as the docType enum.
+            return s.ID == (int)docType;
+        }
+    }
+}

@@ -1,0 +1,331 @@
+using ValdaLor.Forms;
+using ValdaLor.Classes;
+using ValdaLor.Controls;
+using System;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using Constants = ValdaLor.Classes.Constants;
+using User = ValdaLor.Classes.User;
+
+namespace EasyTaxpayer.Factor
+{
+	public partial class ReturnAddForm : LocalForm
+	{
+		/// <summary>
+		/// Checks run in order: at least one goods row, field validation, the duplicate-number
+		/// warning and the future-date warning. Any refusal returns before the connection is
+		/// opened, so nothing is written.
+		/// </summary>
+		private void btnTJ_Click(object sender, System.EventArgs e)
+		{
+			if (this.kpR9lQeCffq.Items.Count == 0)
+			{
+				MessageBoxFa.Show("至少添加一个商品！", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+				return;
+			}
+			if (!this.D9S9M8lr6Bl.Validate())
+			{
+				return;
+			}
+
+			if (fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.oeMeB3eUWt("", "FactorBuyBack", this.S9G9lDtVZL9.Text.Trim(), "", this.Uq69MPsBYKa))
+			{
+				if(MessageBoxFa.Show("该回收单号已添加，需要继续添加？", "提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
+				{
+					return;
+				}
+			}
+
+			if(this.mJS9ldCguSh.Value > DateTime.Today)
+			{
+				if(MessageBoxFa.Show("回收单日期在“今天”之后，确定添加吗？", "提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
+				{
+					return;
+				}
+			}
+			
+			ValdaLor.Code.Utils.OpenConnection();
+			int newId = 0;
+			int companyId = 0;
+			// Index 0 leaves companyId at 0. Any later index maps to index + 1; for example, index
+			// 2 stores 3.
+			if(JV99whYTNfN.SelectedIndex > 0)
+			{
+				companyId = JV99whYTNfN.SelectedIndex + 1;
+			}
+			int scoreSource = -1;
+			// Only editions other than Factor and Taxpayer write CompanyID and ScoreSource. When
+			// the second company entry is picked, the score source comes from the selected
+			// company, and a value of 0 forces companyId to 1.
+			if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+			{
+				if(JV99whYTNfN.SelectedIndex == 1)
+				{
+					aajGvx9Nh3yllH92nMhO company = (aajGvx9Nh3yllH92nMhO)(this.Iw99wikHd0k.SelectedItem);
+					scoreSource = company.ltO9Ns0rl7y;
+					if(company.ltO9Ns0rl7y == 0)
+					{
+						companyId = 1;
+					}
+				}
+			}
+			bool isNew = false;
+			bool updatePattern = false;
+			// An ID of 0 means the receipt has not been saved yet. Only that path inserts a row,
+			// advances the pattern number and may send an SMS.
+			if(this.Uq69MPsBYKa == 0)
+			{
+				isNew = true;
+				updatePattern = true;
+				try
+				{
+					// A new receipt takes the stored pattern number plus one. If the query fails
+					// or returns nothing, the catch leaves 0, so the first receipt gets ID 1.
+					newId = ((int)(fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx("SELECT number FROM FactorPatterns WHERE ParentID=0 AND type=7")));
+				}
+				catch{}
+				newId ++;
+				string sql;
+				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				{
+					sql = "INSERT INTO [fpatBuyBacks](ID,SN,CustomerID,[date],[leftAmount],[LastPaid],grade,remark,isSold,[valid],CompanyID,CreateTime,CreateUser) VALUES(@ID,@SN,@CustomerID,@date,@leftAmount,@LastPaid,@grade,@remark,0,1,@CompanyID,@CreateTime,@CreateUser)";
+				}
+				else
+				{
+					sql = "INSERT INTO [fpatBuyBacks](ID,SN,CustomerID,[date],[leftAmount],[LastPaid],grade,remark,isSold,[valid],[CreateTime],CreateUser) VALUES(@ID,@SN,@CustomerID,@date,@leftAmount,@LastPaid,@grade,@remark,0,1,@CreateTime,@CreateUser)";
+				}
+				OleDbCommand command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				// OleDb binds parameters by position, not by name. The AddWithValue calls must
+				// follow the order of the placeholders in the SQL text.
+				command.Parameters.AddWithValue("ID", newId);
+				command.Parameters.AddWithValue("SN", this.S9G9lDtVZL9.Text);
+				command.Parameters.AddWithValue("CustomerID", this.mhs9Mtxcb6y[this.xnf9lTV4972.SelectedIndex].ltO9Ns0rl7y);
+				command.Parameters.AddWithValue("date", this.mJS9ldCguSh.Value);
+				command.Parameters.AddWithValue("leftAmount", double.Parse(((Control)this.Pi39ljCZcto).Text));
+				command.Parameters.AddWithValue("LastPaid", double.Parse(((Control)this.s1A9lypcg2T).Text));
+				command.Parameters.AddWithValue("grade", this.XGx9MUgTQQt);
+				command.Parameters.AddWithValue("remark", this.J4l9MCwGj7p.Text);
+				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				{
+					command.Parameters.AddWithValue("CompanyID", companyId);
+					command.Parameters.AddWithValue("ScoreSource", scoreSource);
+				}
+				command.Parameters.AddWithValue("CreateUser", User.CurrentUser.ID);
+				command.ExecuteNonQuery();
+
+
+				// The new ID is stored on the form so the goods rows inserted below point at this
+				// receipt.
+				this.Uq69MPsBYKa = newId;
+
+				this.xT29MEMOp9E();
+			}
+			else
+			{
+				string sql;
+				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				{
+					sql = "UPDATE [fpatBuyBacks] SET SN=@SN,CustomerID=@CustomerID,[date]=@date,[leftAmount]=@leftAmount,[LastPaid]=@LastPaid,grade=@grade,remark=@remark,CompanyID=@CompanyID,ScoreSource=@ScoreSource WHERE ID=@ID";
+				}
+				else
+				{
+					sql = "UPDATE [fpatBuyBacks] SET SN=@SN,CustomerID=@CustomerID,[date]=@date,[leftAmount]=@leftAmount,[LastPaid]=@LastPaid,grade=@grade,remark=@remark WHERE ID=@ID";
+				}
+				OleDbCommand command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				command.Parameters.AddWithValue("SN", this.S9G9lDtVZL9.Text);
+				command.Parameters.AddWithValue("CustomerID", this.mhs9Mtxcb6y[this.xnf9lTV4972.SelectedIndex].ltO9Ns0rl7y);
+				command.Parameters.AddWithValue("date", this.mJS9ldCguSh.Value);
+				command.Parameters.AddWithValue("leftAmount", double.Parse(((Control)this.Pi39ljCZcto).Text));
+				command.Parameters.AddWithValue("LastPaid", double.Parse(((Control)this.s1A9lypcg2T).Text));
+				command.Parameters.AddWithValue("grade", this.XGx9MUgTQQt);
+				command.Parameters.AddWithValue("remark", this.J4l9MCwGj7p.Text);
+				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				{
+					command.Parameters.AddWithValue("CompanyID", companyId);
+					command.Parameters.AddWithValue("ScoreSource", scoreSource);
+				}
+				command.Parameters.AddWithValue("CreateUser", User.CurrentUser.ID);
+				command.Parameters.AddWithValue("ID", this.Uq69MPsBYKa);
+				command.ExecuteNonQuery();
+
+				// Editing replaces the goods list: every existing row for this receipt is deleted,
+				// and the loop below inserts the current list again.
+				fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ("DELETE FROM fpatBuyBackGoods WHERE buyBackID=" + this.Uq69MPsBYKa.ToString());
+
+				this.Obh9MA4Hvlp();
+			}
+
+			// Goods serial numbers continue from the current maximum across the whole table. On an
+			// empty table, Max returns DBNull, the cast throws and is swallowed, and numbering
+			// starts at 1.
+			string maxSql = "SELECT Max(SN) FROM fpatBuyBackGoods ";
+			OleDbCommand maxCommand = new OleDbCommand(maxSql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+			int goodsSN = 0;
+			try
+			{
+				goodsSN = (int)maxCommand.ExecuteScalar();
+			}
+			catch{}
+			for(int i=0; i<this.kpR9lQeCffq.Items.Count; i++)
+			{
+				goodsSN ++;
+				string goodsSql = "INSERT INTO fpatBuyBackGoods([SN],[buyBackID],[goodsID],[grade],[rasgrade],[frate],[amount],[remark],[bakAmount]) VALUES(@SN,@buyBackID,@goodsID,@grade,@rasgrade,@frate,@amount,@remark,@bakAmount)";
+				OleDbCommand goodsCommand = new OleDbCommand(goodsSql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				goodsCommand.Parameters.AddWithValue("SN", goodsSN);
+				goodsCommand.Parameters.AddWithValue("buyBackID", this.Uq69MPsBYKa);
+				// Each list item's Tag holds the goods ID. Subitems 3, 4, 6, 7 and 9 hold grade,
+				// rasgrade, frate, amount and remark, so column order in the list must stay fixed.
+				goodsCommand.Parameters.AddWithValue("goodsID", int.Parse(this.kpR9lQeCffq.Items[i].Tag.ToString()));
+				goodsCommand.Parameters.AddWithValue("grade", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[3].Text));
+				goodsCommand.Parameters.AddWithValue("rasgrade", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[4].Text));
+				goodsCommand.Parameters.AddWithValue("frate", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[6].Text));
+				goodsCommand.Parameters.AddWithValue("remark", this.kpR9lQeCffq.Items[i].SubItems[9].Text);
+				goodsCommand.Parameters.AddWithValue("amount", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[7].Text));
+
+				goodsCommand.ExecuteNonQuery();
+				System.Threading.Thread.Sleep(10);
+			}
+			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+
+			// The pattern number is advanced only after the receipt and its goods are written, so
+			// a failed insert does not use up a number.
+			if(updatePattern)
+			{
+				ValdaLor.Code.Pattern.UpdateNumber(ValdaLor.Classes.Constants.FactorPatterns.BuyBack);
+			}
+			this.DialogResult = DialogResult.OK;
+			this.Close();
+			// The SMS is sent after the dialog closes, using the ID assigned above.
+			if(isNew)
+			{
+				this.SendCreatedSms(newId);
+			}
+		}
+
+		private void SendCreatedSms(int number)
+		{
+			// No message is attempted when this customer field is empty.
+			if(this.mhs9Mtxcb6y[this.xnf9lTV4972.SelectedIndex].xXK9Ndbtd7L == "")
+			{
+				return;
+			}
+			if(!ValdaLor.Code.SMS.Enable)
+			{
+				return;
+			}
+			string message = "";
+			// Array.Find returns null when no section 44 exists, so that section must be present
+			// before AutoSend is read.
+			if(Array.Find(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, (ValdaLor.Code.SMSSection section) => section.Section == 44).AutoSend)
+			{
+				string[] tags = { "CompanyName", "Time", "PatterNumber", "Owner", "TelNumber", "CustomerName","CustomerReference", "CustomerTel"};
+				message = "新增回收单成功，编号：" + number.ToString();
+				string result = "";
+				ValdaLor.Code.SMS.SendAutoSectionSMS(47, message, tags, out result);
+			}
+			Array.Find(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, (ValdaLor.Code.SMSSection section) => section.Section == 45);
+			Array.Find(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, (ValdaLor.Code.SMSSection section) => section.Section == 46);
+		}
+
+
+		private void btnCancel_Click(object sender, System.EventArgs e)
+		{
+			this.DialogResult = DialogResult.Cancel;
+			this.Close();
+		}
+
+		/// <summary>
+		/// Setting PerformDefault to false replaces the built-in check for each named control. Each
+		/// branch reports only its first error.
+		/// </summary>
+		private void validator_ValidatePro(object sender, ValidateProEventArgs e)
+		{
+			if(e.Control.Name == "txtSN")
+			{
+				e.PerformDefault = false;
+				if(this.S9G9lDtVZL9.Text == "")
+				{
+					e.ErrorString = "请填写回收单号！";
+					e.ValidateOK = false;
+					return;
+				}
+			}
+			else if(e.Control.Name == "cmbCustomers")
+			{
+				e.PerformDefault = false;
+				if(this.xnf9lTV4972.Text == "")
+				{
+					e.ErrorString = "请选择客户！";
+					e.ValidateOK = false;
+					return;
+				}
+				else if(this.xnf9lTV4972.SelectedIndex == -1)
+				{
+					e.ErrorString = "您选择的客户不存在！";
+					e.ValidateOK = false;
+					return;
+				}
+			}
+			else if(e.Control.Name == "txtDate")
+			{
+				e.PerformDefault = false;
+				if(this.mJS9ldCguSh.Value == null)
+				{
+					e.ErrorString = "请填写回收单日期！";
+					e.ValidateOK = false;
+					return;
+				}
+			}
+			else if(e.Control.Name == "nudLeftAmount")
+			{
+				e.PerformDefault = false;
+				if(((Control)(this.Pi39ljCZcto)).Text == "")
+				{
+					e.ErrorString = "请填写剩余金额！";
+					e.ValidateOK = false;
+					return;
+				}
+				else if(!Double.TryParse(((Control)(this.Pi39ljCZcto)).Text, out double parsed))
+				{
+					e.ErrorString = "剩余总额必须是数字！";
+					e.ValidateOK = false;
+					return;
+				}
+				else if(double.Parse(((Control)(this.Pi39ljCZcto)).Text) > this.h469MaVLmJc)
+				{
+					e.ErrorString = "您输入的剩余金额大于所有商品剩余金额总和！";
+					e.ValidateOK = false;
+					return;
+				}
+			}
+			else if(e.Control.Name == "nudLastPaid")
+			{
+				e.PerformDefault = false;
+				if(((Control)(this.s1A9lypcg2T)).Text == "")
+				{
+					e.ErrorString = "请填写上期付款！";
+					e.ValidateOK = false;
+					return;
+				}
+				else if(!Double.TryParse(((Control)(this.s1A9lypcg2T)).Text, out double parsed))
+				{
+					e.ErrorString = "已付款金额必须是数字！";
+					e.ValidateOK = false;
+					return;
+				}
+			}
+			else if(e.Control.Name == "cmbCompanies")
+			{
+				e.PerformDefault = false;
+				// An index of -1 means no company entry is selected.
+				if(Iw99wikHd0k.SelectedIndex == -1)
+				{
+					e.ErrorString = "未选择结欠所属公司！";
+					e.ValidateOK = false;
+					return;
+				}
+			}
+		}
+
+	}
+}

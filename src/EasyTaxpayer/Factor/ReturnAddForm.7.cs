@@ -1,0 +1,233 @@
+using System;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using ValdaLor;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Commons;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using ValdaLor.Win32;
+
+namespace EasyTaxpayer.Factor
+{
+    public partial class ReturnAddForm : LocalForm
+    {
+        /// <summary>
+        /// ReturnItem is a struct, so an item read out of a list is a copy. Setting a field on that
+        /// copy leaves the stored item unchanged.
+        /// </summary>
+        private struct ReturnItem
+        {
+            public int Id;
+
+            public string Description;
+
+            public double Price;
+
+            public string ProductName;
+
+            public string Code;
+
+            public string Barcode;
+
+            public double Cost;
+
+            public double Discount;
+
+            public int Quantity;
+
+            public string Unit;
+
+            public string Category;
+
+            public string Supplier;
+
+            public string Note;
+
+            /// <summary>
+            /// List controls that hold ReturnItem values show their Description.
+            /// </summary>
+            public override string ToString()
+            {
+                return Description;
+            }
+        }
+
+        private sealed class ReaderIdMatcher
+        {
+            public OleDbDataReader Reader;
+
+            internal bool MatchesReaderId(ReturnItem item)
+            {
+                // The reader must be on a row when this runs, because the column is read again on
+                // every call. Text that isn't an integer makes int.Parse throw FormatException.
+                return item.Id == int.Parse(Reader[TextLookup.StringTable.kgV9RaqNnpX(1784319248 ^ 1784371424)].ToString());
+            }
+        }
+
+        [Serializable]
+        private sealed class PredicateCache
+        {
+            /// <summary>
+            /// These fields are static, so every form instance shares the same cached predicates.
+            /// </summary>
+            public static Predicate<SMSSection> SectionFilter47;
+
+            public static Predicate<SMSSection> SectionFilter2;
+
+            public static Predicate<SMSSection> SectionFilter42;
+
+            public static Predicate<ReturnItem> ItemFilterProductIdA;
+
+            public static Predicate<ReturnItem> ItemFilterProductIdB;
+
+            public static Predicate<ReturnItem> ItemFilterProductIdC;
+
+            public static Predicate<ReturnItem> ItemFilterProductIdD;
+
+            public static readonly PredicateCache Instance = new PredicateCache();
+
+            internal bool IsSection47(SMSSection section)
+            {
+                return section.ID == 47;
+            }
+
+            internal bool IsSection2(SMSSection section)
+            {
+                return section.ID == 2;
+            }
+
+            internal bool IsSection42(SMSSection section)
+            {
+                return section.ID == 42;
+            }
+
+            /// <summary>
+            /// PriceBarcodes.ProductID is read at each call, not when the predicate is created.
+            /// </summary>
+            internal bool IsProductIdMatchA(ReturnItem item)
+            {
+                return item.Id == PriceBarcodes.ProductID;
+            }
+
+            internal bool IsProductIdMatchB(ReturnItem item)
+            {
+                return item.Id == PriceBarcodes.ProductID;
+            }
+
+            internal bool IsProductIdMatchC(ReturnItem item)
+            {
+                return item.Id == PriceBarcodes.ProductID;
+            }
+
+            internal bool IsProductIdMatchD(ReturnItem item)
+            {
+                return item.Id == PriceBarcodes.ProductID;
+            }
+        }
+
+        /// <summary>
+        /// The captured id lets a ReturnItem lookup be passed as a Predicate&lt;ReturnItem&gt;.
+        /// </summary>
+        private sealed class ProductIdMatcher
+        {
+            public int ExpectedId;
+
+            internal bool MatchesExpectedId(ReturnItem item)
+            {
+                return item.Id == ExpectedId;
+            }
+        }
+
+        private sealed class TargetIdMatcher
+        {
+            public int TargetId;
+
+            internal bool MatchesTargetId(ReturnItem item)
+            {
+                return item.Id == TargetId;
+            }
+        }
+
+        private sealed class LookupIdMatcher
+        {
+            public int LookupId;
+
+            internal bool MatchesLookupId(ReturnItem item)
+            {
+                return item.Id == LookupId;
+            }
+        }
+
+        private sealed class SearchIdMatcher
+        {
+            public int SearchId;
+
+            internal bool MatchesSearchId(ReturnItem item)
+            {
+                return item.Id == SearchId;
+            }
+        }
+
+        private bool MatchesCodeText1(ReturnItem item)
+        {
+            // String == is ordinal and case-sensitive, so a code that differs only in case or
+            // spacing does not match.
+            return item.Code == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesCodeText2(ReturnItem item)
+        {
+            return item.Code == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesBarcodeText1(ReturnItem item)
+        {
+            return item.Barcode == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesBarcodeText2(ReturnItem item)
+        {
+            return item.Barcode == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesCodeText3(ReturnItem item)
+        {
+            return item.Code == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesCodeText4(ReturnItem item)
+        {
+            return item.Code == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesBarcodeText3(ReturnItem item)
+        {
+            return item.Barcode == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesBarcodeText4(ReturnItem item)
+        {
+            return item.Barcode == rMI9l69sXJ5.Text;
+        }
+
+        private bool MatchesSelectedId1(ReturnItem item)
+        {
+            // This needs at least one selected row in kpR9lQeCffq, or SelectedItems[0] throws, and
+            // the row's Tag text must parse as an int.
+            return item.Id == int.Parse(kpR9lQeCffq.SelectedItems[0].Tag.ToString());
+        }
+
+        private bool MatchesSelectedId2(ReturnItem item)
+        {
+            return item.Id == int.Parse(kpR9lQeCffq.SelectedItems[0].Tag.ToString());
+        }
+
+        private bool MatchesProductName(ReturnItem item)
+        {
+            // The name must equal kTD9li1G0p3.Text exactly, including case.
+            return item.ProductName == kTD9li1G0p3.Text;
+        }
+    }
+}

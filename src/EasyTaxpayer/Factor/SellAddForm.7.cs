@@ -1,0 +1,34 @@
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using System;
+using System.Windows.Forms;
+
+
+namespace EasyTaxpayer.Factor
+{
+    public partial class SellAddForm : LocalForm
+    {
+        /// <summary>
+        /// Handler for picking an item; the selected index is used as a position in AXW9q2IiiUy, so
+        /// that list must stay in the same order as the items shown in aQS9qZstlfC.
+        /// </summary>
+        void ApplySelectedItem(object c, EventArgs e)
+        {
+            // SelectedIndex is -1 when nothing is picked; indexing with it would throw.
+            if (aQS9qZstlfC.SelectedIndex < 0)
+            {
+                MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(638049983 ^ 638565631), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-209592927 - 398702956) ^ -608282143), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                
+                return;
+            }
+            nuj9cE7lt5Z.Text = AXW9q2IiiUy[aQS9qZstlfC.SelectedIndex].At99vTPDgjr;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Components are freed only on an explicit dispose, not when called from a finalizer.
+            if (disposing && (n2H9qjDFumd != null)) n2H9qjDFumd.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

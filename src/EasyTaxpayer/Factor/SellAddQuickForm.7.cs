@@ -1,0 +1,115 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Data.OleDb;
+using ValdaLor.Code;
+using ValdaLor.Classes;
+using EasyTaxpayer.Factor.P_ProductSelect;
+using EasyTaxpayer.Class;
+
+namespace EasyTaxpayer.Factor
+{
+    public partial class SellAddQuickForm : ValdaLor.Forms.LocalForm
+    {
+        /// <summary>
+        /// Compares the record's barcode with the search box text using ordinary string equality,
+        /// so matching is exact and case-sensitive and a null barcode never equals the box text.
+        /// </summary>
+        private bool MatchesBarcode1(ProductItem c)
+        {
+            return c.Barcode == V099ig64c95.Text;
+        }
+
+        private bool MatchesBarcode2(ProductItem c)
+        {
+            return c.Barcode == V099ig64c95.Text;
+        }
+
+        /// <summary>
+        /// Compares the record's code with the same search box as the barcode helpers, so one typed
+        /// value can be tried as either a barcode or a code.
+        /// </summary>
+        private bool MatchesCode1(ProductItem c)
+        {
+            return c.Code == V099ig64c95.Text;
+        }
+
+        private bool MatchesCode2(ProductItem c)
+        {
+            return c.Code == V099ig64c95.Text;
+        }
+
+        private bool MatchesBarcode3(ProductItem c)
+        {
+            return c.Barcode == V099ig64c95.Text;
+        }
+
+        private bool MatchesBarcode4(ProductItem c)
+        {
+            return c.Barcode == V099ig64c95.Text;
+        }
+
+        private bool MatchesCode3(ProductItem c)
+        {
+            return c.Code == V099ig64c95.Text;
+        }
+
+        private bool MatchesCode4(ProductItem c)
+        {
+            return c.Code == V099ig64c95.Text;
+        }
+
+        /// <summary>
+        /// Uses the first selected row of eni9hm7SGtc, so it throws when nothing is selected or
+        /// when that row's Tag is null or not an integer.
+        /// </summary>
+        private bool IsSelectedProduct1(ProductItem c)
+        {
+            return c.ProductID == int.Parse(eni9hm7SGtc.SelectedItems[0].Tag.ToString());
+        }
+
+        private bool IsSelectedProduct2(ProductItem c)
+        {
+            return c.ProductID == int.Parse(eni9hm7SGtc.SelectedItems[0].Tag.ToString());
+        }
+
+        /// <summary>
+        /// Exact string equality against rvU9hk0R10U's text; an empty box matches only records
+        /// whose group name is also empty.
+        /// </summary>
+        private bool MatchesGroupName(ProductItem c)
+        {
+            return c.GroupName == rvU9hk0R10U.Text;
+        }
+
+        /// <summary>
+        /// A value type, so copies taken out of a list are independent and changing one does not
+        /// change the stored entry.
+        /// </summary>
+        private struct ProductItem
+        {
+            public int ProductID;
+            public string Name;
+            public double Quantity;
+            public string GroupName;
+            public string Barcode;
+            public string Code;
+            public double Price;
+            public double Discount;
+            public int RowNumber;
+            public double Tax;
+            public string UnitName;
+            public int UnitID;
+            public string Description;
+            public string Serial;
+            public string Comment;
+            public string Extra;
+            /// <summary>
+            /// Returns the name so that a control listing these records shows the product name.
+            /// </summary>
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
+    }
+}

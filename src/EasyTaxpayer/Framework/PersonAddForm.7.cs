@@ -1,0 +1,35 @@
+using System.Data.OleDb;
+using System.Windows.Forms;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using ValdaLor.Properties;
+
+namespace EasyTaxpayer.Framework
+{
+    public partial class PersonAddForm : LocalForm
+    {
+        private bool MatchesComboText(ComboItem c)
+        {
+            // Exact, case-sensitive comparison; a differently cased typed name does not match.
+            return c.Name == C7Z9jpTZir9.Text;
+        }
+
+        private struct ComboItem
+        {
+            public int Id;
+
+            public string Name;
+
+            public int Value;
+
+            /// <summary>
+            /// Returns Name so a ComboBox holding these items displays and auto-completes on the
+            /// name rather than the type name.
+            /// </summary>
+            public override string ToString()
+            {
+                return Name;
+            }
+        }
+    }
+}
