@@ -390,6 +390,17 @@ namespace EasyTaxpayer
             return cmd.ExecuteScalar();
         }
         /// <summary>
+        /// Whether either count query, with the id put at its end, finds a row. Opens and closes the
+        /// connection itself.
+        /// </summary>
+        public static bool HasReferences(string query1, string query2, int id)
+        {
+            Utils.OpenConnection();
+            bool found = Convert.ToInt32(getCommandString(query1 + id)) > 0 || Convert.ToInt32(getCommandString(query2.TrimStart(';', ' ') + id)) > 0;
+            Connection.Close();
+            return found;
+        }
+        /// <summary>
         /// Builds the next free invoice number for the given pattern. It starts from a cached or
         /// queried maximum and keeps incrementing until the formatted number does not exist in
         /// numberField.
@@ -769,10 +780,10 @@ namespace EasyTaxpayer
         {
             // Begin reports whether it opened the connection, and End closes it only in that case,
             // so a connection the caller already opened stays open.
-            bool opened = ConnectionGuard.Begin();
+            bool opened = selfConnOpen();
             // With onlyActive set, only rows whose Active column is true are counted.
             int num = (int)getCommandString(string.Format("SELECT COUNT(*) FROM {0} WHERE {1} = {2}" + (onlyActive ? " AND Active = True" : ""), table, codeField, code));
-            ConnectionGuard.End(opened);
+            checkClose(opened);
             return num > 0;
         }
 
@@ -1013,7 +1024,7 @@ namespace EasyTaxpayer
                     Utils.OpenConnection();
                     // Today is stored without a time of day, so the next interval is counted from
                     // midnight.
-                    setCommand("UPDATE Operation SET LastBackup = #" + DateFormat.ToSqlDate(DateTime.Today) + "#");
+                    setCommand("UPDATE Operation SET LastBackup = #" + Utilities.PersianConvert.ToInvariantDateString(DateTime.Today) + "#");
                     Connection.Close();
                 }
                 catch
@@ -1043,7 +1054,7 @@ namespace EasyTaxpayer
                     if (frm.ShowDialog() == DialogResult.OK)
                     {
                         Utils.OpenConnection();
-                        setCommand("UPDATE Operation SET LastBackupWeb = #" + DateFormat.ToSqlDate(DateTime.Today) + "#");
+                        setCommand("UPDATE Operation SET LastBackupWeb = #" + Utilities.PersianConvert.ToInvariantDateString(DateTime.Today) + "#");
                         Connection.Close();
                         return true;
                     }

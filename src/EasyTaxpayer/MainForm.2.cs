@@ -2,10 +2,8 @@ using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.EasyLock;
 using ValdaLor.Forms;
 using ValdaLor.MdiTabStrip;
-using lhxxGNVeEbOAHSSJWNV;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -29,7 +27,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void sellMenuItem_Click(object sender, EventArgs e)
+        private void FactorUp_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.SellListForm))
             {
@@ -59,7 +57,7 @@ namespace EasyTaxpayer
             f.Show();
         }
 
-        private void buyMenuItem_Click(object sender, EventArgs e)
+        private void ReportFactorsDown_Click(object sender, EventArgs e)
         {
             Report.AllFactorReportForm f = new(DocTypes.BuyFactor)
             {
@@ -68,7 +66,7 @@ namespace EasyTaxpayer
             f.Show();
         }
 
-        private void operMenuItem_Click(object sender, EventArgs e)
+        private void ReportFactorsUp_Click(object sender, EventArgs e)
         {
             Report.AllFactorReportForm f = new(DocTypes.SellFactor)
             {
@@ -93,7 +91,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void settingsMenu_Click(object sender, EventArgs e)
+        private void SettingsMenuItem_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.MainSettingsForm))
             {
@@ -123,7 +121,7 @@ namespace EasyTaxpayer
             f.ShowDialog();
         }
 
-        private void helpMenu_Click(object sender, EventArgs e)
+        private void HelpBookMenuItem_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.PdfForm))
             {
@@ -147,7 +145,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void updateMenu_Click(object sender, EventArgs e)
+        private void UpdateProgramMenuItem_Click(object sender, EventArgs e)
         {
             // Passes false to UpdateForm and shows it modally.
             About.UpdateForm f = new(false);
@@ -163,7 +161,7 @@ namespace EasyTaxpayer
             f.Show();
         }
 
-        private void buyReturnMenuItem_Click(object sender, EventArgs e)
+        private void ReturnFactorDownMenuItem_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.BuyReturnListForm))
             {
@@ -175,7 +173,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void buyRetrunMenuItem_Click(object sender, EventArgs e)
+        private void ReturnReportFactorDownMenuItem_Click(object sender, EventArgs e)
         {
             Report.AllFactorReportForm f = new(DocTypes.BackFactor)
             {
@@ -304,7 +302,7 @@ namespace EasyTaxpayer
             f.ShowDialog();
         }
 
-        private void groupMsgMenuItem_Click(object sender, EventArgs e)
+        private void SmsMenuItem_Click(object sender, EventArgs e)
         {
             Tools.SMSGroupSendForm f = new();
             f.ShowDialog();
@@ -322,7 +320,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void webSiteMenu_Click(object sender, EventArgs e)
+        private void ContactSupportMenuItem_Click(object sender, EventArgs e)
         {
             // Any failure to launch the browser is swallowed, so a missing default browser shows
             // no error.
@@ -347,7 +345,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void returnMenuItem_Click(object sender, EventArgs e)
+        private void ReturnFactorUpMenuItem_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.ReturnListForm))
             {
@@ -359,7 +357,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void returnReportMenuItem_Click(object sender, EventArgs e)
+        private void ReturnReportFactorUpMenuItem_Click(object sender, EventArgs e)
         {
             Report.AllFactorReportForm f = new(DocTypes.ReturnFactor)
             {
@@ -368,7 +366,7 @@ namespace EasyTaxpayer
             f.Show();
         }
 
-        private void factorReportMenuItem_Click(object sender, EventArgs e)
+        private void GroupReport_Click(object sender, EventArgs e)
         {
             Report.AllFactorReportForm f = new(DocTypes.Factor);
             f.MdiParent = this;
@@ -379,26 +377,26 @@ namespace EasyTaxpayer
         /// Removing a single tab keeps the strip visible and clears the context menu. Only the
         /// all-removed handler puts it back.
         /// </summary>
-        private void mdiTabStrip1_TabRemove(object sender, MdiTabStripTabEventArgs e)
+        private void TabStrip_MdiTabAdded(object sender, MdiTabStripTabEventArgs e)
         {
-            uSZPLuwy0n.ContextMenuStrip = null;
-            sXGdlW11L4.Visible = true;
+            mdiClient1.ContextMenuStrip = null;
+            tabStrip.Visible = true;
         }
 
         /// <summary>
         /// When the last tab goes, the tab strip is hidden and the context menu is given back to
-        /// uSZPLuwy0n. Any other call leaves the strip visible.
+        /// mdiClient1. Any other call leaves the strip visible.
         /// </summary>
-        private void mdiTabStrip1_AllTabsRemove(object sender, MdiTabStripTabEventArgs e)
+        private void TabStrip_MdiTabRemoved(object sender, MdiTabStripTabEventArgs e)
         {
-            if (sXGdlW11L4.Tabs.Count == 0)
+            if (tabStrip.Tabs.Count == 0)
             {
-                uSZPLuwy0n.ContextMenuStrip = FxEqEjKlAs;
-                sXGdlW11L4.Visible = false;
+                mdiClient1.ContextMenuStrip = pageContextMenu;
+                tabStrip.Visible = false;
             }
             else
             {
-                sXGdlW11L4.Visible = true;
+                tabStrip.Visible = true;
             }
         }
 
@@ -455,17 +453,17 @@ namespace EasyTaxpayer
         /// <summary>
         /// Toggles the saved panel, and the arrow icon follows it: down when hidden, up when shown.
         /// </summary>
-        private void savedTogleButton_Click(object sender, EventArgs e)
+        private void MenuUpButton_Click(object sender, EventArgs e)
         {
-            if (STMdD8Oyo6.Visible)
+            if (toolStrip.Visible)
             {
-                STMdD8Oyo6.Visible = false;
-                rW7qYo8NL4.Image = global::EasyTaxpayer.Properties.Resources.down_1_16;
+                toolStrip.Visible = false;
+                menuUpButton.Image = global::EasyTaxpayer.Properties.Resources.down_1_16;
             }
             else
             {
-                STMdD8Oyo6.Visible = true;
-                rW7qYo8NL4.Image = global::EasyTaxpayer.Properties.Resources.up_1_16;
+                toolStrip.Visible = true;
+                menuUpButton.Image = global::EasyTaxpayer.Properties.Resources.up_1_16;
             }
         }
 
@@ -484,7 +482,7 @@ namespace EasyTaxpayer
         /// Despite the name, this closes every MDI child. It walks backwards because each Close
         /// removes a form from MdiChildren, and a forward index would skip entries.
         /// </summary>
-        private void cascadeMenu_Click(object sender, EventArgs e)
+        private void CascadeWindowsMenuItem_Click(object sender, EventArgs e)
         {
             for (int i = MdiChildren.Length - 1; i >= 0; i--)
             {
@@ -525,7 +523,7 @@ namespace EasyTaxpayer
         /// least as wide as the client area, the strip switches to Flow so it wraps onto more rows.
         /// Otherwise it uses StackWithOverflow so it stays on one row.
         /// </summary>
-        private void MainForm_Resize(object sender, EventArgs e)
+        private void MainForm_SizeChanged(object sender, EventArgs e)
         {
             int width = 0;
             foreach (ToolStripItem item in menuStrip1.Items)
@@ -553,26 +551,26 @@ namespace EasyTaxpayer
             // The four trailing items are removed and added back on every resize, whether or not
             // the style changed, so they always end up at the end of the strip. Remove does
             // nothing for an item that is not present, so this is safe on the first pass.
-            menuStrip1.Items.Remove(rW7qYo8NL4);
-            menuStrip1.Items.Remove(HYOqiepAHX);
-            menuStrip1.Items.Remove(ierqhRxx5G);
-            menuStrip1.Items.Remove(amKqseWJaX);
+            menuStrip1.Items.Remove(menuUpButton);
+            menuStrip1.Items.Remove(welcomeMenuButton);
+            menuStrip1.Items.Remove(customersMenuButton);
+            menuStrip1.Items.Remove(taxMenuButton);
             // The order depends on the layout. Flow adds them in the reverse of the overflow
             // order, so the same item lands at the visible end in both layouts. Swapping the two
             // branches would reverse how they appear.
             if (menuStrip1.LayoutStyle == ToolStripLayoutStyle.Flow)
             {
-                menuStrip1.Items.Add(amKqseWJaX);
-                menuStrip1.Items.Add(ierqhRxx5G);
-                menuStrip1.Items.Add(HYOqiepAHX);
-                menuStrip1.Items.Add(rW7qYo8NL4);
+                menuStrip1.Items.Add(taxMenuButton);
+                menuStrip1.Items.Add(customersMenuButton);
+                menuStrip1.Items.Add(welcomeMenuButton);
+                menuStrip1.Items.Add(menuUpButton);
             }
             else
             {
-                menuStrip1.Items.Add(rW7qYo8NL4);
-                menuStrip1.Items.Add(HYOqiepAHX);
-                menuStrip1.Items.Add(ierqhRxx5G);
-                menuStrip1.Items.Add(amKqseWJaX);
+                menuStrip1.Items.Add(menuUpButton);
+                menuStrip1.Items.Add(welcomeMenuButton);
+                menuStrip1.Items.Add(customersMenuButton);
+                menuStrip1.Items.Add(taxMenuButton);
             }
         }
 
@@ -587,7 +585,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void billListMenu_Click(object sender, EventArgs e)
+        private void Payments_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.BillListForm))
             {
@@ -611,17 +609,17 @@ namespace EasyTaxpayer
         /// <summary>
         /// This one is the reverse of the saved toggle: up when hidden, down when shown.
         /// </summary>
-        private void tslLabel_Click(object sender, EventArgs e)
+        private void UpStatusButton_Click(object sender, EventArgs e)
         {
-            if (i2PqPulwyo.Visible)
+            if (clock.Visible)
             {
-                i2PqPulwyo.Visible = false;
-                KMYqdmT98V.Image = global::EasyTaxpayer.Properties.Resources.up_1_16;
+                clock.Visible = false;
+                upStatusButton.Image = global::EasyTaxpayer.Properties.Resources.up_1_16;
             }
             else
             {
-                i2PqPulwyo.Visible = true;
-                KMYqdmT98V.Image = global::EasyTaxpayer.Properties.Resources.down_1_16;
+                clock.Visible = true;
+                upStatusButton.Image = global::EasyTaxpayer.Properties.Resources.down_1_16;
             }
         }
 
@@ -640,7 +638,7 @@ namespace EasyTaxpayer
         /// Runs on every close attempt. It returns without prompting when the app is exiting on its
         /// own (Utils.AutoExit) or when the settings ask to skip the close checks.
         /// </summary>
-        private void traceForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (Utils.AutoExit)
             {
@@ -706,7 +704,7 @@ namespace EasyTaxpayer
             }
         }
 
-        private void backPreSellMenuItem_Click(object sender, EventArgs e)
+        private void OrderMenuItem_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.PreSellListForm))
             {
@@ -736,7 +734,7 @@ namespace EasyTaxpayer
             f.Show();
         }
 
-        private void tpMenuItem_Click(object sender, EventArgs e)
+        private void Taxpayers_Click(object sender, EventArgs e)
         {
             if (EasyFunctions.IsPermitForm(UserPermission.TpList))
             {
@@ -755,7 +753,7 @@ namespace EasyTaxpayer
             f.Show();
         }
 
-        private void lblValdaLorware_Click(object sender, EventArgs e)
+        private void ContactUsMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -783,10 +781,10 @@ namespace EasyTaxpayer
     {
         protected override void Dispose(bool disposing)
         {
-            // Releases VkUPz1wmMS along with the form, but only when disposing and only if it was
+            // Releases components along with the form, but only when disposing and only if it was
             // created.
-            if (disposing && (VkUPz1wmMS != null))
-                VkUPz1wmMS.Dispose();
+            if (disposing && (components != null))
+                components.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -2,7 +2,6 @@ using ValdaLor;
 using ValdaLor.AnalogClock;
 using ValdaLor.Forms;
 using ValdaLor.MdiTabStrip;
-using EasyTaxpayer.DataSet;
 using EasyTaxpayer.Properties;
 using Newtonsoft.Json;
 using Org.BouncyCastle.Math.EC;
@@ -14,7 +13,6 @@ using System.Drawing.Text;
 using System.IO.Ports;
 using System.Security.Policy;
 using System.Windows.Forms;
-using static EasyTaxpayer.DataSet.InvDataSet;
 
 
 namespace EasyTaxpayer
@@ -450,7 +448,7 @@ namespace EasyTaxpayer
 			this.launchCustomersMenuItem.Size = new Size(136, 22);
 			this.launchCustomersMenuItem.Tag = "0";
 			this.launchCustomersMenuItem.Text = "مشتریان";
-			this.launchCustomersMenuItem.Click += this.Products_Click;
+			this.launchCustomersMenuItem.Click += this.Customers_Click;
 			this.launchPayPeriodMenuItem.Name = "_PayPeriodMenuItemMasterMenu";
 			this.launchPayPeriodMenuItem.Size = new Size(136, 22);
 			this.launchPayPeriodMenuItem.Tag = "10";
@@ -808,7 +806,7 @@ namespace EasyTaxpayer
 			this.tileVerticalMenuItem.Name = "_WindowTileVerticalMenuItem";
 			this.tileVerticalMenuItem.Size = new Size(192, 22);
 			this.tileVerticalMenuItem.Text = "صفحات بصورت عمودی";
-			this.tileVerticalMenuItem.Click += this.Payments_Click;
+			this.tileVerticalMenuItem.Click += this.TileVerticalMenuItem_Click;
 			this.refreshWindowMenuItem.Image = Resources.Refresh_16;
 			this.refreshWindowMenuItem.Name = "_RefreshWindowMenuItem";
 			this.refreshWindowMenuItem.Size = new Size(192, 22);
@@ -863,7 +861,7 @@ namespace EasyTaxpayer
 			this.customersMenuButton.Name = "_ChangeUsersMenuItemToolbar";
 			this.customersMenuButton.Size = new Size(28, 20);
 			this.customersMenuButton.ToolTipText = "ورود به مشتریان";
-			this.customersMenuButton.Click += this.AboutUs_Click;
+			this.customersMenuButton.Click += this.Customers_Click;
 			this.taxMenuButton.Alignment = ToolStripItemAlignment.Right;
 			this.taxMenuButton.Image = (resources.GetObject("resource.image") as Image);
 			this.taxMenuButton.Name = "_CloseMenuItemToolbar";
@@ -1103,5 +1101,171 @@ namespace EasyTaxpayer
 			base.ResumeLayout(false);
 			base.PerformLayout();
 		}
+    
+
+        // The controls that InitializeComponent creates.
+        private NotifyIcon notifyIcon;
+        private ValdaLor.MdiTabStrip.MdiTabStrip tabStrip;
+        private ContextMenuStrip tabContextMenu;
+        private ToolStripMenuItem closeWindowMenuItem;
+        private StatusStrip statusStrip;
+        private ToolStripStatusLabel companyCaptionLabel;
+        private ToolStripStatusLabel companyNameLabel;
+        private ToolStripStatusLabel adminUserLabel;
+        private ToolStripStatusLabel userCaptionLabel;
+        private ToolStripStatusLabel userNameLabel;
+        private ToolStripStatusLabel progressLabel;
+        private ToolStripStatusLabel upStatusButton;
+        private ToolStrip toolStrip;
+        private ToolStripButton customersToolButton;
+        private ToolStripButton productsToolButton;
+        private ToolStripButton factorDownToolButton;
+        private ToolStripButton factorUpToolButton;
+        private ToolStripButton taxpayersToolButton;
+        private ToolStripButton reportFactorsDownToolButton;
+        private ToolStripButton reportFactorsUpToolButton;
+        private ToolStripButton reportToolButton;
+        private ToolStripButton databaseToolButton;
+        private ToolStripButton paymentsToolButton;
+        private ToolStripMenuItem assistantMenu;
+        private ToolStripMenuItem customersMenuItem;
+        private ToolStripMenuItem taxpayersMenuItem;
+        private ToolStripMenuItem productsMenuItem;
+        private ToolStripMenuItem changeUsersMenuItem;
+        private ToolStripMenuItem settingsMenuItem;
+        private ToolStripMenuItem lockMenuItem;
+        private ToolStripMenuItem logoutMenuItem;
+        private ToolStripMenuItem launchMenu;
+        private ToolStripMenuItem launchProductsMenuItem;
+        private ToolStripMenuItem launchTaxpayersMenuItem;
+        private ToolStripMenuItem launchCustomersMenuItem;
+        private ToolStripMenuItem launchPayPeriodMenuItem;
+        private ToolStripMenuItem factorsMenu;
+        private ToolStripMenuItem factorDownMenuItem;
+        private ToolStripMenuItem returnFactorDownMenuItem;
+        private ToolStripMenuItem factorUpMenuItem;
+        private ToolStripMenuItem returnFactorUpMenuItem;
+        private ToolStripMenuItem orderMenuItem;
+        private ToolStripMenuItem tafsiliDocumentMenuItem;
+        private ToolStripMenuItem editTafsiliDocumentMenuItem;
+        private ToolStripMenuItem sandboxMenu;
+        private ToolStripMenuItem sandboxTaxpayersMenuItem;
+        private ToolStripMenuItem sandboxReportFactorDownMenuItem;
+        private ToolStripMenuItem sandboxReportFactorUpMenuItem;
+        private ToolStripMenuItem servicesMenu;
+        private ToolStripMenuItem servicesSettingsMenuItem;
+        private ToolStripMenuItem restartServicesMenuItem;
+        private ToolStripMenuItem clearServicesMessagesMenuItem;
+        private ToolStripMenuItem clearServicesTokenMenuItem;
+        private ToolStripMenuItem trialMenu;
+        private ToolStripMenuItem trialLoginMenuItem;
+        private ToolStripMenuItem checkNewTaxpayerTrialMenuItem;
+        private ToolStripMenuItem editTaxpayerTrialMenuItem;
+        private ToolStripMenuItem changeProductsSearchTrialMenuItem;
+        private ToolStripMenuItem trialSettingsMenuItem;
+        private ToolStripMenuItem trialDatabaseUserMenuItem;
+        private ToolStripMenuItem reportsMenu;
+        private ToolStripMenuItem reportsMenuItem;
+        private ToolStripMenuItem reportFactorDownMenuItem;
+        private ToolStripMenuItem reportFactorUpMenuItem;
+        private ToolStripMenuItem returnReportFactorDownMenuItem;
+        private ToolStripMenuItem returnReportFactorUpMenuItem;
+        private ToolStripMenuItem incompleteDataReportMenuItem;
+        private ToolStripMenuItem groupReportFactorMenuItem;
+        private ToolStripMenuItem otherMenu;
+        private ToolStripMenuItem contactSupportMenuItem;
+        private ToolStripMenuItem timeBoardMenuItem;
+        private ToolStripMenuItem smsMenuItem;
+        private ToolStripMenuItem calculatorMenuItem;
+        private ToolStripMenuItem taxpayerNotificationMenuItem;
+        private ToolStripMenuItem systemRequirementsMenuItem;
+        private ToolStripMenuItem groupTaxIdMenuItem;
+        private ToolStripMenuItem updateProgramMenuItem;
+        private ToolStripMenuItem liveMenu;
+        private ToolStripMenuItem liveDatabaseMenuItem;
+        private ToolStripMenuItem liveCustomersMenuItem;
+        private ToolStripMenuItem liveTaxpayersMenuItem;
+        private ToolStripMenuItem liveReportFactorDownMenuItem;
+        private ToolStripMenuItem liveReportFactorUpMenuItem;
+        private ToolStripMenuItem liveChangeUsersMenuItem;
+        private ToolStripMenuItem liveReceiptMenuItem;
+        private ToolStripMenuItem liveReportsMenuItem;
+        private ToolStripMenuItem liveSandboxMenuItem;
+        private ToolStripMenuItem dialogMenu;
+        private ToolStripMenuItem newDialogMenuItem;
+        private ToolStripMenuItem cascadeWindowsMenuItem;
+        private ToolStripMenuItem tileVerticalMenuItem;
+        private ToolStripMenuItem refreshWindowMenuItem;
+        private ToolStripMenuItem helpMenu;
+        private ToolStripMenuItem helpBookMenuItem;
+        private ToolStripMenuItem aboutUsMenuItem;
+        private ToolStripMenuItem contactUsMenuItem;
+        private ToolStripMenuItem helpSettingsMenuItem;
+        private ToolStripMenuItem backToMainMenuItem;
+        private ToolStripMenuItem menuUpButton;
+        private ToolStripMenuItem welcomeMenuButton;
+        private ToolStripMenuItem customersMenuButton;
+        private ToolStripMenuItem taxMenuButton;
+        private ContextMenuStrip pageContextMenu;
+        private ToolStripMenuItem customersContextMenuItem;
+        private ToolStripMenuItem productsContextMenuItem;
+        private ToolStripMenuItem factorDownContextMenuItem;
+        private ToolStripMenuItem factorUpContextMenuItem;
+        private ToolStripMenuItem taxpayersContextMenuItem;
+        private ToolStripMenuItem reportFactorDownContextMenuItem;
+        private ToolStripMenuItem reportFactorUpContextMenuItem;
+        private ToolStripMenuItem groupReportContextMenuItem;
+        private ToolStripMenuItem databaseContextMenuItem;
+        private Clock clock;
+        private ToolStripStatusLabel updateLabel;
+        private ToolStripStatusLabel timeLabel;
+
+        // Items that open the same screen as another item hand on to that item's handler.
+        private void LaunchProductsMenuItem_Click(object sender, System.EventArgs e) => Products_Click(sender, e);
+        private void ProductsMenuItem_Click(object sender, System.EventArgs e) => Products_Click(sender, e);
+        private void TaxpayersMenuItem_Click(object sender, System.EventArgs e) => Taxpayers_Click(sender, e);
+        private void LaunchTaxpayersMenuItem_Click(object sender, System.EventArgs e) => Taxpayers_Click(sender, e);
+        private void LiveTaxpayersMenuItem_Click(object sender, System.EventArgs e) => Taxpayers_Click(sender, e);
+        private void LiveCustomersMenuItem_Click(object sender, System.EventArgs e) => Customers_Click(sender, e);
+        private void LiveChangeUsersMenuItem_Click(object sender, System.EventArgs e) => ChangeUsersMenuItem_Click(sender, e);
+        private void HelpSettingsMenuItem_Click(object sender, System.EventArgs e) => SettingsMenuItem_Click(sender, e);
+        private void ReportFactorUpMenuItem_Click(object sender, System.EventArgs e) => ReportFactorsUp_Click(sender, e);
+        private void SandboxReportFactorUpMenuItem_Click(object sender, System.EventArgs e) => ReportFactorsUp_Click(sender, e);
+        private void LiveReportFactorUpMenuItem_Click(object sender, System.EventArgs e) => ReportFactorsUp_Click(sender, e);
+        private void SandboxReportFactorDownMenuItem_Click(object sender, System.EventArgs e) => ReportFactorsDown_Click(sender, e);
+        private void LiveReportFactorDownMenuItem_Click(object sender, System.EventArgs e) => ReportFactorsDown_Click(sender, e);
+        private void LiveReportsMenuItem_Click(object sender, System.EventArgs e) => GroupReport_Click(sender, e);
+
+        private void CloseWindowMenuItem_Click(object sender, System.EventArgs e) => ActiveMdiChild?.Close();
+
+        private void TileVerticalMenuItem_Click(object sender, System.EventArgs e) => LayoutMdi(MdiLayout.TileVertical);
+
+        // No screen or body for these items stands anywhere in the source; they do nothing.
+        private void BackToMainMenuItem_Click(object sender, System.EventArgs e) { }
+        private void CalculatorMenuItem_Click(object sender, System.EventArgs e) { }
+        private void ChangeProductsSearchTrialMenuItem_Click(object sender, System.EventArgs e) { }
+        private void CheckNewTaxpayerTrialMenuItem_Click(object sender, System.EventArgs e) { }
+        private void ClearServicesMessagesMenuItem_Click(object sender, System.EventArgs e) { }
+        private void ClearServicesTokenMenuItem_Click(object sender, System.EventArgs e) { }
+        private void EditTafsiliDocumentMenuItem_Click(object sender, System.EventArgs e) { }
+        private void EditTaxpayerTrialMenuItem_Click(object sender, System.EventArgs e) { }
+        private void GroupTaxIdMenuItem_Click(object sender, System.EventArgs e) { }
+        private void IncompleteDataReportMenuItem_Click(object sender, System.EventArgs e) { }
+        private void LaunchPayPeriodMenuItem_Click(object sender, System.EventArgs e) { }
+        private void LiveReceiptMenuItem_Click(object sender, System.EventArgs e) { }
+        private void LiveSandboxMenuItem_Click(object sender, System.EventArgs e) { }
+        private void LockMenuItem_Click(object sender, System.EventArgs e) { }
+        private void NewDialogMenuItem_Click(object sender, System.EventArgs e) { }
+        private void RefreshWindowMenuItem_Click(object sender, System.EventArgs e) { }
+        private void RestartServicesMenuItem_Click(object sender, System.EventArgs e) { }
+        private void ServicesSettings_Click(object sender, System.EventArgs e) { }
+        private void SystemRequirementsMenuItem_Click(object sender, System.EventArgs e) { }
+        private void TafsiliDocumentMenuItem_Click(object sender, System.EventArgs e) { }
+        private void TaxpayerNotificationMenuItem_Click(object sender, System.EventArgs e) { }
+        private void TimeBoardMenuItem_Click(object sender, System.EventArgs e) { }
+        private void TrialDatabaseUserMenuItem_Click(object sender, System.EventArgs e) { }
+        private void TrialLoginMenuItem_Click(object sender, System.EventArgs e) { }
+        private void TrialSettingsMenuItem_Click(object sender, System.EventArgs e) { }
+        private void WelcomeMenuButton_Click(object sender, System.EventArgs e) { }
     }
 }

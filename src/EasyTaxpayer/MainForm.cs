@@ -30,15 +30,15 @@ public partial class MainForm : LocalForm
     // Required designer variable.
     private IContainer components;
     private ToolStripMenuItem factorBuyToolStripMenuItem;
-    private ToolStripMenuItem addSportToolStripMenuItem;
+    private ToolStripMenuItem addSportToolStripMenuItem = new();
     private ToolStripMenuItem clientsToolStripMenuItem;
     private ToolStripMenuItem factorSalesToolStripMenuItem;
-    private ToolStripMenuItem savedsgToolStripMenuItem;
+    private ToolStripMenuItem savedsgToolStripMenuItem = new();
     private ToolStripMenuItem taxpayerToolStripMenuItem;
     private ToolStripMenuItem reportsTaxpayerToolStripMenuItem;
     private ToolStripMenuItem reportFactorBuyToolStripMenuItem;
     private ToolStripMenuItem reportFactorSalesToolStripMenuItem;
-    private ToolStripMenuItem editSportToolStripMenuItem;
+    private ToolStripMenuItem editSportToolStripMenuItem = new();
     private ToolStripMenuItem productGraphToolStripMenuItem;
     private ToolStripMenuItem salesInvoiceReportToolStripMenuItem;
     private ToolStrip toolStrip1;
@@ -49,9 +49,9 @@ public partial class MainForm : LocalForm
     private ToolStripStatusLabel statusLabelDate;
     private ToolStripStatusLabel statusLabelSpace;
     private ToolStripStatusLabel statusLabelUser;
-    private ToolStripMenuItem packingToolStripMenuItem;
+    private ToolStripMenuItem packingToolStripMenuItem = new();
     private ToolStripMenuItem balanceSheetToolStripMenuItem;
-    private ToolStripMenuItem productToolStripMenuItem;
+    private ToolStripMenuItem productToolStripMenuItem = new();
     private ToolStripMenuItem UsersToolStripMenuItem;
     private ToolStripMenuItem eFaToolStripMenuItem;
     private ToolStripButton reportTaxpayerToolStripButton;
@@ -63,63 +63,63 @@ public partial class MainForm : LocalForm
     private ValdaLor.MdiTabStrip.MdiTabStrip mdiTabStrip1;
     private ToolStripMenuItem restoreToolStripMenuItem;
     private ToolStripMenuItem aboutToolStripMenuItem;
-    private ToolStripMenuItem supplierToolStripMenuItem;
-    private ToolStripMenuItem paintingToolStripMenuItem;
+    private ToolStripMenuItem supplierToolStripMenuItem = new();
+    private ToolStripMenuItem paintingToolStripMenuItem = new();
     private ToolStripMenuItem asnafToolStripMenuItem;
     private ToolStripMenuItem aboutValdaLorToolStripMenuItem;
     private ToolStripMenuItem helpToolStripMenuItem;
     private ToolStripMenuItem slideshowPersonToolStripMenuItem;
-    private ToolStripMenuItem factorGraphToolStripMenuItem;
-    private ToolStripMenuItem editSalesInvoiceToolStripMenuItem;
+    private ToolStripMenuItem factorGraphToolStripMenuItem = new();
+    private ToolStripMenuItem editSalesInvoiceToolStripMenuItem = new();
     private ToolStripMenuItem stayInTheSystemToolStripMenuItem;
     private ToolStripStatusLabel statusLabelExpireDays;
     private NotifyIcon notifyIcon1;
     private ToolStripMenuItem checkUpdatesToolStripMenuItem;
     private ToolStripMenuItem sabadDaftarToolStripMenuItem;
     private ToolStripMenuItem optionsToolStripMenuItem;
-    private ToolStripMenuItem clientsLedgerToolStripMenuItem;
-    private ToolStripMenuItem settlementReportToolStripMenuItem;
+    private ToolStripMenuItem clientsLedgerToolStripMenuItem = new();
+    private ToolStripMenuItem settlementReportToolStripMenuItem = new();
     private ToolStripMenuItem toolsToolStripMenuItem;
     public MenuStrip menuStrip1;
     private ToolStripMenuItem reminderToolStripMenuItem;
     private ToolStripMenuItem calcToolStripMenuItem;
     private ToolStripMenuItem notepadToolStripMenuItem;
     private ToolStripMenuItem aboutSectionsToolStripMenuItem;
-    private ToolStripMenuItem editorPermissionsToolStripMenuItem;
+    private ToolStripMenuItem editorPermissionsToolStripMenuItem = new();
     private ToolStripMenuItem websiteToolStripMenuItem;
     private ToolStripMenuItem settingsToolStripMenuItem;
     private ToolStripMenuItem howFixErrorToolStripMenuItem;
     private ToolStripMenuItem updateSystemToolStripMenuItem;
-    private ToolStripMenuItem addFactorSalesToolStripMenuItem;
+    private ToolStripMenuItem addFactorSalesToolStripMenuItem = new();
     private ToolStripButton statusBarToolStripButton;
-    private ToolStripMenuItem bankToolStripMenuItem;
+    private ToolStripMenuItem bankToolStripMenuItem = new();
     private ToolStripStatusLabel statusLabelExpiryDate;
     private ToolStripMenuItem invoiceDownToolStripMenuItem;
     private ToolStripMenuItem checkSubSystemToolStripMenuItem;
     private ToolStripMenuItem invoiceUpToolStripMenuItem;
-    private ToolStripMenuItem seasonShiftingToolStripMenuItem;
-    private ToolStripMenuItem suppliersLedgerToolStripMenuItem;
+    private ToolStripMenuItem seasonShiftingToolStripMenuItem = new();
+    private ToolStripMenuItem suppliersLedgerToolStripMenuItem = new();
     private ToolStripMenuItem toolStripMenuItem1;
     private ContextMenuStrip contextMenuStrip1;
     private ToolStripMenuItem mnuFactorBuy;
     private ToolStripMenuItem mnuFactorSales;
     private ToolStripMenuItem mnuProductList;
     private ToolStripMenuItem mnuTaxpayer;
-    private ToolStripMenuItem mnuGroupList;
+    private ToolStripMenuItem mnuGroupList = new();
     private ToolStripMenuItem mnuReminder;
     private ToolStripMenuItem mnuCalc;
-    private ToolStripMenuItem mnuBalanceSheet;
+    private ToolStripMenuItem mnuBalanceSheet = new();
     private ToolStripMenuItem mnuNotepad;
     private ToolStripMenuItem mnuBackup;
-    private ToolStripMenuItem serverSettingsToolStripMenuItem;
-    private ToolStripMenuItem userGroupToolStripMenuItem1;
-    private ToolStripMenuItem mnuPersonGroupList;
-    private ToolStripMenuItem numberOfCurrentUsersToolStripMenuItem;
+    private ToolStripMenuItem serverSettingsToolStripMenuItem = new();
+    private ToolStripMenuItem userGroupToolStripMenuItem1 = new();
+    private ToolStripMenuItem mnuPersonGroupList = new();
+    private ToolStripMenuItem numberOfCurrentUsersToolStripMenuItem = new();
     private ToolStripMenuItem productsReportToolStripMenuItem;
     private ToolStripMenuItem invoicesDownReportToolStripMenuItem;
     private ToolStripMenuItem invoicesUpReportToolStripMenuItem;
     private ToolStripMenuItem mnuListOfUsers;
-    private ToolStripMenuItem mnuSettings;
+    private ToolStripMenuItem mnuSettings = new();
     private ContextMenuStrip contextMenuStrip2;
     private ToolStripMenuItem mnuNewPerson;
     private ToolStripMenuItem mnuPeopleList;
@@ -140,7 +140,7 @@ public partial class MainForm : LocalForm
     private ToolStripMenuItem windowsToolStripMenuItem;
     private ToolStripMenuItem cascadeToolStripMenuItem;
     private ToolStripMenuItem tileHorizontalToolStripMenuItem;
-    private ToolStripMenuItem settlementToolStripMenuItem;
+    private ToolStripMenuItem settlementToolStripMenuItem = new();
     private ToolStripMenuItem tileVerticalToolStripMenuItem;
     private ToolStripMenuItem closeAllToolStripMenuItem;
     private ToolStripStatusLabel statusLabelNameTitle;
@@ -171,7 +171,7 @@ public partial class MainForm : LocalForm
     public void RefreshUserLabel()
     {
         // Trim removes the stray space left when either name part is empty.
-        statusLabelUser.Text = "کاربر: " + (User.CurrentUser.FirstName + " " + User.CurrentUser.LastName).Trim();
+        userNameLabel.Text = "کاربر: " + (User.CurrentUser.FirstName + " " + User.CurrentUser.LastName).Trim();
     }
 
     /// <summary>Update the label for name in software.</summary>
@@ -181,19 +181,19 @@ public partial class MainForm : LocalForm
         // Otherwise the title is hidden and the text is cleared.
         if (Utils.DisplayData.ShowNameInDown == 2 && Utils.DisplayData.NameText != "")
         {
-            statusLabelNameTitle.Visible = true;
-            statusLabelName.Text = Utils.DisplayData.NameText;
+            companyCaptionLabel.Visible = true;
+            companyNameLabel.Text = Utils.DisplayData.NameText;
         }
         else
         {
-            statusLabelNameTitle.Visible = false;
-            statusLabelName.Text = "";
+            companyCaptionLabel.Visible = false;
+            companyNameLabel.Text = "";
         }
     }
 
     private void MainForm_Load(object sender, EventArgs e)
     {
-        analogClock1.UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
+        clock.UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
 
         HandlerExceptionMessage();
         SetSoftwareFont();
@@ -201,11 +201,11 @@ public partial class MainForm : LocalForm
         SetBackground();
         // The null-forgiving operator relies on SetBackground, called just above, having assigned
         // mdiClient1 from the form's controls.
-        mdiClient1!.ContextMenuStrip = contextMenuStrip1;
+        mdiClient1!.ContextMenuStrip = pageContextMenu;
 
         // This appends to the designer text with +=, so calling Load twice would duplicate the
         // date; ChangeDate assigns the date instead.
-        statusLabelDate.Text += PersianDateHelper.StringDate(DateTime.Today) + "    " + PersianDateHelper.DayOfWeek(DateTime.Today);
+        timeLabel.Text += PersianDateHelper.StringDate(DateTime.Today) + "    " + PersianDateHelper.DayOfWeek(DateTime.Today);
         RefreshUserLabel();
         RefreshNameLabel();
 
@@ -216,16 +216,16 @@ public partial class MainForm : LocalForm
         int expireDays = usEndDate.Subtract(new TimeSpan(DateTime.Now.Ticks)).Days;
         if (Program.KeyOptions.AdminSoftware)
         {
-            stayInTheSystemToolStripMenuItem.Visible = false;
-            statusBarToolStripButton.Visible = false;
-            statusLabelExpireDays.Visible = false;
+            trialMenu.Visible = false;
+            upStatusButton.Visible = false;
+            updateLabel.Visible = false;
         }
         else if (expireDays < 32)
-            statusLabelExpireDays.Text = "زمان باقی مانده تا پایان استفاده : " + expireDays + " روز";
+            updateLabel.Text = "زمان باقی مانده تا پایان استفاده : " + expireDays + " روز";
 
         if (Common.OnlyUserAccessMenu)
         {
-            statusLabelTime.Visible = true;
+            adminUserLabel.Visible = true;
             productToolStripMenuItem.Visible = productToolStripMenuItem.Enabled = false;
             packingToolStripMenuItem.Visible = packingToolStripMenuItem.Enabled = false;
             savedsgToolStripMenuItem.Visible = savedsgToolStripMenuItem.Enabled = false;
@@ -233,32 +233,32 @@ public partial class MainForm : LocalForm
             addSportToolStripMenuItem.Visible = addSportToolStripMenuItem.Enabled = false;
             bankToolStripMenuItem.Visible = bankToolStripMenuItem.Enabled = false;
             settlementReportToolStripMenuItem.Visible = settlementReportToolStripMenuItem.Enabled = false;
-            clientsToolStripMenuItem.Visible = clientsToolStripMenuItem.Enabled = false;
+            customersMenuItem.Visible = customersMenuItem.Enabled = false;
             supplierToolStripMenuItem.Visible = supplierToolStripMenuItem.Enabled = false;
             paintingToolStripMenuItem.Visible = paintingToolStripMenuItem.Enabled = false;
             seasonShiftingToolStripMenuItem.Visible = seasonShiftingToolStripMenuItem.Enabled = false;
             clientsLedgerToolStripMenuItem.Visible = clientsLedgerToolStripMenuItem.Enabled = false;
             suppliersLedgerToolStripMenuItem.Visible = suppliersLedgerToolStripMenuItem.Enabled = false;
             settlementToolStripMenuItem.Visible = settlementToolStripMenuItem.Enabled = false;
-            howFixErrorToolStripMenuItem.Visible = howFixErrorToolStripMenuItem.Enabled = false;
-            updateSystemToolStripMenuItem.Visible = updateSystemToolStripMenuItem.Enabled = false;
-            checkSubSystemToolStripMenuItem.Visible = checkSubSystemToolStripMenuItem.Enabled = false;
+            helpBookMenuItem.Visible = helpBookMenuItem.Enabled = false;
+            updateProgramMenuItem.Visible = updateProgramMenuItem.Enabled = false;
+            contactSupportMenuItem.Visible = contactSupportMenuItem.Enabled = false;
             factorGraphToolStripMenuItem.Visible = factorGraphToolStripMenuItem.Enabled = false;
             editSalesInvoiceToolStripMenuItem.Visible = editSalesInvoiceToolStripMenuItem.Enabled = false;
             addFactorSalesToolStripMenuItem.Visible = addFactorSalesToolStripMenuItem.Enabled = false;
-            addProductToolStripButton.Visible = addProductToolStripButton.Enabled = false;
-            addPersonToolStripButton.Visible = addPersonToolStripButton.Enabled = false;
-            addFactorBuyToolStripButton.Visible = addFactorBuyToolStripButton.Enabled = false;
-            reportTaxpayerToolStripButton.Visible = reportTaxpayerToolStripButton.Enabled = false;
-            addFactorSalesToolStripButton.Visible = addFactorSalesToolStripButton.Enabled = false;
-            reportFactorBuyToolStripButton.Visible = reportFactorBuyToolStripButton.Enabled = false;
-            reportFactorSalesToolStripButton.Visible = reportFactorSalesToolStripButton.Enabled = false;
-            mnuFactorBuy.Visible = mnuFactorBuy.Enabled = false;
-            mnuFactorSales.Visible = mnuFactorSales.Enabled = false;
-            mnuProductList.Visible = mnuProductList.Enabled = false;
+            productsToolButton.Visible = productsToolButton.Enabled = false;
+            customersToolButton.Visible = customersToolButton.Enabled = false;
+            factorDownToolButton.Visible = factorDownToolButton.Enabled = false;
+            taxpayersToolButton.Visible = taxpayersToolButton.Enabled = false;
+            factorUpToolButton.Visible = factorUpToolButton.Enabled = false;
+            reportFactorsDownToolButton.Visible = reportFactorsDownToolButton.Enabled = false;
+            reportFactorsUpToolButton.Visible = reportFactorsUpToolButton.Enabled = false;
+            factorDownContextMenuItem.Visible = factorDownContextMenuItem.Enabled = false;
+            factorUpContextMenuItem.Visible = factorUpContextMenuItem.Enabled = false;
+            productsContextMenuItem.Visible = productsContextMenuItem.Enabled = false;
             mnuGroupList.Visible = mnuGroupList.Enabled = false;
-            addFactorSalesToolStripButton.Visible = addFactorSalesToolStripButton.Enabled = false;
-            reportFactorBuyToolStripButton.Visible = reportFactorBuyToolStripButton.Enabled = false;
+            factorUpToolButton.Visible = factorUpToolButton.Enabled = false;
+            reportFactorsDownToolButton.Visible = reportFactorsDownToolButton.Enabled = false;
             mnuBalanceSheet.Visible = mnuBalanceSheet.Enabled = false;
         }
 
@@ -267,9 +267,9 @@ public partial class MainForm : LocalForm
 
         // In restricted mode the fixed hide list above replaces the per-user access filtering.
         if (!Common.OnlyUserAccessMenu) ShowUserAccess();
-        howFixErrorToolStripMenuItem.Tag = "";
-        updateSystemToolStripMenuItem.Tag = "";
-        checkSubSystemToolStripMenuItem.Tag = "";
+        helpBookMenuItem.Tag = "";
+        updateProgramMenuItem.Tag = "";
+        contactSupportMenuItem.Tag = "";
 
         // This is evaluated before the connection work so that the version is sent only at the
         // very end of loading.
@@ -291,7 +291,7 @@ public partial class MainForm : LocalForm
         if (drR.HasRows)
         {
             drR.Read();
-            statusLabelExpiryDate.Text = drR["Value"].ToString();
+            progressLabel.Text = drR["Value"].ToString();
         }
         drR.Close();
         // The result must be read while the connection is still open. A positive value opens the
@@ -306,12 +306,12 @@ public partial class MainForm : LocalForm
             catch { }
         }
         else
-            checkUpdatesToolStripMenuItem.Visible = false;
+            updateProgramMenuItem.Visible = false;
 
         Common.Connection.Close();
 
         if (showReminders)
-            new ReminderForm() { MdiParent = this }.Show();
+            new ReminderListForm() { MdiParent = this }.Show();
 
         if (!Common.OnlyUserAccessMenu)
         {
@@ -353,13 +353,13 @@ public partial class MainForm : LocalForm
     }
     public void ChangeDate()
     {
-        statusLabelDate.Text = PersianDateHelper.StringDate(DateTime.Today) + "    " + PersianDateHelper.DayOfWeek(DateTime.Today);
+        timeLabel.Text = PersianDateHelper.StringDate(DateTime.Today) + "    " + PersianDateHelper.DayOfWeek(DateTime.Today);
     }
 
     /// <summary>Set the font for all software.</summary>
     public void SetSoftwareFont()
     {
-        statusStrip1.Font = toolStrip1.Font = menuStrip1.Font = Utils.DisplayData.SoftwareFont;
+        statusStrip.Font = toolStrip.Font = menuStrip1.Font = Utils.DisplayData.SoftwareFont;
     }
 
     /// <summary>Set the toolbar image size.</summary>
@@ -378,16 +378,16 @@ public partial class MainForm : LocalForm
 
         // Images are paired with toolbar items by index, so the toolbar must not have more than
         // ten items, or the array access throws. Their order must match the arrays.
-        for (int i = 0; i < toolStrip1.Items.Count; i++)
+        for (int i = 0; i < toolStrip.Items.Count; i++)
             if (Utils.DisplayData.MainToolbarImageSize == 1)
             {
-                toolStrip1.Items[i].TextImageRelation = TextImageRelation.ImageBeforeText;
-                toolStrip1.Items[i].Image = imSmall[i];
+                toolStrip.Items[i].TextImageRelation = TextImageRelation.ImageBeforeText;
+                toolStrip.Items[i].Image = imSmall[i];
             }
             else
             {
-                toolStrip1.Items[i].TextImageRelation = TextImageRelation.ImageAboveText;
-                toolStrip1.Items[i].Image = imBig[i];
+                toolStrip.Items[i].TextImageRelation = TextImageRelation.ImageAboveText;
+                toolStrip.Items[i].Image = imBig[i];
             }
     }
 
@@ -427,13 +427,13 @@ public partial class MainForm : LocalForm
         // The user with ID 1 skips all access filtering and sees every menu.
         if (User.CurrentUser.ID != 1)
         {
-            mnuListOfUsers.Visible = mnuListOfUsers.Enabled = false;
+            changeUsersMenuItem.Visible = changeUsersMenuItem.Enabled = false;
             editorPermissionsToolStripMenuItem.Visible = editorPermissionsToolStripMenuItem.Enabled = false;
-            clientsToolStripMenuItem.Visible = clientsToolStripMenuItem.Enabled = false;
+            customersMenuItem.Visible = customersMenuItem.Enabled = false;
             userGroupToolStripMenuItem1.Visible = userGroupToolStripMenuItem1.Enabled = false;
             mnuPersonGroupList.Visible = mnuPersonGroupList.Enabled = false;
             numberOfCurrentUsersToolStripMenuItem.Visible = numberOfCurrentUsersToolStripMenuItem.Enabled = false;
-            mnuPeopleList.Visible = mnuPeopleList.Enabled = false;
+            customersContextMenuItem.Visible = customersContextMenuItem.Enabled = false;
             serverSettingsToolStripMenuItem.Visible = serverSettingsToolStripMenuItem.Enabled = false;
 
             foreach (UserAccess a in User.CurrentUser.AccessList!)
@@ -461,11 +461,11 @@ public partial class MainForm : LocalForm
                 #endregion
 
                 #region ToolBar
-                for (int i = 0; i < toolStrip1.Items.Count; i++)
+                for (int i = 0; i < toolStrip.Items.Count; i++)
                 {
                     // Every toolbar item must be a ToolStripButton with a non-null Tag, or this
                     // cast or the Tag.ToString() call throws.
-                    ToolStripButton t3 = (ToolStripButton)toolStrip1.Items[i];
+                    ToolStripButton t3 = (ToolStripButton)toolStrip.Items[i];
                     if (t3.Tag.ToString() == a.FormTag && a.TypesEnable![0])
                     {
                         t3.Visible = false;
@@ -478,11 +478,11 @@ public partial class MainForm : LocalForm
                 #endregion
 
                 #region contextMenu
-                for (int i = 0; i < contextMenuStrip1.Items.Count; i++)
+                for (int i = 0; i < pageContextMenu.Items.Count; i++)
                 {
                     // Every context menu entry must be a ToolStripMenuItem with a non-null Tag, or
                     // this cast or the Tag.ToString() call throws.
-                    ToolStripMenuItem t4 = (ToolStripMenuItem)contextMenuStrip1.Items[i];
+                    ToolStripMenuItem t4 = (ToolStripMenuItem)pageContextMenu.Items[i];
                     if (t4.Tag.ToString() == a.FormTag && a.TypesEnable![0])
                     {
                         t4.Visible = false;
@@ -514,11 +514,11 @@ public partial class MainForm : LocalForm
 
             // The context menu Settings entry follows the main Settings item, which the access
             // pass may have disabled.
-            mnuSettings.Visible = mnuSettings.Enabled = settingsToolStripMenuItem.Enabled;
+            mnuSettings.Visible = mnuSettings.Enabled = settingsMenuItem.Enabled;
         }
     }
 
-    private void productToolStripMenuItem_Click(object sender, EventArgs e)
+    private void Customers_Click(object sender, EventArgs e)
     {
         if (CheckExistsForm("productF"))
         {
@@ -528,12 +528,12 @@ public partial class MainForm : LocalForm
         }
     }
 
-    private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+    private void LogoutMenuItem_Click(object sender, EventArgs e)
     {
         Close();
     }
 
-    private void mnuListOfUsers_Click(object sender, EventArgs e)
+    private void ChangeUsersMenuItem_Click(object sender, EventArgs e)
     {
         if (CheckExistsForm("userF"))
         {
@@ -547,12 +547,12 @@ public partial class MainForm : LocalForm
         // returns true.
         if (CheckExistsForm("aboutF"))
         {
-            AboutForm frm = new();
+            ValdaLorForm frm = new();
             frm.ShowDialog();
         }
     }
 
-    private void aboutValdaLorToolStripMenuItem_Click(object sender, EventArgs e)
+    private void AboutUs_Click(object sender, EventArgs e)
     {
         if (CheckExistsForm("valdaLorF"))
         {
@@ -561,7 +561,7 @@ public partial class MainForm : LocalForm
         }
     }
 
-    private void backupToolStripMenuItem_Click(object sender, EventArgs e)
+    private void Database_Click(object sender, EventArgs e)
     {
         if (CheckExistsForm("BackupF"))
         {
@@ -579,7 +579,7 @@ public partial class MainForm : LocalForm
         }
     }
 
-    private void asnafToolStripMenuItem_Click(object sender, EventArgs e)
+    private void Products_Click(object sender, EventArgs e)
     {
         if (CheckExistsForm("asnafF"))
         {
@@ -595,7 +595,7 @@ public partial class MainForm : LocalForm
         }
     }
 
-    private void factorBuyToolStripMenuItem_Click(object sender, EventArgs e)
+    private void FactorDown_Click(object sender, EventArgs e)
     {
         if (CheckExistsForm("factorBuyF"))
         {

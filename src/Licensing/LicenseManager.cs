@@ -1,7 +1,6 @@
 using System.Management;
 using System.Windows.Forms;
 using ValdaLor.Controls;
-using ValdaLor.EasyLock;
 using Microsoft.Win32;
 using System;
 using System.Data;
@@ -482,7 +481,7 @@ using System.Text.RegularExpressions;
                 return false;
             }
 
-            ActivationForms.ActivationForm activationForm = new ActivationForms.ActivationForm(ActivationType.Activation, this, connection);
+            EasyTaxpayer.Activation.ActivationForm activationForm = new EasyTaxpayer.Activation.ActivationForm(ActivationType.Activation, this, connection);
             bool flag3 = text == "" || text2 == "" ;
             bool result;
             if (flag3)
@@ -520,7 +519,7 @@ using System.Text.RegularExpressions;
                         }
                     case LicenseResults.LicenseCheckResult.ActivateIsExpire:
                         {
-                            ActivationForms.ActivationForm extensionForm = new ActivationForms.ActivationForm(ActivationType.Extension, this, connection);
+                            EasyTaxpayer.Activation.ActivationForm extensionForm = new EasyTaxpayer.Activation.ActivationForm(ActivationType.Extension, this, connection);
                             MessageBoxFa.Show("لایسنس فعالسازی منقضی شده. جهت تمدید اقدام کنید", "تمدید", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                             extensionForm.ShowDialog();
                             result = false;

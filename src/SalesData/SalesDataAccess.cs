@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 
@@ -13,10 +13,16 @@ namespace SalesData
     /// TotalDebit and TotalCredit are shared static state that IsBalanceBelowLimit sets and reads.
     /// </summary>
     class SalesDataAccess
-        : p1GVjqrIBdACkOwP8ve.AppBase
+        : EasyTaxpayer.DataAccess
     {
         public static double TotalDebit;
         public static double TotalCredit;
+
+        // Whether table t holds a row whose field f is document c.
+        private static bool IsLinkedDocument(string t, string f, int c)
+        {
+            return RecordExists(t, f, c.ToString(), null, -1);
+        }
         /// <summary>
         /// Appends the sub-item e and then the group h to c, each after a "/". A part is added only
         /// when its display flag equals 2 and the part is not empty. For example, "Pen", "Blue" and
@@ -81,34 +87,34 @@ namespace SalesData
             // These editions share the base accounting, order, coin and bourse links. An edition
             // can appear in several of the blocks below, and then it must pass every block that
             // lists it.
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Accounting
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Factor
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Taxpayer
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Accounting
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Factor
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Taxpayer
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("DRAFT", "VbNet", c))
+                if (IsLinkedDocument("DRAFT", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به نرم افزار پایه حسابداری می باشد و مجاز به حذف آن نمی باشید",
                         "عدم مجوز", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("ORDER", "VbNet", c))
+                if (IsLinkedDocument("ORDER", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به نرم افزار مدیریت سفارشات می باشد و مجاز به حذف آن نمی باشید",
                         "عدم مجوز", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("COIN", "VbNet", c))
+                if (IsLinkedDocument("COIN", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به نرم افزار سکه طلا می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BOURSE", "VbNet", c))
+                if (IsLinkedDocument("BOURSE", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به نرم افزار بورس می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -118,74 +124,74 @@ namespace SalesData
 
             // AccountingPlus and AS appear in both this block and the one above, so they are
             // checked against both lists.
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Inventory
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Inventory
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("CHEQUE", "VbNet", c))
+                if (IsLinkedDocument("CHEQUE", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت چک می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BANKFACTOR", "VbNet", c))
+                if (IsLinkedDocument("BANKFACTOR", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به سند فاکتور بانکی می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("FACTOR", "VbNet", c))
+                if (IsLinkedDocument("FACTOR", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به سند فاکتور می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BANKSERVICE", "VbNet", c))
+                if (IsLinkedDocument("BANKSERVICE", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت کارمزد می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BANKTRANSFER", "VbNet", c))
+                if (IsLinkedDocument("BANKTRANSFER", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت انتقال می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("PAYMENT", "VbNet", c))
+                if (IsLinkedDocument("PAYMENT", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت پرداخت می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BANKINPUT", "VbNet", c))
+                if (IsLinkedDocument("BANKINPUT", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت واریز می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BANKDEPOSIT", "VbNet", c))
+                if (IsLinkedDocument("BANKDEPOSIT", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت واریز می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("CHECKBILL", "VbNet", c))
+                if (IsLinkedDocument("CHECKBILL", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت صندوق می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("CASHBOX", "VbNet", c))
+                if (IsLinkedDocument("CASHBOX", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت صندوق می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -193,9 +199,9 @@ namespace SalesData
                 }
             }
 
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Order)
             {
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BASKET", "VbNet", c))
+                if (IsLinkedDocument("BASKET", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت اصلاحات تولید متمرکز می باشد و مجاز به حذف آن نمی باشید",
                         "عدم مجوز", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -203,16 +209,16 @@ namespace SalesData
                 }
             }
 
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Bourse)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Bourse)
             {
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BKSECURITIES", "VbNet", c))
+                if (IsLinkedDocument("BKSECURITIES", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت ثبت بورس می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("BKSTOCKTRADE", "VbNet", c))
+                if (IsLinkedDocument("BKSTOCKTRADE", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت معاملات بورس می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -220,16 +226,16 @@ namespace SalesData
                 }
             }
 
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Coin)
             {
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("GLEXTRAS", "VbNet", c))
+                if (IsLinkedDocument("GLEXTRAS", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت اسناد مازاد می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("CAGEXTRAS", "VbNet", c))
+                if (IsLinkedDocument("CAGEXTRAS", "VbNet", c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت اطلاعات از طریق قفس می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -239,14 +245,14 @@ namespace SalesData
                 // The same tables are checked a second time under a source key read from
                 // resources. A document tagged with that key is owned by a different activity than
                 // one tagged VbNet.
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("GLEXTRAS", LookupStrings.ResourceStrings.GetString(87022), c))
+                if (IsLinkedDocument("GLEXTRAS", LookupStrings.ResourceStrings.GetString(87022), c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت سفارشات می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
 
-                if (p1GVjqrIBdACkOwP8ve.AppBase.IsLinkedDocument("CAGEXTRAS", LookupStrings.ResourceStrings.GetString(87022), c))
+                if (IsLinkedDocument("CAGEXTRAS", LookupStrings.ResourceStrings.GetString(87022), c))
                 {
                     MessageBoxFa.Show("این سند متعلق به فعالیت تحویل خرید می باشد و مجاز به حذف آن نمی باشید", "عدم مجوز",
                         MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -264,89 +270,89 @@ namespace SalesData
         /// </summary>
         public static void WriteReportHeaders()
         {
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM GLEXTRAS WHERE Refrence in (SELECT ReferenceNo FROM EXTRACTPLUS)");
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM EXTRACTPLUS");
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM ORDER_SELLBILL WHERE Refrence in (SELECT ReferenceNo FROM EXTRAACTORDER)");
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM EXTRAACTORDER");
+            EasyTaxpayer.DataAccess.setCommand("DELETE FROM GLEXTRAS WHERE Refrence in (SELECT ReferenceNo FROM EXTRACTPLUS)");
+            EasyTaxpayer.DataAccess.setCommand("DELETE FROM EXTRACTPLUS");
+            EasyTaxpayer.DataAccess.setCommand("DELETE FROM ORDER_SELLBILL WHERE Refrence in (SELECT ReferenceNo FROM EXTRAACTORDER)");
+            EasyTaxpayer.DataAccess.setCommand("DELETE FROM EXTRAACTORDER");
             // Bourse and Coin use the stock-trade tables in place of the delivery tables, so
             // exactly one of these two branches runs.
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware != ValdaLor.Classes.Constants.Softwares.Bourse
-                && s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware != ValdaLor.Classes.Constants.Softwares.Coin)
+            if (EasyTaxpayer.Program.Software != ValdaLor.Classes.Constants.Softwares.Bourse
+                && EasyTaxpayer.Program.Software != ValdaLor.Classes.Constants.Softwares.Coin)
             {
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql(
+                EasyTaxpayer.DataAccess.setCommand(
                     "DELETE FROM BK_SELLDELIVERYDETAIL WHERE Refrence in (SELECT ReferenceNo FROM BK_EXTRASELLDELIVERY)");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM BK_EXTRASELLDELIVERY");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql(
+                EasyTaxpayer.DataAccess.setCommand("DELETE FROM BK_EXTRASELLDELIVERY");
+                EasyTaxpayer.DataAccess.setCommand(
                     "DELETE FROM BK_BUYDELIVERYDETAIL WHERE Refrence in (SELECT ReferenceNo FROM BK_EXTRASELLDELIVERY)");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM BK_EXTRABUYDELIVERY");
+                EasyTaxpayer.DataAccess.setCommand("DELETE FROM BK_EXTRABUYDELIVERY");
             }
             else
             {
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM BKSTOCKTRADE WHERE Refrence in (SELECT ReferenceNo FROM BKEXTRASTOCKTRADE)");
+                EasyTaxpayer.DataAccess.setCommand("DELETE FROM BKSTOCKTRADE WHERE Refrence in (SELECT ReferenceNo FROM BKEXTRASTOCKTRADE)");
             }
 
             // Only the tax-filing editions hold the taxpayer tables.
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Taxpayer
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Accounting
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Taxpayer
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Accounting
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM TaxPayerData WHERE Refrence in (SELECT ReferenceNo FROM TaxPayerDataExtra)");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("DELETE FROM TaxPayerDataExtra");
+                EasyTaxpayer.DataAccess.setCommand("DELETE FROM TaxPayerData WHERE Refrence in (SELECT ReferenceNo FROM TaxPayerDataExtra)");
+                EasyTaxpayer.DataAccess.setCommand("DELETE FROM TaxPayerDataExtra");
             }
         }
 
         public static void WriteSummaryLines()
         {
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Bourse
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Bourse
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Coin)
             {
                 string c = "Select Description,Refrence from BKSTOCKTRADE where id = ";
-                if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
+                if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Coin)
                 {
                     c= "Select Description,Refrence from GOLDTRADE where id = ";
                 }
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql(c);
+                EasyTaxpayer.DataAccess.setCommand(c);
                 c = "Select ReferenceNo from BKEXTRASTOCKTRADE where id = ";
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql(c);
+                EasyTaxpayer.DataAccess.setCommand(c);
                 c = "Select Description from BKEXTRASTOCKTRADE where BKSTOCKTRADE = ";
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql(c);
+                EasyTaxpayer.DataAccess.setCommand(c);
                 return;
             }
 
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Order)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Order)
             {
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from ORDERS where REFERENCE = ");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from ORDER_EXTRAS where REFRENCE = ");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from EXTRAACTORDER where SELLBILL = ");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select ReferenceNo from EXTRAACTORDER where SELLBILL = ");
+                EasyTaxpayer.DataAccess.setCommand("Select * from ORDERS where REFERENCE = ");
+                EasyTaxpayer.DataAccess.setCommand("Select * from ORDER_EXTRAS where REFRENCE = ");
+                EasyTaxpayer.DataAccess.setCommand("Select * from EXTRAACTORDER where SELLBILL = ");
+                EasyTaxpayer.DataAccess.setCommand("Select ReferenceNo from EXTRAACTORDER where SELLBILL = ");
                 return;
             }
 
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from GENERALSELLS where REFERENCE = ");
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from SELL_EXTRAS where REFRENCE = ");
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from EXTRAACTSELL where SELLBILL = ");
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select ReferenceNo from EXTRAACTSELL where SELLBILL = ");
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Inventory
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            EasyTaxpayer.DataAccess.setCommand("Select * from GENERALSELLS where REFERENCE = ");
+            EasyTaxpayer.DataAccess.setCommand("Select * from SELL_EXTRAS where REFRENCE = ");
+            EasyTaxpayer.DataAccess.setCommand("Select * from EXTRAACTSELL where SELLBILL = ");
+            EasyTaxpayer.DataAccess.setCommand("Select ReferenceNo from EXTRAACTSELL where SELLBILL = ");
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Inventory
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from PROFORMA where REFRENCE = ");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from PROFORMAEXTRAS where REFRENCE = ");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from EXTRAACTPROFORMA where SELLBILL = ");
+                EasyTaxpayer.DataAccess.setCommand("Select * from PROFORMA where REFRENCE = ");
+                EasyTaxpayer.DataAccess.setCommand("Select * from PROFORMAEXTRAS where REFRENCE = ");
+                EasyTaxpayer.DataAccess.setCommand("Select * from EXTRAACTPROFORMA where SELLBILL = ");
             }
         }
 
         public static void WriteInventoryHeader()
         {
-            p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql("Select * from AMOUNTREPORT where ACCOUNT = ");
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Inventory
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            EasyTaxpayer.DataAccess.setCommand("Select * from AMOUNTREPORT where ACCOUNT = ");
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Inventory
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql(
+                EasyTaxpayer.DataAccess.setCommand(
                     "Select ArticleCode,PluralCode,Refrence from INVENTORYQTY where REFRENCE = ");
-                p1GVjqrIBdACkOwP8ve.AppBase.ExecuteSql(
+                EasyTaxpayer.DataAccess.setCommand(
                     "Select Article,PriceIn,Refrence from INVENTORY where REFRENCE = ");
             }
         }
@@ -386,7 +392,7 @@ namespace SalesData
                 LookupStrings.ResourceStrings.GetString(90412) + n +
                 LookupStrings.ResourceStrings.GetString(90948) + i +
                 LookupStrings.ResourceStrings.GetString(91292) + i +
-                LookupStrings.ResourceStrings.GetString(91662) + c.ToString(), p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                LookupStrings.ResourceStrings.GetString(91662) + c.ToString(), EasyTaxpayer.DataAccess.Connection);
             OleDbDataReader o = p.ExecuteReader();
             // When no row comes back, TotalDebit and TotalCredit keep their values from the last
             // call. These are static fields shared across calls.
@@ -398,7 +404,7 @@ namespace SalesData
             }
 
             o.Close();
-            p1GVjqrIBdACkOwP8ve.AppBase.Connection.Close();
+            EasyTaxpayer.DataAccess.Connection.Close();
             // The comparison reads the static totals, so callers that read TotalDebit or
             // TotalCredit afterwards see this account's figures.
             if (TotalDebit - TotalCredit < h)
@@ -419,7 +425,7 @@ namespace SalesData
             double e = 0.0;
             OleDbCommand i = new OleDbCommand(
                 "Select ChargesUnit from ACCOUNT Where ID = " + c.ToString(),
-                p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                EasyTaxpayer.DataAccess.Connection);
             OleDbDataReader h = i.ExecuteReader();
             if (h.HasRows)
             {
@@ -431,7 +437,7 @@ namespace SalesData
             }
 
             h.Close();
-            p1GVjqrIBdACkOwP8ve.AppBase.Connection.Close();
+            EasyTaxpayer.DataAccess.Connection.Close();
             return e;
         }
 
@@ -444,63 +450,63 @@ namespace SalesData
         public static void RebuildDailyTotals(System.DateTime c)
         {
             OleDbCommand oleDbCommand = new OleDbCommand("DELETE FROM CHECKBILL WHERE BillDate = CDate(@BillDate)",
-                p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                EasyTaxpayer.DataAccess.Connection);
             // OLE DB binds parameters by position, not by name, so the single date value fills the
             // one placeholder whatever name is given here.
             oleDbCommand.Parameters.AddWithValue("@BillDate", c);
             oleDbCommand.ExecuteNonQuery();
             new OleDbCommand("DELETE FROM EXTRACTPLUS WHERE ReferenceNo in (SELECT BillNo FROM CHECKBILLEXTRA)",
-                p1GVjqrIBdACkOwP8ve.AppBase.Connection).ExecuteNonQuery();
+                EasyTaxpayer.DataAccess.Connection).ExecuteNonQuery();
             OleDbCommand oleDbCommand2 = new OleDbCommand(
                 "DELETE FROM CHECKBILLEXTRA WHERE BillDate = CDate(@BillDate)",
-                p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                EasyTaxpayer.DataAccess.Connection);
             oleDbCommand2.Parameters.AddWithValue("@BillDate", c);
             oleDbCommand2.ExecuteNonQuery();
             new OleDbCommand(
                 "DELETE FROM CHEQUEEXTRA WHERE ChequeNo in (SELECT ChequeNo FROM CHEQUE WHERE BillNo in (SELECT BillNo FROM CHECKBILLEXTRA))",
-                p1GVjqrIBdACkOwP8ve.AppBase.Connection).ExecuteNonQuery();
+                EasyTaxpayer.DataAccess.Connection).ExecuteNonQuery();
             // Bourse and Coin keep no sell bills in these tables, so their sales rows are left
             // alone.
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware != ValdaLor.Classes.Constants.Softwares.Bourse &&
-                s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware != ValdaLor.Classes.Constants.Softwares.Coin)
+            if (EasyTaxpayer.Program.Software != ValdaLor.Classes.Constants.Softwares.Bourse &&
+                EasyTaxpayer.Program.Software != ValdaLor.Classes.Constants.Softwares.Coin)
             {
                 OleDbCommand oleDbCommand4 =
                     new OleDbCommand(
                         "DELETE FROM SELLBILL WHERE SaleDate = CDate(@SaleDate)",
-                        p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                        EasyTaxpayer.DataAccess.Connection);
                 // This value fills the only placeholder by position, so the name given to it does
                 // not have to match the name in the SQL text.
                 oleDbCommand4.Parameters.AddWithValue("@BillDate", c);
                 oleDbCommand4.ExecuteNonQuery();
                 new OleDbCommand("DELETE FROM SELLBILLDETAILS",
-                    p1GVjqrIBdACkOwP8ve.AppBase.Connection).ExecuteNonQuery();
+                    EasyTaxpayer.DataAccess.Connection).ExecuteNonQuery();
                 OleDbCommand oleDbCommand5 =
                     new OleDbCommand(
                         "DELETE FROM GENERALSELLS WHERE SaleDate = CDate(@SaleDate)",
-                        p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                        EasyTaxpayer.DataAccess.Connection);
                 oleDbCommand5.Parameters.AddWithValue("@BillDate", c);
                 oleDbCommand5.ExecuteNonQuery();
                 new OleDbCommand("DELETE FROM EXTRAACTSELL",
-                    p1GVjqrIBdACkOwP8ve.AppBase.Connection).ExecuteNonQuery();
+                    EasyTaxpayer.DataAccess.Connection).ExecuteNonQuery();
             }
 
             // Only the tax-filing editions keep TaxPayerData, so the tax rows are cleared just for
             // these four.
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Taxpayer
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Accounting
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus
-                || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Taxpayer
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Accounting
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus
+                || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
                 OleDbCommand oleDbCommand6 =
                     new OleDbCommand(
                         "DELETE FROM TaxPayerData WHERE InvoiceDate = CDate(@InvoiceDate)",
-                        p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                        EasyTaxpayer.DataAccess.Connection);
                 oleDbCommand6.Parameters.AddWithValue("@BillDate", c);
                 oleDbCommand6.ExecuteNonQuery();
                 OleDbCommand oleDbCommand7 =
                     new OleDbCommand(
                         "DELETE FROM TaxPayerDataExtra WHERE ConnectionDate = CDate(@ConnectionDate)",
-                        p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                        EasyTaxpayer.DataAccess.Connection);
                 oleDbCommand7.Parameters.AddWithValue("@BillDate", c);
                 oleDbCommand7.ExecuteNonQuery();
             }
@@ -514,7 +520,7 @@ namespace SalesData
         public static void CopyRecordsForDate(System.DateTime c)
         {
             List<SalesRecord> list = new List<SalesRecord>();
-            OleDbCommand oleDbCommand = new OleDbCommand("SELECT ID,BodyAmount from MODELEXTRAS where BodyDate = CDate(@BodyDate)",p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+            OleDbCommand oleDbCommand = new OleDbCommand("SELECT ID,BodyAmount from MODELEXTRAS where BodyDate = CDate(@BodyDate)",EasyTaxpayer.DataAccess.Connection);
             oleDbCommand.Parameters.AddWithValue("@BillDate", c);
             OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
             while (oleDbDataReader.Read())
@@ -531,7 +537,7 @@ namespace SalesData
             {
                 OleDbCommand oleDbCommand2 =
                     new OleDbCommand("UPDATE MODELEXTRAS SET Amount = @Amount WHERE ID = @ID",
-                        p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                        EasyTaxpayer.DataAccess.Connection);
                 // The parameters are added in the same order as the placeholders in the SQL text,
                 // Amount first and then ID, since OLE DB binds them by position.
                 oleDbCommand2.Parameters.AddWithValue("@Amount", item2.Amount);
@@ -550,14 +556,14 @@ namespace SalesData
             string oleDbCommandText = "SELECT BeforeAmount";
             // The AS edition also selects a flag column. It is not read here, but it changes the
             // text of the query.
-            if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AS)
+            if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
                 oleDbCommandText += ",Type<>'فاکتور' as SumI";
             }
 			oleDbCommandText += " from MODELEXTRAS where ID = @ID";
             OleDbCommand oleDbCommand =
                 new OleDbCommand(oleDbCommandText,
-                    p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+                    EasyTaxpayer.DataAccess.Connection);
             oleDbCommand.Parameters.AddWithValue("@ID", c);
             OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
             if (oleDbDataReader.HasRows)
@@ -579,7 +585,7 @@ namespace SalesData
         /// </summary>
         public static void SendSmsNotification(int c)
         {
-            ValdaLor.Code.SMSSection sMSSection = Array.Find(s7j90ZIdfwlV2KJoO3Y.AppState.SmsSections, (ValdaLor.Code.SMSSection s) => s.ID == 38);
+            ValdaLor.Code.SMSSection sMSSection = Array.Find(ValdaLor.Code.Settings.SMSSections, (ValdaLor.Code.SMSSection s) => s.ID == 38);
             if (sMSSection == null || !sMSSection.AutoSend)
             {
                 return;
@@ -588,7 +594,7 @@ namespace SalesData
             string text = sMSSection.Text;
             string text2 = "";
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbCommand oleDbCommand = new OleDbCommand("select * from GENERALSELLS Where ID = " + c.ToString(), p1GVjqrIBdACkOwP8ve.AppBase.Connection);
+            OleDbCommand oleDbCommand = new OleDbCommand("select * from GENERALSELLS Where ID = " + c.ToString(), EasyTaxpayer.DataAccess.Connection);
             OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
             string text3;
             // If the sale row is missing, the phone number stays empty and the template goes out
@@ -600,14 +606,14 @@ namespace SalesData
                 text = text.Replace("%%%keybank2%%%", oleDbDataReader["Refrence"].ToString());
                 text = text.Replace("%%%keybank3%%%", oleDbDataReader[LookupStrings.ResourceStrings.GetString(146796)].ToString());
                 // SaleDate is cast directly to DateTime, so a null date in this row throws here.
-                text = text.Replace("%%%keybank4%%%", CalendarHelpers.CalendarNames.FormatDate((System.DateTime)oleDbDataReader["SaleDate"]));
+                text = text.Replace("%%%keybank4%%%", EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString((System.DateTime)oleDbDataReader["SaleDate"]));
                 text = text.Replace("%%%keybank5%%%", ValdaLor.Code.Utils.ToNumberString(double.Parse(oleDbDataReader["Amount"].ToString()), true));
                 text = text.Replace("%%%keybank6%%%", oleDbDataReader["AccountName"].ToString());
                 text = text.Replace("%%%keybank7%%%", oleDbDataReader["Description"].ToString());
-                text = text.Replace("%%%keybank8%%%", CalendarHelpers.CalendarNames.FormatDate(System.DateTime.Today));
+                text = text.Replace("%%%keybank8%%%", EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(System.DateTime.Today));
                 // The balance placeholder is filled only in the two accounting editions. Elsewhere
                 // it stays in the text as written.
-                if (s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || s7j90ZIdfwlV2KJoO3Y.AppState.CurrentSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
+                if (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Accounting || EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
                 {
                     double num = GetOpeningBalance(int.Parse(oleDbDataReader["SellbilID"].ToString()));
                     // A negative opening balance is sent as its positive size, and anything zero
@@ -629,7 +635,7 @@ namespace SalesData
             // The reader is closed before the connection, and both are closed before sending, so
             // the connection is not held during the SMS call.
             oleDbDataReader.Close();
-            p1GVjqrIBdACkOwP8ve.AppBase.Connection.Close();
+            EasyTaxpayer.DataAccess.Connection.Close();
             text3 = "";
             ValdaLor.Code.SMS.SendSMS(text2, text, out text3);
         }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Forms;
 using ValdaLor.Classes;
 using DataAccess = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg;

@@ -14,7 +14,7 @@ namespace App.Printing
     /// Assembles one receipt as a single string from fixed text pieces. Fonts and the paper name
     /// come from WriteHeader, and every layout choice is read from Utils.DisplayData.
     /// </summary>
-    internal class FactorReportBuilder : ReportPrinterBase
+    internal partial class FactorReportBuilder : ReportPrinterBase
     {
         /// <summary>
         /// SaleAelectScoreList and tag are read by fixed position, and entry i of one is printed

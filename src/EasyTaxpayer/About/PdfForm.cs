@@ -19,7 +19,7 @@ namespace EasyTaxpayer.About
         /// The file name and window title come from the caller. Loading waits until the form is
         /// shown.
         /// </summary>
-        public PdfForm(string fn, string ft)
+        public PdfForm(string ft, string fn)
         {
             this.InitializeComponent();
             this.fileName = fn;
@@ -57,7 +57,6 @@ namespace EasyTaxpayer.About
             this.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new System.Drawing.Size(0x21b, 0x184);
             this.Controls.Add(this.webBrowser1);
-            this.Icon = (System.Drawing.Icon)c.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "PdfForm";

@@ -245,7 +245,6 @@ namespace EasyTaxpayer.About
             base.Controls.Add(this.lblFax);
             base.Controls.Add(this.lblTel);
             base.Controls.Add(this.lblPp);
-            this.Icon = (Icon)component.GetObject("$this.Icon");
             base.KeyPreview = true;
             base.MaximizeBox = false;
             base.MinimizeBox = false;

@@ -260,7 +260,6 @@ namespace EasyTaxpayer.About
             this.Controls.Add(this.btnCheck);
             this.Controls.Add(this.lblInfo);
             this.Controls.Add(this.progressBar1);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

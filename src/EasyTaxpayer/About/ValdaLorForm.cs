@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Forms;
 namespace EasyTaxpayer.About {
   /// <Description>Presentación de la aplicación</Description>

@@ -6,12 +6,9 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using ValdaLor.Controls;
-using ValdaLor.EasyLock;
 using ValdaLor.Forms;
-using EasyTaxpayer.Common;
-using EasyTaxpayer.Data;
-using EasyTaxpayer.Licensing;
-using EasyTaxpayer.Protection;
+using EasyTaxpayer.Code;
+using Licensing;
 
 namespace EasyTaxpayer.Activation
 {
@@ -20,7 +17,7 @@ namespace EasyTaxpayer.Activation
         ActivationType activationType;
         LicenseManager licenseManager;
         OleDbConnection oleConn;
-        String sActivationCode = LicenseManager.GetActivationCode();
+        String sActivationCode = "";
         Stack<int> PreIndex = new Stack<Int32>();
         String lastEmail = "", lastMobile = "", lastMessage = "";
         String lastLoginSerial = "", lastLoginPassword = "", lastLoginMessage = "";
@@ -33,6 +30,7 @@ namespace EasyTaxpayer.Activation
 
         public ActivationForm(ActivationType _activationType, LicenseManager _licenseManager, OleDbConnection _oleConn)
         {
+            try { sActivationCode = LicenseManager.GetHardwareCode(); } catch { }
             InitializeComponent();
             this.activationType = _activationType;
             this.licenseManager = _licenseManager;
@@ -189,14 +187,14 @@ namespace EasyTaxpayer.Activation
                 case 0: //Welcome page
                     wizard.NextEnabled = true;
                     wizard.NextVisible = true;
-                    ControlInvoker.SetText(lbl01, "");
+                    LockControl.SetText(lbl01, "");
                     llSupport1.Visible = llSupport2.Visible = lblSupport.Visible = true;
                     break;
                 case 1:
-                    ControlInvoker.SetText(lbl01, StringTable.Get(922532578 ^ 922516722));
+                    LockControl.SetText(lbl01, StringTable.Get(922532578 ^ 922516722));
                     break;
                 case 2:
-                    ControlInvoker.SetText(lbl01, StringTable.Get(unchecked(252820772 - -1247354900) ^ 1500125982));
+                    LockControl.SetText(lbl01, StringTable.Get(unchecked(252820772 - -1247354900) ^ 1500125982));
                     break;
                 case 3:
                     // Reaching the activation page empties the back history and hides Back, so the
@@ -204,21 +202,21 @@ namespace EasyTaxpayer.Activation
                     PreIndex.Clear();
                     wizard.BackEnabled = false;
                     wizard.BackVisible = false;
-                    ControlInvoker.SetText(lbl01, StringTable.Get(-290327379 ^ -290376991));
+                    LockControl.SetText(lbl01, StringTable.Get(-290327379 ^ -290376991));
                     break;
                 case 4:
                     wizard.NextEnabled = true;
                     wizard.NextVisible = true;
-                    ControlInvoker.SetText(lbl01, StringTable.Get(-652837429 >> 4 ^ -40787536));
+                    LockControl.SetText(lbl01, StringTable.Get(-652837429 >> 4 ^ -40787536));
                     break;
                 case 5:
-                    ControlInvoker.SetText(lbl01, StringTable.Get(-1878725489 ^ -1878775295));
+                    LockControl.SetText(lbl01, StringTable.Get(-1878725489 ^ -1878775295));
                     break;
                 case 6:
-                    ControlInvoker.SetText(lbl01, StringTable.Get(1185557651 ^ 1185606185));
+                    LockControl.SetText(lbl01, StringTable.Get(1185557651 ^ 1185606185));
                     break;
                 case 7:
-                    ControlInvoker.SetText(lbl01, StringTable.Get(-1878725489 ^ -1878775213));
+                    LockControl.SetText(lbl01, StringTable.Get(-1878725489 ^ -1878775213));
                     break;
             }
         }
@@ -273,7 +271,7 @@ namespace EasyTaxpayer.Activation
                     {
                         // A token is needed for registration. If LicenseManager.GetToken throws, a
                         // fixed fallback string from the table is used instead.
-                        token = LicenseManager.GetToken();
+                        token = LicenseManager.GetSystemSerials();
                     }
                     catch
                     {
@@ -288,7 +286,7 @@ namespace EasyTaxpayer.Activation
                     try
                     {
                         Utils.OpenConnectionLocal();
-                        OleDbCommand myCommand = new OleDbCommand(StringTable.Get(351005270 ^ 350953244), LocalDatabase.Connection);
+                        OleDbCommand myCommand = new OleDbCommand(StringTable.Get(351005270 ^ 350953244), Connections.Local_backup);
 
                         OleDbDataReader myReader = myCommand.ExecuteReader();
                         myReader.Read();
@@ -296,7 +294,7 @@ namespace EasyTaxpayer.Activation
                         serial = myReader[StringTable.Get(-1661614910 ^ -1661652642)].ToString().Trim();
                         myReader.Close();
 
-                        LocalDatabase.Connection.Close();
+                        Connections.Local_backup.Close();
                     }
                     catch
                     {
@@ -315,10 +313,10 @@ namespace EasyTaxpayer.Activation
                         return;
                     }
 
-                    ControlInvoker.SetText(tbxSerial, serial);
-                    ControlInvoker.SetVisible(lblSerial, true);
-                    ControlInvoker.SetVisible(btnActivate, false);
-                    ControlInvoker.SetVisible(lblActivationHint, true);
+                    LockControl.SetText(tbxSerial, serial);
+                    LockControl.SetVisible(lblSerial, true);
+                    LockControl.SetVisible(btnActivate, false);
+                    LockControl.SetVisible(lblActivationHint, true);
 
                     wizard.SwitchPage(3, true);
 
@@ -558,14 +556,14 @@ namespace EasyTaxpayer.Activation
                 case 101:
                     string[] tokens = values.returnValue2.Split('_');
                     serial = tokens[0];
-                    ControlInvoker.SetText(tbxSerial, serial);
-                    ControlInvoker.SetVisible(lblSerial, true);
+                    LockControl.SetText(tbxSerial, serial);
+                    LockControl.SetVisible(lblSerial, true);
 
                     try
                     {
                         Utils.OpenConnectionLocal();
 
-                        OleDbCommand saveCustomer = new OleDbCommand(StringTable.Get(unchecked(1219332125 - -2030293457) ^ -1045322514), LocalDatabase.Connection);
+                        OleDbCommand saveCustomer = new OleDbCommand(StringTable.Get(unchecked(1219332125 - -2030293457) ^ -1045322514), Connections.Local_backup);
 
                         saveCustomer.Parameters.AddWithValue(StringTable.Get(1192375127 ^ 484979451 ^ 1543175178), tbxName.Text.Trim());
                         saveCustomer.Parameters.AddWithValue(StringTable.Get(-1202682982 >> 1 ^ -601310093), "");
@@ -573,7 +571,7 @@ namespace EasyTaxpayer.Activation
                     }
                     catch { }
 
-                    LocalDatabase.Connection.Close();
+                    Connections.Local_backup.Close();
 
                     string message = StringTable.Get(867627785 ^ 867569373) + tokens[0] + StringTable.Get(unchecked(1849873819 - -1697387370) ^ -747759955) + tokens[1] + StringTable.Get(-993527924 ^ -993589128);
                     string htmlText = baseUrl + StringTable.Get(-169427773 ^ -169453885) + message + StringTable.Get(unchecked(-487238272 - -305327631) ^ -181884447);
@@ -624,7 +622,7 @@ namespace EasyTaxpayer.Activation
             {
                 // The number is normalised before matching. It is accepted if it fits any one of
                 // the three patterns.
-                string tmpMobile = TextNormalizer.Normalize(tbxMobile.Text);
+                string tmpMobile = Utilities.PersianConvert.NormalizeText(tbxMobile.Text);
 
                 if (System.Text.RegularExpressions.Regex.IsMatch(tmpMobile, StringTable.Get(unchecked(-487238272 - -305327631) ^ -181844467)) == false
                     && System.Text.RegularExpressions.Regex.IsMatch(tmpMobile, StringTable.Get(134044086 ^ 133979156)) == false
@@ -651,14 +649,14 @@ namespace EasyTaxpayer.Activation
 
             // Register is disabled before the worker starts, so a second click cannot start a
             // parallel request. RegisterThread enables it again in finally.
-            ControlInvoker.SetEnabled(btnRegister, false);
+            LockControl.SetEnabled(btnRegister, false);
 
             // The same mobile and email as a refused attempt just repeat the cached reply, without
             // calling the server.
             if (lastMobile == mobile && lastEmail == email)
             {
                 MessageBoxFa.Show(lastMessage, StringTable.Get(1192375127 ^ 484979451 ^ 1543112382), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                ControlInvoker.SetEnabled(btnRegister, true);
+                LockControl.SetEnabled(btnRegister, true);
                 return;
             }
 
@@ -691,8 +689,8 @@ namespace EasyTaxpayer.Activation
                 // other activation routes.
                 case 5:
                     MessageBoxFa.Show(values.returnMessage, StringTable.Get(-626495939 ^ -626497233), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    ControlInvoker.SetVisible(btnActivate, false);
-                    ControlInvoker.SetVisible(lblActivationHint, true);
+                    LockControl.SetVisible(btnActivate, false);
+                    LockControl.SetVisible(lblActivationHint, true);
                     return false;
                 // Codes 102 to 104 all mean success; returnValue2 is the activation code to store.
                 case 102:
@@ -708,7 +706,7 @@ namespace EasyTaxpayer.Activation
 
         private void btnActivate_Click(object sender, EventArgs e)
         {
-            ControlInvoker.SetEnabled(btnActivate, false);
+            LockControl.SetEnabled(btnActivate, false);
 
             Thread thread = new Thread(new ThreadStart(ActivateThread));
             thread.Start();
@@ -722,7 +720,7 @@ namespace EasyTaxpayer.Activation
         {
             try
             {
-                string url = LicenseManager.EncryptQuery(sActivationCode + StringTable.Get(922532578 ^ 922599194) + serial + StringTable.Get(-1058311611 ^ -1058375747) + AppInfo.UserEmail, StringTable.Get(~290859981 ^ -290862956));
+                string url = LicenseManager.Encrypt(sActivationCode + StringTable.Get(922532578 ^ 922599194) + serial + StringTable.Get(-1058311611 ^ -1058375747) + AppInfo.UserEmail, StringTable.Get(~290859981 ^ -290862956));
 
                 System.Diagnostics.Process.Start(StringTable.Get(-1016080126 << 4 ^ 922523102) + url);
             }
@@ -770,20 +768,20 @@ namespace EasyTaxpayer.Activation
 
             // The code is checked locally against the serial, with no network needed. Only Valid
             // stores it.
-            switch (licenseManager.CheckActivationCode(tbxOfflineCode.Text, tbxOfflineSerial.Text))
+            switch (licenseManager.CheckLicense(tbxOfflineCode.Text, tbxOfflineSerial.Text))
             {
-                case ActivationResult.WrongFormat:
-                case ActivationResult.WrongChecksum:
-                case ActivationResult.WrongCode:
+                case LicenseResults.LicenseCheckResult.InvalidShortLicenseKey:
+                case LicenseResults.LicenseCheckResult.ComputerKeyIsNotMatch:
                     MessageBoxFa.Show(_strMsgInvalid, StringTable.Get(~-1878791230 ^ 1878842619), MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                     return;
-                case ActivationResult.Expired:
+                case LicenseResults.LicenseCheckResult.ActivateIsExpire:
+                case LicenseResults.LicenseCheckResult.LicensingValidityDay:
                     MessageBoxFa.Show(_strMsgExpired, StringTable.Get(-169632058 ^ -169650688), MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                     return;
-                case ActivationResult.OtherSystem:
+                case LicenseResults.LicenseCheckResult.HarddiskKeyIsNotMatch:
                     MessageBoxFa.Show(_strMsgOtherSystem, StringTable.Get(-1205666649 ^ -1205717919), MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
                     return;
-                case ActivationResult.Valid:
+                case LicenseResults.LicenseCheckResult.OperationSuccessfully:
                     serial = tbxOfflineSerial.Text;
                     offlineCode = tbxOfflineCode.Text;
                     SaveActivation(serial, offlineCode, StringTable.Get(2136201073 ^ 2136137409));
@@ -850,8 +848,8 @@ namespace EasyTaxpayer.Activation
                     return true;
                 case 106:
                     serial = tbxLoginSerial.Text;
-                    ControlInvoker.SetText(tbxSerial, serial);
-                    ControlInvoker.SetVisible(lblSerial, true);
+                    LockControl.SetText(tbxSerial, serial);
+                    LockControl.SetVisible(lblSerial, true);
                     SwitchPageSafe(wizard, 3, true);
                     return false;
                 default:
@@ -887,14 +885,14 @@ namespace EasyTaxpayer.Activation
                 return;
             }
 
-            ControlInvoker.SetEnabled(btnLogin, false);
+            LockControl.SetEnabled(btnLogin, false);
 
             // A repeat of a refused serial and password shows the cached reply and re-enables the
             // button at once.
             if (lastLoginSerial == tbxLoginSerial.Text && lastLoginPassword == tbxPassword.Text)
             {
                 MessageBoxFa.Show(lastLoginMessage, StringTable.Get(-1804336226 >> 4 ^ -112769237), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                ControlInvoker.SetEnabled(btnLogin, true);
+                LockControl.SetEnabled(btnLogin, true);
                 return;
             }
 
@@ -1041,8 +1039,8 @@ namespace EasyTaxpayer.Activation
         /// </summary>
         private void llPermanent_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ControlInvoker.SetEnabled(llPermanent, false);
-            ControlInvoker.SetEnabled(llPermanent2, false);
+            LockControl.SetEnabled(llPermanent, false);
+            LockControl.SetEnabled(llPermanent2, false);
 
             Thread thread = new Thread(new ThreadStart(MakePermanentThread));
             thread.Start();
@@ -1123,7 +1121,7 @@ namespace EasyTaxpayer.Activation
             }
             finally
             {
-                ControlInvoker.SetEnabled(btnRegister, true);
+                LockControl.SetEnabled(btnRegister, true);
             }
         }
 
@@ -1137,7 +1135,7 @@ namespace EasyTaxpayer.Activation
             {
                 if (!Activate(1))
                 {
-                    ControlInvoker.SetEnabled(btnActivate, true);
+                    LockControl.SetEnabled(btnActivate, true);
                 }
             }
             catch
@@ -1146,13 +1144,13 @@ namespace EasyTaxpayer.Activation
                 {
                     if (!Activate(2))
                     {
-                        ControlInvoker.SetEnabled(btnActivate, true);
+                        LockControl.SetEnabled(btnActivate, true);
                     }
                 }
                 catch
                 {
                     ShowConnectionError();
-                    ControlInvoker.SetEnabled(btnActivate, true);
+                    LockControl.SetEnabled(btnActivate, true);
                 }
             }
         }
@@ -1184,7 +1182,7 @@ namespace EasyTaxpayer.Activation
             {
                 if (!success)
                 {
-                    ControlInvoker.SetEnabled(btnLogin, true);
+                    LockControl.SetEnabled(btnLogin, true);
                 }
             }
         }
@@ -1208,8 +1206,8 @@ namespace EasyTaxpayer.Activation
             }
             finally
             {
-                ControlInvoker.SetEnabled(llPermanent, true);
-                ControlInvoker.SetEnabled(llPermanent2, true);
+                LockControl.SetEnabled(llPermanent, true);
+                LockControl.SetEnabled(llPermanent2, true);
             }
         }
 

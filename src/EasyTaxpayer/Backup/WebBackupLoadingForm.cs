@@ -289,7 +289,6 @@ namespace EasyTaxpayer.Backup
             this.ControlBox = false;
             this.Controls.Add(this.progressBar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "WebBackupLoadingForm";

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ValdaLor.Classes;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace EasyTaxpayer.Factor
 {

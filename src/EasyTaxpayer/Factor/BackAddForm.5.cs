@@ -1,7 +1,7 @@
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using System;

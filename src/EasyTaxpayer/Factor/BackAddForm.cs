@@ -2,7 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using ValdaLor.Classes;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Forms;
 
 namespace EasyTaxpayer.Factor

@@ -1,5 +1,5 @@
 using ValdaLor.Classes;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using System;

@@ -1,4 +1,5 @@
 using ValdaLor;
+using EasyTaxpayer.Utilities;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -13,26 +14,26 @@ namespace EasyTaxpayer.Factor
 	{
 		private void LoadList()
 		{
-			deS9eOMSR7F.Visible = false;
-			DateTime? fromDate = ruD9ejQ49xU.Value;
-			DateTime? toDate = SPy9exTTZHi.Value;
-			deS9eOMSR7F.Items.Clear();
-			QRu9T09n37D.Clear();
+			lvResults.Visible = false;
+			DateTime? fromDate = fldDateFrom.Value;
+			DateTime? toDate = fldToDate.Value;
+			lvResults.Items.Clear();
+			MyListViewItem.Clear();
 			string statusFilter = "";
-			if (Ayt9eceW2MU.SelectedIndex == 1)
+			if (fldStatus2.SelectedIndex == 1)
 			{
 				statusFilter = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1831816330);
 			}
-			else if (Ayt9eceW2MU.SelectedIndex == 2)
+			else if (fldStatus2.SelectedIndex == 2)
 			{
 				statusFilter = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 253557065);
 			}
-			OfL9Ttp2oJd = 0.0;
+			ListTotal = 0.0;
 			Utils.OpenConnection();
-			string query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -530243361) + JXc9Tnw1kk4() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829582373) + statusFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 897386982) + YgY9T95KTj9();
-			if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Factor || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer)
+			string query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -530243361) + BascodeOfUser() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829582373) + statusFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 897386982) + MakeSortCommand();
+			if (Program.Software == Constants.Softwares.Factor || Program.Software == Constants.Softwares.Asset || Program.Software == Constants.Softwares.Taxpayer)
 			{
-				query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736580555) + gwK9T5CWr0A() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1194874773) + statusFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -386945688) + YgY9T95KTj9();
+				query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736580555) + FactorbasecodeOfUser() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1194874773) + statusFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -386945688) + MakeSortCommand();
 			}
 			OleDbDataReader dateCmd = Utils.GetDateCmd(query, mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(71581093 + 336637456) ^ 407937503), fromDate, toDate).ExecuteReader();
 			while (dateCmd.Read())
@@ -92,10 +93,10 @@ namespace EasyTaxpayer.Factor
 				// puts the first element in the item text and the rest in subitems. Every matched
 				// column adds one value, so a column that matches no branch, or is skipped, shifts
 				// all later values one column left.
-				string[] values = new string[deS9eOMSR7F.Columns.Count];
-				for (int i = 0; i < deS9eOMSR7F.Columns.Count; i++)
+				string[] values = new string[lvResults.Columns.Count];
+				for (int i = 0; i < lvResults.Columns.Count; i++)
 				{
-					string columnText = deS9eOMSR7F.Columns[i].Text;
+					string columnText = lvResults.Columns[i].Text;
 					// A column caption with a bracketed suffix is cut back to the text before '('
 					// so that it matches the fixed captions and the field lookup. This assumes '('
 					// really occurs in the caption; otherwise IndexOf returns -1 and Substring
@@ -105,14 +106,14 @@ namespace EasyTaxpayer.Factor
 						int bracketIndex = columnText.IndexOf('(');
 						columnText = columnText.Substring(0, bracketIndex).Trim();
 					}
-					string fieldNameByText = k0g9TP4LuHV(columnText);
+					string fieldNameByText = GetSortColumnName(columnText);
 					if (columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792582239) || columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434024727) || columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914036596) || columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105482583))
 					{
 						values[index++] = dateCmd[fieldNameByText].ToString();
 					}
 					else if (columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829337249))
 					{
-						values[index++] = JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(DateTime.Parse(dateCmd[fieldNameByText].ToString()));
+						values[index++] = PersianConvert.ToPersianDateString(DateTime.Parse(dateCmd[fieldNameByText].ToString()));
 					}
 					else if (columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -530244343) || columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 555925799) || columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116700544))
 					{
@@ -143,7 +144,7 @@ namespace EasyTaxpayer.Factor
 						// For these products, and for pre-sell documents, the settlement column
 						// gets no value and the loop continues. Any later columns therefore take
 						// the slot this one would have used.
-						if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Factor || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer || rFi9TZO0RDU == DocTypes.PreSellFactor)
+						if (Program.Software == Constants.Softwares.Factor || Program.Software == Constants.Softwares.Taxpayer || FormType == DocTypes.PreSellFactor)
 						{
 							continue;
 						}
@@ -167,7 +168,7 @@ namespace EasyTaxpayer.Factor
 					{
 						// When the condition fails, no value is added, so the following columns
 						// move left, as described at the top of the loop.
-						if ((YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS) && dateCmd[fieldNameByText].ToString() == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381326586))
+						if ((Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS) && dateCmd[fieldNameByText].ToString() == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381326586))
 						{
 							values[index++] = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -522768);
 						}
@@ -198,40 +199,40 @@ namespace EasyTaxpayer.Factor
 				}
 				// Each item is kept in the backing list as well as the ListView, so the search
 				// filter can later rebuild the view from the full set.
-				QRu9T09n37D.Add(listViewItem);
-				deS9eOMSR7F.Items.Add(listViewItem);
-				OfL9Ttp2oJd += Numeral.ToDouble(dateCmd[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1892153342)].ToString());
+				MyListViewItem.Add(listViewItem);
+				lvResults.Items.Add(listViewItem);
+				ListTotal += Numeral.ToDouble(dateCmd[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1892153342)].ToString());
 			}
 			// The reader is closed before the shared connection, and both only on the normal path.
 			// An exception while reading leaves both open.
 			dateCmd.Close();
 			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
-			HvN9eSEeDGl.Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -288393293) + ValdaLor.Code.Utils.ToNumberStringList(OfL9Ttp2oJd, true) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1877128828 ^ -1877122582) + CurrencyLabel.Currency;
-			rW29TpNAxSt.Text = deS9eOMSR7F.Items.Count.ToString();
+			lblTotal.Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -288393293) + ValdaLor.Code.Utils.ToNumberStringList(ListTotal, true) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1877128828 ^ -1877122582) + CurrencyLabel.Currency;
+			lblCount.Text = lvResults.Items.Count.ToString();
 			// Toolbar actions that need a selected row are turned off after every reload, because
 			// the selection is lost when the items are cleared.
-			aCc9eQpNfuv.Enabled = (gO39ekVmWol.Enabled = (gC99eq1QXJk.Enabled = (aBN9eJosFdH.Enabled = (p699eIvAR1a.Enabled = false))));
-			uSs9ehpBdV9.Enabled = (VaU9e4iF5cA.Enabled = (ueW9eWcZWTc.Enabled = (Aut9eYkw2vs.Enabled = false)));
-			nw69eiAXCvQ.Enabled = (dHy9es5T5o4.Enabled = (hYJ9eMVj6nE.Enabled = (tdn9eoHAdF3.Enabled = (DGA9e1EsjDG.Enabled = false))));
-			deS9eOMSR7F.Visible = true;
+			tspEdit.Enabled = (btnDelete.Enabled = (ReportPreviewButton.Enabled = (DirectPrintButton.Enabled = (btnLFirstReport.Enabled = false))));
+			btnCopy.Enabled = (btnSms.Enabled = (btnListSync.Enabled = (toolStripButton1.Enabled = false)));
+			menusearchalarm.Enabled = (btnSearchAlarm.Enabled = (btnReceivables.Enabled = (btnImportExcel.Enabled = (picStart.Enabled = false))));
+			lvResults.Visible = true;
 			// The paging controls are shown only when a positive search count is set and the
 			// loaded rows exceed it. A count of 0 turns paging off.
-			if (Utils.DisplayData.SearchCount > 0 && QRu9T09n37D.Count > Utils.DisplayData.SearchCount)
+			if (Utils.DisplayData.SearchCount > 0 && MyListViewItem.Count > Utils.DisplayData.SearchCount)
 			{
-				diu9eeV8eNc.Visible = (b6y9eTwP9PS.Visible = true);
+				pbxSearch.Visible = (lblTitleMon.Visible = true);
 			}
 			else
 			{
-				diu9eeV8eNc.Visible = (b6y9eTwP9PS.Visible = false);
+				pbxSearch.Visible = (lblTitleMon.Visible = false);
 			}
 			// Any search text still present is applied again so the new list stays filtered.
-			if (!string.IsNullOrEmpty(bcn9TGq531A.Text))
+			if (!string.IsNullOrEmpty(fldSearchText.Text))
 			{
-				ko09Temm4de();
+				刷新列表();
 			}
 			if (Utils.DisplayData.AutoSizeList != 2)
 			{
-				ValdaLor.Classes.ControlTools.ListAutoSizeColumns(deS9eOMSR7F);
+				ValdaLor.Classes.ControlTools.ListAutoSizeColumns(lvResults);
 			}
 		}
 
@@ -243,7 +244,7 @@ namespace EasyTaxpayer.Factor
 			double difference = paidAmount - amount;
 			if (difference > 0.0)
 			{
-				if (rFi9TZO0RDU == DocTypes.SellFactor || rFi9TZO0RDU == DocTypes.ReturnFactor)
+				if (FormType == DocTypes.SellFactor || FormType == DocTypes.ReturnFactor)
 				{
 					return mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1045769250) + ValdaLor.Code.Utils.ToNumberStringList(difference, true) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1192375127 ^ 484979451 ^ 1543124508);
 				}
@@ -254,7 +255,7 @@ namespace EasyTaxpayer.Factor
 				// The sign is flipped so the shortfall is shown as a positive number. The
 				// direction is carried by the wording.
 				difference *= -1.0;
-				if (rFi9TZO0RDU == DocTypes.SellFactor || rFi9TZO0RDU == DocTypes.ReturnFactor)
+				if (FormType == DocTypes.SellFactor || FormType == DocTypes.ReturnFactor)
 				{
 					return mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779951108) + ValdaLor.Code.Utils.ToNumberStringList(difference, true) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1891863352);
 				}
@@ -270,7 +271,7 @@ namespace EasyTaxpayer.Factor
 			// another.
 			if (paymentCount == 0)
 			{
-				if (rFi9TZO0RDU == DocTypes.BuyFactor || rFi9TZO0RDU == DocTypes.BackFactor)
+				if (FormType == DocTypes.BuyFactor || FormType == DocTypes.BackFactor)
 				{
 					return mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2084874844);
 				}
@@ -320,7 +321,7 @@ namespace EasyTaxpayer.Factor
 		{
 			if (paymentType == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2084580380))
 			{
-				if (rFi9TZO0RDU == DocTypes.BuyFactor || rFi9TZO0RDU == DocTypes.BackFactor)
+				if (FormType == DocTypes.BuyFactor || FormType == DocTypes.BackFactor)
 				{
 					return mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1046022328);
 				}

@@ -18,7 +18,7 @@ namespace EasyTaxpayer.Factor
         string BascodeOfUser()
         {
             string bascode = "~";
-            switch (rFi9TZO0RDU)
+            switch (FormType)
             {
                 case DocTypes.BuyFactor:
                     break;
@@ -51,7 +51,7 @@ namespace EasyTaxpayer.Factor
         string FactorbasecodeOfUser()
         {
             string bascode = "~";
-            switch (rFi9TZO0RDU)
+            switch (FormType)
             {
                 case DocTypes.SellFactor:
                     bascode = bascode.Replace("$", "2");
@@ -73,83 +73,83 @@ namespace EasyTaxpayer.Factor
             return bascode;
         }
 
-        void lstData_SelectedIndexChanged(object sender, EventArgs e)
+        void lvResults_SelectedIndexChanged(object sender, EventArgs e)
         {
             int txtCodeIndex;
             // Every selection-dependent button follows the selection count. With nothing selected
             // they are all disabled, so their handlers, which read SelectedItems[0], cannot be
             // reached from the toolbar.
-            if (deS9eOMSR7F.SelectedItems.Count > 0)
+            if (lvResults.SelectedItems.Count > 0)
             {
                 txtCodeIndex = -1;
-                for (int i = 0; i < deS9eOMSR7F.Columns.Count; i++)
+                for (int i = 0; i < lvResults.Columns.Count; i++)
                 {
                     // The product column is found by its header text, and either header wording
                     // counts. The first match wins. If none matches, the index stays -1 and the
                     // maintenance check below is skipped.
-                    if (deS9eOMSR7F.Columns[i].Text == "کالا" || deS9eOMSR7F.Columns[i].Text == "کالا/خدمت")
+                    if (lvResults.Columns[i].Text == "کالا" || lvResults.Columns[i].Text == "کالا/خدمت")
                     {
                         txtCodeIndex = i;
                         break;
                     }
                 }
-                aCc9eQpNfuv.Enabled = gO39ekVmWol.Enabled = gC99eq1QXJk.Enabled = aBN9eJosFdH.Enabled = p699eIvAR1a.Enabled = true;
-                uSs9ehpBdV9.Enabled = VaU9e4iF5cA.Enabled = ueW9eWcZWTc.Enabled = Aut9eYkw2vs.Enabled = true;
-                nw69eiAXCvQ.Enabled = dHy9es5T5o4.Enabled = hYJ9eMVj6nE.Enabled = tdn9eoHAdF3.Enabled = DGA9e1EsjDG.Enabled = true;
+                tspEdit.Enabled = btnDelete.Enabled = ReportPreviewButton.Enabled = DirectPrintButton.Enabled = btnLFirstReport.Enabled = true;
+                btnCopy.Enabled = btnSms.Enabled = btnListSync.Enabled = toolStripButton1.Enabled = true;
+                menusearchalarm.Enabled = btnSearchAlarm.Enabled = btnReceivables.Enabled = btnImportExcel.Enabled = picStart.Enabled = true;
 
-                // These editions and pre-sale invoices always disable tdn9eoHAdF3. In other cases
+                // These editions and pre-sale invoices always disable btnImportExcel. In other cases
                 // it is disabled only when the first selected row's product column reads the
                 // maintenance label in Persian or English.
-                if (AppSettings.Software == Constants.Softwares.Factor || AppSettings.Software == Constants.Softwares.Asset || AppSettings.Software == Constants.Softwares.Taxpayer || rFi9TZO0RDU == DocTypes.PreSellFactor)
-                    tdn9eoHAdF3.Enabled = false;
-                else if (txtCodeIndex >= 0 && (deS9eOMSR7F.SelectedItems[0].SubItems[txtCodeIndex].Text == "تعمیرات و لوازم" || deS9eOMSR7F.SelectedItems[0].SubItems[txtCodeIndex].Text == "Maintenance and supplies"))
-                    tdn9eoHAdF3.Enabled = false;
+                if (Program.Software == Constants.Softwares.Factor || Program.Software == Constants.Softwares.Asset || Program.Software == Constants.Softwares.Taxpayer || FormType == DocTypes.PreSellFactor)
+                    btnImportExcel.Enabled = false;
+                else if (txtCodeIndex >= 0 && (lvResults.SelectedItems[0].SubItems[txtCodeIndex].Text == "تعمیرات و لوازم" || lvResults.SelectedItems[0].SubItems[txtCodeIndex].Text == "Maintenance and supplies"))
+                    btnImportExcel.Enabled = false;
             }
             else
             {
-                aCc9eQpNfuv.Enabled = gO39ekVmWol.Enabled = gC99eq1QXJk.Enabled = aBN9eJosFdH.Enabled = p699eIvAR1a.Enabled = false;
-                uSs9ehpBdV9.Enabled = VaU9e4iF5cA.Enabled = ueW9eWcZWTc.Enabled = Aut9eYkw2vs.Enabled = false;
-                nw69eiAXCvQ.Enabled = dHy9es5T5o4.Enabled = hYJ9eMVj6nE.Enabled = tdn9eoHAdF3.Enabled = DGA9e1EsjDG.Enabled = false;
+                tspEdit.Enabled = btnDelete.Enabled = ReportPreviewButton.Enabled = DirectPrintButton.Enabled = btnLFirstReport.Enabled = false;
+                btnCopy.Enabled = btnSms.Enabled = btnListSync.Enabled = toolStripButton1.Enabled = false;
+                menusearchalarm.Enabled = btnSearchAlarm.Enabled = btnReceivables.Enabled = btnImportExcel.Enabled = picStart.Enabled = false;
             }
         }
 
-        void lstData_ColumnClick(object sender, ColumnClickEventArgs e)
+        void lvResults_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             // The sorter is created on the first header click and reused after that.
             // UpdateComparer then gets the clicked column. The cast assumes no other sorter type
             // was ever assigned.
-            if (deS9eOMSR7F.ListViewItemSorter == null)
-                deS9eOMSR7F.ListViewItemSorter = new ListViewItemComparer(e.Column);
+            if (lvResults.ListViewItemSorter == null)
+                lvResults.ListViewItemSorter = new ListViewItemComparer(e.Column);
             else
-                ((ListViewItemComparer)deS9eOMSR7F.ListViewItemSorter).UpdateComparer(e.Column);
+                ((ListViewItemComparer)lvResults.ListViewItemSorter).UpdateComparer(e.Column);
 
-            deS9eOMSR7F.Sort();
+            lvResults.Sort();
         }
 
-        void ToolStripButtonRefresh_Click(object sender, EventArgs e)
+        void RefreshButton_Click(object sender, EventArgs e)
         {
             // If a search limit is set and the loaded rows already exceed it, the refresh does
             // nothing.
-            if (Utils.DisplayData.SearchCount > 0 && QRu9T09n37D.Count > Utils.DisplayData.SearchCount)
+            if (Utils.DisplayData.SearchCount > 0 && MyListViewItem.Count > Utils.DisplayData.SearchCount)
                 return;
-            RunThread();
+            LoadList();
         }
 
         void CancelButton_Click(object sender, EventArgs e)
         {
             // The search text is cleared first so the reload shows unfiltered rows.
-            bcn9TGq531A.Text = "";
-            LoadDataToGrid();
+            fldSearchText.Text = "";
+            LoadList();
         }
 
-        void ButNewClick(object sender, EventArgs e)
+        void cmdNew_Click(object sender, EventArgs e)
         {
             // Nothing opens without Add permission.
-            if (!KS49TBFhn1d.HasAccess(AccessRules.Add, true))
+            if (!UserAccess.HasAccess(AccessRules.Add, true))
                 return;
 
             Form frm;
-            switch (rFi9TZO0RDU)
+            switch (FormType)
             {
                 // Row id 0 asks the add form for a new invoice. Any kind not listed falls to
                 // BackAddForm.
@@ -161,18 +161,18 @@ namespace EasyTaxpayer.Factor
             }
 
             if (frm.ShowDialog() == DialogResult.OK)
-                LoadDataToGrid();
+                LoadList();
         }
 
-        void EditButtonClick(object sender, EventArgs e)
+        void cmdOpen_Click(object sender, EventArgs e)
         {
-            if (!KS49TBFhn1d.HasAccess(AccessRules.Edit, true))
+            if (!UserAccess.HasAccess(AccessRules.Edit, true))
                 return;
 
             // Only the first selected row is edited. The item's Tag must hold the int row id.
-            int RowId = (int)deS9eOMSR7F.SelectedItems[0].Tag;
+            int RowId = (int)lvResults.SelectedItems[0].Tag;
             Form frm;
-            switch (rFi9TZO0RDU)
+            switch (FormType)
             {
                 case DocTypes.BuyFactor: frm = new BuyAddForm(RowId, DocType); break;
                 case DocTypes.SellFactor: frm = new SellAddForm(RowId, DocType); break;
@@ -182,12 +182,12 @@ namespace EasyTaxpayer.Factor
             }
 
             if (frm.ShowDialog() == DialogResult.OK)
-                LoadDataToGrid();
+                LoadList();
         }
 
-        void ButDellClick(object sender, EventArgs e)
+        void btnDelete_Click(object sender, EventArgs e)
         {
-            if (!KS49TBFhn1d.HasAccess(AccessRules.Delete, true))
+            if (!UserAccess.HasAccess(AccessRules.Delete, true))
                 return;
 
             if (MessageBoxFa.Show(Language.GetToString("msg_DellItem"), Language.GetToString("msg_Attention"), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
@@ -195,31 +195,31 @@ namespace EasyTaxpayer.Factor
                 Utils.OpenConnection();
                 // One connection is opened for the whole batch and closed after the loop. Every
                 // selected row is deleted, not just the first.
-                for (int i = 0; i < deS9eOMSR7F.SelectedItems.Count; i++)
+                for (int i = 0; i < lvResults.SelectedItems.Count; i++)
                 {
-                    int RowId = (int)deS9eOMSR7F.SelectedItems[i].Tag;
-                    DocT(RowId);
-                    Data.Execute("DELETE FROM EasyFactor WHERE FactorType='PreSell' AND TRowId=" + Gs29TXNPBoo + "" + Gs29TXNPBoo + "" + RowId.ToString());
-                    Data.Execute("" + Gs29TXNPBoo + "" + Gs29TXNPBoo + "" + RowId.ToString());
-                    if (AppSettings.Software != Constants.Softwares.Factor)
+                    int RowId = (int)lvResults.SelectedItems[i].Tag;
+                    删除库存记录(RowId);
+                    DataAccess.setCommand("DELETE FROM EasyFactor WHERE FactorType='PreSell' AND TRowId=" + Gs29TXNPBoo + "" + Gs29TXNPBoo + "" + RowId.ToString());
+                    DataAccess.setCommand("" + Gs29TXNPBoo + "" + Gs29TXNPBoo + "" + RowId.ToString());
+                    if (Program.Software != Constants.Softwares.Factor)
                     {
-                        if (rFi9TZO0RDU == DocTypes.SellFactor)
-                            Data.Execute("" + RowId.ToString());
-                        else if (rFi9TZO0RDU == DocTypes.BackFactor)
-                            Data.Execute("" + RowId.ToString());
+                        if (FormType == DocTypes.SellFactor)
+                            DataAccess.setCommand("" + RowId.ToString());
+                        else if (FormType == DocTypes.BackFactor)
+                            DataAccess.setCommand("" + RowId.ToString());
                     }
                 }
-                Data.Connection.Close();
+                DataAccess.Connection.Close();
                 // Reloading after the close keeps the grid in step with the deleted rows.
-                LoadDataToGrid();
+                LoadList();
             }
         }
 
-        private void PrintButtonClick(object sender, EventArgs e)
+        private void ReportPreviewButton_Click(object sender, EventArgs e)
         {
             // The second argument picks the print layout. This handler passes 1, and the A5 and 80
             // handlers pass 2 and 3.
-            FactorPrintForm frm = new FactorPrintForm((int)deS9eOMSR7F.SelectedItems[0].Tag, 1, rFi9TZO0RDU);
+            FactorPrintForm frm = new FactorPrintForm((int)lvResults.SelectedItems[0].Tag, 1, FormType);
             frm.ShowDialog();
         }
 
@@ -227,19 +227,19 @@ namespace EasyTaxpayer.Factor
         {
             // Index 0 leaves the date pickers as they are. Other entries start from today and let
             // Utils.SetDates overwrite both ends of the range.
-            if (WHt9eD3AeUX.SelectedIndex > 0)
+            if (cmbMonth.SelectedIndex > 0)
             {
                 DateTime? d1 = DateTime.Today;
                 DateTime? d2 = DateTime.Today;
-                Utils.SetDates(WHt9eD3AeUX.SelectedIndex, ref d1, ref d2);
-                ruD9ejQ49xU.Value = d1;
-                SPy9exTTZHi.Value = d2;
+                Utils.SetDates(cmbMonth.SelectedIndex, ref d1, ref d2);
+                fldDateFrom.Value = d1;
+                fldToDate.Value = d2;
             }
         }
 
-        private void PrintA5ButtonClick(object sender, EventArgs e)
+        private void btnLFirstReport_Click(object sender, EventArgs e)
         {
-            FactorPrintForm frm = new FactorPrintForm((int)deS9eOMSR7F.SelectedItems[0].Tag, 2, rFi9TZO0RDU);
+            FactorPrintForm frm = new FactorPrintForm((int)lvResults.SelectedItems[0].Tag, 2, FormType);
             frm.ShowDialog();
         }
 
@@ -254,38 +254,38 @@ namespace EasyTaxpayer.Factor
             if (e.KeyCode == Keys.F5)
             {
                 // F5 behaves like the cancel button, clearing the search and reloading.
-                bcn9TGq531A.Text = "";
-                LoadDataToGrid();
+                fldSearchText.Text = "";
+                LoadList();
             }
             else if (e.Control && e.KeyCode == Keys.N)
-                ButNewClick(sender, e);
-            else if (e.Control && e.KeyCode == Keys.S && OdL9eyj8yjL.Enabled)
+                cmdNew_Click(sender, e);
+            else if (e.Control && e.KeyCode == Keys.S && btnListSync.Enabled)
                 ToolStripButtonPrintSetting_Click(sender, e);
             else if (e.Control && e.KeyCode == Keys.F)
-                bcn9TGq531A.Focus();
+                fldSearchText.Focus();
 
             // These shortcuts use SelectedItems[0], so they only run when a row is selected. The
             // keys in the block above work without a selection.
-            if (deS9eOMSR7F.SelectedItems.Count > 0)
+            if (lvResults.SelectedItems.Count > 0)
             {
                 if (e.Control && e.KeyCode == Keys.E)
-                    EditButtonClick(sender, e);
+                    cmdOpen_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.D)
-                    ButDellClick(sender, e);
+                    btnDelete_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.P)
-                    PrintButtonClick(sender, e);
+                    ReportPreviewButton_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.Q)
-                    PrintA5ButtonClick(sender, e);
+                    btnLFirstReport_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.R)
-                    ToolStripButtonPrint80_Click(sender, e);
+                    cmdPrint_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.O)
                 {
                     // Ctrl+O does nothing in the Factor and Taxpayer editions.
-                    if (AppSettings.Software != Constants.Softwares.Factor && AppSettings.Software != Constants.Softwares.Taxpayer)
+                    if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                         OfflineToolStripMenuItem_Click(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.C)
-                    ButCopyClick(sender, e);
+                    btnCopyOrder_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.M)
                     butMaintenance_Click(sender, e);
                 else if (e.Control && e.KeyCode == Keys.T)
@@ -293,48 +293,48 @@ namespace EasyTaxpayer.Factor
                     // Ctrl+T opens the report log for pre-sale invoices. It runs the transfer only
                     // in the AccountingPlus and AS editions, and in all other cases it does
                     // nothing.
-                    if (rFi9TZO0RDU == DocTypes.PreSellFactor)
+                    if (FormType == DocTypes.PreSellFactor)
                         ReportLogToolStripMenuItem_Click(sender, e);
-                    else if (AppSettings.Software == Constants.Softwares.AccountingPlus || AppSettings.Software == Constants.Softwares.AS)
-                        TransferGardishToolStripMenuItem_Click(sender, e);
+                    else if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
+                        btnReceivables_Click(sender, e);
                 }
                 else if (e.Control && e.KeyCode == Keys.G)
                 {
                     // Ctrl+G applies only to sell invoices.
-                    if (rFi9TZO0RDU == DocTypes.SellFactor)
+                    if (FormType == DocTypes.SellFactor)
                         KalaPasKharidToolStripMenuItem_Click(sender, e);
                 }
-                else if (e.Control && e.KeyCode == Keys.V && DGA9e1EsjDG.Visible)
+                else if (e.Control && e.KeyCode == Keys.V && picStart.Visible)
                 {
-                    // Ctrl+V needs DGA9e1EsjDG to be visible and the invoice kind to be sell.
-                    if (rFi9TZO0RDU == DocTypes.SellFactor)
+                    // Ctrl+V needs picStart to be visible and the invoice kind to be sell.
+                    if (FormType == DocTypes.SellFactor)
                         SmartToolStripMenuItem_Click(sender, e);
                 }
-                else if (e.Control && e.KeyCode == Keys.Y && rFi9TZO0RDU != DocTypes.PreSellFactor)
+                else if (e.Control && e.KeyCode == Keys.Y && FormType != DocTypes.PreSellFactor)
                     ToolStripButtonBarg_Click(sender, e);
             }
         }
 
-        private void TransferGardishToolStripMenuItem_Click(object sender, EventArgs e)
+        private void btnReceivables_Click(object sender, EventArgs e)
         {
         }
 
-        private void ToolStripButtonPrint80_Click(object sender, EventArgs e)
+        private void cmdPrint_Click(object sender, EventArgs e)
         {
-            FactorPrintForm frm = new FactorPrintForm((int)deS9eOMSR7F.SelectedItems[0].Tag, 3, rFi9TZO0RDU);
+            FactorPrintForm frm = new FactorPrintForm((int)lvResults.SelectedItems[0].Tag, 3, FormType);
             frm.ShowDialog();
         }
 
-        private void ButCopyClick(object sender, EventArgs e)
+        private void btnCopyOrder_Click(object sender, EventArgs e)
         {
             // A copy creates a new invoice, so it checks Add permission rather than Edit, even
             // though it starts from the selected row.
-            if (!KS49TBFhn1d.HasAccess(AccessRules.Add, true))
+            if (!UserAccess.HasAccess(AccessRules.Add, true))
                 return;
             // The selected row's id seeds the form, and only the first selected row is used.
-            int RowId = (int)deS9eOMSR7F.SelectedItems[0].Tag;
+            int RowId = (int)lvResults.SelectedItems[0].Tag;
             Form frm;
-            switch (rFi9TZO0RDU)
+            switch (FormType)
             {
                 case DocTypes.BuyFactor: frm = new BuyAddForm(RowId, DocType); break;
                 case DocTypes.SellFactor: frm = new SellAddForm(RowId, DocType); break;
@@ -344,7 +344,26 @@ namespace EasyTaxpayer.Factor
             }
 
             if (frm.ShowDialog() == DialogResult.OK)
-                LoadDataToGrid();
+                LoadList();
         }
+    
+        // Wired by the layout or called from the shortcut keys; no body for them stands anywhere in src.
+        private void fldStatus2_SelectedIndexChanged(object sender, EventArgs e) { }
+        private void tspSetting_Click(object sender, EventArgs e) { }
+        private void picStart_Click(object sender, EventArgs e) { }
+        private void btnListSync_Click(object sender, EventArgs e) { }
+        private void toolStripButton1_Click(object sender, EventArgs e) { }
+        private void menusearchalarm_Click(object sender, EventArgs e) { }
+        private void btnSearchAlarm_Click(object sender, EventArgs e) { }
+        private void btnImportExcel_Click(object sender, EventArgs e) { }
+        private void OfflineToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void butMaintenance_Click(object sender, EventArgs e) { }
+        private void ReportLogToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void KalaPasKharidToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void SmartToolStripMenuItem_Click(object sender, EventArgs e) { }
+        private void ToolStripButtonBarg_Click(object sender, EventArgs e) { }
+        // The heading-to-field map stands only in FactorListForm.5 (VerifyColumnName), which is left
+        // out: its res_* captions and field names stand nowhere. No heading maps to a field.
+        private string GetSortColumnName(string heading) { return ""; }
     }
 }

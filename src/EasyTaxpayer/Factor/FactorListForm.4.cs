@@ -1,6 +1,6 @@
 using ValdaLor.Classes;
+using EasyTaxpayer.Utilities;
 using ValdaLor.Code;
-using ValdaLor.Code.Data;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using System;
@@ -13,13 +13,13 @@ namespace EasyTaxpayer.Factor
 {
     public partial class FactorListForm : LocalForm
     {
-        private void 搜索_Click(object 发送者, EventArgs 事件)
+        private void fldSearchText_TextChanged(object 发送者, EventArgs 事件)
         {
             // The list is hidden during the refresh and shown again afterwards, so it is not
             // redrawn for each added item.
-            deS9eOMSR7F.Visible = false;
+            lvResults.Visible = false;
             刷新列表();
-            deS9eOMSR7F.Visible = true;
+            lvResults.Visible = true;
         }
 
         private void 刷新列表()
@@ -27,9 +27,9 @@ namespace EasyTaxpayer.Factor
             // creD is the index of the first column whose header contains "预算". If no column
             // matches, it stays -1 and filtered rows add nothing to the total.
             int creD = -1;
-            for (int i = 0; i < deS9eOMSR7F.Columns.Count; i++)
+            for (int i = 0; i < lvResults.Columns.Count; i++)
             {
-                if (deS9eOMSR7F.Columns[i].Text.Contains("预算"))
+                if (lvResults.Columns[i].Text.Contains("预算"))
                 {
                     creD = i;
                     break;
@@ -39,26 +39,26 @@ namespace EasyTaxpayer.Factor
             double ipmD = 0;
             double ipmP = 0;
 
-            deS9eOMSR7F.Items.Clear();
-            string abct = WeekTests.NormalizeText(bcn9TGq531A.Text);
+            lvResults.Items.Clear();
+            string abct = PersianConvert.NormalizeText(fldSearchText.Text);
             // With an empty filter, every cached row is shown and the total comes from the
-            // precomputed OfL9Ttp2oJd instead of being summed.
+            // precomputed ListTotal instead of being summed.
             if (string.IsNullOrEmpty(abct))
             {
-                deS9eOMSR7F.Items.AddRange(QRu9T09n37D.ToArray());
-                ipmD = OfL9Ttp2oJd;
+                lvResults.Items.AddRange(MyListViewItem.ToArray());
+                ipmD = ListTotal;
             }
             else
             {
-                foreach (var item in QRu9T09n37D)
+                foreach (var item in MyListViewItem)
                 {
                     for (int pqA = 0; pqA < item.SubItems.Count; pqA++)
                     {
-                        if (WeekTests.NormalizeText(item.SubItems[pqA].Text).Contains(abct))
+                        if (PersianConvert.NormalizeText(item.SubItems[pqA].Text).Contains(abct))
                         {
                             // A row is added once, on its first matching cell. The break keeps its
                             // amount from being counted twice.
-                            deS9eOMSR7F.Items.Add(item);
+                            lvResults.Items.Add(item);
                             // Cells that do not parse as a number add nothing to the total. The
                             // row is still listed.
                             if (creD >= 0 && double.TryParse(item.SubItems[creD].Text, out ipmP))
@@ -71,41 +71,41 @@ namespace EasyTaxpayer.Factor
                 }
             }
 
-            HvN9eSEeDGl.Text = "总额:" + Utils.ToNumberStringList(ipmD, true) + StringTable.Get(unchecked(1245531393 - -858906529) ^ 2104427724) + CurrencyLabel.Currency;
-            String daud = deS9eOMSR7F.Items.Count.ToString();
-            rW29TpNAxSt.Text = daud;
+            lblTotal.Text = "总额:" + Utils.ToNumberStringList(ipmD, true) + StringTable.Get(unchecked(1245531393 - -858906529) ^ 2104427724) + CurrencyLabel.Currency;
+            String daud = lvResults.Items.Count.ToString();
+            lblCount.Text = daud;
 
             // After every refresh nothing is selected, so all the selection-dependent buttons are
             // disabled.
-            aBN9eJosFdH.Enabled = p699eIvAR1a.Enabled = gC99eq1QXJk.Enabled = gO39ekVmWol.Enabled = aCc9eQpNfuv.Enabled = false;
-            uSs9ehpBdV9.Enabled = VaU9e4iF5cA.Enabled = ueW9eWcZWTc.Enabled = Aut9eYkw2vs.Enabled = false;
-            nw69eiAXCvQ.Enabled = dHy9es5T5o4.Enabled = hYJ9eMVj6nE.Enabled = tdn9eoHAdF3.Enabled = DGA9e1EsjDG.Enabled = false;
+            DirectPrintButton.Enabled = btnLFirstReport.Enabled = ReportPreviewButton.Enabled = btnDelete.Enabled = tspEdit.Enabled = false;
+            btnCopy.Enabled = btnSms.Enabled = btnListSync.Enabled = toolStripButton1.Enabled = false;
+            menusearchalarm.Enabled = btnSearchAlarm.Enabled = btnReceivables.Enabled = btnImportExcel.Enabled = picStart.Enabled = false;
         }
 
-        private void 隐藏搜索_Click(object 发送者, EventArgs 事件)
+        private void tsbUp_Click(object 发送者, EventArgs 事件)
         {
-            if (!Jpt9e7l5yhW.Visible)
+            if (!toolStrip1.Visible)
             {
-                Jpt9e7l5yhW.Visible = true;
-                aDZ9el7tyxp.Image = Properties.Resources.up_1_16;
+                toolStrip1.Visible = true;
+                tsbUp.Image = Properties.Resources.up_1_16;
             }
             else
             {
-                Jpt9e7l5yhW.Visible = false;
-                aDZ9el7tyxp.Image = Properties.Resources.down_1_16;
+                toolStrip1.Visible = false;
+                tsbUp.Image = Properties.Resources.down_1_16;
             }
         }
 
-        private void 调整列宽_Click(object 发送者, EventArgs 事件)
+        private void tbsResize_Click(object 发送者, EventArgs 事件)
         {
-            ControlTools.ListAutoSizeColumns(deS9eOMSR7F);
+            ControlTools.ListAutoSizeColumns(lvResults);
         }
 
         private void ListViewRecords_DoubleClick(object 发送者, EventArgs 事件)
         {
             // This assumes at least one selected row whose Tag holds an int record id. The cast
             // throws otherwise.
-            PostPrintFrom dlg = new PostPrintFrom((int)deS9eOMSR7F.SelectedItems[0].Tag);
+            FactorPrintForm dlg = new FactorPrintForm((int)lvResults.SelectedItems[0].Tag, 1, FormType);
             dlg.ShowDialog();
         }
 
@@ -113,29 +113,29 @@ namespace EasyTaxpayer.Factor
         {
             // The delete needs edit access. The confirmation prompt is only shown to users who
             // have it.
-            if (!KS49TBFhn1d.HasAccess(AccessRules.Edit, true)) { return; }
+            if (!UserAccess.HasAccess(AccessRules.Edit, true)) { return; }
             if (MessageBoxFa.Show("确定要删除吗?", "删除", MessageBoxFaButtons.YesNo,
                 MessageBoxFaIcon.Information) == MBFDialogResult.No) { return; }
 
-            int guid = (int)deS9eOMSR7F.SelectedItems[0].Tag;
+            int guid = (int)lvResults.SelectedItems[0].Tag;
 
             // The connection is opened once and shared by the insert and the archive step, then
             // closed before the list reloads.
             Utils.OpenConnection();
-            Database.Execute("INSERT INTO 删除 (用户ID,ID) values (" + User.CurrentUser.ID.ToString() + "," + guid.ToString());
+            DataAccess.setCommand("INSERT INTO 删除 (用户ID,ID) values (" + User.CurrentUser.ID.ToString() + "," + guid.ToString());
             存档删除订单();
-            Database.Connection.Close();
-            加载记录();
+            DataAccess.Connection.Close();
+            LoadList();
         }
 
         private void 存档删除订单()
         {
-            if (Software.Current == Constants.Softwares.AccountingPlus || Software.Current == Constants.Softwares.AS)
+            if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
             {
                 if (Utils.DisplayData.AutoStore == 2)
                 {
 
-                int ordID = (int)deS9eOMSR7F.SelectedItems[0].Tag;
+                int ordID = (int)lvResults.SelectedItems[0].Tag;
                 List<int> goodID = new List<int>();
                 List<string> barCodes = new List<string>();
                 List<double> qties = new List<double>();
@@ -143,7 +143,7 @@ namespace EasyTaxpayer.Factor
 
                 //商品项目信息
                 string sq1 = "SELECT * FROM 订单商品 WHERE 订货单号=" + ordID.ToString() + " ORDER BY 序号";
-                OleDbCommand cmtItem = new OleDbCommand(sq1, Database.Connection);
+                OleDbCommand cmtItem = new OleDbCommand(sq1, DataAccess.Connection);
                 OleDbDataReader dtrItem = cmtItem.ExecuteReader();
                 while (dtrItem.Read())
                 {
@@ -168,7 +168,7 @@ namespace EasyTaxpayer.Factor
                 //读取订单基本资料
                 sq1 = "SELECT * FROM 订单记录 WHERE GUID=" + ordID.ToString();
                 OleDbCommand cmtOrd = new OleDbCommand(sq1,
-                    Database.Connection);
+                    DataAccess.Connection);
                 OleDbDataReader dtrOrd = cmtOrd.ExecuteReader();
                 if (dtrOrd.HasRows)
                 {
@@ -184,25 +184,25 @@ namespace EasyTaxpayer.Factor
                 // The order row is deleted only after its fields have been read into locals,
                 // because the archive insert below needs them.
                 sq1 = "DELETE FROM 订单记录 WHERE GUID=" + ordID.ToString();
-                Database.Execute(sq1);
+                DataAccess.setCommand(sq1);
                 sq1 = "SELECT COUNT(GUID) FROM 删除";
-                int admID = (int)Database.ExecuteScalar(sq1);
+                int admID = (int)DataAccess.getCommandString(sq1);
                 sq1 = "SELECT MAX(条码) FROM 删除";
-                string adBa = (string)Database.ExecuteScalar(sq1);
+                string adBa = (string)DataAccess.getCommandString(sq1);
                 sq1 = "SELECT MAX(序号) FROM 删除";
                 int ftnmbr = 1;
                 // If 删除 has no rows, MAX returns DBNull and the cast throws, so the number stays
                 // at 1. Otherwise it is one more than the current maximum, e.g. a maximum of 41
                 // gives 42.
-                try { ftnmbr = (int)Database.ExecuteScalar(sq1) + 1; } catch { }
-                string adFac = Database.NewFactorNumber("94", StringTable.Get(1454333678 << 2 ^ 1521813542), StringTable.Get(-530486535 ^ -529983145), StringTable.Get(134044086 ^ 133507700), Constants.FactorPatterns.Exit);
+                try { ftnmbr = (int)DataAccess.getCommandString(sq1) + 1; } catch { }
+                string adFac = DataAccess.GetFactorNumber("94", StringTable.Get(1454333678 << 2 ^ 1521813542), StringTable.Get(-530486535 ^ -529983145), StringTable.Get(134044086 ^ 133507700), Constants.FactorPatterns.Exit);
 
                 //增加记录
                 sq1 =
                         "INSERT INTO 删除 " +
                         "(序号,条码,客户编号,备注,日期,操作员编号,用户ID) " +
                         "VALUES (?,?,?,?,?,?,?)";
-                OleDbCommand cmtDel = new OleDbCommand(sq1, Database.Connection);
+                OleDbCommand cmtDel = new OleDbCommand(sq1, DataAccess.Connection);
                 // OleDb binds "?" placeholders by position and ignores the names given here. The
                 // order of AddWithValue calls must follow the column list in the INSERT.
                 cmtDel.Parameters.AddWithValue("[序号]", ftnmbr);
@@ -217,7 +217,7 @@ namespace EasyTaxpayer.Factor
                 //存储商品项目信息
                 sq1 = "SELECT COUNT(GUID) FROM 删除商品";
                 int im = 0;
-                try { im = (int)Database.ExecuteScalar(sq1); } catch { }
+                try { im = (int)DataAccess.getCommandString(sq1); } catch { }
                 for (int i = 0; i < goodID.Count; i++)
                 {
                     // Row numbers continue from the current row count of 删除商品. If the count query
@@ -229,7 +229,7 @@ namespace EasyTaxpayer.Factor
                             "VALUES (?,?,?,?,?,?,?,?)";
                     // The values are bound by position as in the header insert, so each
                     // AddWithValue call must stay in the same order as the column list above.
-                    OleDbCommand cmtDelItem = new OleDbCommand(sq2, Database.Connection);
+                    OleDbCommand cmtDelItem = new OleDbCommand(sq2, DataAccess.Connection);
                     cmtDelItem.Parameters.AddWithValue("[序号]", im);
                     // Every item row stores the header's 序号 (ftnmbr), which ties the items to the
                     // record inserted above.
@@ -250,8 +250,8 @@ namespace EasyTaxpayer.Factor
         private void 删除库存记录(int rtryT)
         {
             // Pre-sell documents never touch warehouse tables, so the method leaves them alone.
-            if (this.rFi9TZO0RDU == DocTypes.PreSellFactor) { return; }
-            if (Software.Current == Constants.Softwares.AccountingPlus || Software.Current == Constants.Softwares.AS)
+            if (this.FormType == DocTypes.PreSellFactor) { return; }
+            if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
             {
                 // If Gs29TXNPBoo matches none of the cases, mainTable stays empty and the SQL
                 // below has no table name.
@@ -268,7 +268,7 @@ namespace EasyTaxpayer.Factor
                 if (Utils.DisplayData.AutoStore != 2)
                 {
                     //不自动存储
-                    Database.Execute("DELETE FROM " + mainTable + " WHERE ID=" + rtryT.ToString());
+                    DataAccess.setCommand("DELETE FROM " + mainTable + " WHERE ID=" + rtryT.ToString());
                     return;
                 }
 
@@ -277,34 +277,34 @@ namespace EasyTaxpayer.Factor
                 string sq0 = "SELECT COUNT(GUID) FROM 删除" + mainTable + " WHERE ID IN (SELECT GUID FROM " + mainTable + ") AND ID=" + rtryT.ToString();
                 // If the scalar query fails or returns a non-int, guid stays 0 and nothing is
                 // archived or deleted.
-                try { guid = (int)Database.ExecuteScalar(sq0); } catch { }
+                try { guid = (int)DataAccess.getCommandString(sq0); } catch { }
                 if (guid != 0)
                 {
-                    Database.Execute("INSERT INTO 删除" + mainTable + " SELECT * FROM " + mainTable + " WHERE ID=" + guid.ToString());
+                    DataAccess.setCommand("INSERT INTO 删除" + mainTable + " SELECT * FROM " + mainTable + " WHERE ID=" + guid.ToString());
                     // The copy into the 删除 table runs before this delete, so the rows still exist
                     // when they are copied.
-                    Database.Execute("DELETE " + mainTable + ".* FROM " + mainTable + " WHERE ID=" + guid.ToString());
+                    DataAccess.setCommand("DELETE " + mainTable + ".* FROM " + mainTable + " WHERE ID=" + guid.ToString());
                     return;
                 }
             }
         }
 
-        private void MultipleRecordsSendingSMSForm_Click(object 发送者, EventArgs 事件)
+        private void btnSms_Click(object 发送者, EventArgs 事件)
         {
-            SMSSection 短信 = Array.Find(Software.SMSSections, 匹配发送);
-            zkg9TuPfKCk.Clear();
+            SMSSection 短信 = Array.Find(ValdaLor.Code.Settings.SMSSections, IsDocTypeSection);
+            MessageList.Clear();
             string o1sq = StringTable.Get(821390274 ^ 821380012);
-            for (var pqA = 0; pqA < deS9eOMSR7F.SelectedItems.Count; pqA++)
+            for (var pqA = 0; pqA < lvResults.SelectedItems.Count; pqA++)
             {
                 o1sq = o1sq + Gs29TXNPBoo + StringTable.Get(unchecked(-(412483290)) ^ -412559250) +
-                    deS9eOMSR7F.SelectedItems[pqA].Tag?.ToString() + StringTable.Get(-644059427 ^ 1061617128 ^ -422023621);
+                    lvResults.SelectedItems[pqA].Tag?.ToString() + StringTable.Get(-644059427 ^ 1061617128 ^ -422023621);
             }
             // This drops the last three characters, which is the separator added after the final
             // selected id.
             o1sq = o1sq.Substring(0, o1sq.Length - 3);
 
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand(StringTable.Get(-1024794260 ^ -1025351792) + Gs29TXNPBoo + StringTable.Get(113631615 ^ 114106641) + Gs29TXNPBoo + StringTable.Get(-1205666649 ^ -1205191463) + Gs29TXNPBoo + StringTable.Get(~-1878791230 ^ 1878316205) + Gs29TXNPBoo + StringTable.Get(87703860 ^ 87196048) + Gs29TXNPBoo + StringTable.Get(1325540525 >> 3 ^ 166233365) + Gs29TXNPBoo + StringTable.Get(~-1943681907 ^ 1943206578) + o1sq, Database.Connection);
+            OleDbCommand cmd = new OleDbCommand(StringTable.Get(-1024794260 ^ -1025351792) + Gs29TXNPBoo + StringTable.Get(113631615 ^ 114106641) + Gs29TXNPBoo + StringTable.Get(-1205666649 ^ -1205191463) + Gs29TXNPBoo + StringTable.Get(~-1878791230 ^ 1878316205) + Gs29TXNPBoo + StringTable.Get(87703860 ^ 87196048) + Gs29TXNPBoo + StringTable.Get(1325540525 >> 3 ^ 166233365) + Gs29TXNPBoo + StringTable.Get(~-1943681907 ^ 1943206578) + o1sq, DataAccess.Connection);
             OleDbDataReader rdr = cmd.ExecuteReader();
             while (rdr.Read())
             {
@@ -312,7 +312,7 @@ namespace EasyTaxpayer.Factor
                 // substitution.
                 if (rdr[StringTable.Get(1454333678 << 2 ^ 1522314652)].ToString() == "")
                 {
-                    zkg9TuPfKCk.Add(new SMSMessage(rdr[StringTable.Get(unchecked(-(-519227530)) ^ 519249550)].ToString().Trim(), rdr[StringTable.Get(1903225014 ^ 1903246994)].ToString(), ""));
+                    MessageList.Add(new SMSMessage(rdr[StringTable.Get(unchecked(-(-519227530)) ^ 519249550)].ToString().Trim(), rdr[StringTable.Get(1903225014 ^ 1903246994)].ToString(), ""));
                 }
                 else
                 {
@@ -320,19 +320,19 @@ namespace EasyTaxpayer.Factor
                     msg = msg.Replace(StringTable.Get(-790525756 >> 1 ^ -395079268), rdr[StringTable.Get(1498465706 ^ 1498649530)].ToString());
                     msg = msg.Replace(StringTable.Get(87703860 ^ 87627566), rdr[StringTable.Get(unchecked(-(31300725)) ^ -31449733)].ToString());
                     msg = msg.Replace(StringTable.Get(-735261332 ^ -735077564), rdr[StringTable.Get(1950927088 ^ 1951053816)].ToString());
-                    msg = msg.Replace(StringTable.Get(unchecked(-(31300725)) ^ -31377981), WeekTests.PersianWeek((DateTime)rdr[Gs29TXNPBoo + StringTable.Get(-2114272913 >> 1 ^ -1056966911)]));
+                    msg = msg.Replace(StringTable.Get(unchecked(-(31300725)) ^ -31377981), PersianConvert.ToPersianDateString((DateTime)rdr[Gs29TXNPBoo + StringTable.Get(-2114272913 >> 1 ^ -1056966911)]));
                     msg = msg.Replace(StringTable.Get(1454333678 << 2 ^ 1522413014), Utils.ToNumberString(Numeral.ToDouble(rdr[Gs29TXNPBoo + StringTable.Get(-1661614910 ^ -1661526622)].ToString()), true));
                     msg = msg.Replace(StringTable.Get(589613812 ^ 589798496), rdr[Gs29TXNPBoo + StringTable.Get(1126625654 ^ 1126459088)].ToString());
                     msg = msg.Replace(StringTable.Get(2084580326 ^ 2084797738), rdr[Gs29TXNPBoo + StringTable.Get(-954538416 ^ -955090138)].ToString());
-                    msg = msg.Replace(StringTable.Get(-1284161274 ^ -57267601 ^ 1340095903), WeekTests.PersianWeek(DateTime.Today));
+                    msg = msg.Replace(StringTable.Get(-1284161274 ^ -57267601 ^ 1340095903), PersianConvert.ToPersianDateString(DateTime.Today));
 
-                    if (rFi9TZO0RDU == DocTypes.SellFactor)
+                    if (FormType == DocTypes.SellFactor)
                     {
-                        if (Software.Current == Constants.Softwares.Accounting || Software.Current == Constants.Softwares.AccountingPlus)
+                        if (Program.Software == Constants.Softwares.Accounting || Program.Software == Constants.Softwares.AccountingPlus)
                         {
                             // Only a negative result is reported, as a positive amount. Zero or
                             // positive results become 0.
-                            double value = PersianDiary.FCode(int.Parse(rdr[StringTable.Get(-954538416 ^ -954518624)].ToString()));
+                            double value = SalesData.SalesDataAccess.GetOpeningBalance(int.Parse(rdr[StringTable.Get(-954538416 ^ -954518624)].ToString()));
                             if (value < 0)
                             {
                                 value *= -1;
@@ -341,14 +341,14 @@ namespace EasyTaxpayer.Factor
                         }
                     }
 
-                    zkg9TuPfKCk.Add(new SMSMessage(rdr[StringTable.Get(-723235532 ^ -723150032)].ToString().Trim(), rdr[StringTable.Get(~-1878791230 ^ 1878901273)].ToString(), msg));
+                    MessageList.Add(new SMSMessage(rdr[StringTable.Get(-723235532 ^ -723150032)].ToString().Trim(), rdr[StringTable.Get(~-1878791230 ^ 1878901273)].ToString(), msg));
                 }
             }
             rdr.Close();
-            Database.Connection.Close();
-            // The form receives the shared zkg9TuPfKCk list, which was cleared at the start so
+            DataAccess.Connection.Close();
+            // The form receives the shared MessageList list, which was cleared at the start so
             // that only this run's messages are sent.
-            SMSSendingForm loginz = new SMSSendingForm(zkg9TuPfKCk);
+            SMSSendingForm loginz = new SMSSendingForm(MessageList);
             loginz.ShowDialog();
         }
 
@@ -362,7 +362,7 @@ namespace EasyTaxpayer.Factor
 
         }
 
-        private void 导出_Click(object 发送者, EventArgs 事件)
+        private void btnSetCommonBeygani_Click(object 发送者, EventArgs 事件)
         {
 
         }

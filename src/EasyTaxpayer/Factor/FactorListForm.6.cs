@@ -11,8 +11,8 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool IsDocTypeSection(SMSSection s)
         {
-            // Section IDs must use the same integer values as the docType enum.
-            return s.ID == (int)docType;
+            // Section IDs must use the same integer values as the FormType enum.
+            return s.ID == (int)FormType;
         }
     }
 }

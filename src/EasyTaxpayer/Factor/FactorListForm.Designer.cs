@@ -235,7 +235,7 @@ namespace EasyTaxpayer.Factor
             pbxSearch.Size = new Size(65, 22);
             pbxSearch.Text = "نتیجه";
             pbxSearch.Visible = false;
-            pbxSearch.Click += btnSearch_Click;
+            pbxSearch.Click += fldSearchText_TextChanged;
             // 
             // lblTitleMon
             // 

@@ -13,66 +13,69 @@ namespace EasyTaxpayer.Factor
         private UserAccess UserAccess;
         private double VatPercent = 0d;
         private System.ComponentModel.IContainer components;
-        private ColumnHeader columnHeader1;
-        private StatusStrip statusStrip;
-        private ToolStripStatusLabel statusLabel1;
-        private ToolStripStatusLabel statusLabel2;
-        private ColumnHeader columnHeader2;
-        private ColumnHeader columnHeader3;
-        private ToolStripTextBox searchTextBox;
-        private ToolStrip searchToolStrip;
-        private ToolStripLabel searchLabel;
-        private ToolStripButton searchButton;
-        private ColumnHeader columnHeader4;
-        private ColumnHeader columnHeader5;
-        private ToolStrip mainToolStrip;
-        private ToolStripButton toolStripButton1;
-        private ToolStripButton toolStripButton2;
-        private ToolStripButton toolStripButton3;
-        private ListView factorListView;
-        private ToolStripButton toolStripButton4;
-        private ColumnHeader columnHeader6;
-        private ColumnHeader columnHeader7;
-        private ColumnHeader columnHeader8;
+        private ColumnHeader fldStatus;
+        private StatusStrip statusStrip1;
+        private ToolStripStatusLabel lblCount;
+        private ToolStripStatusLabel lblSelectedItem;
+        private ColumnHeader fldID;
+        private ColumnHeader fldDate;
+        private ToolStripTextBox fldSearchText;
+        private ToolStrip toolStrip2;
+        private ToolStripLabel lblSearch;
+        private ToolStripButton pbxSearch;
+        private ColumnHeader fldCode;
+        private ColumnHeader fldNumber;
+        private ToolStrip toolStrip1;
+        private ToolStripButton tsbRefresh;
+        private ToolStripButton tsbUp;
+        private ToolStripButton tbsResize;
+        private ListView lvResults;
+        private ToolStripButton tspSetting;
+        private ColumnHeader fldPersons;
+        private ColumnHeader fldTotal;
+        private ColumnHeader fldTotalCost;
         private ToolStripLabel toolStripLabel1;
-        private ToolStripLabel toolStripLabel2;
-        private ToolStripLabel toolStripLabel3;
-        private ToolStripComboBox filterComboBox2;
-        private ColumnHeader columnHeader9;
-        private ColumnHeader columnHeader10;
-        private ToolStripButton toolStripButton5;
-        private ValdaLor.ToolStripEasyDateTime fromDatePicker;
-        private ValdaLor.ToolStripEasyDateTime toDatePicker;
-        private ToolStripButton toolsButton;
-        private ColumnHeader columnHeader11;
-        private ToolStripButton importButton;
-        private ToolStripButton toolStripButton6;
-        private ToolStripStatusLabel statusLabel3;
-        private ToolStripStatusLabel statusLabel4;
-        private ToolStripButton toolStripButton7;
-        private ToolStripButton toolStripButton8;
-        private ToolStripButton accountingButton;
-        private ToolStripButton preSellButton;
-        private ToolStripButton toolStripButton9;
-        private ToolStripLabel toolStripLabel4;
-        private ToolStripButton sellButton;
-        private ToolStripButton toolStripButton10;
-        private ToolStripButton toolStripButton11;
-        private ToolStripButton exportButton;
-        private ToolStripButton packingButton;
-        private ColumnHeader columnHeader12;
-        private ColumnHeader columnHeader13;
-        private ColumnHeader columnHeader14;
-        private ImageList imageList;
-        private ColumnHeader columnHeader15;
-        private ToolStripButton toolStripButton12;
-        private ToolStripComboBox filterComboBox1;
-        private ToolStripButton toolStripButton13;
+        private ToolStripLabel lblTitleMon;
+        private ToolStripLabel toolStripLabel5;
+        private ToolStripComboBox fldStatus2;
+        private ColumnHeader fldTotalTax;
+        private ColumnHeader fldTotalAssessment;
+        private ToolStripButton picStart;
+        private ValdaLor.ToolStripEasyDateTime fldDateFrom;
+        private ValdaLor.ToolStripEasyDateTime fldToDate;
+        private ToolStripButton btnListSync;
+        private ColumnHeader fldTotalFranchise;
+        private ToolStripButton btnImportExcel;
+        private ToolStripButton tspNew;
+        private ToolStripStatusLabel lblTotal;
+        private ToolStripStatusLabel lblTimeElapsed;
+        private ToolStripButton tspEdit;
+        private ToolStripButton btnDelete;
+        private ToolStripButton btnReceivables;
+        private ToolStripButton btnSearchAlarm;
+        private ToolStripButton ReportPreviewButton;
+        private ToolStripLabel lblTitleStatus;
+        private ToolStripButton menusearchalarm;
+        private ToolStripButton DirectPrintButton;
+        private ToolStripButton btnLFirstReport;
+        private ToolStripButton btnSetCommonBeygani;
+        private ToolStripButton toolStripButton1;
+        private ColumnHeader fldInsert;
+        private ColumnHeader fldUpdate;
+        private ColumnHeader fldClearance;
+        private ImageList imageList1;
+        private ColumnHeader fldReason;
+        private ToolStripButton btnCopy;
+        private ToolStripComboBox cmbMonth;
+        private ToolStripButton btnSms;
         private List<ListViewItem> MyListViewItem = new List<ListViewItem>();
         private List<string> InitColumns = new List<string>();
         public DocTypes FormType = DocTypes.Factor;
         private string RemoteAccessName = Constants.Rights.Factor;
         private List<SMSMessage> MessageList = new List<SMSMessage>();
+        private double ListTotal = 0d;
+        private string Gs29TXNPBoo = "";
+        private string DocType => FormType.ToString();
 
         public FactorListForm(DocTypes fm)
         {
@@ -82,93 +85,93 @@ namespace EasyTaxpayer.Factor
             // then pick the matching 16-pixel import or export image under the same condition.
             if (ValdaLor.Code.Utils.DisplayData.ToolbarImageSize == ValdaLor.Code.Utils.DisplayData.ImageSizes.x32)
             {
-                ControlTools.SetToolStripImage(mainToolStrip);
+                ControlTools.SetToolStripImage(toolStrip1);
             }
             FormType = fm;
             switch (FormType)
             {
                 case DocTypes.BuyFactor:
                     Text = "فهرست فاکتورهای خرید";
-                    sellButton.Enabled = exportButton.Enabled = sellButton.Visible = preSellButton.Enabled = preSellButton.Visible = packingButton.Enabled = packingButton.Visible = false;
+                    menusearchalarm.Enabled = btnSetCommonBeygani.Enabled = menusearchalarm.Visible = btnSearchAlarm.Enabled = btnSearchAlarm.Visible = toolStripButton1.Enabled = toolStripButton1.Visible = false;
                     RemoteAccessName = Constants.Rights.BuyFactor;
                     // Columns 3 and 13 are numbered by the designer layout. Load may later remove
                     // column 13, so these renames must happen before that.
-                    factorListView.Columns[3].Text = "فروشنده";
-                    factorListView.Columns[13].Text = "خریدار";
+                    lvResults.Columns[3].Text = "فروشنده";
+                    lvResults.Columns[13].Text = "خریدار";
                     Icon = EasyTaxpayer.Properties.Resources.down_48;
-                    importButton.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
+                    btnImportExcel.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
                     if (DisplayData.ToolbarImageSize == DisplayData.ImageSizes.x32)
                     {
-                        importButton.Image = EasyTaxpayer.Properties.Resources.Down_16;
+                        btnImportExcel.Image = EasyTaxpayer.Properties.Resources.Down_16;
                     }
                     // Export is shown only to users who can view issued documents. Import is shown
                     // only to users who can add them.
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.View, false))
                     {
-                        exportButton.Visible = exportButton.Enabled = false;
+                        btnSetCommonBeygani.Visible = btnSetCommonBeygani.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.Add, false))
                     {
-                        importButton.Visible = importButton.Enabled = false;
+                        btnImportExcel.Visible = btnImportExcel.Enabled = false;
                     }
                     break;
                 case DocTypes.SellFactor:
                     Text = "فهرست فاکتورهای فروش";
-                    preSellButton.Enabled = preSellButton.Visible = false;
+                    btnSearchAlarm.Enabled = btnSearchAlarm.Visible = false;
                     RemoteAccessName = Constants.Rights.SellFactor;
                     Icon = EasyTaxpayer.Properties.Resources.up_48;
-                    exportButton.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
+                    btnSetCommonBeygani.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
                     if (DisplayData.ToolbarImageSize == DisplayData.ImageSizes.x32)
                     {
-                        exportButton.Image = EasyTaxpayer.Properties.Resources.Down_16;
+                        btnSetCommonBeygani.Image = EasyTaxpayer.Properties.Resources.Down_16;
                     }
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.View, false))
                     {
-                        exportButton.Visible = exportButton.Enabled = false;
+                        btnSetCommonBeygani.Visible = btnSetCommonBeygani.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.Add, false))
                     {
-                        importButton.Visible = importButton.Enabled = false;
+                        btnImportExcel.Visible = btnImportExcel.Enabled = false;
                     }
                     break;
                 case DocTypes.ReturnFactor:
                     Text = "فهرست پس فاکتورهای خرید";
-                    sellButton.Enabled = exportButton.Enabled = sellButton.Visible = preSellButton.Enabled = preSellButton.Visible = packingButton.Enabled = packingButton.Visible = false;
+                    menusearchalarm.Enabled = btnSetCommonBeygani.Enabled = menusearchalarm.Visible = btnSearchAlarm.Enabled = btnSearchAlarm.Visible = toolStripButton1.Enabled = toolStripButton1.Visible = false;
                     RemoteAccessName = Constants.Rights.ReturnFactor;
-                    factorListView.Columns[3].Text = "فروشنده";
+                    lvResults.Columns[3].Text = "فروشنده";
                     Icon = EasyTaxpayer.Properties.Resources.up_48;
-                    exportButton.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
+                    btnSetCommonBeygani.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
                     if (DisplayData.ToolbarImageSize == DisplayData.ImageSizes.x32)
                     {
-                        exportButton.Image = EasyTaxpayer.Properties.Resources.Down_16;
+                        btnSetCommonBeygani.Image = EasyTaxpayer.Properties.Resources.Down_16;
                     }
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.View, false))
                     {
-                        exportButton.Visible = exportButton.Enabled = false;
+                        btnSetCommonBeygani.Visible = btnSetCommonBeygani.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.Add, false))
                     {
-                        importButton.Visible = importButton.Enabled = false;
+                        btnImportExcel.Visible = btnImportExcel.Enabled = false;
                     }
                     break;
                 case DocTypes.BackFactor:
                     Text = "فهرست پس فاکتورهای فروش";
-                    sellButton.Enabled = exportButton.Enabled = sellButton.Visible = preSellButton.Enabled = preSellButton.Visible = packingButton.Enabled = packingButton.Visible = false;
+                    menusearchalarm.Enabled = btnSetCommonBeygani.Enabled = menusearchalarm.Visible = btnSearchAlarm.Enabled = btnSearchAlarm.Visible = toolStripButton1.Enabled = toolStripButton1.Visible = false;
                     RemoteAccessName = Constants.Rights.BackFactor;
-                    factorListView.Columns[13].Text = "خریدار";
+                    lvResults.Columns[13].Text = "خریدار";
                     Icon = EasyTaxpayer.Properties.Resources.down_48;
-                    importButton.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
+                    btnImportExcel.Image = EasyTaxpayer.Properties.Resources.FolderDown_48;
                     if (DisplayData.ToolbarImageSize == DisplayData.ImageSizes.x32)
                     {
-                        importButton.Image = EasyTaxpayer.Properties.Resources.Down_16;
+                        btnImportExcel.Image = EasyTaxpayer.Properties.Resources.Down_16;
                     }
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.View, false))
                     {
-                        exportButton.Visible = exportButton.Enabled = false;
+                        btnSetCommonBeygani.Visible = btnSetCommonBeygani.Enabled = false;
                     }
                     if (!UserAccess.GetFromTag(Constants.Rights.IssuedWay).HasAccess(AccessRules.Add, false))
                     {
-                        importButton.Visible = importButton.Enabled = false;
+                        btnImportExcel.Visible = btnImportExcel.Enabled = false;
                     }
                     break;
 
@@ -176,7 +179,7 @@ namespace EasyTaxpayer.Factor
                     Text = "فروش اسناد خارج از مدرن";
                     // Pre-sell lists have no import, export, sell, accounting or packing actions,
                     // whatever rights the user holds.
-                    importButton.Visible = importButton.Enabled = sellButton.Enabled = exportButton.Enabled = sellButton.Visible = exportButton.Visible = accountingButton.Enabled = accountingButton.Visible = packingButton.Enabled = packingButton.Visible = exportButton.Enabled = exportButton.Visible = false;
+                    btnImportExcel.Visible = btnImportExcel.Enabled = menusearchalarm.Enabled = btnSetCommonBeygani.Enabled = menusearchalarm.Visible = btnSetCommonBeygani.Visible = btnReceivables.Enabled = btnReceivables.Visible = toolStripButton1.Enabled = toolStripButton1.Visible = btnSetCommonBeygani.Enabled = btnSetCommonBeygani.Visible = false;
                     RemoteAccessName = Constants.Rights.PreSellFactor;
                     Icon = EasyTaxpayer.Properties.Resources.Up_Orange_48;
                     break;
@@ -195,64 +198,64 @@ namespace EasyTaxpayer.Factor
             }
             if (!UserAccess.GetFromTag(Constants.Rights.Tools).HasAccess(AccessRules.View, false))
             {
-                toolsButton.Visible = toolsButton.Enabled = false;
+                btnListSync.Visible = btnListSync.Enabled = false;
             }
             if (!UserAccess.GetFromTag(Constants.Rights.Packing).HasAccess(AccessRules.View, false))
             {
-                packingButton.Visible = packingButton.Enabled = false;
+                toolStripButton1.Visible = toolStripButton1.Enabled = false;
             }
         }
 
         private void FactorListForm_Load(object c, EventArgs e)
         {
-            imageList.Images.Add(Constants.Rights.Star, EasyTaxpayer.Properties.Resources.star);
+            imageList1.Images.Add(Constants.Rights.Star, EasyTaxpayer.Properties.Resources.star);
             // Both filters start at their first entry. This assumes each combo box has at least
             // one item from the designer.
-            filterComboBox1.SelectedIndex = 0;
-            filterComboBox2.SelectedIndex = 0;
+            cmbMonth.SelectedIndex = 0;
+            fldStatus2.SelectedIndex = 0;
             // The default range is the last seven days up to today. For example, opening on the
             // 10th shows the 3rd through the 10th.
-            fromDatePicker.Value = DateTime.Today.AddDays(-7);
-            toDatePicker.Value = DateTime.Today;
+            fldDateFrom.Value = DateTime.Today.AddDays(-7);
+            fldToDate.Value = DateTime.Today;
             // The pickers default to Persian dates and switch to Gregorian only when the display
             // setting asks for it.
             if (DisplayData.DateLanguage == DisplayData.DateLanguages.Gregorian)
             {
-                fromDatePicker.UsePersianFormat = false;
-                toDatePicker.UsePersianFormat = false;
+                fldDateFrom.UsePersianFormat = false;
+                fldToDate.UsePersianFormat = false;
             }
-            ValdaLor.Code.Utils.EditListViewCurrency(ref factorListView);
+            ValdaLor.Code.Utils.EditListViewCurrency(ref lvResults);
             // Column 14 and import are kept only in the two accounting editions, and never for
             // pre-sell lists.
-            if (FormType == DocTypes.PreSellFactor || (Vars.AppProductType != Constants.Softwares.AccountingPlus && Vars.AppProductType != Constants.Softwares.AS))
+            if (FormType == DocTypes.PreSellFactor || (Program.Software != Constants.Softwares.AccountingPlus && Program.Software != Constants.Softwares.AS))
             {
                 // Column 14 is removed before column 13 so that index 13 still points to the same
                 // column. Reversing these two blocks would remove the wrong column whenever both
                 // conditions hold.
-                factorListView.Columns.RemoveAt(14);
-                importButton.Visible = importButton.Enabled = false;
+                lvResults.Columns.RemoveAt(14);
+                btnImportExcel.Visible = btnImportExcel.Enabled = false;
             }
             // The buyer or seller column 13, accounting and export are removed for pre-sell lists
             // and for the three editions named here.
-            if (FormType == DocTypes.PreSellFactor || Vars.AppProductType == Constants.Softwares.Factor || Vars.AppProductType == Constants.Softwares.Asset || Vars.AppProductType == Constants.Softwares.Taxpayer)
+            if (FormType == DocTypes.PreSellFactor || Program.Software == Constants.Softwares.Factor || Program.Software == Constants.Softwares.Asset || Program.Software == Constants.Softwares.Taxpayer)
             {
-                factorListView.Columns.RemoveAt(13);
-                accountingButton.Visible = accountingButton.Enabled = false;
-                exportButton.Visible = exportButton.Enabled = false;
+                lvResults.Columns.RemoveAt(13);
+                btnReceivables.Visible = btnReceivables.Enabled = false;
+                btnSetCommonBeygani.Visible = btnSetCommonBeygani.Enabled = false;
             }
-            if (Vars.AppProductType == Constants.Softwares.Taxpayer)
+            if (Program.Software == Constants.Softwares.Taxpayer)
             {
-                packingButton.Enabled = packingButton.Visible = false;
+                toolStripButton1.Enabled = toolStripButton1.Visible = false;
             }
             // This runs after the edition-based removals, so InitColumns holds only the headers
             // left for this edition and invoice type, with the tax word already replaced. Headers
             // with empty text are skipped.
-            for (int i = 0; i < factorListView.Columns.Count; i++)
+            for (int i = 0; i < lvResults.Columns.Count; i++)
             {
-                if (factorListView.Columns[i].Text != "")
+                if (lvResults.Columns[i].Text != "")
                 {
-                    factorListView.Columns[i].Text = factorListView.Columns[i].Text.Replace("مالیات", DisplayData.TaxText);
-                    InitColumns.Add(factorListView.Columns[i].Text);
+                    lvResults.Columns[i].Text = lvResults.Columns[i].Text.Replace("مالیات", DisplayData.TaxText);
+                    InitColumns.Add(lvResults.Columns[i].Text);
                 }
             }
             ValdaLor.Code.Utils.OpenConnection();
@@ -264,19 +267,18 @@ namespace EasyTaxpayer.Factor
             // Walks backwards so that removing a column does not shift the indices still to be
             // visited. It stops at 1, so column 0 is never removed, even when a saved layout
             // matches its display index.
-            for (int i = factorListView.Columns.Count - 1; i >= 1; i--)
+            for (int i = lvResults.Columns.Count - 1; i >= 1; i--)
             {
-                // A column is dropped when any saved layout entry has the same display index. The
-                // match is by position, not by header text.
-                if (CSL.FindIndex(a => a.DisplayIndex == factorListView.Columns[i].DisplayIndex) >= 0)
+                // A column is dropped when any saved layout entry names its header text.
+                if (CSL.FindIndex(a => a.ColumnNameFa == lvResults.Columns[i].Text) >= 0)
                 {
-                    factorListView.Columns.Remove(factorListView.Columns[i]);
+                    lvResults.Columns.Remove(lvResults.Columns[i]);
                 }
             }
 
             // The first search runs only after the columns are final, so rows are filled against
             // the trimmed column set.
-            BeginSearch();
+            LoadList();
         }
 
         /// <summary>

@@ -264,7 +264,7 @@ namespace EasyTaxpayer.Factor
             MakeHeader();
             List<InvoiceItem> list = new List<InvoiceItem>();
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand(BuildItemsQuery(), Main.MainConn);
+            OleDbCommand cmd = new OleDbCommand(BuildItemsQuery(), DataAccess.Connection);
             OleDbDataReader oleDbDataReader = cmd.ExecuteReader();
             while (oleDbDataReader.Read())
             {
@@ -284,9 +284,9 @@ namespace EasyTaxpayer.Factor
                 item.NamePartB = oleDbDataReader[StringTable.Get(-790525756 >> 1 ^ -395177222)].ToString();
                 item.NamePartC = oleDbDataReader[StringTable.Get(-2106906013 ^ -2107040483)].ToString().Trim();
                 item.NamePartD = oleDbDataReader[StringTable.Get(~2117051303 ^ -2116908320)].ToString().Trim();
-                // The five name parts are passed to DataTools.ItemFirstName in the order it
+                // The five name parts are passed to BuildFullItemName in the order it
                 // expects. Note that part B comes before part A.
-                item.FullName = DataTools.ItemFirstName(item.BaseName, item.NamePartB, item.NamePartA, item.NamePartC, item.NamePartD);
+                item.FullName = SalesData.SalesDataAccess.BuildFullItemName(item.BaseName, item.NamePartB, item.NamePartA, item.NamePartC, item.NamePartD);
                 item.Unit = oleDbDataReader[StringTable.Get(unchecked(-1076981933 - 652191835) ^ -1729351638)].ToString();
                 item.Quantity = Numeral.ToDouble(oleDbDataReader[StringTable.Get(624856607 << 3 ^ 704045978)].ToString());
                 item.UnitPrice = Numeral.ToDouble(oleDbDataReader[StringTable.Get(-169632058 ^ -169800264)].ToString());
@@ -351,7 +351,7 @@ namespace EasyTaxpayer.Factor
                 text = GetTaxpayerCode();
             }
             // Header query for the single invoice. Only the first row is read.
-            OleDbCommand cmd2 = new OleDbCommand(StringTable.Get(-626495939 ^ -626345765) + tableName + StringTable.Get(-179160584 ^ -179245312) + tableName + StringTable.Get(-(412483290) ^ -412558968) + tableName + StringTable.Get(-739454445 ^ -739374339) + tableName + StringTable.Get(-1076981933 - 652191835 ^ -1729347664) + factorId, Main.MainConn);
+            OleDbCommand cmd2 = new OleDbCommand(StringTable.Get(-626495939 ^ -626345765) + tableName + StringTable.Get(-179160584 ^ -179245312) + tableName + StringTable.Get(-(412483290) ^ -412558968) + tableName + StringTable.Get(-739454445 ^ -739374339) + tableName + StringTable.Get(-1076981933 - 652191835 ^ -1729347664) + factorId, DataAccess.Connection);
             oleDbDataReader = cmd2.ExecuteReader();
             oleDbDataReader.Read();
             string text2 = oleDbDataReader[StringTable.Get(-1024794260 ^ -1024772248)].ToString();
@@ -367,7 +367,7 @@ namespace EasyTaxpayer.Factor
             {
                 printType = PrintTypes.Thermal;
             }
-            string text3 = Builder.FactorTopTable(text2, oleDbDataReader[StringTable.Get(624856607 << 3 ^ 703991760)].ToString(), oleDbDataReader[StringTable.Get(-626495939 ^ -626411495)].ToString(), oleDbDataReader[StringTable.Get(821390274 ^ 821499052)].ToString(), printType);
+            string text3 = Printing.ReportHtml.GetPersonInfo(text2, oleDbDataReader[StringTable.Get(624856607 << 3 ^ 703991760)].ToString(), oleDbDataReader[StringTable.Get(-626495939 ^ -626411495)].ToString(), oleDbDataReader[StringTable.Get(821390274 ^ 821499052)].ToString(), printType);
             double num3 = 0.0;
             double num4 = 0.0;
             double num5 = 0.0;
@@ -452,12 +452,12 @@ namespace EasyTaxpayer.Factor
                     text6 = StringTable.Get(1454333678 << 2 ^ 1522355906) + Utils.ToNumberString(num15, false) + StringTable.Get(unchecked(-(183600308)) ^ -183611698);
                 }
             }
-            string text7 = TextTools.LetterNumber(Numeral.ToDouble(oleDbDataReader[tableName + StringTable.Get(1971775148 ^ 1971601356)].ToString()));
+            string text7 = Utilities.PersianConvert.AmountToWords(Numeral.ToDouble(oleDbDataReader[tableName + StringTable.Get(1971775148 ^ 1971601356)].ToString()));
             // The values list is read by FactorHtml by position, in step with labels. Any value
             // added, removed or moved here has to be matched by the same change in MakeHeader's
             // labels.
             values.Add(oleDbDataReader[tableName + StringTable.Get(877042967 ^ 876874417)].ToString());
-            values.Add(TextTools.PersianDate(DateTime.Parse(oleDbDataReader[tableName + StringTable.Get(~1677180004 ^ -1677011923)].ToString())));
+            values.Add(Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(oleDbDataReader[tableName + StringTable.Get(~1677180004 ^ -1677011923)].ToString())));
             // The official layout inserts seven extra values at this point and rewrites labels 2,
             // 4 and 5 to match one of two cases. The other layouts insert the single top-table
             // HTML instead.
@@ -494,7 +494,7 @@ namespace EasyTaxpayer.Factor
             values.Add(text7 + StringTable.Get(398983036 ^ 398972690) + CurrencyLabel.Currency);
             values.Add(oleDbDataReader[tableName + StringTable.Get(-102562382 ^ -102000444)].ToString());
             // Printed without a thousands separator. It is 0 when the units were mixed.
-            values.Add(Utils.ToNumberString(num3, withSeperator: false));
+            values.Add(Utils.ToNumberString(num3, false));
             values.Add(Utils.ToNumberString(num4, true));
             values.Add(Utils.ToNumberString(num5, true));
             // The item-level discounts plus the invoice-level amount num10.
@@ -518,7 +518,7 @@ namespace EasyTaxpayer.Factor
                     }
                     if (Utils.DisplayData.FactorDebtorLetter == 2)
                     {
-                        string text8 = TextTools.LetterNumber(num2 * -1.0);
+                        string text8 = Utilities.PersianConvert.AmountToWords(num2 * -1.0);
                         // The thermal layout prints the amount in words without a caption.
                         if (printMode == 2)
                         {
@@ -542,7 +542,7 @@ namespace EasyTaxpayer.Factor
                     }
                     if (Utils.DisplayData.FactorDebtorLetter == 2)
                     {
-                        string text9 = TextTools.LetterNumber(num2);
+                        string text9 = Utilities.PersianConvert.AmountToWords(num2);
                         if (printMode == 2)
                         {
                             labels.Add("");
@@ -563,7 +563,7 @@ namespace EasyTaxpayer.Factor
             // The reader and the shared connection are closed only after every header field has
             // been read. All the reads above depend on the reader staying open until this point.
             oleDbDataReader.Close();
-            Main.MainConn.Close();
+            DataAccess.Connection.Close();
             // Sale and pre-sale invoices outside the official layout get a title chosen from the
             // column state. This overwrites the title set in the constructor. Pre-sale invoices
             // then get an extra prefix.
@@ -827,7 +827,7 @@ namespace EasyTaxpayer.Factor
 
         /// <summary>
         /// Returns 0 unless one of the three balance display settings is 2. Otherwise it reads the
-        /// invoice's customer id and asks DataTools for that customer's remainder. int.Parse throws
+        /// invoice's customer id and asks SalesDataAccess for that customer's remainder. int.Parse throws
         /// if the id column is empty.
         /// </summary>
         private double GetCustomerBalance()
@@ -836,12 +836,12 @@ namespace EasyTaxpayer.Factor
             if (Utils.DisplayData.FactorDebtor == 2 || Utils.DisplayData.FactorDebtorLetter == 2 || Utils.DisplayData.PreDebtor == 2)
             {
                 string str = "";
-                OleDbCommand cmd = new OleDbCommand(StringTable.Get(~-1878791230 ^ 1878285393) + factorId, Main.MainConn);
+                OleDbCommand cmd = new OleDbCommand(StringTable.Get(~-1878791230 ^ 1878285393) + factorId, DataAccess.Connection);
                 OleDbDataReader oleDbDataReader = cmd.ExecuteReader();
                 oleDbDataReader.Read();
                 str = oleDbDataReader[StringTable.Get(unchecked(-1335598123 - 806451011) ^ -2142029470)].ToString();
                 oleDbDataReader.Close();
-                result = DataTools.CustomerRemainder(int.Parse(str));
+                result = SalesData.SalesDataAccess.GetOpeningBalance(int.Parse(str));
             }
             return result;
         }
@@ -853,7 +853,7 @@ namespace EasyTaxpayer.Factor
         private string GetTaxpayerCode()
         {
             string result = "";
-            OleDbCommand cmd = new OleDbCommand(StringTable.Get(unchecked(-209592927 - 398702956) ^ -608794911) + tableName + StringTable.Get(-626495939 ^ -626995871) + factorId, Main.MainConn);
+            OleDbCommand cmd = new OleDbCommand(StringTable.Get(unchecked(-209592927 - 398702956) ^ -608794911) + tableName + StringTable.Get(-626495939 ^ -626995871) + factorId, DataAccess.Connection);
             OleDbDataReader oleDbDataReader = cmd.ExecuteReader();
             if (oleDbDataReader.Read())
             {

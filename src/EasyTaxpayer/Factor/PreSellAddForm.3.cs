@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Forms;
 using ValdaLor.Controls;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using System.Resources;//加载资源类，局部窗体默认没有，需要手工添加
 using System.Text.RegularExpressions;//@正则表达式类
 using ValdaLor.Classes;

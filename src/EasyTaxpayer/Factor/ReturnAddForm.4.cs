@@ -1,7 +1,7 @@
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,7 +1,7 @@
 using fmodHYedG3vIvsrFfG5;
 using ValdaLor.Classes;
 using ValdaLor.Code.Baks.BakMainInfo;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using ep5kVVTvJJTo35q4yd2;

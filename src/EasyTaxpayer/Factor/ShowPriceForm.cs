@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using ValdaLor.Code;
 using System.Data.OleDb;
 using ValdaLor.Classes;
-using EasyTaxpayer.Class;
-using EasyTaxpayer.NewCode;
 
 namespace EasyTaxpayer.Factor
 {
@@ -116,12 +114,12 @@ namespace EasyTaxpayer.Factor
             // SellCostDate is still today and would be misleading.
             if (SellCost != -1)
             {
-                SellCaption = SellCaption + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 70250239) + JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(SellCostDate) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 10056107);
+                SellCaption = SellCaption + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 70250239) + Utilities.PersianConvert.ToPersianDateString(SellCostDate) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 10056107);
             }
             string BuyCaption = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035541102);
             if (BuyCost != -1)
             {
-                BuyCaption = BuyCaption + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 253545891) + JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(BuyIncomeDate) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375579696);
+                BuyCaption = BuyCaption + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 253545891) + Utilities.PersianConvert.ToPersianDateString(BuyIncomeDate) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375579696);
             }
             // The first three rows use color group 1 (sales), the last three use group 2
             // (purchases); the order of the calls is the order of the rows in the list.

@@ -8,7 +8,6 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using YhgAnSTj5n5ouqXIsrT;
 
 public partial class PersonAddForm : LocalForm
 {

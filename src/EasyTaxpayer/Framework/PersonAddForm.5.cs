@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace EasyTaxpayer.Framework
 {

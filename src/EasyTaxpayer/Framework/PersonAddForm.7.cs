@@ -2,7 +2,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ValdaLor.Properties;
 
 namespace EasyTaxpayer.Framework
 {

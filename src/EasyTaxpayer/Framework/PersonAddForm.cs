@@ -22,10 +22,9 @@ namespace EasyTaxpayer.Framework
         /// Both lists start empty instead of null, so code can enumerate or add to them as soon as
         /// the form is built. They only hold what later code adds.
         /// </summary>
-        private List<PersonRecord> records = new List<PersonRecord>();
-        private List<PersonRecord> extraRecords = new List<PersonRecord>();
+        private List<ComboItem> records = new List<ComboItem>();
+        private List<ComboItem> extraRecords = new List<ComboItem>();
 
-        private System.ComponentModel.IContainer components;
         private GroupBox groupBox1;
         private ValdaLor.Controls.ValidatorExtender validatorExtender1;
         private Button button1;

@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;

@@ -2,7 +2,6 @@ using ValdaLor;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using EasyTaxpayer.Data;
 using System;
 using System.Data.OleDb;
 using System.Drawing;

@@ -157,7 +157,7 @@ namespace EasyTaxpayer.Pridazo
                 }
 
                 // The order of the values must match the column headers. Later code reads cells by
-                // position: 8 amount, 10 error, 11 payment, 12 additions, 14 last column.
+                // position: 8 amount, 9 state, 10 error, 11 payment, 12 additions.
                 int i = 0;
                 string[] items = new string[lvList.Columns.Count];
                 items[i++] = dr["id"].ToString();
@@ -305,7 +305,7 @@ namespace EasyTaxpayer.Pridazo
                 return;
             btnEdit.Enabled = btnUpdate.Enabled = btnPrint.Enabled = btnTagFactor.Enabled = true;
 
-            string status = lvList.SelectedItems[0].SubItems[14].Text;
+            string status = lvList.SelectedItems[0].SubItems[9].Text;
             switch (status)
             {
                 case "ارسال نشده":
@@ -745,7 +745,7 @@ namespace EasyTaxpayer.Pridazo
                     saaserNo = getSaaserId(factorId, 4, int.Parse(factorBillNo));
                 }
             }
-            if (lvList.SelectedItems[0].SubItems[14].Text == "ارسال نشده")
+            if (lvList.SelectedItems[0].SubItems[9].Text == "ارسال نشده")
             {
                 Utils.OpenConnection();
                 ValdaLor.Code.Utils.ExecuteSql("update SaaserHistory set factorStatus='ERROR',rowColor='' where id=" + saaserNo.ToString());

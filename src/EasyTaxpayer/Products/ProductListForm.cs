@@ -10,7 +10,6 @@ using EasyTaxpayer.Report;
 using EasyTaxpayer.Tools;
 using EasyTaxpayer.Factor;
 using System.Drawing;
-using ValdaLor.Text;
 
 namespace EasyTaxpayer.Products
 {

@@ -311,7 +311,7 @@ namespace EasyTaxpayer.Report
                     totalsRow = null;
                 }
                 f6vZqKP1DV.Refresh();
-                f6vZqKP1DV.DocumentText = wTsb7claefxbfDuGoWr.avdKQKluOEhu7rVyfa4.K1fwOh8lB8(title, IVZZyCiWV0, RrTZVCAhLp, totalsRow, firstMode, null);
+                f6vZqKP1DV.DocumentText = Printing.ReportHtml.BuildReport(title, IVZZyCiWV0, RrTZVCAhLp, totalsRow, firstMode, null);
             }
             else
             {
@@ -369,7 +369,7 @@ namespace EasyTaxpayer.Report
                     totalsRow = null;
                 }
                 f6vZqKP1DV.Refresh();
-                f6vZqKP1DV.DocumentText = wTsb7claefxbfDuGoWr.avdKQKluOEhu7rVyfa4.K1fwOh8lB8(title, IVZZyCiWV0, RrTZVCAhLp, totalsRow, firstMode, null);
+                f6vZqKP1DV.DocumentText = Printing.ReportHtml.BuildReport(title, IVZZyCiWV0, RrTZVCAhLp, totalsRow, firstMode, null);
             }
         }
 

@@ -457,7 +457,7 @@ namespace EasyTaxpayer.Report
 			
 				this.f6vZqKP1DV.Refresh();
 
-				this.f6vZqKP1DV.DocumentText =wTsb7claefxbfDuGoWr.avdKQKluOEhu7rVyfa4.K1fwOh8lB8 (_Title, IVZZyCiWV0, RrTZVCAhLp, _TotalRow,_ShowPrintTitle, null);
+				this.f6vZqKP1DV.DocumentText =Printing.ReportHtml.BuildReport(_Title, IVZZyCiWV0, RrTZVCAhLp, _TotalRow,_ShowPrintTitle, null);
 			}
 			else
 			{
@@ -508,7 +508,7 @@ namespace EasyTaxpayer.Report
 				
 				//不一致
 				this.f6vZqKP1DV.Refresh();
-				this.f6vZqKP1DV.DocumentText =wTsb7claefxbfDuGoWr.avdKQKluOEhu7rVyfa4.K1fwOh8lB8 (_Title, IVZZyCiWV0,RrTZVCAhLp,_TotalRow,_ShowPrintTitle, null);
+				this.f6vZqKP1DV.DocumentText =Printing.ReportHtml.BuildReport(_Title, IVZZyCiWV0,RrTZVCAhLp,_TotalRow,_ShowPrintTitle, null);
 
 			}
 			
@@ -521,7 +521,7 @@ namespace EasyTaxpayer.Report
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void btnExport_Click(object sender, EventArgs e)
+		private void btnExcel_Click(object sender, EventArgs e)
 		{
 			// Export needs a query that has already been shown. An empty document or empty header
 			// list means there is nothing to write.

@@ -411,7 +411,7 @@ namespace EasyTaxpayer.Report
             }
             else if (e.Control && e.KeyCode == Keys.X)
             {
-                W7qtpd3iRd(sender, e);
+                btnExcel_Click(sender, e);
             }
             else if (e.Control && e.KeyCode == Keys.T)
             {

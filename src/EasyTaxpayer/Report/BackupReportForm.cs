@@ -318,7 +318,7 @@ public class BackupReportForm : LocalForm
         oleDbDataReader.Close();
         Database.Connection.Close();
         webBrowser.Refresh();
-        webBrowser.DocumentText = HtmlReport.Build(text2, columnTitles, rows, null, flag, null);
+        webBrowser.DocumentText = Printing.ReportHtml.BuildReport(text2, columnTitles, rows, null, flag, null);
     }
     private void ExcelButton_Click(object sender, EventArgs e)
     {

@@ -514,7 +514,7 @@ namespace EasyTaxpayer.Report {
             }
             //-------------------------------
             browser.Refresh();
-            browser.DocumentText = HtmlReport.Create(
+            browser.DocumentText = Printing.ReportHtml.BuildReport(
                 title,
                 headers,
                 rows,

@@ -614,7 +614,7 @@ namespace EasyTaxpayer.Report
 
             this.webBrowser.Refresh();
             // چاپ
-            this.webBrowser.DocumentText = HtmlReport.ReportGenerator.Generate(title, this.Header, this.Data, copyR, showSum, crr);
+            this.webBrowser.DocumentText = Printing.ReportHtml.BuildReport(title, this.Header, this.Data, copyR, showSum, crr);
         }
 
         private void ExportExcelFile(object sender, EventArgs e)

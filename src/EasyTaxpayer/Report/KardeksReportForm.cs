@@ -655,7 +655,7 @@ Where A.ProductAccount=ResidualsCostAccount.ID And A.ID=Factors.PettyCashsFactor
             if (noSum) Sum = null;
 
             webBrowser.Refresh();
-            webBrowser.DocumentText = HtmlCodes.GetResult(title, Columns, Rows, Sum, desc, null);
+            webBrowser.DocumentText = Printing.ReportHtml.BuildReport(title, Columns, Rows, Sum, desc, null);
         }
 
         /// <summary>

@@ -365,7 +365,7 @@ namespace EasyTaxpayer.Report
 
             // Passing null for the two optional arguments leaves them to the generator's own
             // handling.
-            reportBrowser.DocumentText = Generator.Get("مشخصات افراد ثبت شده در پرونده", Header, Data, null, paperMode, null);
+            reportBrowser.DocumentText = Printing.ReportHtml.BuildReport("مشخصات افراد ثبت شده در پرونده", Header, Data, null, paperMode, null);
         }
         #endregion
 

@@ -632,7 +632,7 @@ namespace EasyTaxpayer.Report
             dr.Close();
             DBConnecting.myConnection.Close();
             htmlShow.Refresh();
-            htmlShow.DocumentText = HtmlReport.Build(Title, paperPrintTitle, paperPrintRows, header, useDefaultConvert, null);
+            htmlShow.DocumentText = Printing.ReportHtml.BuildReport(Title, paperPrintTitle, paperPrintRows, header, useDefaultConvert, null);
         }
 
         /// <summary>

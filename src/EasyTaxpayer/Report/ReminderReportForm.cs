@@ -306,7 +306,7 @@ namespace EasyTaxpayer.Report
             }
             oleDbDataReader.Close();
             Code.Database.Connection.Close();
-            wbReport.DocumentText = Html.GetReCheque(text, listHeaderText, dataList, null, orientationLandscape, null);
+            wbReport.DocumentText = Printing.ReportHtml.BuildReport(text, listHeaderText, dataList, null, orientationLandscape, null);
         }
 
         void btnPrintReport_Click(object sender, EventArgs e)

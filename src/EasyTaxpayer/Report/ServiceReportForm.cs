@@ -9,7 +9,7 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using EasyTaxpayer.Properties;
 using System.Data.OleDb;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace EasyTaxpayer.Report
 {
@@ -398,7 +398,7 @@ namespace EasyTaxpayer.Report
             r.Close();
             DbManager.Con.Close();
             wbrBrw.Refresh();
-            wbrBrw.DocumentText = EasyTaxpayer.Invoices.InvoicesForm.GetHtmlReport(title, _columns, _rows, logo, intNumbers, null);
+            wbrBrw.DocumentText = Printing.ReportHtml.BuildReport(title, _columns, _rows, logo, intNumbers, null);
         }
 
         private void BtnExcel_Click(object sender, EventArgs e)

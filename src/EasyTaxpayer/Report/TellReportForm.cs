@@ -226,7 +226,7 @@ public partial class TellReportForm : ValdaLor.Forms.LocalForm {
 
     // Show the report
     bwReport.DocumentText =
-      HtmlReport.Create(@"گزارش", ColSelect, DataArr, null, isA4, null);
+      Printing.ReportHtml.BuildReport(@"گزارش", ColSelect, DataArr, null, isA4, null);
   }
 
   private void PrintButton_Click(object sender, EventArgs e) {

@@ -307,7 +307,7 @@ namespace EasyTaxpayer.Report
             // DocumentText is replaced after the refresh, and print, preview and PDF all act on
             // this browser content.
             wbrPreView.Refresh();
-            wbrPreView.DocumentText = ReportPage.UseReportTable(RecordTitle, tableHeader, tables, null, PersianLanguage, null);
+            wbrPreView.DocumentText = Printing.ReportHtml.BuildReport(RecordTitle, tableHeader, tables, null, PersianLanguage, null);
         }
 
         private void tsbExportExceel_Click(object c, EventArgs e)

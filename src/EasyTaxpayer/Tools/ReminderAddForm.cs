@@ -26,17 +26,17 @@ namespace EasyTaxpayer.Tools
             if (_id != 0)
             {
                 ValdaLor.Code.Utils.OpenConnection();
-                OleDbCommand command = new OleDbCommand("SELECT [Title],[DueDate],[Details] FROM [Reminder] WHERE ID=?",GeneralClass.Connection);
+                OleDbCommand command = new OleDbCommand("SELECT [Title],[DueDate],[Details] FROM [Reminder] WHERE ID=?",DataAccess.Connection);
                 // OLE DB binds parameters by position, not by name, so the values must be added in
                 // the same order as the ? marks.
                 command.Parameters.AddWithValue("", _id);
                 OleDbDataReader reader = command.ExecuteReader();
                 reader.Read();
-                txtID.Text = reader["Title"].ToString();
-                txtTitle.Text = reader["Details"].ToString();
+                txtID.Text = reader["Details"].ToString();
+                txtTitle.Text = reader["Title"].ToString();
                 hfqDateTime.Value = (DateTime)reader["DueDate"];
                 reader.Close();
-                GeneralClass.Connection.Close();
+                DataAccess.Connection.Close();
             }
         }
 
@@ -53,7 +53,7 @@ namespace EasyTaxpayer.Tools
             ValdaLor.Code.Utils.OpenConnection();
             if (_id == 0)
             {
-                OleDbCommand command = new OleDbCommand(@"SELECT MAX(ID) FROM [Reminder]",GeneralClass.Connection);
+                OleDbCommand command = new OleDbCommand(@"SELECT MAX(ID) FROM [Reminder]",DataAccess.Connection);
                 int reminderId = 1;
                 try
                 {
@@ -62,7 +62,7 @@ namespace EasyTaxpayer.Tools
                     reminderId = (int)command.ExecuteScalar() + 1;
                 }
                 catch { }
-                command = new OleDbCommand("INSERT INTO Reminder(ReminderID,DueDate,Title,Details,UserIDFK) VALUES(?,?,?,?,?)",GeneralClass.Connection);
+                command = new OleDbCommand("INSERT INTO Reminder(ReminderID,DueDate,Title,Details,UserIDFK) VALUES(?,?,?,?,?)",DataAccess.Connection);
                 command.Parameters.AddWithValue("", reminderId);
                 // Validation has already rejected an empty date, so the nullable value is present
                 // here.
@@ -76,7 +76,7 @@ namespace EasyTaxpayer.Tools
             {
                 // The parameters follow the SET column order, and the key goes last to match
                 // WHERE.
-                OleDbCommand command = new OleDbCommand("UPDATE [Reminder] SET [DueDate]=?,[Title]=?,[Details]=?,[UserIDFK]=? WHERE [ID]=?",GeneralClass.Connection);
+                OleDbCommand command = new OleDbCommand("UPDATE [Reminder] SET [DueDate]=?,[Title]=?,[Details]=?,[UserIDFK]=? WHERE [ID]=?",DataAccess.Connection);
                 command.Parameters.AddWithValue("", hfqDateTime.Value.Value);
                 command.Parameters.AddWithValue("", txtTitle.Text);
                 command.Parameters.AddWithValue("", txtID.Text);
@@ -84,7 +84,7 @@ namespace EasyTaxpayer.Tools
                 command.Parameters.AddWithValue("", _id);
                 command.ExecuteNonQuery();
             }
-            GeneralClass.Connection.Close();
+            DataAccess.Connection.Close();
             DialogResult = DialogResult.OK;
             Close();
         }

@@ -7,8 +7,6 @@ using EasyTaxpayer.Properties;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using DataModule;
-using FormatHelpers;
 
 namespace EasyTaxpayer.Tools
 {
@@ -69,7 +67,7 @@ namespace EasyTaxpayer.Tools
             {
                 string[] subItems = new string[lstMain.Columns.Count];
                 subItems[0] = rdr["reminder_id"].ToString();
-                subItems[1] = ReminderFormatting.ShamsiDatePersianNums(DateTime.Parse(rdr["importantDate"].ToString()));
+                subItems[1] = Utilities.PersianConvert.ToDisplayDate(DateTime.Parse(rdr["importantDate"].ToString()));
                 subItems[2] = rdr["title"].ToString();
                 subItems[3] = rdr["startHour"].ToString() + "، ";
                 subItems[4] = "";
@@ -89,7 +87,7 @@ namespace EasyTaxpayer.Tools
                 lstMyItems.Add(item);
             }
             rdr.Close();
-            DatabaseAccess.cnn.Close();
+            DataAccess.Connection.Close();
 
             foreach (ListViewItem item in lstMyItems)
             {
@@ -181,9 +179,9 @@ namespace EasyTaxpayer.Tools
                 for (int i = 0; i < lstMain.SelectedItems.Count; i++)
                 {
                     int itemId = (int)lstMain.SelectedItems[i].Tag;
-                    DatabaseAccess.DeleteCmd("reminder where reminder_id=" + itemId.ToString());
+                    DataAccess.setCommand("DELETE FROM reminder where reminder_id=" + itemId.ToString());
                 }
-                DatabaseAccess.cnn.Close();
+                DataAccess.Connection.Close();
                 FillList();
             }
         }
@@ -253,7 +251,7 @@ namespace EasyTaxpayer.Tools
 
             // The search text and every cell go through the same conversion, so both sides compare
             // in one form. Contains is an ordinal, case-sensitive substring match.
-            string searchString = ReminderFormatting.ConvertPerToEngAr(txtSearch.Text);
+            string searchString = Utilities.PersianConvert.ToLatinDigits(txtSearch.Text);
             if (String.IsNullOrEmpty(searchString))
             {
                 lstMain.Items.AddRange(lstMyItems.ToArray());
@@ -264,7 +262,7 @@ namespace EasyTaxpayer.Tools
                 {
                     for (int j = 0; j < i.SubItems.Count; j++)
                     {
-                        if (ReminderFormatting.ConvertPerToEngAr(i.SubItems[j].Text).Contains(searchString))
+                        if (Utilities.PersianConvert.ToLatinDigits(i.SubItems[j].Text).Contains(searchString))
                         {
                             lstMain.Items.Add(i);
                             // Adds a row only once, even when several of its columns match.
@@ -320,9 +318,9 @@ namespace EasyTaxpayer.Tools
             for (int i = 0; i < lstMain.SelectedItems.Count; i++)
             {
                 int reminderId = (int)lstMain.SelectedItems[i].Tag;
-                DatabaseAccess.DeleteCmd("reminder where reminder_id=" + reminderId.ToString());
+                DataAccess.setCommand("DELETE FROM reminder where reminder_id=" + reminderId.ToString());
             }
-            DatabaseAccess.cnn.Close();
+            DataAccess.Connection.Close();
             FillList();
         }
 

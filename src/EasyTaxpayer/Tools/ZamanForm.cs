@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ValdaLor.AnalogClock;
 using ValdaLor.Classes;
-using EasyTaxpayer.Configuration;
-using EasyTaxpayer.Resources;
 
 namespace EasyTaxpayer.Tools
 {

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using ValdaLor.Sources;
 using System.Drawing;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace ValdaLor.Classes
 {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using ValdaLor.Entities;
 using ValdaLor.Code;
-using DatabaseAccess = DataModule.DatabaseAccess;
+using DatabaseAccess = EasyTaxpayer.DataAccess;
 
 namespace ValdaLor.Classes
 {
@@ -117,12 +117,12 @@ namespace ValdaLor.Classes
         {
             List<CustomShow> list = new List<CustomShow>();
             // This state is passed to CloseConnection after the reader is closed.
-            bool connClose = DatabaseAccess.IsConnClose();
+            bool connClose = DatabaseAccess.selfConnOpen();
             OleDbCommand command = new OleDbCommand(
                 "select * from customShow " +
                 (string.IsNullOrEmpty(formName) ? "" : " where formName=?") +
                 " order by " + sort + (asc ? "" : " desc"),
-                DatabaseAccess.DBConn);
+                DatabaseAccess.Connection);
             // OleDb binds ? markers by position, so the parameter name is only a label.
             if (!string.IsNullOrEmpty(formName)) command.Parameters.AddWithValue("@formName", formName);
             OleDbDataReader reader = command.ExecuteReader();
@@ -131,7 +131,7 @@ namespace ValdaLor.Classes
                 list.Add(ReadData(reader));
             }
             reader.Close();
-            DatabaseAccess.CloseConnection(connClose);
+            DatabaseAccess.checkClose(connClose);
 
             return list;
         }
@@ -142,24 +142,24 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             OleDbCommand command = new OleDbCommand(
                 string.Format("select * from {0} where {1}={2}", "customShow", "id", id),
-                DatabaseAccess.DBConn);
+                DatabaseAccess.Connection);
             OleDbDataReader reader = command.ExecuteReader();
             // Only the first matching row is read. Returns null when no row has this id.
             if (reader.Read()) item = ReadData(reader);
             reader.Close();
-            DatabaseAccess.DBConn.Close();
+            DatabaseAccess.Connection.Close();
             return item;
         }
 
 
         public static int Insert(CustomShow item)
         {
-            return DatabaseAccess.Insert(GetDBQueryList(item, false), "customShow");
+            return DatabaseAccess.InsertAllNewCode(GetDBQueryList(item, false), "customShow");
         }
 
         public static void InsertPartial(CustomShow item)
         {
-            DatabaseAccess.InsertIID(GetDBQueryList(item, false), "customShow");
+            DatabaseAccess.InsertAll(GetDBQueryList(item, false), "customShow");
         }
 
         /// <summary>
@@ -171,14 +171,14 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             // Doubling single quotes lets a form name containing an apostrophe still match in the
             // literal.
-            DatabaseAccess.PublicCommand("delete from customShow where formName='" + (formName ?? "").Replace("'", "''") + "'");
+            DatabaseAccess.setCommand("delete from customShow where formName='" + (formName ?? "").Replace("'", "''") + "'");
             if (items.Count < 1)
             {
-                DatabaseAccess.DBConn.Close();
+                DatabaseAccess.Connection.Close();
                 return;
             }
             OleDbCommand command = new OleDbCommand(
-                "select max(id) from customShow", DatabaseAccess.DBConn);
+                "select max(id) from customShow", DatabaseAccess.Connection);
             // Stays 1 when the table is empty. max(id) then yields DBNull, the cast throws, and
             // the catch keeps this default.
             int counter = 1;
@@ -195,19 +195,19 @@ namespace ValdaLor.Classes
             {
                 // The assigned id is written back into the caller's object.
                 item.ID = counter++;
-                DatabaseAccess.InsertIID(GetDBQueryList(item, false), "customShow");
+                DatabaseAccess.InsertAll(GetDBQueryList(item, false), "customShow");
             }
-            DatabaseAccess.DBConn.Close();
+            DatabaseAccess.Connection.Close();
         }
 
         public static int Update(CustomShow item)
         {
-            return DatabaseAccess.Update(GetDBQueryList(item, true), "customShow");
+            return DatabaseAccess.EditAll(GetDBQueryList(item, true), "customShow");
         }
 
         public static void UpdatePartial(CustomShow item)
         {
-            DatabaseAccess.UpdateWithIID(GetDBQueryList(item, true), "customShow");
+            DatabaseAccess.EditAllNoConnection(GetDBQueryList(item, true), "customShow");
         }
 
         #endregion

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using ValdaLor.Entities;
 using ValdaLor.Code;
-using DatabaseAccess = DataModule.DatabaseAccess;
+using DatabaseAccess = EasyTaxpayer.DataAccess;
 
 namespace ValdaLor.Classes
 {
@@ -146,7 +146,7 @@ namespace ValdaLor.Classes
                 "select * from customSort " +
                 (string.IsNullOrEmpty(formName) ? "" : " where formName=?") +
                 " order by " + sort + (asc ? "" : " desc"),
-                DatabaseAccess.DBConn);
+                DatabaseAccess.Connection);
             // OleDb binds ? by position. The name is only a label.
             if (!string.IsNullOrEmpty(formName)) command.Parameters.AddWithValue("@formName", formName);
             OleDbDataReader reader = command.ExecuteReader();
@@ -155,7 +155,7 @@ namespace ValdaLor.Classes
                 list.Add(ReadData(reader));
             }
             reader.Close();
-            DatabaseAccess.DBConn.Close();
+            DatabaseAccess.Connection.Close();
             return list;
         }
 
@@ -165,12 +165,12 @@ namespace ValdaLor.Classes
             Utils.OpenConnection();
             OleDbCommand command = new OleDbCommand(
                 string.Format("select * from {0} where {1}={2}", "customSort", "id", id),
-                DatabaseAccess.DBConn);
+                DatabaseAccess.Connection);
             OleDbDataReader reader = command.ExecuteReader();
             // Returns null when no row has this id.
             if (reader.Read()) item = ReadData(reader);
             reader.Close();
-            DatabaseAccess.DBConn.Close();
+            DatabaseAccess.Connection.Close();
             return item;
         }
 
@@ -181,27 +181,27 @@ namespace ValdaLor.Classes
         public static CustomSort Get(string formName)
         {
             CustomSort item = null;
-            bool connClose = DatabaseAccess.IsConnClose();
+            bool connClose = DatabaseAccess.selfConnOpen();
             OleDbCommand command = new OleDbCommand(
                 "select * from customSort where formName=?",
-                DatabaseAccess.DBConn);
+                DatabaseAccess.Connection);
             command.Parameters.AddWithValue("@formName", formName ?? "");
             OleDbDataReader reader = command.ExecuteReader();
             if (reader.Read()) item = ReadData(reader);
             reader.Close();
-            DatabaseAccess.CloseConnection(connClose);
+            DatabaseAccess.checkClose(connClose);
             return item;
         }
 
 
         public static int Insert(CustomSort item)
         {
-            return DatabaseAccess.Insert(GetDBQueryList(item, false), "customSort");
+            return DatabaseAccess.InsertAllNewCode(GetDBQueryList(item, false), "customSort");
         }
 
         public static int Update(CustomSort item)
         {
-            return DatabaseAccess.Update(GetDBQueryList(item, true), "customSort");
+            return DatabaseAccess.EditAll(GetDBQueryList(item, true), "customSort");
         }
 
         #endregion

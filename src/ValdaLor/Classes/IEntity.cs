@@ -1,4 +1,4 @@
-namespace ValdaLor.Classes
+namespace ValdaLor.Entities
 {
     /// <summary>
     /// Records exposing a settable numeric ID and a name.

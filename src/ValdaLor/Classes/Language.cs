@@ -1,7 +1,8 @@
 namespace ValdaLor.Classes
 {
     /// <summary>
-    /// Has no members beyond an empty constructor.
+    /// The program's texts by number or key. They are hidden strings: each reads the
+    /// hidden-string stand-in.
     /// </summary>
     public class Language
     {
@@ -9,6 +10,12 @@ namespace ValdaLor.Classes
         {
 
         }
+
+        public static string JuzZeti => mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(0);
+
+        public static string GetString(int id) => mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(id);
+
+        public static string GetToString(string key) => mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(0);
 
     }
 }

@@ -94,7 +94,7 @@ namespace ValdaLor.Classes
             // L_DateAndTime is handed to Utils.GetDateCmd.
             OleDbDataReader dr =
                 Utils.GetDateCmd(@"
-                Select L_ID,L_Name,L_Type,L_DateAndTime,L_Desc,u_ID,u_Username,u_Firstname,u_Lastname " +
+                Select L_ID,L_Name,L_Type,L_DateAndTime,L_Desc,u_ID,u_Username,u_Firstname,u_Lastname from Log " +
                 (userID == null ? "" : string.Format("Where u_ID = {0}", userID))
                 + @" Order By " + sort + " "
                 + (asc ? "" : "Desc"),

@@ -265,7 +265,7 @@ namespace ValdaLor.Classes
 					string.Format("delete from T_User where U_ID={0}", id));
 				Utils.DBConnection.ExecNoneQuery(
 					string.Format("delete from {0} where {1}={2}",
-					Constants.TBL_USERACCESS, "UA_UserID", id));
+					Constants.TBL_USERACCESS, "UserID", id));
 			}
 
 			Utils.DBConnection.Close();

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
+using DataAccess = EasyTaxpayer.DataAccess;
 
 namespace ValdaLor.Classes
 {
@@ -213,17 +214,17 @@ namespace ValdaLor.Classes
         public static List<UserAccess> GetList(int? userID)
         {
             List<UserAccess> l = new List<UserAccess>();
-            bool push = ValdaLor.Controls.ValdaLorHelper.PushConnection();
+            bool push = DataAccess.selfConnOpen();
             OleDbCommand cmd = new OleDbCommand("SELECT * FROM [UserAccess]" +
                 (userID == null ? "" : string.Format(" WHERE [UserID] = {0}", userID)) +
-                " ORDER BY [FormTag]", MyConnection.connection);
+                " ORDER BY [FormTag]", DataAccess.Connection);
             OleDbDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
                 l.Add(ReadItem(dr));
             }
             dr.Close();
-            ValdaLor.Controls.ValdaLorHelper.PopConnection(push);
+            DataAccess.checkClose(push);
 
             return l;
         }
@@ -231,29 +232,29 @@ namespace ValdaLor.Classes
         public static UserAccess Get(int id)
         {
             UserAccess l = null;
-            bool push = ValdaLor.Controls.ValdaLorHelper.PushConnection();
-            OleDbCommand cmd = new OleDbCommand(string.Format("SELECT * FROM [UserAccess] WHERE [ID] = {0}", id), MyConnection.connection);
+            bool push = DataAccess.selfConnOpen();
+            OleDbCommand cmd = new OleDbCommand(string.Format("SELECT * FROM [UserAccess] WHERE [ID] = {0}", id), DataAccess.Connection);
             OleDbDataReader dr = cmd.ExecuteReader();
             if (dr.Read())
             {
                 l = ReadItem(dr);
             }
             dr.Close();
-            ValdaLor.Controls.ValdaLorHelper.PopConnection(push);
+            DataAccess.checkClose(push);
 
             return l;
         }
 
         public static int Insert(UserAccess item)
         {
-            return MyConnection.Insert(GetFields(item, false), "UserAccess");
+            return DataAccess.InsertAllNewCode(GetFields(item, false), "UserAccess");
         }
 
         public static void InsertGroup(List<UserAccess> items, int userId)
         {
-            bool push = ValdaLor.Controls.ValdaLorHelper.PushConnection();
+            bool push = DataAccess.selfConnOpen();
 
-            OleDbCommand cmd = new OleDbCommand("SELECT MAX([ID]) FROM [UserAccess]", MyConnection.connection);
+            OleDbCommand cmd = new OleDbCommand("SELECT MAX([ID]) FROM [UserAccess]", DataAccess.Connection);
             int i = 1;
             try
             {
@@ -271,17 +272,17 @@ namespace ValdaLor.Classes
                 // Overwrites each item's ID and UserID, so callers need not set them.
                 item.ID = i;
                 item.UserID = userId;
-                MyConnection.Execute(GetFields(item, false), "UserAccess");
+                DataAccess.InsertAll(GetFields(item, false), "UserAccess");
             }
 
-            ValdaLor.Controls.ValdaLorHelper.PopConnection(push);
+            DataAccess.checkClose(push);
         }
 
         public static void DeleteGroup(int userId)
         {
-            bool push = ValdaLor.Controls.ValdaLorHelper.PushConnection();
-            MyConnection.Execute(string.Format("DELETE FROM [UserAccess] WHERE [UserID] = {0}", userId));
-            ValdaLor.Controls.ValdaLorHelper.PopConnection(push);
+            bool push = DataAccess.selfConnOpen();
+            DataAccess.setCommand(string.Format("DELETE FROM [UserAccess] WHERE [UserID] = {0}", userId));
+            DataAccess.checkClose(push);
         }
 
         /// <summary>

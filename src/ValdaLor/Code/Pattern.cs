@@ -1,7 +1,7 @@
 using System.Data.OleDb;
 using System;
 using System.Globalization;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 
 namespace ValdaLor.Code {
    /// <summary>

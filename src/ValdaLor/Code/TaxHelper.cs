@@ -32,9 +32,13 @@ namespace ValdaLor.Code
             UserName = userName;
             PrivateKey = privateKey;
             BaseUrl = "https://api.tax.gov.ir";
-            if (!isSandBox)
+            if (isSandBox)
             {
                 BaseUrl = "https://sandboxrc.tax.gov.ir";
+            }
+            if (!string.IsNullOrEmpty(EasyTaxpayer.Properties.Settings.Default.TaxApiAddress))
+            {
+                BaseUrl = EasyTaxpayer.Properties.Settings.Default.TaxApiAddress;
             }
 
             if (isSelf)

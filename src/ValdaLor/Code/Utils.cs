@@ -1015,6 +1015,86 @@ namespace ValdaLor.Code
                 catch { }
             }
         }
+        // The program's one connection under the names the screens use (Connections.Local =
+        // DataAccess.Connection; LocalConn = Connections.Local_backup), and the query helpers on it.
+        public static OleDbConnection conn => Connections.Local;
+        public static OleDbConnection Conn => Connections.Local;
+        public static OleDbConnection Connection => Connections.Local;
+        public static OleDbConnection myConnection => Connections.Local;
+        public static OleDbConnection MyConnection => Connections.Local;
+        public static OleDbConnection ActiveConnection => Connections.Local;
+        public static OleDbConnection ConnectionHandler => Connections.Local;
+        public static OleDbConnection CurrentConnection => Connections.Local;
+        public static OleDbConnection DBCon => Connections.Local;
+        public static OleDbConnection DBConn => Connections.Local;
+        public static OleDbConnection LocalConn => Connections.Local_backup;
+        public static OleDbConnection GetConnection() => Connections.Local;
+        public static DBConnection DBConnection = new DBConnection();
+        private static System.Data.Common.DbTransaction transaction;
+        private static bool transactionOpened;
+        /// <summary>
+        /// Runs sql, opening the connection first when it is closed and closing it again only then.
+        /// </summary>
+        public static int ExecuteNonQuery(string sql)
+        {
+            bool opened = global::EasyTaxpayer.DataAccess.selfConnOpen();
+            int rows = global::EasyTaxpayer.DataAccess.setCommand(sql);
+            global::EasyTaxpayer.DataAccess.checkClose(opened);
+            return rows;
+        }
+        public static int Execute(string sql) => ExecuteNonQuery(sql);
+        public static int ExecuteSql(string sql) => ExecuteNonQuery(sql);
+        public static int ExecuteCommand(string sql) => ExecuteNonQuery(sql);
+        public static int SqlQuery(string sql) => ExecuteNonQuery(sql);
+        public static object ExecuteScalar(string sql)
+        {
+            bool opened = global::EasyTaxpayer.DataAccess.selfConnOpen();
+            object value = global::EasyTaxpayer.DataAccess.getCommandString(sql);
+            global::EasyTaxpayer.DataAccess.checkClose(opened);
+            return value;
+        }
+        public static void CloseConnection() => Connections.Local.Close();
+        /// <summary>
+        /// wasOpen is the state before the caller's work: the connection is closed only when it was
+        /// not open then.
+        /// </summary>
+        public static void CloseConnection(bool wasOpen)
+        {
+            if (!wasOpen)
+            {
+                Connections.Local.Close();
+            }
+        }
+        /// <summary>
+        /// Starts a transaction unless one is running, opening the connection if it is closed.
+        /// Returns whether this call started it; pass that to TransactionEnd.
+        /// </summary>
+        public static bool TransactionOn()
+        {
+            if (transaction != null)
+            {
+                return false;
+            }
+            transactionOpened = global::EasyTaxpayer.DataAccess.selfConnOpen();
+            transaction = Connections.Local.BeginTransaction();
+            return true;
+        }
+        public static void TransactionEnd(bool started)
+        {
+            if (!started)
+            {
+                return;
+            }
+            transaction.Commit();
+            transaction = null;
+            global::EasyTaxpayer.DataAccess.checkClose(transactionOpened);
+        }
+        /// <summary>
+        /// The next free value of field in table; the connection must be open.
+        /// </summary>
+        public static int GetIdentity(string field, string table) => global::EasyTaxpayer.DataAccess.GetNextAllCode(table, field);
+        public static void DbInsert(List<DBQueryField> fields, string table) => global::EasyTaxpayer.DataAccess.InsertAll(fields, table);
+        public static int DbUpdate(List<DBQueryField> fields, string table) => global::EasyTaxpayer.DataAccess.EditAll(fields, table);
         /// <summary>
         /// An already open connection is treated as an error. The app is restarted and this process
         /// exits.

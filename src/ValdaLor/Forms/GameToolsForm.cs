@@ -1057,7 +1057,6 @@ namespace ValdaLor.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1370, 518);
             this.Controls.Add(this.tabGames);
-            this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             this.KeyPreview = true;
             this.Name = "GameToolsForm";
             this.Text = "بازی ها";

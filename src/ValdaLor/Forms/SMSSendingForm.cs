@@ -175,7 +175,6 @@ namespace ValdaLor.Forms
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.pbTotal);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(600, 420);

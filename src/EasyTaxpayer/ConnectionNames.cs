@@ -1,0 +1,92 @@
+using System.Data.OleDb;
+using EasyTaxpayer;
+
+// More names of the program's two connections, as the screens call them (gaps/start-and-mainform.md), in the
+// global namespace so every caller finds them. Each hands on to DataAccess.Database (Connection and its
+// Execute helpers); LocalDatabase is DataAccess.LocalConnection.
+
+internal class Database : DataAccess.Database
+{
+}
+
+internal class DataBase : DataAccess.Database
+{
+}
+
+internal class DbHelper : DataAccess.Database
+{
+    public static int ExecuteSql(string sql) => ExecuteNonQuery(sql);
+}
+
+internal class Globals : DataAccess.Database
+{
+    public static OleDbConnection oConn => Connection;
+    public static object ExecuteCommand(string sql) => ExecuteScalar(sql);
+
+    public class DataAccess : Globals
+    {
+        public static OleDbConnection DatabaseConnection => Connection;
+    }
+}
+
+internal class Global : DataAccess.Database
+{
+    public static OleDbConnection appConn => Connection;
+}
+
+internal class OleDbFa : DataAccess.Database
+{
+    public static object GetValue(string sql) => ExecuteScalar(sql);
+}
+
+internal class Constance : DataAccess.Database
+{
+    public static OleDbConnection DB => Connection;
+    public static object ExecuteCommand(string sql) => ExecuteScalar(sql);
+}
+
+internal class DBConnecting : DataAccess.Database
+{
+}
+
+internal class DBConn : DataAccess.Database
+{
+    public static OleDbConnection conn => Connection;
+}
+
+internal class SPublic : DataAccess.Database
+{
+    public static OleDbConnection CnnV3 => Connection;
+}
+
+internal class FormVariables : DataAccess.Database
+{
+}
+
+internal class FinAccUtils : DataAccess.Database
+{
+}
+
+internal class ServerDatabase : DataAccess.Database
+{
+}
+
+internal class CheckRevenueManager : DataAccess.Database
+{
+}
+
+internal class EasyTaxPayerForm : DataAccess.Database
+{
+    public static OleDbConnection AppConnection => Connection;
+}
+
+internal class LocalDatabase : DataAccess
+{
+    public static new OleDbConnection Connection => LocalConnection;
+    public static object ExecuteScalar(string sql) => new OleDbCommand(sql, LocalConnection).ExecuteScalar();
+    public static int ExecuteNonQuery(string sql) => setCommandLocal(sql);
+
+    public class Connections : LocalDatabase
+    {
+    }
+}

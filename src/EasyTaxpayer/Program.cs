@@ -1,0 +1,77 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("EasyTaxpayer.Tests")]
+
+namespace EasyTaxpayer;
+
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+using ValdaLor.Classes;
+using ValdaLor.Code;
+
+/// <summary>The program's start, and the values that the rest of the program reads from it.</summary>
+internal static class Program
+{
+    /// <summary>The edition of this program; every "current edition" name reads it.</summary>
+    public static Constants.Softwares Software = Constants.Softwares.Taxpayer;
+    public static Constants.Softwares ChangeSoftware = Software;
+    public static MainForm MainForm;
+    public static LicenseOptions KeyOptions = new();
+    public static string AppPath = AppDomain.CurrentDomain.BaseDirectory;
+    public static string ExeName = "EasyTaxpayer";
+    public static bool Error;
+    public static string PersonFolder = "Person";
+
+    /// <summary>The data folder, ending in a backslash.</summary>
+    public static string DataPath => Config.DataPath.TrimEnd('\\', '/') + "\\";
+    public static string PicsPath => Path.Combine(AppPath, "Pics");
+
+    /// <summary>What the licence allows: the end of use and whether this is the maker's own copy.</summary>
+    public class LicenseOptions
+    {
+        public DateTime UsEndDate = DateTime.Now;
+        public bool AdminSoftware;
+    }
+
+    /// <summary>The program's messages are not in the source: the key stands for its text.</summary>
+    public static string GetMessage(string key) => key;
+
+    /// <summary>Adds the scheme that a bare address lacks.</summary>
+    public static string FixUrl(string url) =>
+        url == "" || url.Contains("://") ? url : "http://" + url;
+
+    public static string ConvertFaNumToEng(string text) => Utilities.PersianConvert.ToLatinDigits(text);
+
+    [STAThread]
+    public static void Main()
+    {
+        Application.EnableVisualStyles();
+        Application.SetCompatibleTextRenderingDefault(false);
+        SplashForm.ShowSplash();
+        Utils.InitSoftwareFonts();
+        if (!DataAccess.CheckDatabase() || !DataAccess.LoadSettings())
+            return;
+        DataAccess.CheckNewVersion();
+
+        // The licence check stays in force: the key that opens a stored licence is not in the
+        // source, and with none stored the activation wizard opens.
+        Licensing.LicenseManager licence = new("");
+        if (!licence.ValidateLicense(DataAccess.LocalConnection))
+            return;
+        Application.Run(OpenMainWindow(licence));
+    }
+
+    /// <summary>Everything behind the licence check: values, the user, and the main window.</summary>
+    public static MainForm OpenMainWindow(Licensing.LicenseManager licence)
+    {
+        KeyOptions.UsEndDate = licence.IsUnlimited ? DateTime.MaxValue : licence.ExpireDate;
+        Utils.InitValues();
+        User.CurrentUser = User.GetDefaultFirst() ?? User.GetFirst();
+        User.CurrentUser.AccessList = UserAccess.GetList(User.CurrentUser.ID);
+        SplashForm.CloseSplash();
+        MainForm = new MainForm();
+        return MainForm;
+    }
+}
