@@ -12,7 +12,7 @@ namespace DropDownHost
 	/// outside both the drop-down and the control it was shown for.
 	/// </summary>
 	[ToolboxItem(false)]
-	internal class ControlDropDown : System.Windows.Forms.ToolStripDropDown, System.Windows.Forms.IMessageFilter
+	internal class PopupWindows : System.Windows.Forms.ToolStripDropDown, System.Windows.Forms.IMessageFilter
 	{
 		private Control hostedControl;
 		public Control GetHostedControl()
@@ -24,7 +24,7 @@ namespace DropDownHost
 			hostedControl = control;
 		}
 		private System.Windows.Forms.Control ownerControl;
-		public ControlDropDown(System.Windows.Forms.Control control)
+		public PopupWindows(System.Windows.Forms.Control control)
 		{
 			this.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.BackColor = SystemColors.Window;
@@ -52,7 +52,7 @@ namespace DropDownHost
 			// Registered for the drop-down's lifetime; Dispose removes the filter again.
 			Application.AddMessageFilter(this);
 		}
-		public void ShowBelow(Control control, Size size = default(Size))
+		public void Show(Control control, Size size = default(Size))
 		{
 			if (control == null)
 			{
@@ -167,13 +167,13 @@ namespace DropDownHost
 					// from the screen; client messages are relative to the window that received
 					// them.
 					System.IntPtr sourceHandle = m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207 ? m.HWnd : System.IntPtr.Zero;
-					WinHelper.MapWindowPoints(sourceHandle, this.Handle, ref point, 1);
-					if (!this.ClientRectangle.Contains(point))
+					// Mapped through the controls, since user32's MapWindowPoints is missing under Mono.
+					Control source = Control.FromHandle(sourceHandle);
+					Point screen = source == null ? point : source.PointToScreen(point);
+					if (!this.ClientRectangle.Contains(this.PointToClient(screen)))
 					{
-						point = new Point(x, y);
-						WinHelper.MapWindowPoints(sourceHandle, ownerControl.Handle, ref point, 1);
 						// Clicks on the owner leave the drop-down open.
-						if (!ownerControl.ClientRectangle.Contains(point))
+						if (!ownerControl.ClientRectangle.Contains(ownerControl.PointToClient(screen)))
 						{
 							this.Close();
 						}

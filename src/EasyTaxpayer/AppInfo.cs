@@ -11,6 +11,8 @@ public static class AppInfo
     public static Constants.Softwares CurrentSoftware => Program.Software;
     public static Constants.Softwares CurrentSoft => Program.Software;
     public static Constants.Softwares MainSoftware => Program.Software;
+    /// <summary>The edition's group (settings pages read it): the tax-invoice program belongs to the accounting programs.</summary>
+    public static Constants.SoftwareGroups SoftwareGroup => Constants.SoftwareGroups.Accounting;
 
     public static string StartupPath => Application.StartupPath;
     public static bool AutoCheckUpdates = true;

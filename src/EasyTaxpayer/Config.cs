@@ -31,4 +31,19 @@ internal static class Config
     public static void ReadSecondaryInfo(string path, ref string name, ref string fileName, ref string password, ref string code)
     {
     }
+
+    /// <summary>The program's own settings that the main window reads when it closes or opens the licence wizard.</summary>
+    public static readonly ProgramSettings Default = new();
+
+    public class ProgramSettings
+    {
+        public Constants.Softwares ProgramType => Program.Software;
+        public bool SkipClose;
+
+        /// <summary>True when no unused item waits to be disabled; the source keeps no such list.</summary>
+        public bool DeleteUnused() => true;
+
+        /// <summary>True when no data check is pending; the source keeps no such check.</summary>
+        public bool CheckData() => true;
+    }
 }

@@ -2,8 +2,8 @@ using System.Data.OleDb;
 using EasyTaxpayer;
 
 // More names of the program's two connections, as the screens call them (gaps/start-and-mainform.md), in the
-// global namespace so every caller finds them. Each hands on to DataAccess.Database (Connection and its
-// Execute helpers); LocalDatabase is DataAccess.LocalConnection.
+// global namespace so every caller finds them (and ValdaLor.Code.Database, which some callers name so). Each
+// hands on to DataAccess.Database (Connection and its Execute helpers); LocalDatabase is DataAccess.LocalConnection.
 
 internal class Database : DataAccess.Database
 {
@@ -80,6 +80,15 @@ internal class EasyTaxPayerForm : DataAccess.Database
     public static OleDbConnection AppConnection => Connection;
 }
 
+internal class DbCo : DataAccess.Database
+{
+    public static OleDbConnection CurrentConnection => Connection;
+    public static object FuncByConnection(string sql) => ExecuteScalar(sql);
+    public static int NonqueryByConnection(string sql) => ExecuteNonQuery(sql);
+    public static bool OpenByExistence(string table, string where, string valueWhere, string field, int subField) =>
+        RecordExists(table, where, valueWhere, field, subField);
+}
+
 internal class LocalDatabase : DataAccess
 {
     public static new OleDbConnection Connection => LocalConnection;
@@ -87,6 +96,13 @@ internal class LocalDatabase : DataAccess
     public static int ExecuteNonQuery(string sql) => setCommandLocal(sql);
 
     public class Connections : LocalDatabase
+    {
+    }
+}
+
+namespace ValdaLor.Code
+{
+    internal class Database : DataAccess.Database
     {
     }
 }

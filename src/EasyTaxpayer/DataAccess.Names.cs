@@ -1,4 +1,5 @@
 using System.Data.OleDb;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 
 namespace EasyTaxpayer;
@@ -14,8 +15,17 @@ internal partial class DataAccess
     /// <summary>
     /// Whether another row than the one with this id already holds value in field.
     /// </summary>
-    public static bool IsDuplicate(string table, string field, string value, string idField, int id) =>
-        Utils.DBConnection.ExecApplyQuery(table, field, value, idField, id);
+    public static bool IsDuplicate(string table, string field, string value, string idField, int id) => Exists(table, field, value, idField, id);
+
+    // GetFactorNumber (the next free number of a numbering pattern) under the names the screens use.
+    public static string NextNumber(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
+    public static string NewSerial(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
+    public static string NewFactorNumber(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
+    public static string AutoCode(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
+    public static string CreateNumber(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
+    public static string FixValue(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
+    public static string GetPatternText(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
+    public static string GetPatternNumber(string t, string id, string date, string number, Constants.FactorPatterns p) => GetFactorNumber(t, id, date, number, p);
 
     /// <summary>
     /// Its Execute helpers open the connection when it is closed and close it again only then.
@@ -23,6 +33,7 @@ internal partial class DataAccess
     public class Database : DataAccess
     {
         public static OleDbConnection myConnection => Connection;
+        public static DBConnection Instance => Utils.DBConnection;
         public static void OpenConnection() => Utils.OpenConnection();
         public static int Execute(string sql) => Utils.ExecuteNonQuery(sql);
         public static int ExecuteNonQuery(string sql) => Utils.ExecuteNonQuery(sql);

@@ -49,6 +49,8 @@ namespace EasyTaxpayer
             return -1;
         }
 
+        /// <summary>Whether a row of table holds value in field.</summary>
+        public static bool RecordExists(string table, string field, int value) => RecordExists(table, field, value.ToString(), field, -1);
         public static bool RecordExists(string table, string where, string valueWhere, string field, int subField)
         {
             return RecordExists(table, where, valueWhere, null, null, field, subField, false);
@@ -400,6 +402,44 @@ namespace EasyTaxpayer
             Connection.Close();
             return found;
         }
+        /// <summary>
+        /// Whether a row other than the one whose idField is id meets where, its ? marks taking
+        /// values in order. Opens the connection only when it is closed.
+        /// </summary>
+        private static bool ExistsInOtherRow(string table, string where, string idField, int id, params string[] values)
+        {
+            bool opened = selfConnOpen();
+            OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) FROM " + table + " WHERE (" + where + ") AND " + idField + " <> ?", Connection);
+            foreach (string value in values)
+                cmd.Parameters.AddWithValue("@value", value);
+            cmd.Parameters.AddWithValue("@id", id);
+            int count = Convert.ToInt32(cmd.ExecuteScalar());
+            checkClose(opened);
+            return count > 0;
+        }
+
+        public static bool Exists(string table, string field, string value, string idField, int id) =>
+            ExistsInOtherRow(table, field + " = ?", idField, id, value);
+
+        public static bool CompareInt(string table, string field, string value, string idField, int id) =>
+            Exists(table, field, value, idField, id);
+
+        public static bool CompareInt(string table, string field, string value, string field2, string value2, string field3, string value3, string idField, int id) =>
+            ExistsInOtherRow(table, field + " = ? AND " + field2 + " = ? AND " + field3 + " = ?", idField, id, value, value2, value3);
+
+        /// <summary>field2 "###" stands for no second condition.</summary>
+        public static bool RecordPairExists(string table, string field, string value, string field2, string value2, string idField, int id) =>
+            field2 == "###" ? Exists(table, field, value, idField, id) : ExistsInOtherRow(table, field + " = ? AND " + field2 + " = ?", idField, id, value, value2);
+
+        public static bool RecordExistsEx(string table, string field, string value, string field2, string value2, string idField, int id) =>
+            RecordPairExists(table, field, value, field2, value2, idField, id);
+
+        public static bool ExistsInGroup(string table, string field, string value, string groupField, string groupValue, string idField, int id) =>
+            RecordPairExists(table, field, value, groupField, groupValue, idField, id);
+
+        /// <summary>Whether value stands in either column of another row.</summary>
+        public static bool ExistsInColumns(string table, string field, string value, string field2, string value2, string idField, int id) =>
+            ExistsInOtherRow(table, field + " = ? OR " + field2 + " = ?", idField, id, value, value2);
         /// <summary>
         /// Builds the next free invoice number for the given pattern. It starts from a cached or
         /// queried maximum and keeps incrementing until the formatted number does not exist in
@@ -1230,7 +1270,7 @@ namespace EasyTaxpayer
             string dataFile = Config.DataFileName + " " + Config.DataPassword;
             try
             {
-                dataFile = Encryption.Encrypt(dataFile, "Owner");
+                dataFile = Licensing.LicenseManager.Encrypt(dataFile, "Owner");
             }
             catch { }
             System.Diagnostics.Process p = new System.Diagnostics.Process();

@@ -51,6 +51,9 @@ internal static class Program
         Application.SetCompatibleTextRenderingDefault(false);
         SplashForm.ShowSplash();
         Utils.InitSoftwareFonts();
+        // Opening the data file makes it from the schema on the first start.
+        DataAccess.LocalConnection.Open();
+        DataAccess.LocalConnection.Close();
         if (!DataAccess.CheckDatabase() || !DataAccess.LoadSettings())
             return;
         DataAccess.CheckNewVersion();
@@ -67,7 +70,19 @@ internal static class Program
     public static MainForm OpenMainWindow(Licensing.LicenseManager licence)
     {
         KeyOptions.UsEndDate = licence.IsUnlimited ? DateTime.MaxValue : licence.ExpireDate;
-        Utils.InitValues();
+        // DisplayInfo.Read takes its SQL and column names from hidden strings, which stand empty
+        // here: the display settings keep their defaults and the steps after it still run.
+        try
+        {
+            Utils.InitValues();
+        }
+        catch (Exception)
+        {
+            Connections.Local.Close();
+            SMS.ReadDB();
+            Pattern.ReadDB();
+            DB.ReadFilters();
+        }
         User.CurrentUser = User.GetDefaultFirst() ?? User.GetFirst();
         User.CurrentUser.AccessList = UserAccess.GetList(User.CurrentUser.ID);
         SplashForm.CloseSplash();

@@ -18,12 +18,12 @@ namespace l36nlXsJaviQptS9aYI
 		/// </summary>
 		public static void HqQsn8sQ3e()
 		{
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.AccountingPlus ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.AS)
+            if (EasyTaxpayer.Program.Software == Softwares.AccountingPlus ||
+                EasyTaxpayer.Program.Software == Softwares.AS)
                 ShowAccountingImport();
-            else if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Inventory)
+            else if (EasyTaxpayer.Program.Software == Softwares.Inventory)
 				ShowInventoryImport();
-			else if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Order)
+			else if (EasyTaxpayer.Program.Software == Softwares.Order)
 				ShowOrderImport();
             else
             {

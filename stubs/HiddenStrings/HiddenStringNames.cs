@@ -9,6 +9,11 @@ public static class StringTable
 public static class EncodedStrings
 {
     public static string Get(int id) => mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(id);
+
+    public static class StringStore
+    {
+        public static string Get(int id) => mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(id);
+    }
 }
 
 public static class StringDecoder

@@ -13,7 +13,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb;
 
-public class OleDbConnection : IDisposable
+public class OleDbConnection
 {
     internal SqliteConnection Inner;
 
@@ -23,7 +23,7 @@ public class OleDbConnection : IDisposable
     public OleDbConnection(string connectionString) => ConnectionString = connectionString;
 
     public string ConnectionString { get; set; } = "";
-    public string DataSource => Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+    private string DataSource => Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
         Regex.Match(ConnectionString, @"Data Source\s*=\s*([^;]*)", RegexOptions.IgnoreCase).Groups[1].Value.Trim().Replace('\\', '/'));
     public ConnectionState State => Inner?.State ?? ConnectionState.Closed;
 
@@ -47,12 +47,11 @@ public class OleDbConnection : IDisposable
     }
 
     public void Close() => Inner?.Close();
-    public void Dispose() => Close();
     public DbTransaction BeginTransaction() => Inner.BeginTransaction();
     public DataTable GetSchema(string collectionName, string[] restrictionValues) => Inner.GetSchema(collectionName, restrictionValues);
 }
 
-public class OleDbCommand : IDisposable
+public class OleDbCommand
 {
     public OleDbCommand() { }
     public OleDbCommand(string cmdText) => CommandText = cmdText;
@@ -79,15 +78,14 @@ public class OleDbCommand : IDisposable
     }
 
     public OleDbDataReader ExecuteReader() => new OleDbDataReader(Build().ExecuteReader());
-    public void Dispose() { }
 
     private SqliteCommand Build()
     {
         SqliteCommand cmd = new SqliteCommand(Translate(CommandText), Connection.Inner);
-        foreach (OleDbParameter p in Parameters)
+        foreach (object value in Parameters)
         {
             // Dates go in as the text SQLite's datetime() writes, so they compare with Now and #date# values.
-            cmd.Parameters.Add(new SqliteParameter { Value = p.Value is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : p.Value ?? DBNull.Value });
+            cmd.Parameters.Add(new SqliteParameter { Value = value is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) : value ?? DBNull.Value });
         }
         return cmd;
     }
@@ -122,29 +120,13 @@ public class OleDbCommand : IDisposable
     }
 }
 
-public class OleDbParameter
+public class OleDbParameterCollection : List<object>
 {
-    public OleDbParameter(string name, object value)
-    {
-        ParameterName = name;
-        Value = value;
-    }
-
-    public string ParameterName { get; set; }
-    public object Value { get; set; }
+    // OLE DB binds by position: the name is only a label.
+    public void AddWithValue(string parameterName, object value) => Add(value);
 }
 
-public class OleDbParameterCollection : List<OleDbParameter>
-{
-    public OleDbParameter AddWithValue(string parameterName, object value)
-    {
-        OleDbParameter p = new OleDbParameter(parameterName, value);
-        Add(p);
-        return p;
-    }
-}
-
-public class OleDbDataReader : IDisposable
+public class OleDbDataReader
 {
     private readonly SqliteDataReader reader;
 
@@ -153,22 +135,11 @@ public class OleDbDataReader : IDisposable
     // Jet's Long Integer, Count and Max come back as Int32; SQLite gives Int64.
     internal static object Jet(object value) => value is long l && l >= int.MinValue && l <= int.MaxValue ? (int)l : value;
 
-    public object this[int i] => GetValue(i);
-    public object this[string name] => GetValue(reader.GetOrdinal(name));
+    public object this[int i] => Jet(reader.GetValue(i));
+    public object this[string name] => Jet(reader.GetValue(reader.GetOrdinal(name)));
     public bool HasRows => reader.HasRows;
-    public int FieldCount => reader.FieldCount;
     public bool Read() => reader.Read();
     public void Close() => reader.Close();
-    public void Dispose() => reader.Close();
-    public object GetValue(int i) => Jet(reader.GetValue(i));
-    public string GetName(int i) => reader.GetName(i);
-    public int GetOrdinal(string name) => reader.GetOrdinal(name);
-    public bool IsDBNull(int i) => reader.IsDBNull(i);
-    public string GetString(int i) => reader.GetString(i);
-    public int GetInt32(int i) => Convert.ToInt32(reader.GetValue(i));
-    public double GetDouble(int i) => Convert.ToDouble(reader.GetValue(i));
-    public bool GetBoolean(int i) => reader.GetBoolean(i);
-    public DateTime GetDateTime(int i) => reader.GetDateTime(i);
 }
 
 // CDate: SalesDataAccess "DELETE FROM CHECKBILL WHERE BillDate = CDate(@BillDate)" and the like.

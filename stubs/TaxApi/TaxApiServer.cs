@@ -1,6 +1,6 @@
 // Stand-in for the tax authority's API (the taxpayers' system, api.tax.gov.ir / sandboxrc.tax.gov.ir),
 // which cannot be had here: a small HTTP server on loopback that takes the requests TaxHelper sends and
-// answers in the shape TaxHelper reads. Point the setting TaxApiAddress (Properties.Settings) at Address.
+// answers in the shape TaxHelper reads, at the address of the setting TaxApiAddress (Properties.Settings).
 // Only what TaxProgram calls: server-information (its own RSA key), request-token, enqueue (it opens the
 // invoice with its private key, keeps it in Invoices and answers with a reference number) and
 // inquiry by reference number (SUCCESS for each invoice it took). Signatures are not checked.
@@ -33,22 +33,28 @@ public static class TaxApiServer
     /// <summary>The invoices taken through enqueue, as the program serialized them, in order.</summary>
     public static readonly List<JObject> Invoices = new();
 
-    /// <summary>The base address ("http://127.0.0.1:port"), empty until Start.</summary>
+    /// <summary>The base address it listens on, empty until Start.</summary>
     public static string Address { get; private set; } = "";
 
-    /// <summary>Starts listening on a free loopback port (once) and returns Address.</summary>
-    public static string Start()
+    /// <summary>
+    /// Starts listening (once) on address, a loopback "http://127.0.0.1:port" as the setting
+    /// TaxApiAddress holds, or on a free loopback port when address is empty. Returns Address.
+    /// </summary>
+    public static string Start(string address = "")
     {
         if (listener != null)
             return Address;
         var generator = new RsaKeyPairGenerator();
         generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
         keys = generator.GenerateKeyPair();
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        Address = "http://127.0.0.1:" + port;
+        if (address == "")
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            address = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+        }
+        Address = address.TrimEnd('/');
         listener = new HttpListener();
         listener.Prefixes.Add(Address + "/");
         listener.Start();

@@ -12,16 +12,26 @@ namespace EasyTaxpayer.Tests;
 /// The data file through DataAccess and the program's record classes, each test on a fresh data file made from
 /// the shipped schema.
 /// </summary>
-[Collection("Data")]
-public class DataTests
+public class DataTests : IDisposable
 {
     private readonly string name = "DataTests-" + Guid.NewGuid().ToString("N");
+    private readonly OleDbConnection connection = DataAccess.Connection, localConnection = DataAccess.LocalConnection;
+    private readonly User currentUser = User.CurrentUser;
 
     public DataTests()
     {
         DataAccess.Connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + name + ".mdb;Jet OLEDB:Database Password=");
         DataAccess.LocalConnection = new OleDbConnection(DataAccess.Connection.ConnectionString);
         User.CurrentUser = new User(1, "admin");
+    }
+
+    public void Dispose()
+    {
+        DataAccess.Connection.Close();
+        File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".mdb"));
+        DataAccess.Connection = connection;
+        DataAccess.LocalConnection = localConnection;
+        User.CurrentUser = currentUser;
     }
 
     [Fact]

@@ -57,6 +57,7 @@ namespace EasyTaxpayer.About
             this.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new System.Drawing.Size(0x21b, 0x184);
             this.Controls.Add(this.webBrowser1);
+            this.Icon = (System.Drawing.Icon)c.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MinimizeBox = false;
             base.Name = "PdfForm";

@@ -15,9 +15,7 @@ namespace EasyTaxpayer.About
     using ValdaLor.Code;
 	using ValdaLor.Forms;
 
-    using ControlHelper = ValdaLor.Code.ControlHelper;
-    using LocalDatabase = ValdaLor.Code.LocalDatabase;
-	using AppInfo = ValdaLor.My.MyProject.AppInfo;
+    using EasyTaxpayer.Code;
 
     public class ProfileForm : LocalProForm
     {
@@ -62,14 +60,14 @@ namespace EasyTaxpayer.About
             string[] array = text.Split(new char[] { '|' });
             // This method runs off the UI thread, so controls are updated through the cross-thread
             // helper.
-            ControlHelper.CrossThread.SetText(this.txtFax, array[0]);
-            ControlHelper.CrossThread.SetText(this.txtAdd, array[1]);
+            LockControl.SetText(this.txtFax, array[0]);
+            LockControl.SetText(this.txtAdd, array[1]);
             // The activation fields stay hidden unless the service returns a non-empty activation
             // value.
             if (array[2] != "")
             {
-                ControlHelper.CrossThread.SetText(this.txtAgent, array[2]);
-                ControlHelper.CrossThread.ShowAgent(this);
+                LockControl.SetText(this.txtAgent, array[2]);
+                LockControl.ShowAgent(this);
             }
             return true;
         }
@@ -78,12 +76,12 @@ namespace EasyTaxpayer.About
         {
             this.txtAgentName.Text = AppInfo.AgentName;
             Utils.OpenConnectionLocal();
-            OleDbCommand command = new OleDbCommand("select * from Info", LocalDatabase.Connections.LocalConnection);
+            OleDbCommand command = new OleDbCommand("select * from Info", Connections.LocalConnection);
             OleDbDataReader reader = command.ExecuteReader();
             reader.Read();
             this.txtAgentId.Text = reader["Pp"].ToString();
             reader.Close();
-            LocalDatabase.Connections.LocalConnection.Close();
+            Connections.LocalConnection.Close();
             // The lookup needs the dealer code read above, so the thread starts only after the
             // database read. This keeps the form responsive while the service is called.
             Thread thread = new Thread(new ThreadStart(this.FetchProfile));
@@ -245,6 +243,7 @@ namespace EasyTaxpayer.About
             base.Controls.Add(this.lblFax);
             base.Controls.Add(this.lblTel);
             base.Controls.Add(this.lblPp);
+            this.Icon = (Icon)component.GetObject("$this.Icon");
             base.KeyPreview = true;
             base.MaximizeBox = false;
             base.MinimizeBox = false;

@@ -8,7 +8,7 @@ using ValdaLor.Controls;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.ComponentModel;
-using ValdaLor.UserControls;
+using EasyTaxpayer.Main;
 
 namespace EasyTaxpayer.About
 {
@@ -16,7 +16,7 @@ namespace EasyTaxpayer.About
     {
         #region variables
 
-        readonly DownloadUpdaterInfo downloadUpdaterInfo;
+        readonly UpdateCheck downloadUpdaterInfo;
         bool StartInAutoMode;
         IContainer components;
         ProgressBar progressBar1;
@@ -35,7 +35,7 @@ namespace EasyTaxpayer.About
 
             StartInAutoMode = auto;
             // create DownloadUpdaterInfo
-            downloadUpdaterInfo = new DownloadUpdaterInfo(this);
+            downloadUpdaterInfo = new UpdateCheck(this);
         }
 
         private void UpdateForm_Load(object sender, System.EventArgs e)
@@ -53,7 +53,7 @@ namespace EasyTaxpayer.About
 
         private void UpdateForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            downloadUpdaterInfo.CancelInstallerDownload();
+            downloadUpdaterInfo.Stop();
             if (Utils.DisplayData != null)
             {
                 Utils.DisplayData.AutoUpdate = ch_check.Checked ? 2 : 1;
@@ -169,7 +169,7 @@ namespace EasyTaxpayer.About
             // lock down the UI
             this.btnCheck.Enabled = false;
             // start checking of recent updates on server
-            downloadUpdaterInfo.AsyncCheckForUpdate();
+            downloadUpdaterInfo.Start();
         }
         private void btnCheck_Click(object sender, EventArgs e)
         {
@@ -260,6 +260,7 @@ namespace EasyTaxpayer.About
             this.Controls.Add(this.btnCheck);
             this.Controls.Add(this.lblInfo);
             this.Controls.Add(this.progressBar1);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -344,6 +344,7 @@ namespace EasyTaxpayer.About {
       this.Controls.Add(this.lblSupportCaption);
       this.Controls.Add(this.lblInternetCaption);
       this.Controls.Add(this.picLogo);
+      this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.KeyPreview = true;
       this.MaximizeBox = false;
       this.MinimizeBox = false;

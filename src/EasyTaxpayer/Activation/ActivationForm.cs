@@ -903,28 +903,28 @@ namespace EasyTaxpayer.Activation
         private void llRegisterHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string topic = StringTable.Get(-790525756 >> 1 ^ -395194800);
-            ActivationHelpForm helpForm = new ActivationHelpForm(baseUrl + StringTable.Get(877042967 ^ 877033239) + topic + StringTable.Get(-1877128828 ^ -1877105686));
+            GameHelpForm helpForm = new GameHelpForm(baseUrl + StringTable.Get(877042967 ^ 877033239) + topic + StringTable.Get(-1877128828 ^ -1877105686));
             helpForm.ShowDialog();
         }
 
         private void llActivationHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string topic = StringTable.Get(-102562382 ^ -102623524);
-            ActivationHelpForm helpForm = new ActivationHelpForm(baseUrl + StringTable.Get(-1202682982 >> 1 ^ -601314355) + topic + StringTable.Get(-2114272913 >> 1 ^ -1057125671));
+            GameHelpForm helpForm = new GameHelpForm(baseUrl + StringTable.Get(-1202682982 >> 1 ^ -601314355) + topic + StringTable.Get(-2114272913 >> 1 ^ -1057125671));
             helpForm.ShowDialog();
         }
 
         private void llOfflineHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string topic = StringTable.Get(252993003 ^ 253052885);
-            ActivationHelpForm helpForm = new ActivationHelpForm(baseUrl + StringTable.Get(~-556215268 ^ 556253667) + topic + StringTable.Get(2036036656 ^ 2036047454));
+            GameHelpForm helpForm = new GameHelpForm(baseUrl + StringTable.Get(~-556215268 ^ 556253667) + topic + StringTable.Get(2036036656 ^ 2036047454));
             helpForm.ShowDialog();
         }
 
         private void llLoginHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string topic = StringTable.Get(-1238528071 ^ -1238587051);
-            ActivationHelpForm helpForm = new ActivationHelpForm(baseUrl + StringTable.Get(799776955 ^ 799754939) + topic + StringTable.Get(~-1943681907 ^ 1943720220));
+            GameHelpForm helpForm = new GameHelpForm(baseUrl + StringTable.Get(799776955 ^ 799754939) + topic + StringTable.Get(~-1943681907 ^ 1943720220));
             helpForm.ShowDialog();
         }
 
@@ -942,7 +942,7 @@ namespace EasyTaxpayer.Activation
         private void llCustomerHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string topic = StringTable.Get(2036036656 ^ 2035964524);
-            ActivationHelpForm helpForm = new ActivationHelpForm(baseUrl + StringTable.Get(87703860 ^ 87730996) + topic + StringTable.Get(-525134180 << 5 ^ 375536110));
+            GameHelpForm helpForm = new GameHelpForm(baseUrl + StringTable.Get(87703860 ^ 87730996) + topic + StringTable.Get(-525134180 << 5 ^ 375536110));
             helpForm.ShowDialog();
         }
 
@@ -958,7 +958,7 @@ namespace EasyTaxpayer.Activation
                 return;
             }
 
-            ActivationHelpForm helpForm = new ActivationHelpForm(_html);
+            GameHelpForm helpForm = new GameHelpForm(_html);
             helpForm.ShowDialog();
         }
 

@@ -176,6 +176,7 @@ namespace EasyTaxpayer.Backup {
             ClientSize = new System.Drawing.Size(534, 302);
             this.Controls.Add(Btn_Cancel);
             this.Controls.Add(groupBox1);
+            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(540, 340);

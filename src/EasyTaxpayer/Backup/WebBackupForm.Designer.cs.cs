@@ -751,6 +751,7 @@ namespace EasyTaxpayer.Backup
             this.Controls.Add(this.btParaCheck);
             this.Controls.Add(this.btCancel);
             this.Controls.Add(this.btOk);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(500, 565);

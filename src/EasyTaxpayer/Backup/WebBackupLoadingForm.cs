@@ -85,7 +85,7 @@ namespace EasyTaxpayer.Backup
         {
             // The name carries only the day, so every backup on the same day gets the same archive
             // name.
-            string zipFileName = Classi.Utility.AppPath + "Backup_" + DateTime.Now.ToString("yyyyMMdd") + ".zip", nomeFileOrig = System.IO.Path.Combine(Classi.Utility.DataPath, Classi.Utility.DataFile + ".s3db");
+            string zipFileName = Program.AppPath + "Backup_" + DateTime.Now.ToString("yyyyMMdd") + ".zip", nomeFileOrig = System.IO.Path.Combine(Config.DataPath, Config.DataFileName + ".mdb");
 
             using (ZipFile zip = new ZipFile())
             {
@@ -144,11 +144,11 @@ namespace EasyTaxpayer.Backup
             mailMessage.To.Add(mailReceiver);
             mailMessage.From = new MailAddress(mailSender);
 
-            string Data = ValdaLor.Functions.Utility.FormatDateTimeEn(ValdaLor.Functions.Utility.DateTimeToString(DateTime.Now));
+            string Data = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
 
-            mailMessage.Subject = "[" + Classi.Utility.ProductName + "] - Backup automatico del " + Data;
+            mailMessage.Subject = "[" + AppInfo.ProductName + "] - Backup automatico del " + Data;
             string Body = "<p><strong>In allegato il Backup automatico (del " + Data + ")</strong></p>" +
-                          "<p><strong>Backup generato con " + Classi.Utility.ProductName + "</strong></p>";
+                          "<p><strong>Backup generato con " + AppInfo.ProductName + "</strong></p>";
 
             mailMessage.Body = Body;
             mailMessage.IsBodyHtml = true;
@@ -289,6 +289,7 @@ namespace EasyTaxpayer.Backup
             this.ControlBox = false;
             this.Controls.Add(this.progressBar);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "WebBackupLoadingForm";

@@ -54,3 +54,132 @@ CREATE TABLE customShow (id INT PRIMARY KEY, formName TEXT, columnName TEXT, col
 CREATE TABLE customSort (id INT PRIMARY KEY, formName TEXT, level1Name TEXT, level1Asc BIT, level2Name TEXT,
     level2Asc BIT, useCustomShow BIT, regTime DATETIME DEFAULT (datetime('now','localtime')), editTime DATETIME,
     userId INT);
+
+-- part: tax (Pridazo bills and taxpayers, TaxProgram, the Excel imports)
+
+-- BillListForm: sale bills (SellDocs) and return bills (BackFactor, factorId = the sale); factorStatus EMPTY,
+-- SENT, SEND_FAILED or ERROR; BillProgressForm writes the tax system's answer (status, tax2 = reference).
+-- BillEditForm writes AccDesc ... CheckAccNum of BackFactor and SellFactor.
+CREATE TABLE SellDocs (id INT PRIMARY KEY, factorNo TEXT, billNo TEXT, customerCode TEXT, customerTitle TEXT,
+    factorDate DATETIME, discount DOUBLE DEFAULT 0, vat DOUBLE DEFAULT 0, pay DOUBLE DEFAULT 0, amount DOUBLE DEFAULT 0,
+    factorStatus TEXT DEFAULT 'EMPTY', errorStatus TEXT DEFAULT '', sumPayment DOUBLE DEFAULT 0,
+    sumExtiAddDisc DOUBLE DEFAULT 0, reference TEXT DEFAULT '', description TEXT DEFAULT '', rowColor TEXT DEFAULT '',
+    taxBillType INT, taxBillNo INT, userId INT, taxBillTime DATETIME, ins INT DEFAULT 1, irtaxid TEXT, tax TEXT,
+    tax1 TEXT, tax2 TEXT, status TEXT, error TEXT, customerPostalCode TEXT DEFAULT '',
+    customerNationalCode TEXT DEFAULT '', customerEconomicCode TEXT DEFAULT '', customerKind TEXT DEFAULT '',
+    crn TEXT DEFAULT '', ft INT, billCode TEXT DEFAULT '');
+CREATE TABLE BackFactor (id INT PRIMARY KEY, factorId INT, factorNo TEXT, billNo TEXT, customerCode TEXT,
+    customerTitle TEXT, factorDate DATETIME, discount DOUBLE DEFAULT 0, vat DOUBLE DEFAULT 0, pay DOUBLE DEFAULT 0,
+    amount DOUBLE DEFAULT 0, factorStatus TEXT DEFAULT 'EMPTY', errorStatus TEXT DEFAULT '', sumPayment DOUBLE DEFAULT 0,
+    sumExtiAddDisc DOUBLE DEFAULT 0, reference TEXT DEFAULT '', description TEXT DEFAULT '', rowColor TEXT DEFAULT '',
+    taxBillType INT, taxBillNo INT, userId INT, taxBillTime DATETIME, status TEXT, tax2 TEXT, AccDesc INT,
+    DebitTotal DOUBLE, CreditTotal DOUBLE, CheckNum TEXT, BilCode INT, CheckDeadLine TEXT, CheckCode INT,
+    ModifierID INT, CheckAccNum TEXT);
+CREATE TABLE SellFactor (ID INT PRIMARY KEY, AccDesc INT, DebitTotal DOUBLE, CreditTotal DOUBLE, CheckNum TEXT,
+    BilCode INT, CheckDeadLine TEXT, CheckCode INT, ModifierID INT);
+CREATE TABLE AccountDocument (ID INT PRIMARY KEY, CustCode TEXT, BilNum TEXT, CustName TEXT, BilDate DATETIME,
+    Cost DOUBLE DEFAULT 0, CreditAmount DOUBLE DEFAULT 0, DebitAmount DOUBLE DEFAULT 0, Amount DOUBLE DEFAULT 0,
+    AccDesc INT DEFAULT 1, DebitTotal DOUBLE DEFAULT 0, CreditTotal DOUBLE DEFAULT 0, BilCode INT DEFAULT 1,
+    CheckNum TEXT, CheckDeadLine TEXT, CheckCode INT DEFAULT 1, BilDesc TEXT DEFAULT '', ConCredDesc TEXT DEFAULT '');
+CREATE TABLE BackerCheck (ID INT PRIMARY KEY, CustCode TEXT, BilNum TEXT, CustName TEXT, BilDate DATETIME,
+    Cost DOUBLE DEFAULT 0, CreditAmount DOUBLE DEFAULT 0, DebitAmount DOUBLE DEFAULT 0, Amount DOUBLE DEFAULT 0,
+    AccDesc INT DEFAULT 1, DebitTotal DOUBLE DEFAULT 0, CreditTotal DOUBLE DEFAULT 0, BilCode INT DEFAULT 1,
+    CheckNum TEXT, CheckDeadLine TEXT, CheckCode INT DEFAULT 1, BilDesc TEXT DEFAULT '', ConCredDesc TEXT DEFAULT '',
+    CheckAccNum TEXT DEFAULT '');
+CREATE TABLE SaaserHistory (id INTEGER PRIMARY KEY AUTOINCREMENT, saaserNo INT, docType TEXT, billId INT, code INT,
+    billSuffix TEXT, userId TEXT, packetSender TEXT, packetReceiver TEXT, factorStatus TEXT, rowColor TEXT);
+CREATE TABLE ErrorList (id INTEGER PRIMARY KEY AUTOINCREMENT, billId INT, billType TEXT, errType INT);
+CREATE TABLE TaxCodes (id INT PRIMARY KEY, code TEXT);
+
+-- TaxProgram reads the invoice to send from tb_invoice and from the tables its settings name
+-- (DisplayInfo.Invoice_*: each name stands as itself): the sale bills, and their lines.
+CREATE VIEW tb_invoice AS SELECT *, id AS id_invoice, id AS Invoice_Header_Table_Field_InLineOrder,
+    factorDate AS Invoice_Date_Field_Name, factorStatus AS Invoice_Reference_Number_Field_Name,
+    taxBillNo AS Invoice_Form_Field_Name, taxBillType AS Invoice_Type_Field_Name,
+    irtaxid AS Invoice_IRTAXID_Field_Name, customerPostalCode AS Invoice_PostCustomerCode_Field_Name,
+    customerNationalCode AS Invoice_Buyer_National_Code_Field_Name,
+    customerEconomicCode AS Invoice_Buyer_Economic_Code_Field_Name,
+    customerKind AS Invoice_Shinase_Haghighi_Field_Name, sumPayment AS Invoice_Cash_Payment_Field_Name,
+    sumExtiAddDisc AS Invoice_Credit_Payment_Field_Name, crn AS Invoice_CRN_Field_Name, ft AS Invoice_FT_Field_Name,
+    billCode AS Invoice_BillID_Field_Name FROM SellDocs;
+CREATE TRIGGER tb_invoiceUpdate INSTEAD OF UPDATE ON tb_invoice BEGIN
+    UPDATE SellDocs SET tax = NEW.tax, tax2 = NEW.tax2, status = NEW.status, error = NEW.error WHERE id = OLD.id; END;
+CREATE VIEW Invoice_Header_Table_Name AS SELECT *, id AS id_Invoice_Header_Table_Name FROM tb_invoice;
+CREATE TABLE Invoice_Item_Table_Name (id INTEGER PRIMARY KEY AUTOINCREMENT, id_Invoice_Header_Table_Name INT,
+    irtaxid TEXT, Invoice_Item_Tax_Code_Field_Name TEXT, Invoice_Item_Name_Field_Name TEXT,
+    Invoice_Item_Unit_Field_Name TEXT, Invoice_Item_Count_Field_Name DOUBLE DEFAULT 0,
+    Invoice_Item_Total_Field_Name DOUBLE DEFAULT 0, Invoice_Item_Discount_Price_Field_Name DOUBLE DEFAULT 0,
+    Invoice_Item_Vat_Per_Field_Name DOUBLE DEFAULT 0, Invoice_Item_Vat_Field_Name DOUBLE DEFAULT 0);
+
+-- TpListForm: the taxpayers' sale and return invoices; TpAddForm: the buyer's tax identity of one (TAX.ID).
+CREATE TABLE tblSellFact (id INT PRIMARY KEY, DocCode TEXT, DocNo TEXT, InOut TEXT, DocDate DATETIME, CustName TEXT,
+    CustCode TEXT, Memo TEXT DEFAULT '', DocState TEXT DEFAULT '', Memo2 TEXT DEFAULT '');
+CREATE TABLE tblBackFact (id INT PRIMARY KEY, DocCode TEXT, DocNo TEXT, InOut TEXT, DocDate DATETIME, CustName TEXT,
+    CustCode TEXT, Memo TEXT DEFAULT '', DocState TEXT DEFAULT '', Memo2 TEXT DEFAULT '');
+CREATE TABLE TAX (ID INT PRIMARY KEY, TAX_TYPE INT, NIN TEXT, internalId TEXT, CREDIT_NIN TEXT);
+
+-- BillPrintForm (ParentRef 1 sale, 2 cost, 3 used cost; TrnRef the bill).
+CREATE TABLE LSP (ParentRef INT, TrnRef INT, CurSum1 DOUBLE DEFAULT 0, CurSum2 DOUBLE DEFAULT 0,
+    CurSum3 DOUBLE DEFAULT 0, CurSum4 DOUBLE DEFAULT 0, LSContractor1Name TEXT, LSContractor1National TEXT,
+    LSContractor2Name TEXT, LSContractor2National TEXT, LSDescription TEXT, LSDoctorNo TEXT, LSFactorRef TEXT,
+    LSFirstDocDate DATETIME, LSTotalVat DOUBLE DEFAULT 0, LSpaymentType INT DEFAULT 0);
+
+-- TaxpayerSoft OrderTypesExcelImport (the Excel wizard's order-types import).
+CREATE TABLE dt_OrderTypes (ID INT PRIMARY KEY, id_Ordr TEXT, FieldName TEXT, NewCode TEXT, id_UnitKey INT,
+    Activity_RateComMessageContractPercent DOUBLE, Activity_RateComMessageContractNonTaxPercent TEXT,
+    Activity_RateComMessageContractMin TEXT, Activity_RateComMessageContractExtensionPercent DOUBLE,
+    Activity_RateComMessageContractExtensionNonTaxPercent TEXT, Activity_RateComMessageContractExtensionMin TEXT,
+    id_Orgn INT, NewOrdFild TEXT, Orgn TEXT, Activity_NameOfERP TEXT, Activity_RateComMessagePercent DOUBLE,
+    Activity_RateComMessageMin TEXT, Activity_RateComMessageExtensionPercent DOUBLE);
+CREATE TABLE dt_OrderRules (ID INT PRIMARY KEY);
+CREATE TABLE dt_UnitKey (ID INT PRIMARY KEY, Title TEXT);
+
+-- part: records (Framework, Products, Tools)
+
+-- Units (UnitListForm, UnitAddForm); a unit in use has rows in tblQuantities, tblQuantityGroups or tblCompounds.
+-- ProductAddForm reads the same units as PackUnits.
+CREATE TABLE tblUnits (UnitID INTEGER PRIMARY KEY AUTOINCREMENT, UnitName TEXT, UnitDescription TEXT,
+    UnitDecimalCount INT DEFAULT 0, UnitIsActive BIT DEFAULT 1);
+CREATE TABLE tblQuantities (ID INTEGER PRIMARY KEY AUTOINCREMENT, UnitID INT);
+CREATE TABLE tblQuantityGroups (ID INTEGER PRIMARY KEY AUTOINCREMENT, UnitID INT);
+CREATE TABLE tblCompounds (ID INTEGER PRIMARY KEY AUTOINCREMENT, UnitID INT);
+CREATE VIEW PackUnits AS SELECT UnitID AS Id, UnitName AS Name FROM tblUnits;
+
+-- Products (ProductAddForm; GroupAddForm writes Warehouses, the product groups).
+CREATE TABLE Warehouses (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT);
+CREATE TABLE Subs (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, WareId INT, IsReturnable BIT DEFAULT 1);
+CREATE TABLE Prods (Id INT PRIMARY KEY, Code TEXT, Name TEXT, Stax DOUBLE, GPrice DOUBLE, GTax DOUBLE, Descr TEXT,
+    WareId INT, SubId INT, Type INT, PackId INT, FileCode TEXT, GPriceSale DOUBLE, GTaxSale DOUBLE, ParFileCode TEXT,
+    CountInPack INT, ConsumsTaxFileCode TEXT, ConsumsTax DOUBLE, UserId INT, PackWeight DOUBLE, WareName TEXT,
+    SubName TEXT);
+-- SubAddForm's groups and names.
+CREATE TABLE 钢材种类 (ID INTEGER PRIMARY KEY AUTOINCREMENT, 名称 TEXT, 钢材名称Id INT);
+CREATE TABLE 钢材名称 (Id INT, 钢材名称ID INT, 名称 TEXT, 钢材种类ID INT);
+
+-- Services: ServiceAddForm writes fendenix_hizmetler_tablosu; ServiceListForm lists, deletes and switches
+-- on and off the same rows as Item.
+CREATE TABLE fendenix_hizmet_ceza_orani_tablosu (Id INTEGER PRIMARY KEY AUTOINCREMENT, kisa_aciklamasi TEXT);
+CREATE TABLE fendenix_hizmetler_tablosu (id INTEGER PRIMARY KEY AUTOINCREMENT, sira INT, hizmet_adi TEXT,
+    stok_kodu TEXT, fatura_tutari DOUBLE, tutar DOUBLE, aciklama TEXT, ceza_orani_id INT, butce TEXT, odenek TEXT,
+    ekonomik_kod TEXT, odenen DOUBLE, hazirlayan INT, kod TEXT, gecikme_orani INT, gecikme_cezasi_tutari DOUBLE,
+    KDV_orani DOUBLE, kdv_tutari DOUBLE, olcu_birimi TEXT, toplam_miktar DOUBLE, IsActive BIT DEFAULT 1);
+CREATE VIEW Item AS SELECT id AS Id, kod AS Code1, stok_kodu AS Code2, butce AS Code3, ekonomik_kod AS Code4,
+    odenek AS Code5, hizmet_adi AS ItemName, '' AS ItemGroup, '' AS ItemSubGroup, ifnull(fatura_tutari, 0) AS UnitPrice,
+    ifnull(KDV_orani, 0) AS ValueAddedRate, gecikme_orani AS AdditionsRate, IsActive FROM fendenix_hizmetler_tablosu;
+CREATE TRIGGER ItemDelete INSTEAD OF DELETE ON Item BEGIN DELETE FROM fendenix_hizmetler_tablosu WHERE id = OLD.Id; END;
+CREATE TRIGGER ItemUpdate INSTEAD OF UPDATE ON Item BEGIN
+    UPDATE fendenix_hizmetler_tablosu SET IsActive = NEW.IsActive WHERE id = OLD.Id; END;
+
+-- Reminders: ReminderAddForm writes Reminder; ReminderListForm reads the same rows under its own column names.
+CREATE TABLE Reminder (ID INTEGER PRIMARY KEY AUTOINCREMENT, ReminderID INT, DueDate DATETIME, Title TEXT,
+    Details TEXT, UserIDFK INT, startHour TEXT DEFAULT '', isEnabled BIT DEFAULT 1, isDone BIT DEFAULT 0,
+    reminder_id INT GENERATED ALWAYS AS (ID), importantDate DATETIME GENERATED ALWAYS AS (DueDate));
+
+-- UserPassForm changes the password of the user in T_User.
+CREATE VIEW sf_User AS SELECT U_ID AS ID, UserName AS loginName,
+    trim(ifnull(FirstName, '') || ' ' || ifnull(LastName, '')) AS userName, Password AS passWord FROM T_User;
+CREATE TRIGGER sf_UserUpdate INSTEAD OF UPDATE ON sf_User BEGIN
+    UPDATE T_User SET Password = NEW.passWord WHERE U_ID = OLD.ID; END;
+
+-- Person groups (PersonGroupListForm); a group in use has rows in Persons (PersonGroupID).
+CREATE TABLE PersonGroups (ID INTEGER PRIMARY KEY AUTOINCREMENT, Code TEXT, Title TEXT, GuardPersonState INT);

@@ -15,7 +15,7 @@ public partial class BuyAddForm : LocalForm
 	/// accounts, then the invoice being edited. The edit step looks people up in the lists filled
 	/// earlier, so the earlier loads must run first.
 	/// </summary>
-	private void BuyAddForm_Load(object sender, EventArgs e)
+	private void au09KmdhbEs(object sender, EventArgs e)
 	{
 		eLe9P99GLQN.Value = DateTime.Today;
 		// The Persian date format is turned off only when the setting is 1.
@@ -25,24 +25,24 @@ public partial class BuyAddForm : LocalForm
 		}
 		tlB9P30H7Nd.SelectedIndex = 0;
 		Utils.OpenConnection();
-		OleDbCommand oleDbCommand = new OleDbCommand(EncodedStrings.Get(779467068 ^ 780008946), FormVariables.Connection);
+		OleDbCommand oleDbCommand = new OleDbCommand(EncodedStrings.Get(779467068 ^ 780008946), DataAccess.Connection);
 		OleDbDataReader sqlDataReader = oleDbCommand.ExecuteReader();
 		while (sqlDataReader.Read())
 		{
-			FactorItem factorItem = default(FactorItem);
+			ProductItem factorItem = default(ProductItem);
 			factorItem.Id = (int)sqlDataReader[EncodedStrings.Get(-1434160203 ^ -1434041093)];
-			factorItem.Title = Conversions.Translator(sqlDataReader[EncodedStrings.Get(~2117051303 ^ -2116890762)].ToString(), sqlDataReader[EncodedStrings.Get(-626495939 ^ -626345819)].ToString(), sqlDataReader[EncodedStrings.Get(301366700 ^ 301247448)].ToString());
-			factorItem.Code = sqlDataReader[EncodedStrings.Get(-2056194058 << 6 ^ 1547684606)].ToString();
+			factorItem.Name = SalesData.SalesDataAccess.AppendSelectedFactors(sqlDataReader[EncodedStrings.Get(~2117051303 ^ -2116890762)].ToString(), sqlDataReader[EncodedStrings.Get(-626495939 ^ -626345819)].ToString(), sqlDataReader[EncodedStrings.Get(301366700 ^ 301247448)].ToString());
+			factorItem.Barcode = sqlDataReader[EncodedStrings.Get(-2056194058 << 6 ^ 1547684606)].ToString();
 			factorItem.Price = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(-1284161274 ^ -57267601 ^ 1340413117)].ToString());
 			factorItem.Unit = sqlDataReader[EncodedStrings.Get(~290859981 ^ -290724946)].ToString();
 			factorItem.Category = sqlDataReader[EncodedStrings.Get(2136201073 ^ 2136072411)].ToString();
-			factorItem.Discount = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(10044955 ^ 10470921)].ToString());
-			factorItem.TaxCode = (int)sqlDataReader[EncodedStrings.Get(351005270 ^ 350861774)];
-			factorItem.Description = sqlDataReader[EncodedStrings.Get(-1661614910 ^ -1661529510)].ToString();
-			factorItem.Serial = sqlDataReader[EncodedStrings.Get(922532578 ^ 922643606)].ToString();
-			factorItem.Amount = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(113631615 ^ 113734331)].ToString());
+			factorItem.BuyPrice = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(10044955 ^ 10470921)].ToString());
+			factorItem.Count = (int)sqlDataReader[EncodedStrings.Get(351005270 ^ 350861774)];
+			factorItem.Title = sqlDataReader[EncodedStrings.Get(-1661614910 ^ -1661529510)].ToString();
+			factorItem.AltBarcode = sqlDataReader[EncodedStrings.Get(922532578 ^ 922643606)].ToString();
+			factorItem.SellPrice = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(113631615 ^ 113734331)].ToString());
 			factorItem.Note = sqlDataReader[EncodedStrings.Get(unchecked(-1076981933 - 652191835) ^ -1729351638)].ToString();
-			aqe9FmnwhId.Add(factorItem);
+			ProductList.Add(factorItem);
 			dCx9Ftv2Pip.Items.Add(factorItem);
 			// Only non-empty values are added to this list, and repeated values are added again.
 			if (sqlDataReader[EncodedStrings.Get(799776955 ^ 799643589)].ToString() != "")
@@ -56,36 +56,36 @@ public partial class BuyAddForm : LocalForm
 		{
 			text = EncodedStrings.Get(-739454445 ^ -739727781);
 		}
-		oleDbCommand = new OleDbCommand(EncodedStrings.Get(-579709162 >> 2 ^ -145170149) + text + EncodedStrings.Get(unchecked(747287780 + 1968798332) ^ -1579132510), FormVariables.Connection);
+		oleDbCommand = new OleDbCommand(EncodedStrings.Get(-579709162 >> 2 ^ -145170149) + text + EncodedStrings.Get(unchecked(747287780 + 1968798332) ^ -1579132510), DataAccess.Connection);
 		sqlDataReader = oleDbCommand.ExecuteReader();
 		while (sqlDataReader.Read())
 		{
-			FactorItem factorItem2 = default(FactorItem);
+			ProductItem factorItem2 = default(ProductItem);
 			factorItem2.Id = (int)sqlDataReader[EncodedStrings.Get(-832449603 << 4 ^ -434311648)];
-			factorItem2.Title = sqlDataReader[EncodedStrings.Get(867627785 ^ 867640589)].ToString();
+			factorItem2.Name = sqlDataReader[EncodedStrings.Get(867627785 ^ 867640589)].ToString();
 			if (Utils.DisplayData.ShowMobile == 2 && sqlDataReader[EncodedStrings.Get(unchecked(446740806 - -1340782928) ^ 1787471026)].ToString() != "")
 			{
-				ref string reference2 = ref factorItem2.Title;
+				ref string reference2 = ref factorItem2.Name;
 				reference2 = reference2 + EncodedStrings.Get(unchecked(1196461108 + 1591928269) ^ -1506669157) + sqlDataReader[EncodedStrings.Get(-1024794260 ^ -1024772280)].ToString();
 			}
-			factorItem2.Extra = sqlDataReader[EncodedStrings.Get(-1306370068 ^ -1306293816)].ToString();
-			UTf9F2eor6a.Add(factorItem2);
+			factorItem2.Group = sqlDataReader[EncodedStrings.Get(-1306370068 ^ -1306293816)].ToString();
+			PersonList.Add(factorItem2);
 			HPo9FHEqJSc.Items.Add(factorItem2);
 		}
 		sqlDataReader.Close();
 		// The proposed number is set before the edit branch, which overwrites it with the stored
 		// number when editing.
-		zNE9FoNSpTq.Text = FormVariables.NewFactorNumber(EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1913949180), EncodedStrings.Get(689304853 ^ 689765547), EncodedStrings.Get(800672461 ^ 801096581), EncodedStrings.Get(~-1943681907 ^ 1943220926), Constants.FactorPatterns.Buy);
-		if (AppState.Software != Constants.Softwares.Factor && AppState.Software != Constants.Softwares.Taxpayer && AppState.Software != Constants.Softwares.Asset)
+		zNE9FoNSpTq.Text = DataAccess.GetFactorNumber(EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1913949180), EncodedStrings.Get(689304853 ^ 689765547), EncodedStrings.Get(800672461 ^ 801096581), EncodedStrings.Get(~-1943681907 ^ 1943220926), Constants.FactorPatterns.Buy);
+		if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
 		{
-			oleDbCommand = new OleDbCommand(EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914039272), FormVariables.Connection);
+			oleDbCommand = new OleDbCommand(EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914039272), DataAccess.Connection);
 			sqlDataReader = oleDbCommand.ExecuteReader();
 			while (sqlDataReader.Read())
 			{
-				FactorItem factorItem3 = default(FactorItem);
+				ProductItem factorItem3 = default(ProductItem);
 				factorItem3.Id = (int)sqlDataReader[EncodedStrings.Get(-954538416 ^ -955085794)];
-				factorItem3.Title = sqlDataReader[EncodedStrings.Get(-954538416 ^ -955085810)].ToString();
-				IM19FDVbrGp.Add(factorItem3);
+				factorItem3.Name = sqlDataReader[EncodedStrings.Get(-954538416 ^ -955085810)].ToString();
+				PatternList.Add(factorItem3);
 				Ygr9PgbfwFG.Items.Add(factorItem3);
 			}
 			sqlDataReader.Close();
@@ -94,12 +94,12 @@ public partial class BuyAddForm : LocalForm
 		}
 		// A nonzero id means an existing invoice is being opened, and its lines are loaded in both
 		// edit modes.
-		if (RBp9FOGN0RM != 0)
+		if (FactorId != 0)
 		{
 			// The header is read only in this mode. In the other mode only the lines are copied.
-			if (cvK9FxkhZaM == EncodedStrings.Get(799776955 ^ 799862679))
+			if (ReturnBuyNumber == EncodedStrings.Get(799776955 ^ 799862679))
 			{
-				oleDbCommand = new OleDbCommand(EncodedStrings.Get(-832449603 << 4 ^ -434884046) + RBp9FOGN0RM.ToString(), FormVariables.Connection);
+				oleDbCommand = new OleDbCommand(EncodedStrings.Get(-832449603 << 4 ^ -434884046) + FactorId.ToString(), DataAccess.Connection);
 				sqlDataReader = oleDbCommand.ExecuteReader();
 				// The result of Read is not checked, so this branch relies on the record for this
 				// id existing.
@@ -107,23 +107,23 @@ public partial class BuyAddForm : LocalForm
 				zNE9FoNSpTq.Text = sqlDataReader[EncodedStrings.Get(1831332090 ^ 1831788854)].ToString();
 				// Find returns default(FactorItem) when no loaded person matches, so the box then
 				// gets that item's Title rather than an exception being raised.
-				HPo9FHEqJSc.Text = UTf9F2eor6a.Find(item => IsLoadedPerson(item, sqlDataReader)).Title;
+				HPo9FHEqJSc.Text = PersonList.Find(item => IsLoadedPerson(item, sqlDataReader)).Name;
 				eLe9P99GLQN.Value = (DateTime)sqlDataReader[EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914374936)];
 				VT89FdaCgWa.Text = sqlDataReader[EncodedStrings.Get(unchecked(1196461108 + 1591928269) ^ -1506117585)].ToString();
 				b979FcxQloP.Text = sqlDataReader[EncodedStrings.Get(1342114320 << 4 ^ -414904)].ToString();
 				tMy9FlSPTsN.Text = sqlDataReader[EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 70153455)].ToString();
-				OYQ9FnyeuRg = int.Parse(sqlDataReader[EncodedStrings.Get(-1873149943 ^ -1873029639)].ToString());
-				wct9FA7Kg5P = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(-1408466023 ^ -1408923149)].ToString());
-				zQe9Frs9Xqm = DateTime.Parse(sqlDataReader[EncodedStrings.Get(unchecked(1849873819 - -1697387370) ^ -748134323)].ToString());
+				PersonId = int.Parse(sqlDataReader[EncodedStrings.Get(-1873149943 ^ -1873029639)].ToString());
+				UnitPrice = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(-1408466023 ^ -1408923149)].ToString());
+				FactorDate = DateTime.Parse(sqlDataReader[EncodedStrings.Get(unchecked(1849873819 - -1697387370) ^ -748134323)].ToString());
 				// These two header fields are read only when the software is neither of these two.
-				if (AppState.Software != Constants.Softwares.Factor && AppState.Software != Constants.Softwares.Taxpayer)
+				if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 				{
-					HdL9FEgAcD7 = int.Parse(sqlDataReader[EncodedStrings.Get(unchecked(-1804261329 - -94669506) ^ -1710180209)].ToString());
-					iyA9F5sV0uY = int.Parse(sqlDataReader[EncodedStrings.Get(unchecked(747287780 + 1968798332) ^ -1578351314)].ToString());
+					StoreId = int.Parse(sqlDataReader[EncodedStrings.Get(unchecked(-1804261329 - -94669506) ^ -1710180209)].ToString());
+					GoodsId = int.Parse(sqlDataReader[EncodedStrings.Get(unchecked(747287780 + 1968798332) ^ -1578351314)].ToString());
 				}
 				sqlDataReader.Close();
 			}
-			oleDbCommand = new OleDbCommand(EncodedStrings.Get(-993527924 ^ -993067748) + RBp9FOGN0RM.ToString() + EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1913949232), FormVariables.Connection);
+			oleDbCommand = new OleDbCommand(EncodedStrings.Get(-993527924 ^ -993067748) + FactorId.ToString() + EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1913949232), DataAccess.Connection);
 			sqlDataReader = oleDbCommand.ExecuteReader();
 			while (sqlDataReader.Read())
 			{
@@ -134,7 +134,7 @@ public partial class BuyAddForm : LocalForm
 				// The array is sized to the column count so every column gets a cell. Cell 0 stays
 				// empty here and is filled with the row number after loading.
 				string[] cells = new string[KGo9P2dQTjg.Columns.Count];
-				cells[1] = Conversions.Translator(sqlDataReader[EncodedStrings.Get(-530486535 ^ -530334533)].ToString(), sqlDataReader[EncodedStrings.Get(-102562382 ^ -102640854)].ToString(), sqlDataReader[EncodedStrings.Get(-102562382 ^ -102640698)].ToString());
+				cells[1] = SalesData.SalesDataAccess.AppendSelectedFactors(sqlDataReader[EncodedStrings.Get(-530486535 ^ -530334533)].ToString(), sqlDataReader[EncodedStrings.Get(-102562382 ^ -102640854)].ToString(), sqlDataReader[EncodedStrings.Get(-102562382 ^ -102640698)].ToString());
 				cells[2] = sqlDataReader[EncodedStrings.Get(-1873149943 ^ -1873226021)].ToString();
 				cells[3] = count.ToString();
 				cells[4] = price.ToString();
@@ -149,29 +149,29 @@ public partial class BuyAddForm : LocalForm
 				ListViewItem listViewItem = new ListViewItem(cells);
 				listViewItem.Tag = sqlDataReader[EncodedStrings.Get(2068499489 ^ 2068380527)].ToString();
 				KGo9P2dQTjg.Items.Add(listViewItem);
-				FactorItem factorItem4 = default(FactorItem);
+				ProductItem factorItem4 = default(ProductItem);
 				factorItem4.Id = (int)sqlDataReader[EncodedStrings.Get(897139590 ^ 897283272)];
 				factorItem4.Price = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(87703860 ^ 87609942)].ToString());
-				eIG9FfCVJYj.Add(factorItem4);
+				OrgItemList.Add(factorItem4);
 				// The running sum is only ever added to here, so its starting value carries into
 				// the total shown.
-				n5G9FILl2fC += count * price - discount + tax;
+				TotalAmount += count * price - discount + tax;
 			}
 			sqlDataReader.Close();
-			Hk79FBMU8lx.Text = n5G9FILl2fC.ToString();
+			Hk79FBMU8lx.Text = TotalAmount.ToString();
 			// Net total is the line sum minus the value in the first header box plus the value in
 			// the second. For example, lines summing to 1000 with 50 and 90 give 1040.
 			// double.Parse throws if either box holds non-numeric text.
-			tC49Fj8kbSL = n5G9FILl2fC - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
-			UUI9FLirTtI.Text = tC49Fj8kbSL.ToString();
+			TaxAmount = TotalAmount - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
+			UUI9FLirTtI.Text = TaxAmount.ToString();
 		}
-		else if (AppState.Software != Constants.Softwares.Factor && AppState.Software != Constants.Softwares.Taxpayer && AppState.Software != Constants.Softwares.Asset)
+		else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
 		{
 			// Indexing [0] assumes the account query returned at least one row, and the list is
 			// only filled for the softwares excluded above.
-			if (IM19FDVbrGp[0].Id != 0)
+			if (PatternList[0].Id != 0)
 			{
-				Ygr9PgbfwFG.Text = IM19FDVbrGp[0].Title;
+				Ygr9PgbfwFG.Text = PatternList[0].Name;
 			}
 			else if (Ygr9PgbfwFG.Items.Count > 0)
 			{
@@ -179,7 +179,7 @@ public partial class BuyAddForm : LocalForm
 			}
 		}
 		// The connection is closed only after every reader has been closed.
-		FormVariables.Connection.Close();
+		DataAccess.Connection.Close();
 		// Rows are numbered from 1 in the first column after all lines are in place.
 		for (int i = 0; i < KGo9P2dQTjg.Items.Count; i++)
 		{
@@ -187,9 +187,9 @@ public partial class BuyAddForm : LocalForm
 		}
 		// For this mode the id is cleared after the lines are loaded. The lines then come from an
 		// existing invoice but are saved as a new one.
-		if (cvK9FxkhZaM == EncodedStrings.Get(unchecked(-620133225 + -178137946) ^ -798114453))
+		if (ReturnBuyNumber == EncodedStrings.Get(unchecked(-620133225 + -178137946) ^ -798114453))
 		{
-			RBp9FOGN0RM = 0;
+			FactorId = 0;
 		}
 		// Columns are auto-sized unless the setting is 2.
 		if (Utils.DisplayData.AutoSizeList != 2)

@@ -10,7 +10,7 @@ namespace EasyTaxpayer.Factor
 {
 	public partial class BuyAddForm : LocalForm
 	{
-		private void BottomOkButton_Click(object c, EventArgs e)
+		private void obS9KfqkcvJ(object c, EventArgs e)
 		{
 			if (KGo9P2dQTjg.Items.Count == 0)
 			{
@@ -23,7 +23,7 @@ namespace EasyTaxpayer.Factor
 				{
 					return;
 				}
-				if (Database.Exists(EncodedStrings.Get(-1873149943 ^ -1873606235), EncodedStrings.Get(-179160584 ^ -178573260), zNE9FoNSpTq.Text.Trim(), EncodedStrings.Get(-(-1418854558) ^ 1419446560), RBp9FOGN0RM) && MessageBoxFa.Show(EncodedStrings.Get(-620133225 + -178137946 ^ -798813057), EncodedStrings.Get(589613812 ^ 589614566), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == ValdaLor.Controls.MBFDialogResult.No)
+				if (DataAccess.Exists(EncodedStrings.Get(-1873149943 ^ -1873606235), EncodedStrings.Get(-179160584 ^ -178573260), zNE9FoNSpTq.Text.Trim(), EncodedStrings.Get(-(-1418854558) ^ 1419446560), FactorId) && MessageBoxFa.Show(EncodedStrings.Get(-620133225 + -178137946 ^ -798813057), EncodedStrings.Get(589613812 ^ 589614566), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == ValdaLor.Controls.MBFDialogResult.No)
 				{
 					return;
 				}
@@ -55,9 +55,9 @@ namespace EasyTaxpayer.Factor
 				refId = -1;
 				refName = "";
 				// A party row with Id 0 overrides the kind to 1 while keeping refId 0.
-				if (AppSettings.Current.Software != Constants.Softwares.Factor && AppSettings.Current.Software != Constants.Softwares.Taxpayer && tlB9P30H7Nd.SelectedIndex == 1)
+				if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && tlB9P30H7Nd.SelectedIndex == 1)
 				{
-					PartyItem selectedItem = (PartyItem)Ygr9PgbfwFG.SelectedItem;
+					ProductItem selectedItem = (ProductItem)Ygr9PgbfwFG.SelectedItem;
 					refId = selectedItem.Id;
 					refName = selectedItem.Name;
 					if (selectedItem.Id == 0)
@@ -69,7 +69,7 @@ namespace EasyTaxpayer.Factor
 				updatePattern = false;
 				// An id of 0 marks a new invoice; any other value is the id of the record being
 				// edited.
-				if (RBp9FOGN0RM == 0)
+				if (FactorId == 0)
 				{
 					isNew = true;
 					updatePattern = true;
@@ -77,7 +77,7 @@ namespace EasyTaxpayer.Factor
 					// newId at 0, so the first invoice gets id 1.
 					try
 					{
-						newId = (int)Database.GetMaxId(EncodedStrings.Get(877042967 ^ 877630361));
+						newId = (int)DataAccess.getCommandString(EncodedStrings.Get(877042967 ^ 877630361));
 					}
 					catch
 					{
@@ -86,26 +86,26 @@ namespace EasyTaxpayer.Factor
 					// clients from reading the same maximum.
 					newId++;
 					sql = EncodedStrings.Get(-723235532 ^ -722648070);
-					if (AppSettings.Current.Software != Constants.Softwares.Factor && AppSettings.Current.Software != Constants.Softwares.Taxpayer)
+					if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 					{
 						sql = EncodedStrings.Get(unchecked(-(267870951)) ^ -268333637);
 					}
-					command = new OleDbCommand(sql, Database.Connection);
+					command = new OleDbCommand(sql, DataAccess.Connection);
 					// OleDb binds parameters by position, not by name, so the order of
 					// AddWithValue calls must match the placeholder order in the chosen SQL text.
 					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(1219332125 - -2030293457) ^ -1044886778), (object)newId);
 					command.Parameters.AddWithValue(EncodedStrings.Get(2084580326 ^ 2085173534), (object)zNE9FoNSpTq.Text);
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 69633299), (object)UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].Id);
-					command.Parameters.AddWithValue(EncodedStrings.Get(1903225014 ^ 1903237364), (object)UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].Name);
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 69633299), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Id);
+					command.Parameters.AddWithValue(EncodedStrings.Get(1903225014 ^ 1903237364), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Name);
 					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(321057113)) ^ -321643081), (object)eLe9P99GLQN.Value);
 					command.Parameters.AddWithValue(EncodedStrings.Get(-1024794260 ^ -1025248696), (object)double.Parse(((System.Windows.Forms.Control)VT89FdaCgWa).Text));
 					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(1849873819 - -1697387370) ^ -748160443), (object)double.Parse(((System.Windows.Forms.Control)b979FcxQloP).Text));
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(446740806 - -1340782928) ^ 1786929604), (object)tC49Fj8kbSL);
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(446740806 - -1340782928) ^ 1786929604), (object)TaxAmount);
 					command.Parameters.AddWithValue(EncodedStrings.Get(-626495939 ^ -626950827), (object)tMy9FlSPTsN.Text);
 					// The extra reference parameters are added only under the same software check
 					// that picked the longer SQL, keeping the parameter count matched to the
 					// placeholders.
-					if (AppSettings.Current.Software != Constants.Softwares.Factor && AppSettings.Current.Software != Constants.Softwares.Taxpayer)
+					if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 					{
 						command.Parameters.AddWithValue(EncodedStrings.Get(-1878725489 ^ -1878130701), (object)refKind);
 						command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-620133225 + -178137946) ^ -798815481), (object)refId);
@@ -115,26 +115,26 @@ namespace EasyTaxpayer.Factor
 					command.ExecuteNonQuery();
 					// Storing the new id here lets the line-item loop below use one field for both
 					// new and edited invoices.
-					RBp9FOGN0RM = newId;
-					OnBuyInserted();
+					FactorId = newId;
+					SaveStoreEntry();
 				}
 				else
 				{
 					sql = EncodedStrings.Get(-1202682982 >> 1 ^ -601796003);
-					if (AppSettings.Current.Software != Constants.Softwares.Factor && AppSettings.Current.Software != Constants.Softwares.Taxpayer)
+					if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 					{
 						sql = EncodedStrings.Get(-607685029 ^ -1428575740 ^ 1897384393);
 					}
-					command = new OleDbCommand(sql, Database.Connection);
+					command = new OleDbCommand(sql, DataAccess.Connection);
 					command.Parameters.AddWithValue(EncodedStrings.Get(-607685029 ^ -1428575740 ^ 1897385639), (object)zNE9FoNSpTq.Text);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-670686362 ^ -670574398), (object)UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].Id);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-468178020 << 6 ^ 101390146), (object)UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].Name);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-670686362 ^ -670574398), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Id);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-468178020 << 6 ^ 101390146), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Name);
 					command.Parameters.AddWithValue(EncodedStrings.Get(-832449603 << 4 ^ -434886464), (object)eLe9P99GLQN.Value);
 					command.Parameters.AddWithValue(EncodedStrings.Get(~1688578207 ^ -1689041852), (object)double.Parse(((System.Windows.Forms.Control)VT89FdaCgWa).Text));
 					command.Parameters.AddWithValue(EncodedStrings.Get(922532578 ^ 922069410), (object)double.Parse(((System.Windows.Forms.Control)b979FcxQloP).Text));
-					command.Parameters.AddWithValue(EncodedStrings.Get(-579709162 >> 2 ^ -145389929), (object)tC49Fj8kbSL);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-579709162 >> 2 ^ -145389929), (object)TaxAmount);
 					command.Parameters.AddWithValue(EncodedStrings.Get(-1018651077 ^ -1019114157), (object)tMy9FlSPTsN.Text);
-					if (AppSettings.Current.Software != Constants.Softwares.Factor && AppSettings.Current.Software != Constants.Softwares.Taxpayer)
+					if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 					{
 						command.Parameters.AddWithValue(EncodedStrings.Get(-1306370068 ^ -1305785200), (object)refKind);
 						command.Parameters.AddWithValue(EncodedStrings.Get(515923684 << 2 ^ 2064198058), (object)refId);
@@ -143,16 +143,16 @@ namespace EasyTaxpayer.Factor
 					command.Parameters.AddWithValue(EncodedStrings.Get(-290327379 ^ -290452871), (object)User.CurrentUser.ID);
 					// The record id is added last, after all SET values, because positional
 					// binding puts the WHERE placeholder at the end.
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(-1784319248)) ^ 1783865336), (object)RBp9FOGN0RM);
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(-1784319248)) ^ 1783865336), (object)FactorId);
 					command.ExecuteNonQuery();
 					// Runs after the header update and before the line items are reinserted, with
 					// the id appended directly to the SQL text; RBp9FOGN0RM is an int, so only
 					// digits are appended.
-					Database.ExecuteNonQuery(EncodedStrings.Get(2036036656 ^ 2035444772) + RBp9FOGN0RM.ToString());
-					OnBuyUpdated();
+					DataAccess.setCommand(EncodedStrings.Get(2036036656 ^ 2035444772) + FactorId.ToString());
+					SaveStoreEntry();
 				}
 				sql = EncodedStrings.Get(589613812 ^ 590205596);
-				command = new OleDbCommand(sql, Database.Connection);
+				command = new OleDbCommand(sql, DataAccess.Connection);
 				// Starting value is the maximum detail id from the scalar query; each row
 				// increments before use, so with a maximum of 40 and three rows the new ids are
 				// 41, 42 and 43.
@@ -170,11 +170,11 @@ namespace EasyTaxpayer.Factor
 				{
 					detailId++;
 					sql = EncodedStrings.Get(398983036 ^ 399435708);
-					command = new OleDbCommand(sql, Database.Connection);
+					command = new OleDbCommand(sql, DataAccess.Connection);
 					command.Parameters.AddWithValue(EncodedStrings.Get(-644059427 ^ 1061617128 ^ -422344249), (object)detailId);
 					// Every row is tied to the header through RBp9FOGN0RM, which by this point
 					// holds the inserted or edited invoice id.
-					command.Parameters.AddWithValue(EncodedStrings.Get(-670686362 ^ -670092914), (object)RBp9FOGN0RM);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-670686362 ^ -670092914), (object)FactorId);
 					// The row Tag must hold an integer string; a null Tag or non-numeric text
 					// throws here after the header is already written, and nothing here undoes
 					// that earlier write.
@@ -193,7 +193,7 @@ namespace EasyTaxpayer.Factor
 				}
 				// The connection is closed before numbering is updated and the form closes; an
 				// exception in the loop above skips this close.
-				Database.Connection.Close();
+				DataAccess.Connection.Close();
 				// Only a new insert advances the numbering pattern; editing keeps the existing
 				// number.
 				if (updatePattern)
@@ -213,7 +213,7 @@ namespace EasyTaxpayer.Factor
 		private void SendBuySms(int c)
 		{
 			// An empty mobile string skips sending, but a null string does not.
-			if (UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].Mobile == "")
+			if (PersonList[HPo9FHEqJSc.SelectedIndex].Group == "")
 			{
 				return;
 			}
@@ -224,7 +224,7 @@ namespace EasyTaxpayer.Factor
 			string message = "";
 			string result = "";
 			// Array.Find returns null when no section is Buy, and the AutoSend read then throws.
-			if (Array.Find<SMSSection>(AppSettings.Current.SmsSections, (SMSSection o) => o.Section == SMSSections.Buy).AutoSend)
+			if (Array.Find<SMSSection>(ValdaLor.Code.Settings.SMSSections, (SMSSection o) => o.ID == (int)SMS.SMSSections.FactorBuy).AutoSend)
 			{
 				string[] recipients = new string[] { EncodedStrings.Get(87703860 ^ 87627556), EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914698912), EncodedStrings.Get(-644059427 ^ 1061617128 ^ -421991363), EncodedStrings.Get(589613812 ^ 589448124), EncodedStrings.Get(140462912 ^ 139870506), EncodedStrings.Get(-626495939 ^ -626956303), EncodedStrings.Get(-644059427 ^ 1061617128 ^ -422340243), EncodedStrings.Get(-644059427 ^ 1061617128 ^ -422392987) };
 				message = EncodedStrings.Get(87703860 ^ 87251514) + c.ToString();
@@ -232,12 +232,12 @@ namespace EasyTaxpayer.Factor
 				ValdaLor.Code.SMS.SendAutoSectionSMS(37, message, recipients, out result);
 			}
 		}
-		private void btnCancel_Click(object sender, EventArgs e)
+		private void CkS9KjUoxIG(object sender, EventArgs e)
 		{
 			this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			Close();
 		}
-		private void Validators_ValidateError(object c, ValdaLor.Controls.ValidateProEventArgs e)
+		private void c1S9KxcaeaK(object c, ValdaLor.Controls.ValidateProEventArgs e)
 		{
 			double value;
 			// Each branch turns off default validation for its control and reports only the checks
@@ -287,7 +287,7 @@ namespace EasyTaxpayer.Factor
 					e.ErrorString = EncodedStrings.Get(-102562382 ^ -102561332);
 					e.ValidateOK = false;
 				}
-				else if (double.Parse(((System.Windows.Forms.Control)VT89FdaCgWa).Text) > n5G9FILl2fC)
+				else if (double.Parse(((System.Windows.Forms.Control)VT89FdaCgWa).Text) > TotalAmount)
 				{
 					e.ErrorString = EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 69694153);
 					e.ValidateOK = false;

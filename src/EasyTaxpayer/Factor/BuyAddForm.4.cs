@@ -7,7 +7,7 @@ namespace EasyTaxpayer.Factor
 {
     public partial class BuyAddForm : ValdaLor.Forms.LocalForm
     {
-        private void validatorExtender1_ValidateControl(object c, ValdaLor.Controls.ValidateProEventArgs e)
+        private void OrV9Ky9p3JI(object c, ValdaLor.Controls.ValidateProEventArgs e)
         {
             if (e.Control.Name == "cbIndex")
             {
@@ -59,9 +59,9 @@ namespace EasyTaxpayer.Factor
                         // Both checks read the middle segment, after the prefix and of
                         // BarcodeCount characters. int.Parse throws if that segment is not a whole
                         // number, before TryParse runs.
-                        if (aqe9FmnwhId.Exists(delegate (Information i) { return i.ID == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); }) && double.TryParse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
+                        if (ProductList.Exists(delegate (ProductItem i) { return i.Id == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); }) && double.TryParse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
                         {
-                            dCx9Ftv2Pip.SelectedItem = aqe9FmnwhId.Find(delegate (Information i) { return i.ID == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); });
+                            dCx9Ftv2Pip.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Id == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); });
                             FbH9FPACvtM.Text = b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                             Gfh9PSusGeC.Text = 0.ToString();
                         }
@@ -72,24 +72,24 @@ namespace EasyTaxpayer.Factor
                             e.ValidateOK = false;
                         }
                     }
-                    else if (aqe9FmnwhId.Exists(delegate (Information i) { return i.Barcode == b629FRo5NaY.Text; }))
+                    else if (ProductList.Exists(delegate (ProductItem i) { return i.Barcode == b629FRo5NaY.Text; }))
                     {
-                        dCx9Ftv2Pip.SelectedItem = aqe9FmnwhId.Find(delegate (Information i) { return i.Barcode == b629FRo5NaY.Text; });
-                        FbH9FPACvtM.Text = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
+                        dCx9Ftv2Pip.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Barcode == b629FRo5NaY.Text; });
+                        FbH9FPACvtM.Text = ProductList[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
                         if (double.TryParse(jvr9F0ffWn4.Text, out newPrice))
                         {
                             // Only a parseable amount gives a value here. Otherwise the field
                             // keeps its old text.
-                            Gfh9PSusGeC.Text = (double.Parse(jvr9F0ffWn4.Text) * aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Tax).ToString();
+                            Gfh9PSusGeC.Text = (double.Parse(jvr9F0ffWn4.Text) * ProductList[dCx9Ftv2Pip.SelectedIndex].BuyPrice).ToString();
                         }
                     }
-                    else if (aqe9FmnwhId.Exists(delegate (Information i) { return i.RecordIndex == b629FRo5NaY.Text; }))
+                    else if (ProductList.Exists(delegate (ProductItem i) { return i.AltBarcode == b629FRo5NaY.Text; }))
                     {
-                        dCx9Ftv2Pip.SelectedItem = aqe9FmnwhId.Find(delegate (Information i) { return i.RecordIndex == b629FRo5NaY.Text; });
-                        FbH9FPACvtM.Text = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
+                        dCx9Ftv2Pip.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.AltBarcode == b629FRo5NaY.Text; });
+                        FbH9FPACvtM.Text = ProductList[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
                         if (double.TryParse(jvr9F0ffWn4.Text, out newPrice))
                         {
-                            Gfh9PSusGeC.Text = (double.Parse(jvr9F0ffWn4.Text) * aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Tax).ToString();
+                            Gfh9PSusGeC.Text = (double.Parse(jvr9F0ffWn4.Text) * ProductList[dCx9Ftv2Pip.SelectedIndex].BuyPrice).ToString();
                         }
                     }
                     else
@@ -193,7 +193,7 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void listDetails_SelectedIndexChanged(object c, EventArgs e)
+        private void KYb9KVBvNoV(object c, EventArgs e)
         {
             // Delete and edit need a selection. The move buttons also need at least two lines.
             if (KGo9P2dQTjg.SelectedItems.Count > 0)
@@ -223,7 +223,7 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void butAddDetail_Click(object c, EventArgs e)
+        private void NDS9KWHUS3B(object c, EventArgs e)
         {
             // Nothing is added unless every field passes validation. The code below relies on that
             // when it parses without checks.
@@ -238,7 +238,7 @@ namespace EasyTaxpayer.Factor
                     // A line merges only when both the goods ID in its Tag and its unit price in
                     // column 4 match the current entry. The same goods at a different price always
                     // get a new line.
-                    if (int.Parse(KGo9P2dQTjg.Items[i].Tag.ToString()) == aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].ID && double.Parse(KGo9P2dQTjg.Items[i].SubItems[4].Text.ToString()) == double.Parse(FbH9FPACvtM.Text))
+                    if (int.Parse(KGo9P2dQTjg.Items[i].Tag.ToString()) == ProductList[dCx9Ftv2Pip.SelectedIndex].Id && double.Parse(KGo9P2dQTjg.Items[i].SubItems[4].Text.ToString()) == double.Parse(FbH9FPACvtM.Text))
                     {
                         // Merging adds amount, sum, discount, tax and total column by column, so
                         // the line keeps its totals. Entering 2 then 3 of one item at 100 gives
@@ -257,8 +257,8 @@ namespace EasyTaxpayer.Factor
             {
                 // Column 0 is left empty here and filled with the row number by the loop below.
                 string[] detailItem = new string[KGo9P2dQTjg.Columns.Count];
-                detailItem[1] = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Description;
-                detailItem[2] = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Unit;
+                detailItem[1] = ProductList[dCx9Ftv2Pip.SelectedIndex].Title;
+                detailItem[2] = ProductList[dCx9Ftv2Pip.SelectedIndex].Unit;
                 detailItem[3] = double.Parse(jvr9F0ffWn4.Text).ToString();
                 detailItem[4] = double.Parse(FbH9FPACvtM.Text).ToString();
                 detailItem[5] = double.Parse(rO09P4c7S62.Text).ToString();
@@ -270,15 +270,15 @@ namespace EasyTaxpayer.Factor
                 var detail = new ListViewItem(detailItem);
                 // The Tag holds the goods ID. Merging and the edit dialog parse it back with
                 // int.Parse.
-                detail.Tag = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].ID;
+                detail.Tag = ProductList[dCx9Ftv2Pip.SelectedIndex].Id;
                 KGo9P2dQTjg.Items.Add(detail);
             }
             //
-            n5G9FILl2fC = n5G9FILl2fC + double.Parse(xoS9PVJ9JAU.Text);
-            Hk79FBMU8lx.Text = n5G9FILl2fC.ToString();
+            TotalAmount = TotalAmount + double.Parse(xoS9PVJ9JAU.Text);
+            Hk79FBMU8lx.Text = TotalAmount.ToString();
             //
-            tC49Fj8kbSL = n5G9FILl2fC - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
-            UUI9FLirTtI.Text = tC49Fj8kbSL.ToString();
+            TaxAmount = TotalAmount - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
+            UUI9FLirTtI.Text = TaxAmount.ToString();
 
             // All entry fields are cleared for the next line. Numeric fields are set to 0 rather
             // than empty so later parses still work.
@@ -309,7 +309,7 @@ namespace EasyTaxpayer.Factor
                 ValdaLor.Classes.ControlTools.ListAutoSizeColumns(KGo9P2dQTjg);
         }
 
-        private void txtBarcode_KeyDown(object c, KeyEventArgs e)
+        private void WVL9K4gtlcA(object c, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
@@ -318,41 +318,41 @@ namespace EasyTaxpayer.Factor
                 if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable && b629FRo5NaY.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
                     double newPrice;
-                    if (aqe9FmnwhId.Exists(delegate (Information i) { return i.ID == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); }) && double.TryParse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
+                    if (ProductList.Exists(delegate (ProductItem i) { return i.Id == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); }) && double.TryParse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
                     {
-                        dCx9Ftv2Pip.SelectedItem = aqe9FmnwhId.Find(delegate (Information i) { return i.ID == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); });
+                        dCx9Ftv2Pip.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Id == int.Parse(b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); });
                         FbH9FPACvtM.Text = b629FRo5NaY.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         Gfh9PSusGeC.Text = 0.ToString();
                     }
                 }
-                else if (aqe9FmnwhId.Exists(delegate (Information i) { return i.Barcode == b629FRo5NaY.Text; }))
+                else if (ProductList.Exists(delegate (ProductItem i) { return i.Barcode == b629FRo5NaY.Text; }))
                 {
-                    dCx9Ftv2Pip.SelectedItem = aqe9FmnwhId.Find(delegate (Information i) { return i.Barcode == b629FRo5NaY.Text; });
-                    FbH9FPACvtM.Text = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
-                    Gfh9PSusGeC.Text = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Tax.ToString();
+                    dCx9Ftv2Pip.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Barcode == b629FRo5NaY.Text; });
+                    FbH9FPACvtM.Text = ProductList[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
+                    Gfh9PSusGeC.Text = ProductList[dCx9Ftv2Pip.SelectedIndex].BuyPrice.ToString();
                 }
-                else if (aqe9FmnwhId.Exists(delegate (Information i) { return i.RecordIndex == b629FRo5NaY.Text; }))
+                else if (ProductList.Exists(delegate (ProductItem i) { return i.AltBarcode == b629FRo5NaY.Text; }))
                 {
-                    dCx9Ftv2Pip.SelectedItem = aqe9FmnwhId.Find(delegate (Information i) { return i.RecordIndex == b629FRo5NaY.Text; });
-                    FbH9FPACvtM.Text = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
-                    Gfh9PSusGeC.Text = aqe9FmnwhId[dCx9Ftv2Pip.SelectedIndex].Tax.ToString();
+                    dCx9Ftv2Pip.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.AltBarcode == b629FRo5NaY.Text; });
+                    FbH9FPACvtM.Text = ProductList[dCx9Ftv2Pip.SelectedIndex].Price.ToString();
+                    Gfh9PSusGeC.Text = ProductList[dCx9Ftv2Pip.SelectedIndex].BuyPrice.ToString();
                 }
                 // Enter always tries to add a line, even when no branch above matched. Validation
                 // inside the add handler then rejects a barcode it cannot resolve.
-                butAddDetail_Click(c, e);
+                NDS9KWHUS3B(c, e);
             }
         }
 
-        private void butDeleteRow_Click(object c, EventArgs e)
+        private void JgT9KbKPENM(object c, EventArgs e)
         {
             // The line's total is taken off the sum before the line is removed, while
             // SelectedItems[0] still refers to it. It needs a selected line, and the delete button
             // is enabled only then.
-            n5G9FILl2fC -= double.Parse(KGo9P2dQTjg.SelectedItems[0].SubItems[8].Text);
-            Hk79FBMU8lx.Text = n5G9FILl2fC.ToString();
+            TotalAmount -= double.Parse(KGo9P2dQTjg.SelectedItems[0].SubItems[8].Text);
+            Hk79FBMU8lx.Text = TotalAmount.ToString();
             //
-            tC49Fj8kbSL = n5G9FILl2fC - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
-            UUI9FLirTtI.Text = tC49Fj8kbSL.ToString();
+            TaxAmount = TotalAmount - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
+            UUI9FLirTtI.Text = TaxAmount.ToString();
             //
             KGo9P2dQTjg.SelectedItems[0].Remove();
             srl9F6mGTOy.Enabled = J6t9PY8cmZr.Enabled = false;
@@ -368,7 +368,7 @@ namespace EasyTaxpayer.Factor
                 ValdaLor.Classes.ControlTools.ListAutoSizeColumns(KGo9P2dQTjg);
         }
 
-        private void cboMode_SelectedIndexChanged(object c, EventArgs e)
+        private void kiu9KSBtlMl(object c, EventArgs e)
         {
             // All mode-dependent controls are disabled first, then each mode enables its own set.
             // Index 0 or -1 leaves them all off.
@@ -387,7 +387,7 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void buyAddDetail_view_Click(object c, EventArgs e)
+        private void ybW9KY2xrKK(object c, EventArgs e)
         {
             string description = KGo9P2dQTjg.SelectedItems[0].SubItems[1].Text;
             double amount = double.Parse(KGo9P2dQTjg.SelectedItems[0].SubItems[3].Text);
@@ -405,8 +405,8 @@ namespace EasyTaxpayer.Factor
                 // The goods for this line may no longer be in the list. Find then returns null,
                 // the catch swallows the error, and the dialog opens with 0 for tax and maximum
                 // amount.
-                feature = aqe9FmnwhId.Find(delegate (Information i) { return i.ID == int.Parse(KGo9P2dQTjg.SelectedItems[0].Tag.ToString()); }).Tax;
-                maxAmount = aqe9FmnwhId.Find(delegate (Information i) { return i.ID == int.Parse(KGo9P2dQTjg.SelectedItems[0].Tag.ToString()); }).Amount;
+                feature = ProductList.Find(delegate (ProductItem i) { return i.Id == int.Parse(KGo9P2dQTjg.SelectedItems[0].Tag.ToString()); }).BuyPrice;
+                maxAmount = ProductList.Find(delegate (ProductItem i) { return i.Id == int.Parse(KGo9P2dQTjg.SelectedItems[0].Tag.ToString()); }).SellPrice;
             }
             catch { }
 
@@ -416,12 +416,12 @@ namespace EasyTaxpayer.Factor
             {
                 // The old total is taken off and the edited total added, so the sum stays equal to
                 // the column totals. Old 300 and new 450 add 150.
-                n5G9FILl2fC -= total;
-                n5G9FILl2fC += double.Parse(detailForm.ReturnTotal);
-                Hk79FBMU8lx.Text = n5G9FILl2fC.ToString();
+                TotalAmount -= total;
+                TotalAmount += double.Parse(detailForm.ReturnTotal);
+                Hk79FBMU8lx.Text = TotalAmount.ToString();
 
-                tC49Fj8kbSL = n5G9FILl2fC - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
-                UUI9FLirTtI.Text = tC49Fj8kbSL.ToString();
+                TaxAmount = TotalAmount - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
+                UUI9FLirTtI.Text = TaxAmount.ToString();
 
                 // The dialog returns text, which is written straight into the columns. ReturnTotal
                 // must parse as a number for the sum update above.

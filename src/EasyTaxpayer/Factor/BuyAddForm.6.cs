@@ -18,7 +18,7 @@ namespace EasyTaxpayer.Factor
 		/// </summary>
 		private void SaveStoreEntry()
 		{
-			if (Softwares.SelectedSoftware != Constants.Softwares.AccountingPlus && Softwares.SelectedSoftware != Constants.Softwares.AS)
+			if (Program.Software != Constants.Softwares.AccountingPlus && Program.Software != Constants.Softwares.AS)
 			{
 				return;
 			}
@@ -29,14 +29,14 @@ namespace EasyTaxpayer.Factor
 				bool flag = true;
 				for (int i = 0; i < KGo9P2dQTjg.Items.Count; i++)
 				{
-					if (aqe9FmnwhId.Find((fhV3mk9GBTkMcixbj3Cm o) => o.BPF9G0ORhLS == int.Parse(KGo9P2dQTjg.Items[i].Tag.ToString())).eWL9GgX2aja > 0)
+					if (ProductList.Find((ProductItem o) => o.Id == int.Parse(KGo9P2dQTjg.Items[i].Tag.ToString())).Count > 0)
 					{
 						flag = false;
 						break;
 					}
 				}
 				int num = 0;
-				string cmdText = Constants.SqlPatterns.GetMaxNoInvoice + RBp9FOGN0RM;
+				string cmdText = Constants.SqlPatterns.GetMaxNoInvoice + FactorId;
 				try
 				{
 					// If the query throws or its result is not an int, num stays 0 and a new entry
@@ -85,10 +85,10 @@ namespace EasyTaxpayer.Factor
 					OleDbCommand oleDbCommand = new OleDbCommand(cmdText, OleDbFa.Connection);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.No, num3);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.Date, value);
-					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].BPF9G0ORhLS);
-					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].M1e9GHUCRtd);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, PersonList[HPo9FHEqJSc.SelectedIndex].Id);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, PersonList[HPo9FHEqJSc.SelectedIndex].Group);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, eLe9P99GLQN.Value);
-					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.BranchID, RBp9FOGN0RM);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.BranchID, FactorId);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.EmployeeID, User.CurrentUser.ID);
 					oleDbCommand.ExecuteNonQuery();
 					// Detail rows below are tied to the header through num, so it must hold the
@@ -101,8 +101,8 @@ namespace EasyTaxpayer.Factor
 					// key.
 					cmdText = Constants.SqlPatterns.UpdateBuy;
 					OleDbCommand oleDbCommand2 = new OleDbCommand(cmdText, OleDbFa.Connection);
-					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].BPF9G0ORhLS);
-					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, UTf9F2eor6a[HPo9FHEqJSc.SelectedIndex].M1e9GHUCRtd);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, PersonList[HPo9FHEqJSc.SelectedIndex].Id);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, PersonList[HPo9FHEqJSc.SelectedIndex].Group);
 					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, eLe9P99GLQN.Value);
 					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.Description, tMy9FlSPTsN.Text);
 					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.EmployeeID, User.CurrentUser.ID);
@@ -123,7 +123,7 @@ namespace EasyTaxpayer.Factor
 				{
 					// The test here is != 0, while the test above is > 0; items with a negative
 					// eWL9GgX2aja are skipped by the first test but get a detail row here.
-					if (aqe9FmnwhId.Find((fhV3mk9GBTkMcixbj3Cm x) => x.BPF9G0ORhLS == int.Parse(KGo9P2dQTjg.Items[j].Tag.ToString())).eWL9GgX2aja != 0)
+					if (ProductList.Find((ProductItem x) => x.Id == int.Parse(KGo9P2dQTjg.Items[j].Tag.ToString())).Count != 0)
 					{
 						// Incremented per written row only, so codes stay consecutive, e.g.
 						// maximum 10 with three qualifying lines gives 11, 12 and 13.
@@ -146,17 +146,17 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void BuyAddForm_FormClosing(object c, FormClosingEventArgs e)
+		private void ptq9KBrhKY6(object c, FormClosingEventArgs e)
 		{
 			// Asks only for a form with RBp9FOGN0RM equal to 0 and at least one line; answering No
 			// keeps the form open.
-			if (RBp9FOGN0RM == 0 && KGo9P2dQTjg.Items.Count > 0 && MessageBoxFa.Show("اطلاعات وارد شده قبل از پایان شدن ذخیره نخواهد شد." + Settings.MyNewLine + "آیا مایل به خروج از این برنامه هستید؟" + Settings.MyNewLine + "(در صورت انتخاب گزینه خیر اطلاعات وارد شده حفظ خواهد شد)", Constants.FarsiTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
+			if (FactorId == 0 && KGo9P2dQTjg.Items.Count > 0 && MessageBoxFa.Show("اطلاعات وارد شده قبل از پایان شدن ذخیره نخواهد شد." + Environment.NewLine + "آیا مایل به خروج از این برنامه هستید؟" + Environment.NewLine + "(در صورت انتخاب گزینه خیر اطلاعات وارد شده حفظ خواهد شد)", Constants.FarsiTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
 			{
 				e.Cancel = true;
 			}
 		}
 
-		private void Quantity_TextChanged(object c, EventArgs e)
+		private void tIP9K0nn1ix(object c, EventArgs e)
 		{
 			double result = 0.0;
 			if (double.TryParse(this.jvr9F0ffWn4.Text, out result) && double.TryParse(this.FbH9FPACvtM.Text, out result))
@@ -176,7 +176,7 @@ namespace EasyTaxpayer.Factor
 					this.SNb9Pewbg1l.Text = "0";
 					// Typing a new quantity resets the discount percent to 0 and sets the discount
 					// to quantity times the selected item's nTt9GaZaIpO.
-					this.Gfh9PSusGeC.Text = (double.Parse(this.jvr9F0ffWn4.Text) * this.aqe9FmnwhId[this.dCx9Ftv2Pip.SelectedIndex].nTt9GaZaIpO).ToString();
+					this.Gfh9PSusGeC.Text = (double.Parse(this.jvr9F0ffWn4.Text) * this.ProductList[this.dCx9Ftv2Pip.SelectedIndex].BuyPrice).ToString();
 				}
 				catch
 				{
@@ -199,7 +199,7 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void Price_TextChanged(object c, EventArgs e)
+		private void XnE9KHPLQvs(object c, EventArgs e)
 		{
 			double result = 0.0;
 			try
@@ -214,7 +214,7 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void Totals_TextChanged(object c, EventArgs e)
+		private void ofC9KthZ6TC(object c, EventArgs e)
 		{
 			double result = 0.0;
 			if (double.TryParse(this.rO09P4c7S62.Text, out result) && double.TryParse(this.Gfh9PSusGeC.Text, out result) && double.TryParse(this.T959PzIHVBP.Text, out result))
@@ -230,7 +230,7 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void Discount_TextChanged(object c, EventArgs e)
+		private void Jfw9KZnvZwT(object c, EventArgs e)
 		{
 			double num = 0.0;
 			double num2 = 0.0;
@@ -252,12 +252,12 @@ namespace EasyTaxpayer.Factor
 			this.Gfh9PSusGeC.Text = (num2 * num / 100.0).ToString();
 		}
 
-		private void OldItems_AutoSizeColumns(object c, EventArgs e)
+		private void Uiu9KXnVsE9(object c, EventArgs e)
 		{
 			ControlTools.ListAutoSizeColumns(CiB9Po8pnTw);
 		}
 
-		private void OldItems_SelectedIndexChanged(object c, EventArgs e)
+		private void KbZ9KuMsVB0(object c, EventArgs e)
 		{
 			if (CiB9Po8pnTw.SelectedItems.Count > 0)
 			{
@@ -269,15 +269,15 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void NoActionHandler1(object c, EventArgs e)
+		private void E1n9KaeSODr(object c, EventArgs e)
 		{
 		}
 
-		private void NoActionHandler2(object c, EventArgs e)
+		private void Q799KUrGEWk(object c, EventArgs e)
 		{
 		}
 
-		private void TaxPercent_TextChanged(object c, EventArgs e)
+		private void PcO9Kg7xRt1(object c, EventArgs e)
 		{
 			double num = 0.0;
 			double num2 = 0.0;
@@ -294,11 +294,11 @@ namespace EasyTaxpayer.Factor
 			this.T959PzIHVBP.Text = (num2 * num / 100.0).ToString();
 		}
 
-		private void NoActionHandler3(object c, EventArgs e)
+		private void Ev69K3kUjmk(object c, EventArgs e)
 		{
 		}
 
-		private void NoActionHandler4(object c, EventArgs e)
+		private void TVx9K12Ty7r(object c, EventArgs e)
 		{
 		}
 

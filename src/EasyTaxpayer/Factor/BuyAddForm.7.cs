@@ -11,7 +11,7 @@ namespace EasyTaxpayer.Factor
         /// run once, from the constructor, before the form is shown. All handlers named here are
         /// members of this class.
         /// </summary>
-        private void Tak9K8JlyAd() {
+        private void InitializeComponent() {
             // This container owns the non-visual components created below: the two validator
             // extenders and the tooltip. Disposing the form disposes them through it, so each of
             // them must be given this container.

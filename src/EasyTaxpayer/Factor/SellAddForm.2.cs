@@ -16,14 +16,14 @@ namespace EasyTaxpayer.Factor
         /// totals. All readers share the one connection, which is closed once at the end, so each
         /// reader must be closed before the next command runs on it.
         /// </summary>
-        private void SellAddForm_Load(object sender, EventArgs e)
+        private void SellAddFormLoad(object sender, EventArgs e)
         {
             cx query = new cx();
-            RK59qzqW1KH.Value = DateTime.Today;
+            dateTimePicker.Value = DateTime.Today;
             // Setting 1 switches the date picker off the Persian calendar. DateTime.Today is set
             // first so a new invoice defaults to today.
-            if (DisplayData.EnterDateLanguage == 1) RK59qzqW1KH.UsePersianFormat = false;
-            LTG9cF4MiFh.SelectedIndex = 0;
+            if (DisplayData.EnterDateLanguage == 1) dateTimePicker.UsePersianFormat = false;
+            detailGroupComboBox.SelectedIndex = 0;
 
             //Open
             ValdaLor.Code.Utils.OpenConnection();
@@ -31,27 +31,27 @@ namespace EasyTaxpayer.Factor
             query.pdm9v6taNAr = command.ExecuteReader();
             while (query.pdm9v6taNAr.Read())
             {
-                EoAi6H9vVB2JrB5NmsoV item = new EoAi6H9vVB2JrB5NmsoV();
-                item.TUa9vW0yQN7 = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1677180004 ^ -1677036331)];
-                item.zS29v4wHe08 = abd9dKMFwJWHKSo0wRM.pd5XYcMKW9ZwLaJO30p.R0oMP95yra(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063853758)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058429731)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 456862989)].ToString());
-                item.Q5J9vSPCh4o = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -212987448)].ToString();
-                item.zMM9vbYbY60 = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1971775148 ^ 1971362138)].ToString());
-                item.l7e9vY0MCfD = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-723235532 ^ -723092824)].ToString();
-                item.PRL9vibFZOR = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183743258)].ToString();
-                item.M6v9vh2wjA7 = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829764181)].ToString());
-                item.CJI9verEsab = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105619693)];
-                item.nUp9vMTo35G = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867444113)].ToString();
-                item.pfZ9vl5x0Om = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1245531393 - -858906529) ^ 2104359638)].ToString();
-                item.CwZ9vs2RkMN = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(252820772 - -1247354900) ^ 1500008188)].ToString());
-                item.At99vTPDgjr = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 968924738)].ToString();
-                item.J6C9vwBxk58 = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239281607)].ToString();
+                ProductCombo item = new ProductCombo();
+                item.idProduct = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1677180004 ^ -1677036331)];
+                item.ProductName = SalesData.SalesDataAccess.AppendSelectedFactors(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063853758)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058429731)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 456862989)].ToString());
+                item.OverIdProduct = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -212987448)].ToString();
+                item.NowAmount = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1971775148 ^ 1971362138)].ToString());
+                item.Unit = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-723235532 ^ -723092824)].ToString();
+                item.StartTradeVolume = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183743258)].ToString();
+                item.Oour = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829764181)].ToString());
+                item.IsNull = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105619693)];
+                item.GroupName = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867444113)].ToString();
+                item.StartBalance = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1245531393 - -858906529) ^ 2104359638)].ToString();
+                item.FactoryPrice = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(252820772 - -1247354900) ^ 1500008188)].ToString());
+                item.TaxRate = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 968924738)].ToString();
+                item.ProductCode = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239281607)].ToString();
                 // Each product goes into both the backing list and the combo box so that the two
                 // stay in the same order.
-                AXW9q2IiiUy.Add(item);
-                aQS9qZstlfC.Items.Add(item);
+                ProductList.Add(item);
+                personComboBox.Items.Add(item);
                 // Only non-empty values are added, and repeats are not removed, so the same entry
                 // can appear more than once.
-                if (query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(689304853 ^ 689422955)].ToString() != "") rJT9qXimqc0.Items.Add(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519110644)].ToString());
+                if (query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(689304853 ^ 689422955)].ToString() != "") otherPersonComboBox.Items.Add(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519110644)].ToString());
             }
             query.pdm9v6taNAr.Close();
             //People
@@ -63,75 +63,75 @@ namespace EasyTaxpayer.Factor
             query.pdm9v6taNAr = command.ExecuteReader();
             while (query.pdm9v6taNAr.Read())
             {
-                EoAi6H9vVB2JrB5NmsoV item = new EoAi6H9vVB2JrB5NmsoV();
-                item.TUa9vW0yQN7 = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792576613)];
-                item.zS29v4wHe08 = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739441641)].ToString();
+                ProductCombo item = new ProductCombo();
+                item.idProduct = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792576613)];
+                item.ProductName = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739441641)].ToString();
                 // With ShowMobile set to 2 the mobile number is appended to the display name, but
                 // only when it is not empty.
-                if (DisplayData.ShowMobile == 2 && query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 253070287)].ToString() != "") item.zS29v4wHe08 += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381417778) + query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1024772280)].ToString();
-                item.IrC9voehJCm = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578763964)].ToString();
-                fC99qAk2CFM.Add(item);
-                XyD9qUVvKkh.Items.Add(item);
+                if (DisplayData.ShowMobile == 2 && query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 253070287)].ToString() != "") item.ProductName += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381417778) + query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1024772280)].ToString();
+                item.OverIdProduct = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578763964)].ToString();
+                PersonList.Add(item);
+                modelComboBox.Items.Add(item);
             }
             query.pdm9v6taNAr.Close();
 
             // Proposes the next invoice number using the sell numbering pattern. This runs before
             // the edit branch, which replaces it with the stored number when an invoice is opened.
-            aN59qKdZK9R.Text = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -184143084), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116556872), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(689304853 ^ 689349455), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779546504), Constants.FactorPatterns.Sell);
+            codeTextBox.Text = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -184143084), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116556872), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(689304853 ^ 689349455), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779546504), Constants.FactorPatterns.Sell);
 
             // The third list is loaded and its first entry selected only outside the Factor,
             // Taxpayer and Asset editions. SelectedIndex = 0 throws if the query returns no rows.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Asset)
+            if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
                 command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578350888), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
                 query.pdm9v6taNAr = command.ExecuteReader();
                 while (query.pdm9v6taNAr.Read())
                 {
-                    EoAi6H9vVB2JrB5NmsoV item = new EoAi6H9vVB2JrB5NmsoV();
-                    item.TUa9vW0yQN7 = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141550884)];
-                    item.zS29v4wHe08 = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639139580)].ToString();
-                    Hdp9qryHppx.Add(item);
-                    Rbn9cKjXCIp.Items.Add(item);
+                    ProductCombo item = new ProductCombo();
+                    item.idProduct = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141550884)];
+                    item.ProductName = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639139580)].ToString();
+                    PatternList.Add(item);
+                    detailKindComboBox.Items.Add(item);
                 }
                 query.pdm9v6taNAr.Close();
-                Rbn9cKjXCIp.SelectedIndex = 0;
+                detailKindComboBox.SelectedIndex = 0;
             }
 
-            if (wqh9qkrU1Pt != 0)
+            if (id != 0)
             {
-                if (UBA9qIDrH5O == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1872933083))
+                if (_indicator == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1872933083))
                 {
                     // The id is concatenated into the SQL text; it is an int, so only digits and a
                     // sign can appear.
-                    command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139920172) + wqh9qkrU1Pt.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                    command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139920172) + id.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
                     query.pdm9v6taNAr = command.ExecuteReader();
                     // Read's result is ignored, so an id with no header row makes the next column
                     // access throw.
                     query.pdm9v6taNAr.Read();
-                    aN59qKdZK9R.Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1238528071 ^ -1238443763)].ToString();
+                    codeTextBox.Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1238528071 ^ -1238443763)].ToString();
                     // Find is given the customer id from query, not a value read from this reader.
                     // If no customer in fC99qAk2CFM matches, Find returns null and reading its
                     // name throws.
-                    XyD9qUVvKkh.Text = fC99qAk2CFM.Find(query.ls59v1POCOs).zS29v4wHe08;
-                    RK59qzqW1KH.Value = (DateTime)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267662525)];
-                    ((Control)khn9qdVIw3W).Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 791961385)].ToString();
-                    ((Control)p3e9qcn4ghr).Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1892414560)].ToString();
-                    uuJ9qSQfilE.Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 140254626)].ToString();
+                    modelComboBox.Text = PersonList.Find(query.ls59v1POCOs).ProductName;
+                    dateTimePicker.Value = (DateTime)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267662525)];
+                    ((Control)discountTextBox).Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 791961385)].ToString();
+                    ((Control)taxTextBox).Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1892414560)].ToString();
+                    notesTextBox.Text = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 140254626)].ToString();
                     // int.Parse and DateTime.Parse throw on empty or malformed stored values;
                     // DateTime.Parse follows the current culture.
-                    nVp9qOIWpyu = int.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195231279)].ToString());
-                    LbT9q5YjjYC = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 124011088)].ToString());
-                    AiB9qEWHinH = DateTime.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993746474)].ToString());
+                    customerID = int.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195231279)].ToString());
+                    buyerAllowance = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 124011088)].ToString());
+                    setDate = DateTime.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993746474)].ToString());
                     // These two header fields are read only outside the Factor and Taxpayer
                     // editions.
-                    if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+                    if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                     {
-                        Kt79qn22ENw = int.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1424633563 ^ 1424165115)].ToString());
-                        wtx9qJx6d2W = int.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 674224361)].ToString());
+                        cod = int.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1424633563 ^ 1424165115)].ToString());
+                        sellerID = int.Parse(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 674224361)].ToString());
                     }
                     query.pdm9v6taNAr.Close();
                 }
-                command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713334692) + wqh9qkrU1Pt.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739991855), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713334692) + id.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739991855), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
                 query.pdm9v6taNAr = command.ExecuteReader();
                 while (query.pdm9v6taNAr.Read())
                 {
@@ -143,8 +143,8 @@ namespace EasyTaxpayer.Factor
                     // Array is sized to the list's column count and index 0 is left null; the row
                     // number is written into it after all rows are loaded. The list needs at least
                     // ten columns or indexes 1–9 throw.
-                    string[] columns = new string[Crf9qeEtw4e.Columns.Count];
-                    columns[1] = abd9dKMFwJWHKSo0wRM.pd5XYcMKW9ZwLaJO30p.R0oMP95yra(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1424633563 ^ 1424554137)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -422034003)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897663019)].ToString());
+                    string[] columns = new string[itemsListView.Columns.Count];
+                    columns[1] = SalesData.SalesDataAccess.AppendSelectedFactors(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1424633563 ^ 1424554137)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -422034003)].ToString(), query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897663019)].ToString());
                     columns[2] = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969209244)].ToString();
                     columns[3] = quantity.ToString();
                     columns[4] = unitPrice.ToString();
@@ -157,35 +157,35 @@ namespace EasyTaxpayer.Factor
                     columns[9] = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 398797252)].ToString();
                     ListViewItem row = new ListViewItem(columns);
                     row.Tag = query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1727221994 ^ 1727096740)].ToString();
-                    Crf9qeEtw4e.Items.Add(row);
-                    EoAi6H9vVB2JrB5NmsoV item = new EoAi6H9vVB2JrB5NmsoV();
-                    item.TUa9vW0yQN7 = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69552633)];
-                    item.zMM9vbYbY60 = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 556120193)].ToString());
-                    WOk9qDlX2GH.Add(item);
+                    itemsListView.Items.Add(row);
+                    ProductCombo item = new ProductCombo();
+                    item.idProduct = (int)query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69552633)];
+                    item.NowAmount = Numeral.ToDouble(query.pdm9v6taNAr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 556120193)].ToString());
+                    OrgItemList.Add(item);
                     // Accumulates with +=, so OnY9qmA2hQv must start at zero before the loop; the
                     // per-line amount here matches column 8. For example, 3 × 100 − 20 + 27 adds
                     // 307.
-                    OnY9qmA2hQv += (quantity * unitPrice - discount + tax);
+                    sumOrgTF += (quantity * unitPrice - discount + tax);
                 }
                 query.pdm9v6taNAr.Close();
-                ((Control)CsU9qBiLd50).Text = OnY9qmA2hQv.ToString();
+                ((Control)balanceTextBox).Text = sumOrgTF.ToString();
                 // Grand total is the line-item sum minus the header value shown in khn9qdVIw3W
                 // plus the one in p3e9qcn4ghr. double.Parse throws if either box holds text that
                 // is not a number, for example an empty database field.
-                RGy9qfejkoJ = OnY9qmA2hQv - double.Parse(((Control)khn9qdVIw3W).Text) + double.Parse(((Control)p3e9qcn4ghr).Text);
-                ((Control)unf9qCcW3vn).Text = RGy9qfejkoJ.ToString();
+                sumFina = sumOrgTF - double.Parse(((Control)discountTextBox).Text) + double.Parse(((Control)taxTextBox).Text);
+                ((Control)totalTextBox).Text = sumFina.ToString();
             }
-            else if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Asset)
+            else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
                 // Only runs when no invoice was opened. It relies on the list filled above having
                 // at least one entry; an empty result makes Hdp9qryHppx[0] throw.
-                if (Hdp9qryHppx[0].TUa9vW0yQN7 != 0)
+                if (PatternList[0].idProduct != 0)
                 {
-                    Rbn9cKjXCIp.Text = Hdp9qryHppx[0].zS29v4wHe08;
+                    detailKindComboBox.Text = PatternList[0].ProductName;
                 }
-                else if (Rbn9cKjXCIp.Items.Count > 0)
+                else if (detailKindComboBox.Items.Count > 0)
                 {
-                    Rbn9cKjXCIp.SelectedIndex = 0;
+                    detailKindComboBox.SelectedIndex = 0;
                 }
             }
             //Close
@@ -193,14 +193,14 @@ namespace EasyTaxpayer.Factor
 
             // Numbers the rows from 1 in display order once every line is in the list. For
             // example, three lines get 1, 2 and 3.
-            for (int ww = 0; ww < Crf9qeEtw4e.Items.Count; ww++)
-                Crf9qeEtw4e.Items[ww].SubItems[0].Text = (ww + 1).ToString();
+            for (int ww = 0; ww < itemsListView.Items.Count; ww++)
+                itemsListView.Items[ww].SubItems[0].Text = (ww + 1).ToString();
             // For this mode the invoice id is cleared after the lines are loaded, so later code
             // treats the form as a new invoice while the copied lines stay in the list.
-            if (UBA9qIDrH5O == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 123859064)) wqh9qkrU1Pt = 0;
+            if (_indicator == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 123859064)) id = 0;
             // Columns are resized only after all rows and numbers are in place, unless the setting
             // is 2.
-            if (DisplayData.AutoSizeList != 2) ValdaLor.Classes.ControlTools.ListAutoSizeColumns(Crf9qeEtw4e);
+            if (DisplayData.AutoSizeList != 2) ValdaLor.Classes.ControlTools.ListAutoSizeColumns(itemsListView);
         }
     }
 }

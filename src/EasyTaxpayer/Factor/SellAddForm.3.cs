@@ -1,7 +1,6 @@
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Code.Data.OleDb;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using System;
@@ -13,27 +12,27 @@ namespace EasyTaxpayer.Factor
 {
     public partial class SellAddForm : LocalForm
     {
-        private void MyButtonAdd_Click(object sender, EventArgs e)
+        private void SaveButtonClick(object sender, EventArgs e)
         {
             // An invoice with no item lines is rejected before any validation or database work.
-            if (LV.Items.Count == 0)
+            if (itemsListView.Items.Count == 0)
             {
                 MessageBoxFa.Show("لیست کالای فروش خالی می باشد", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
 
-            if (!validatorExtender1.Validate())
+            if (!validator.Validate())
                 return;
 
             // The duplicate search skips the row whose ID equals pOrder, so an edited invoice
             // never matches its own number. A real duplicate is only a warning: answering Yes
             // saves it anyway.
-            if (FunctionSql.DataBase.ExistStringInField("Sell", "Number", this.textBox1.Text.Trim(), "ID", this.pOrder) && MessageBoxFa.Show("شماره فاکتور فعلی قبلا در برنامه ذخیره شده است" + Environment.NewLine + "آیا وجود این فاکتور در برنامه مجاز است", "", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No) return;
+            if (DataAccess.Exists("Sell", "Number", this.codeTextBox.Text.Trim(), "ID", this.id) && MessageBoxFa.Show("شماره فاکتور فعلی قبلا در برنامه ذخیره شده است" + Environment.NewLine + "آیا وجود این فاکتور در برنامه مجاز است", "", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No) return;
 
 
             // The date is compared with today's date at midnight, so any later day asks for
             // confirmation. Answering Yes saves the future date.
-            if (easyDateTime1.Value > DateTime.Today)
+            if (dateTimePicker.Value > DateTime.Today)
                 if (MessageBoxFa.Show("تاریخ فاکتور فعلی از تاریخ امروز بزرگتر است" + Environment.NewLine + "آیا ذخیره فاکتور در برنامه مجاز است", "", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
                     return;
 
@@ -44,19 +43,19 @@ namespace EasyTaxpayer.Factor
             var num = 0;
             var num2 = 0;
             // Type1 is the combo index plus one, so index 2 stores 3. Index 0 leaves Type1 at 0.
-            if (cmbOneSeller.SelectedIndex > 0)
-                num2 = cmbOneSeller.SelectedIndex + 1;
+            if (detailGroupComboBox.SelectedIndex > 0)
+                num2 = detailGroupComboBox.SelectedIndex + 1;
 
             var num3 = -1;
             var text = "";
             // The pattern provider is read only in the editions other than Factor and Taxpayer,
             // and only for the second entry. A provider with code 0 forces Type1 back to 1.
-            if (AppInfo.Software != Constants.Softwares.Factor && AppInfo.Software != Constants.Softwares.Taxpayer && cmbOneSeller.SelectedIndex == 1)
+            if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && detailGroupComboBox.SelectedIndex == 1)
             {
-                var provider = (Provider)cmbPattern.SelectedItem;
-                num3 = provider.TList1_Code;
-                text = provider.TList1_FullName;
-                if (provider.TList1_Code == 0)
+                var provider = (ProductCombo)detailKindComboBox.SelectedItem;
+                num3 = provider.idProduct;
+                text = provider.ProductName;
+                if (provider.idProduct == 0)
                     num2 = 1;
             }
 
@@ -66,7 +65,7 @@ namespace EasyTaxpayer.Factor
             OleDbCommand oleDbCommand;
             // pOrder of zero means a new invoice. Any other value is the ID of the row being
             // edited, and that row is updated in place.
-            if (pOrder == 0)
+            if (id == 0)
             {
                 flag = true;
                 flag2 = true;
@@ -74,7 +73,7 @@ namespace EasyTaxpayer.Factor
                 {
                     // On an empty Sell table MAX returns DBNull, the cast throws and num stays 0.
                     // The first invoice therefore gets OrderIndex 1.
-                    num = (int)FunctionSql.DataBase.ExecuteScalar("SELECT MAX(OrderIndex) FROM Sell");
+                    num = (int)DataAccess.getCommandString("SELECT MAX(OrderIndex) FROM Sell");
                 }
                 catch { }
 
@@ -109,11 +108,11 @@ namespace EasyTaxpayer.Factor
                 {
                     if (ValdaLor.Code.Utils.DisplayData.BillPay == 0)
                     {
-                        num6 = this.pTax;
+                        num6 = this.sumFina;
                     }
                     else
                     {
-                        num7 = this.pTax;
+                        num7 = this.sumFina;
                     }
                 }
 
@@ -121,23 +120,23 @@ namespace EasyTaxpayer.Factor
                 // follow the placeholder order of the statement it fills, so a new column needs
                 // its parameter added at the same position.
                 commandText = "INSERT INTO Sell (OrderIndex,Number,TList1_Code,TList1_FullName,Date_,Amount,Price,[Sum],Description_,LogICode,LogIDate,PatternCode,MalyatBarArzeshAfzoode,AvarezeHazineh,OnvaneForoosh)        VALUES (@OrderIndex,@Number,@TList1_Code,@TList1_FullName,@Date_,@Amount,@Price,@Sum,@Description_,@LogICode,@LogIDate,@PatternCode,@MalyatBarArzeshAfzoode,@AvarezeHazineh,@OnvaneForoosh)";
-                if (AppInfo.Software != Constants.Softwares.Factor && AppInfo.Software != Constants.Softwares.Taxpayer)
+                if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                 {
                     commandText = "INSERT INTO Sell (OrderIndex,Number,TList1_Code,TList1_FullName,Date_,Amount,Price,[Sum],Description_,LogICode,LogIDate,Type1,PayType1,PayType1_Code,PatternCode,MalyatBarArzeshAfzoode,AvarezeHazineh,OnvaneForoosh)        VALUES (@OrderIndex,@Number,@TList1_Code,@TList1_FullName,@Date_,@Amount,@Price,@Sum,@Description_,@LogICode,@LogIDate,@Type1,@PayType1,@PayType1_Code,@PatternCode,@MalyatBarArzeshAfzoode,@AvarezeHazineh,@OnvaneForoosh)";
                 }
 
-                oleDbCommand = new OleDbCommand(commandText, FunctionSql.DataBase.Connection);
+                oleDbCommand = new OleDbCommand(commandText, DataAccess.Connection);
                 oleDbCommand.Parameters.AddWithValue("@OrderIndex", num);
-                oleDbCommand.Parameters.AddWithValue("@Number", textBox1.Text);
-                oleDbCommand.Parameters.AddWithValue("@TList1_Code", arr[cmbProvider.SelectedIndex].TList1_Code);
-                oleDbCommand.Parameters.AddWithValue("@TList1_FullName", arr[cmbProvider.SelectedIndex].TList1_FullName);
-                oleDbCommand.Parameters.AddWithValue("@Date_", easyDateTime1.Value);
-                oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(txtAmount.Text));
-                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(txtPrice.Text));
+                oleDbCommand.Parameters.AddWithValue("@Number", codeTextBox.Text);
+                oleDbCommand.Parameters.AddWithValue("@TList1_Code", PersonList[modelComboBox.SelectedIndex].idProduct);
+                oleDbCommand.Parameters.AddWithValue("@TList1_FullName", PersonList[modelComboBox.SelectedIndex].ProductName);
+                oleDbCommand.Parameters.AddWithValue("@Date_", dateTimePicker.Value);
+                oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(quantityTextBox.Text));
+                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(unitPriceTextBox.Text));
                 // The header Sum is pTax, not Amount multiplied by Price.
-                oleDbCommand.Parameters.AddWithValue("@Sum", this.pTax);
-                oleDbCommand.Parameters.AddWithValue("@Description_", textBox2.Text);
-                if (AppInfo.Software != Constants.Softwares.Factor && AppInfo.Software != Constants.Softwares.Taxpayer)
+                oleDbCommand.Parameters.AddWithValue("@Sum", this.sumFina);
+                oleDbCommand.Parameters.AddWithValue("@Description_", descriptionTextBox.Text);
+                if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                 {
                     oleDbCommand.Parameters.AddWithValue("@Type1", num2);
                     oleDbCommand.Parameters.AddWithValue("@PayType1_Code", num3);
@@ -152,27 +151,27 @@ namespace EasyTaxpayer.Factor
                 oleDbCommand.ExecuteNonQuery();
                 // From here on pOrder holds the new OrderIndex. The item lines below use it as
                 // their FactorID, and a second save on the same form would take the update branch.
-                pOrder = num;
-                OnFactorInserted();
+                id = num;
+                CreateStoreExit();
             }
             else
             {
                 commandText = "UPDATE Sell SET Number=@Number,TList1_Code=@TList1_Code,TList1_FullName=@TList1_FullName,Date_=@Date_,Amount=@Amount,Price=@Price,[Sum]=@Sum,Description_=@Description_,LogUCode=@LogUCode,OnvaneForoosh=@OnvaneForoosh WHERE ID=@ID";
-                if (AppInfo.Software != Constants.Softwares.Factor && AppInfo.Software != Constants.Softwares.Taxpayer)
+                if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                 {
                     commandText = "UPDATE Sell SET Number=@Number,TList1_Code=@TList1_Code,TList1_FullName=@TList1_FullName,Date_=@Date_,Amount=@Amount,Price=@Price,[Sum]=@Sum,Description_=@Description_,Type1=@Type1,PayType1=@PayType1,PayType1_Code=@PayType1_Code,LogUCode=@LogUCode,OnvaneForoosh=@OnvaneForoosh WHERE ID=@ID";
                 }
 
-                oleDbCommand = new OleDbCommand(commandText, FunctionSql.DataBase.Connection);
-                oleDbCommand.Parameters.AddWithValue("@Number", textBox1.Text);
-                oleDbCommand.Parameters.AddWithValue("@TList1_Code", arr[cmbProvider.SelectedIndex].TList1_Code);
-                oleDbCommand.Parameters.AddWithValue("@TList1_FullName", arr[cmbProvider.SelectedIndex].TList1_FullName);
-                oleDbCommand.Parameters.AddWithValue("@Date_", easyDateTime1.Value);
-                oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(txtAmount.Text));
-                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(txtPrice.Text));
-                oleDbCommand.Parameters.AddWithValue("@Sum", this.pTax);
-                oleDbCommand.Parameters.AddWithValue("@Description_", textBox2.Text);
-                if (AppInfo.Software != Constants.Softwares.Factor && AppInfo.Software != Constants.Softwares.Taxpayer)
+                oleDbCommand = new OleDbCommand(commandText, DataAccess.Connection);
+                oleDbCommand.Parameters.AddWithValue("@Number", codeTextBox.Text);
+                oleDbCommand.Parameters.AddWithValue("@TList1_Code", PersonList[modelComboBox.SelectedIndex].idProduct);
+                oleDbCommand.Parameters.AddWithValue("@TList1_FullName", PersonList[modelComboBox.SelectedIndex].ProductName);
+                oleDbCommand.Parameters.AddWithValue("@Date_", dateTimePicker.Value);
+                oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(quantityTextBox.Text));
+                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(unitPriceTextBox.Text));
+                oleDbCommand.Parameters.AddWithValue("@Sum", this.sumFina);
+                oleDbCommand.Parameters.AddWithValue("@Description_", descriptionTextBox.Text);
+                if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                 {
                     oleDbCommand.Parameters.AddWithValue("@Type1", num2);
                     oleDbCommand.Parameters.AddWithValue("@PayType1_Code", num3);
@@ -180,16 +179,16 @@ namespace EasyTaxpayer.Factor
                 }
 
                 oleDbCommand.Parameters.AddWithValue("@LogUCode", User.CurrentUser.ID);
-                oleDbCommand.Parameters.AddWithValue("@ID", pOrder);
+                oleDbCommand.Parameters.AddWithValue("@ID", id);
                 oleDbCommand.ExecuteNonQuery();
                 // Editing replaces the item list wholesale. Every old line for this invoice is
                 // deleted, and the loop below inserts the lines currently shown in LV.
-                FunctionSql.DataBase.ExecuteNonQuery("DELETE FROM SellProperties WHERE FactorID=" + pOrder);
-                OnFactorUpdated();
+                DataAccess.setCommand("DELETE FROM SellProperties WHERE FactorID=" + id);
+                UpdateStoreExit();
             }
 
             commandText = "SELECT MAX(ID) FROM SellProperties";
-            oleDbCommand = new OleDbCommand(commandText, FunctionSql.DataBase.Connection);
+            oleDbCommand = new OleDbCommand(commandText, DataAccess.Connection);
             var num8 = 0;
             try
             {
@@ -204,26 +203,26 @@ namespace EasyTaxpayer.Factor
             // amount, 4 the price, 6 the line sum, 7 the discount and 9 the barcode. Tag and the
             // numeric columns must parse, or the save stops part way with the header already
             // written.
-            for (var i = 0; i < LV.Items.Count; i++)
+            for (var i = 0; i < itemsListView.Items.Count; i++)
             {
                 num8++;
                 commandText = "insert into SellProperties(ID,FactorID,Commodity_Code,Commodity_FullName,Amount,Price,[Sum],Barcode,Discount)        VALUES (@ID,@FactorID,@Commodity_Code,@Commodity_FullName,@Amount,@Price,@Sum,@Barcode,@Discount)";
-                oleDbCommand = new OleDbCommand(commandText, FunctionSql.DataBase.Connection);
+                oleDbCommand = new OleDbCommand(commandText, DataAccess.Connection);
                 oleDbCommand.Parameters.AddWithValue("@ID", num8);
-                oleDbCommand.Parameters.AddWithValue("@FactorID", pOrder);
-                oleDbCommand.Parameters.AddWithValue("@Commodity_Code", int.Parse(LV.Items[i].Tag.ToString()));
-                oleDbCommand.Parameters.AddWithValue("@Commodity_FullName", LV.Items[i].SubItems[1].Text);
-                oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(LV.Items[i].SubItems[3].Text));
-                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(LV.Items[i].SubItems[4].Text));
-                oleDbCommand.Parameters.AddWithValue("@Sum", double.Parse(LV.Items[i].SubItems[6].Text));
-                oleDbCommand.Parameters.AddWithValue("@Barcode", LV.Items[i].SubItems[9].Text);
-                oleDbCommand.Parameters.AddWithValue("@Discount", double.Parse(LV.Items[i].SubItems[7].Text));
+                oleDbCommand.Parameters.AddWithValue("@FactorID", id);
+                oleDbCommand.Parameters.AddWithValue("@Commodity_Code", int.Parse(itemsListView.Items[i].Tag.ToString()));
+                oleDbCommand.Parameters.AddWithValue("@Commodity_FullName", itemsListView.Items[i].SubItems[1].Text);
+                oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(itemsListView.Items[i].SubItems[3].Text));
+                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(itemsListView.Items[i].SubItems[4].Text));
+                oleDbCommand.Parameters.AddWithValue("@Sum", double.Parse(itemsListView.Items[i].SubItems[6].Text));
+                oleDbCommand.Parameters.AddWithValue("@Barcode", itemsListView.Items[i].SubItems[9].Text);
+                oleDbCommand.Parameters.AddWithValue("@Discount", double.Parse(itemsListView.Items[i].SubItems[7].Text));
                 oleDbCommand.ExecuteNonQuery();
                 Thread.Sleep(10);
             }
 
             // The connection is closed before the invoice pattern number is advanced.
-            FunctionSql.DataBase.Connection.Close();
+            DataAccess.Connection.Close();
             if (flag)
             {
                 // The numbering moves forward only after a new invoice is inserted. Edits keep the
@@ -247,30 +246,30 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private void SendSellSms(int c)
         {
-            if (arr[cmbProvider.SelectedIndex].Mobile == "")
+            if (PersonList[modelComboBox.SelectedIndex].OverIdProduct == "")
                 return;
 
             if (!SMS.Enable)
                 return;
 
-            if (Array.Find(AppInfo.SmsSections, (ValdaLor.Code.SMSSection x) => x.AutoSend).AutoSend)
-                SellSms.Send(c);
+            if (Array.Find(ValdaLor.Code.Settings.SMSSections, (ValdaLor.Code.SMSSection x) => x.AutoSend).AutoSend)
+                SalesData.SalesDataAccess.SendSmsNotification(c);
         }
 
-        private void MyButtonCancel_Click(object sender, EventArgs e)
+        private void CloseButtonClick(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();
         }
 
-        private void ValidatorExtender1_OnValidateValue(object sender, ValidateProEventArgs e)
+        private void ValidatorValidatePro(object sender, ValidateProEventArgs e)
         {
             if (e.Control.Name == "txtFactorCode")
             {
                 // Setting PerformDefault to false replaces the extender's own check for this
                 // control with the rules below.
                 e.PerformDefault = false;
-                if (textBox1.Text == "")
+                if (codeTextBox.Text == "")
                 {
                     e.ErrorString = "شماره فاکتور خالی است";
                     e.ValidateOK = false;
@@ -282,14 +281,14 @@ namespace EasyTaxpayer.Factor
                 e.PerformDefault = false;
                 // An empty provider text and a text with no matching selection are reported
                 // separately. Both must pass, because arr is indexed by SelectedIndex when saving.
-                if (cmbProvider.Text == "")
+                if (modelComboBox.Text == "")
                 {
                     e.ErrorString = "مبلغ خالی است";
                     e.ValidateOK = false;
                     return;
                 }
 
-                if (cmbProvider.SelectedIndex == -1)
+                if (modelComboBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "موردی انتخاب نشده است";
                     e.ValidateOK = false;
@@ -299,7 +298,7 @@ namespace EasyTaxpayer.Factor
             else if (e.Control.Name == "txtDate")
             {
                 e.PerformDefault = false;
-                if (!easyDateTime1.Value.HasValue)
+                if (!dateTimePicker.Value.HasValue)
                 {
                     e.ErrorString = "تاریخ خالی است";
                     e.ValidateOK = false;
@@ -309,14 +308,14 @@ namespace EasyTaxpayer.Factor
             else if (e.Control.Name == "txtAmount")
             {
                 e.PerformDefault = false;
-                if (txtAmount.Text == "")
+                if (quantityTextBox.Text == "")
                 {
                     e.ErrorString = "مبلغ خالی است";
                     e.ValidateOK = false;
                     return;
                 }
 
-                if (!double.TryParse(txtAmount.Text, out _))
+                if (!double.TryParse(quantityTextBox.Text, out _))
                 {
                     e.ErrorString = "مبلغ وارد شده صحیح نمی باشد";
                     e.ValidateOK = false;
@@ -324,7 +323,7 @@ namespace EasyTaxpayer.Factor
                 }
 
                 // The amount may not exceed pMax. A value equal to pMax is accepted.
-                if (double.Parse(txtAmount.Text) > pMax)
+                if (double.Parse(quantityTextBox.Text) > pMax)
                 {
                     e.ErrorString = "مبلغ وارد شده بیش از موجودی کالا می باشد";
                     e.ValidateOK = false;
@@ -334,7 +333,7 @@ namespace EasyTaxpayer.Factor
             else if (e.Control.Name == "txtPrice")
             {
                 e.PerformDefault = false;
-                if (txtPrice.Text == "")
+                if (unitPriceTextBox.Text == "")
                 {
                     e.ErrorString = "مبلغ خالی است";
                     e.ValidateOK = false;
@@ -342,7 +341,7 @@ namespace EasyTaxpayer.Factor
                 }
 
                 // Price only has to parse as a number. Zero and negative values pass this check.
-                if (!double.TryParse(txtPrice.Text, out _))
+                if (!double.TryParse(unitPriceTextBox.Text, out _))
                 {
                     e.ErrorString = "مبلغ وارد شده صحیح نمی باشد";
                     e.ValidateOK = false;
@@ -352,7 +351,7 @@ namespace EasyTaxpayer.Factor
             else if (e.Control.Name == "cmbEscape")
             {
                 e.PerformDefault = false;
-                if (cmbPattern.SelectedIndex == -1)
+                if (detailKindComboBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "الگو فروش را معین نمائید";
                     e.ValidateOK = false;

@@ -1,14 +1,7 @@
 using ValdaLor.Classes;
 using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
-using ValdaLor.Data;
 using ValdaLor.Forms;
-using ValdaLor.PriceControl.Data;
-using ValdaLor.PriceControl.Data.StructureClasses;
-using ValdaLor.Taxpayer.Extension;
-using ValdaLor.Taxpayer.Server;
-using ValdaLor.Taxpayer.Server.Data;
-using ValdaLor.Taxpayer.Server.Data.StructureClasses;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,20 +18,20 @@ namespace EasyTaxpayer.Factor
         /// Each branch turns off default validation and reports only the first failing rule. Fields
         /// with no branch keep the default behaviour.
         /// </summary>
-        private void ValidatorValidatePro(object c, ValidateProEventArgs e)
+        private void PersonValidatorValidatePro(object c, ValidateProEventArgs e)
         {
-            if (e.Control.Name == this.aQS9qZstlfC.Name)
+            if (e.Control.Name == this.personComboBox.Name)
             {
                 e.PerformDefault = false;
 
-                if (this.aQS9qZstlfC.Text == "")
+                if (this.personComboBox.Text == "")
                 {
                     e.ErrorString = "کالا را وارد کنید";
                     e.ValidateOK = false;
                     return;
                 }
 
-                if (this.aQS9qZstlfC.SelectedIndex == -1)
+                if (this.personComboBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "کالا در فهرست کالا و خدمت وجود ندارد";
                     e.ValidateOK = false;
@@ -46,18 +39,18 @@ namespace EasyTaxpayer.Factor
                 }
             }
 
-            else if (e.Control.Name == this.rJT9qXimqc0.Name)
+            else if (e.Control.Name == this.otherPersonComboBox.Name)
             {
                 e.PerformDefault = false;
 
-                if (this.rJT9qXimqc0.Text == "")
+                if (this.otherPersonComboBox.Text == "")
                 {
                     e.ErrorString = "کالا را وارد کنید";
                     e.ValidateOK = false;
                     return;
                 }
 
-                if (this.rJT9qXimqc0.SelectedIndex == -1)
+                if (this.otherPersonComboBox.SelectedIndex == -1)
                 {
                     e.ErrorString = "کالا در فهرست کالا و خدمت وجود ندارد";
                     e.ValidateOK = false;
@@ -65,13 +58,13 @@ namespace EasyTaxpayer.Factor
                 }
             }
 
-            else if (e.Control.Name == this.KKA9qvbirun.Name)
+            else if (e.Control.Name == this.personNameTextBox.Name)
             {
                 double d;
 
                 e.PerformDefault = false;
 
-                if (this.KKA9qvbirun.Text == "")
+                if (this.personNameTextBox.Text == "")
                 {
                     e.ErrorString = "بارکد را وارد کنید";
                     e.ValidateOK = false;
@@ -83,81 +76,81 @@ namespace EasyTaxpayer.Factor
                 // item's code shortened by the suffix count. The same segment is then parsed and
                 // written as the unit price, so it must be numeric. For example, with counts 2, 5
                 // and 1, an 8-character scan contributes characters 3 to 7.
-                if (PriceBarcodes.PriceBarcodeEnable && this.KKA9qvbirun.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
+                if (PriceBarcodes.PriceBarcodeEnable && this.personNameTextBox.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
                 {
                     // The Exists and Find calls repeat the same predicate. If the matching rule
                     // changes, both must change together, along with the copies in
                     // BarcodeTextBoxKeyDown.
-                    if (this.AXW9q2IiiUy.Exists(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.U6t9vxARc5W(PriceBarcodes.BarcodePostCount).Equals(this.KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); }) && double.TryParse(this.KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out d))
+                    if (this.ProductList.Exists(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); }) && double.TryParse(this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out d))
                     {
-                        this.aQS9qZstlfC.SelectedItem = this.AXW9q2IiiUy.Find(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.U6t9vxARc5W(PriceBarcodes.BarcodePostCount).Equals(this.KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); });
-                        this.TRD9cUTtggT.Text = this.KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
+                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); });
+                        this.weightTextBox.Text = this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
                         // With a price-bearing barcode, the price already comes from the scan, so
                         // the discount is reset to zero and the item's stored discount is ignored.
-                        this.Ly39cZvI0GD.Text = 0.ToString();
+                        this.firstValueTextBox.Text = 0.ToString();
                     }
                     else
                     {
                         e.ErrorString = "بارکد اشتباه است";
-                        this.KKA9qvbirun.SelectAll();
+                        this.personNameTextBox.SelectAll();
                         e.ValidateOK = false;
                         return;
                     }
                 }
 
-                else if (this.AXW9q2IiiUy.Exists(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.Equals(this.KKA9qvbirun.Text); }))
+                else if (this.ProductList.Exists(delegate (ProductCombo v) { return v.ProductCode.Equals(this.personNameTextBox.Text); }))
                 {
-                    this.aQS9qZstlfC.SelectedItem = this.AXW9q2IiiUy.Find(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.Equals(this.KKA9qvbirun.Text); });
-                    this.TRD9cUTtggT.Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].zMM9vbYbY60.ToString();
+                    this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return v.ProductCode.Equals(this.personNameTextBox.Text); });
+                    this.weightTextBox.Text = this.ProductList[this.personComboBox.SelectedIndex].NowAmount.ToString();
 
-                    if (double.TryParse(this.wQY9cams6k5.Text, out d))
+                    if (double.TryParse(this.quantityTextBox.Text, out d))
                     {
                         // Here the per-unit discount is multiplied by the current quantity. The
                         // key handler copies the raw per-unit value instead. A non-numeric
                         // quantity leaves the discount untouched.
-                        this.Ly39cZvI0GD.Text = (double.Parse(this.wQY9cams6k5.Text) * this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].M6v9vh2wjA7).ToString();
+                        this.firstValueTextBox.Text = (double.Parse(this.quantityTextBox.Text) * this.ProductList[this.personComboBox.SelectedIndex].Oour).ToString();
                     }
                 }
 
-                else if (this.AXW9q2IiiUy.Exists(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.CGA9vOSvZLa.Zfs9vZ5w04g(this.KKA9qvbirun.Text); }))
+                else if (this.ProductList.Exists(delegate (ProductCombo v) { return v.StartTradeVolume.Equals(this.personNameTextBox.Text); }))
                 {
-                    this.aQS9qZstlfC.SelectedItem = this.AXW9q2IiiUy.Find(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.CGA9vOSvZLa.Zfs9vZ5w04g(this.KKA9qvbirun.Text); });
-                    this.TRD9cUTtggT.Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].zMM9vbYbY60.ToString();
+                    this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return v.StartTradeVolume.Equals(this.personNameTextBox.Text); });
+                    this.weightTextBox.Text = this.ProductList[this.personComboBox.SelectedIndex].NowAmount.ToString();
 
-                    if (double.TryParse(this.wQY9cams6k5.Text, out d))
+                    if (double.TryParse(this.quantityTextBox.Text, out d))
                     {
-                        this.Ly39cZvI0GD.Text = (double.Parse(this.wQY9cams6k5.Text) * this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].M6v9vh2wjA7).ToString();
+                        this.firstValueTextBox.Text = (double.Parse(this.quantityTextBox.Text) * this.ProductList[this.personComboBox.SelectedIndex].Oour).ToString();
                     }
                 }
 
                 else
                 {
                     e.ErrorString = "بارکد یافت نشد";
-                    this.KKA9qvbirun.SelectAll();
+                    this.personNameTextBox.SelectAll();
                     e.ValidateOK = false;
                     return;
                 }
             }
 
-            else if (e.Control.Name == this.wQY9cams6k5.Name)
+            else if (e.Control.Name == this.quantityTextBox.Name)
             {
                 e.PerformDefault = false;
 
-                if (this.wQY9cams6k5.Text == "")
+                if (this.quantityTextBox.Text == "")
                 {
                     e.ErrorString = "تعداد را وارد کنید";
                     e.ValidateOK = false;
                     return;
                 }
 
-                else if (!double.TryParse(this.wQY9cams6k5.Text, out _))
+                else if (!double.TryParse(this.quantityTextBox.Text, out _))
                 {
                     e.ErrorString = "تعداد به درستی وارد نشده است";
                     e.ValidateOK = false;
                     return;
                 }
 
-                else if (double.Parse(this.wQY9cams6k5.Text) <= 0)
+                else if (double.Parse(this.quantityTextBox.Text) <= 0)
                 {
                     e.ErrorString = "تعداد باید بزرگتر از صفر باشد";
                     e.ValidateOK = false;
@@ -165,18 +158,18 @@ namespace EasyTaxpayer.Factor
                 }
             }
 
-            else if (e.Control.Name == this.TRD9cUTtggT.Name)
+            else if (e.Control.Name == this.weightTextBox.Name)
             {
                 e.PerformDefault = false;
 
-                if (this.TRD9cUTtggT.Text == "")
+                if (this.weightTextBox.Text == "")
                 {
                     e.ErrorString = "مبلغ واحد را وارد کنید";
                     e.ValidateOK = false;
                     return;
                 }
 
-                else if (!double.TryParse(this.TRD9cUTtggT.Text, out _))
+                else if (!double.TryParse(this.weightTextBox.Text, out _))
                 {
                     e.ErrorString = "مبلغ واحد به درستی وارد نشده است";
                     e.ValidateOK = false;
@@ -184,25 +177,25 @@ namespace EasyTaxpayer.Factor
                 }
             }
 
-            else if (e.Control.Name == this.Ly39cZvI0GD.Name)
+            else if (e.Control.Name == this.firstValueTextBox.Name)
             {
                 e.PerformDefault = false;
 
-                if (this.Ly39cZvI0GD.Text == "")
+                if (this.firstValueTextBox.Text == "")
                 {
                     e.ErrorString = "مبلغ تخفیف را وارد کنید";
                     e.ValidateOK = false;
                     return;
                 }
 
-                else if (!double.TryParse(this.Ly39cZvI0GD.Text, out _))
+                else if (!double.TryParse(this.firstValueTextBox.Text, out _))
                 {
                     e.ErrorString = "مبلغ تخفیف به درستی وارد نشده است";
                     e.ValidateOK = false;
                     return;
                 }
 
-                else if (double.Parse(this.Ly39cZvI0GD.Text) > double.Parse(this.lCv9cBXwfmf.Text))
+                else if (double.Parse(this.firstValueTextBox.Text) > double.Parse(this.unitPriceTextBox.Text))
                 {
                     e.ErrorString = "مبلغ تخفیف از مبلغ کل بیشتر است";
                     e.ValidateOK = false;
@@ -210,17 +203,17 @@ namespace EasyTaxpayer.Factor
                 }
             }
 
-            else if (e.Control.Name == this.NpO9B7vgXIQ.Name)
+            else if (e.Control.Name == this.secondValueTextBox.Name)
             {
                 e.PerformDefault = false;
 
-                if (this.NpO9B7vgXIQ.Text == "")
+                if (this.secondValueTextBox.Text == "")
                 {
                     e.ErrorString = "مبلغ مالیات را وارد کنید";
                     e.ValidateOK = false;
                     return;
                 }
-                else if (!double.TryParse(this.NpO9B7vgXIQ.Text, out _))
+                else if (!double.TryParse(this.secondValueTextBox.Text, out _))
                 {
                     e.ErrorString = "مبلغ مالیات به درستی وارد نشده است";
                     e.ValidateOK = false;
@@ -232,51 +225,51 @@ namespace EasyTaxpayer.Factor
 
         #region ItemsSelectionChanged
 
-        private void ItemsListSelectionChanged(object c, EventArgs e)
+        private void ItemsListViewSelectedIndexChanged(object c, EventArgs e)
         {
             // Move buttons are enabled only when the list has more than one row. The first row
             // cannot move up and the last cannot move down. With a multi-selection, only the first
             // selected row decides this.
-            if (this.Crf9qeEtw4e.SelectedItems.Count > 0)
+            if (this.itemsListView.SelectedItems.Count > 0)
             {
-                this.LB09q1kPQec.Enabled = this.Bvv9c2mVRxZ.Enabled = true;
-                this.LB09q1kPQec.BackColor = Color.FromArgb(255, 192, 192);
-                this.Bvv9c2mVRxZ.BackColor = Color.FromArgb(255, 192, 128);
+                this.itemExtraButton.Enabled = this.itemUpdateButton.Enabled = true;
+                this.itemExtraButton.BackColor = Color.FromArgb(255, 192, 192);
+                this.itemUpdateButton.BackColor = Color.FromArgb(255, 192, 128);
 
-                if (this.Crf9qeEtw4e.Items.Count > 1)
+                if (this.itemsListView.Items.Count > 1)
                 {
-                    fwk9cOJIju3.Enabled = jYj9cQ0UP2o.Enabled = UvY9cJ012t6.Enabled = Kpj9cnyPc6F.Enabled = true;
+                    moveDownButton.Enabled = moveLastButton.Enabled = moveUpButton.Enabled = moveFirstButton.Enabled = true;
 
-                    if (this.Crf9qeEtw4e.SelectedItems[0].Index == 0)
+                    if (this.itemsListView.SelectedItems[0].Index == 0)
                     {
-                        this.UvY9cJ012t6.Enabled = this.Kpj9cnyPc6F.Enabled = false;
+                        this.moveUpButton.Enabled = this.moveFirstButton.Enabled = false;
                     }
-                    else if (this.Crf9qeEtw4e.SelectedItems[0].Index == this.Crf9qeEtw4e.Items.Count - 1)
+                    else if (this.itemsListView.SelectedItems[0].Index == this.itemsListView.Items.Count - 1)
                     {
-                        this.fwk9cOJIju3.Enabled = this.jYj9cQ0UP2o.Enabled = false;
+                        this.moveDownButton.Enabled = this.moveLastButton.Enabled = false;
                     }
                 }
 
                 else
                 {
-                    UvY9cJ012t6.Enabled = Kpj9cnyPc6F.Enabled = fwk9cOJIju3.Enabled = jYj9cQ0UP2o.Enabled = false;
+                    moveUpButton.Enabled = moveFirstButton.Enabled = moveDownButton.Enabled = moveLastButton.Enabled = false;
                 }
             }
 
             else
             {
-                this.LB09q1kPQec.Enabled = this.Bvv9c2mVRxZ.Enabled = false;
-                this.LB09q1kPQec.BackColor = this.Bvv9c2mVRxZ.BackColor = SystemColors.Control;
+                this.itemExtraButton.Enabled = this.itemUpdateButton.Enabled = false;
+                this.itemExtraButton.BackColor = this.itemUpdateButton.BackColor = SystemColors.Control;
             }
         }
         #endregion
 
         #region AddAction
-        private void AddButtonClick(object c, EventArgs e)
+        private void SmartCardButtonClick(object c, EventArgs e)
         {
             // Nothing below runs unless every validated field passes. The later parses depend on
             // those checks.
-            if (this.r619qWCmTmh.Validate())
+            if (this.personValidator.Validate())
             {
                 // The low-stock warning appears only in this display mode and only for items whose
                 // stock-tracking value is positive. Any parse failure is swallowed, and in that
@@ -285,10 +278,10 @@ namespace EasyTaxpayer.Factor
                 {
                     try
                     {
-                        if (AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].CJI9verEsab > 0)
+                        if (ProductList[this.personComboBox.SelectedIndex].IsNull > 0)
                         {
-                            var amount = double.Parse(this.wQY9cams6k5.Text);
-                            var last = double.Parse(this.Y7Y9cuNpNfY.Text);
+                            var amount = double.Parse(this.quantityTextBox.Text);
+                            var last = double.Parse(this.remainderTextBox.Text);
 
                             // Stock is compared with the requested quantity of this one entry
                             // only. Quantities already in the list for the same item are not
@@ -307,17 +300,17 @@ namespace EasyTaxpayer.Factor
                 // Rows are merged only when the item id in the row's Tag and the unit price both
                 // match. The same item at a different price becomes a separate row. Columns 3 and
                 // 5 to 8 are summed, and column 9 keeps the first row's text.
-                if (this.B319qpJN9aF.Checked)
+                if (this.optionCheckBox.Checked)
                 {
-                    for (int i = 0; i < this.Crf9qeEtw4e.Items.Count; i++)
+                    for (int i = 0; i < this.itemsListView.Items.Count; i++)
                     {
-                        if (int.Parse(this.Crf9qeEtw4e.Items[i].Tag.ToString()) == this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].TUa9vW0yQN7 && double.Parse(this.Crf9qeEtw4e.Items[i].SubItems[4].Text.ToString()) == double.Parse(this.TRD9cUTtggT.Text))
+                        if (int.Parse(this.itemsListView.Items[i].Tag.ToString()) == this.ProductList[this.personComboBox.SelectedIndex].idProduct && double.Parse(this.itemsListView.Items[i].SubItems[4].Text.ToString()) == double.Parse(this.weightTextBox.Text))
                         {
-                            this.Crf9qeEtw4e.Items[i].SubItems[3].Text = (double.Parse(this.Crf9qeEtw4e.Items[i].SubItems[3].Text) + double.Parse(this.wQY9cams6k5.Text)).ToString();
-                            this.Crf9qeEtw4e.Items[i].SubItems[5].Text = (double.Parse(this.Crf9qeEtw4e.Items[i].SubItems[5].Text) + double.Parse(this.lCv9cBXwfmf.Text)).ToString();
-                            this.Crf9qeEtw4e.Items[i].SubItems[6].Text = (double.Parse(this.Crf9qeEtw4e.Items[i].SubItems[6].Text) + double.Parse(this.Ly39cZvI0GD.Text)).ToString();
-                            this.Crf9qeEtw4e.Items[i].SubItems[7].Text = (double.Parse(this.Crf9qeEtw4e.Items[i].SubItems[7].Text) + double.Parse(this.NpO9B7vgXIQ.Text)).ToString();
-                            this.Crf9qeEtw4e.Items[i].SubItems[8].Text = (double.Parse(this.Crf9qeEtw4e.Items[i].SubItems[8].Text) + double.Parse(this.woy9cHmRxxL.Text)).ToString();
+                            this.itemsListView.Items[i].SubItems[3].Text = (double.Parse(this.itemsListView.Items[i].SubItems[3].Text) + double.Parse(this.quantityTextBox.Text)).ToString();
+                            this.itemsListView.Items[i].SubItems[5].Text = (double.Parse(this.itemsListView.Items[i].SubItems[5].Text) + double.Parse(this.unitPriceTextBox.Text)).ToString();
+                            this.itemsListView.Items[i].SubItems[6].Text = (double.Parse(this.itemsListView.Items[i].SubItems[6].Text) + double.Parse(this.firstValueTextBox.Text)).ToString();
+                            this.itemsListView.Items[i].SubItems[7].Text = (double.Parse(this.itemsListView.Items[i].SubItems[7].Text) + double.Parse(this.secondValueTextBox.Text)).ToString();
+                            this.itemsListView.Items[i].SubItems[8].Text = (double.Parse(this.itemsListView.Items[i].SubItems[8].Text) + double.Parse(this.priceTextBox.Text)).ToString();
 
                             b = false;
 
@@ -329,61 +322,61 @@ namespace EasyTaxpayer.Factor
                 // b stays true when merging is off or no matching row was found.
                 if (b)
                 {
-                    ListViewItem listViewItem = new ListViewItem(new string[this.Crf9qeEtw4e.Columns.Count]);
-                    listViewItem.SubItems[1].Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].zS29v4wHe08;
-                    listViewItem.SubItems[2].Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].J6C9vwBxk58;
-                    listViewItem.SubItems[3].Text = double.Parse(this.wQY9cams6k5.Text).ToString();
-                    listViewItem.SubItems[4].Text = double.Parse(this.TRD9cUTtggT.Text).ToString();
-                    listViewItem.SubItems[5].Text = double.Parse(this.lCv9cBXwfmf.Text).ToString();
-                    listViewItem.SubItems[6].Text = double.Parse(this.Ly39cZvI0GD.Text).ToString();
-                    listViewItem.SubItems[7].Text = double.Parse(this.NpO9B7vgXIQ.Text).ToString();
-                    listViewItem.SubItems[8].Text = double.Parse(this.woy9cHmRxxL.Text).ToString();
-                    listViewItem.SubItems[9].Text = this.nuj9cE7lt5Z.Text;
-                    listViewItem.Tag = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].TUa9vW0yQN7;
-                    this.Crf9qeEtw4e.Items.Add(listViewItem);
+                    ListViewItem listViewItem = new ListViewItem(new string[this.itemsListView.Columns.Count]);
+                    listViewItem.SubItems[1].Text = this.ProductList[this.personComboBox.SelectedIndex].ProductName;
+                    listViewItem.SubItems[2].Text = this.ProductList[this.personComboBox.SelectedIndex].ProductCode;
+                    listViewItem.SubItems[3].Text = double.Parse(this.quantityTextBox.Text).ToString();
+                    listViewItem.SubItems[4].Text = double.Parse(this.weightTextBox.Text).ToString();
+                    listViewItem.SubItems[5].Text = double.Parse(this.unitPriceTextBox.Text).ToString();
+                    listViewItem.SubItems[6].Text = double.Parse(this.firstValueTextBox.Text).ToString();
+                    listViewItem.SubItems[7].Text = double.Parse(this.secondValueTextBox.Text).ToString();
+                    listViewItem.SubItems[8].Text = double.Parse(this.priceTextBox.Text).ToString();
+                    listViewItem.SubItems[9].Text = this.descriptionTextBox.Text;
+                    listViewItem.Tag = this.ProductList[this.personComboBox.SelectedIndex].idProduct;
+                    this.itemsListView.Items.Add(listViewItem);
                 }
 
                 // The running total always grows by the new line's amount, whether it was merged
                 // or added. Grand total equals running total minus one field plus another. For
                 // example, 1000 − 50 + 20 = 970.
-                this.OnY9qmA2hQv += double.Parse(this.woy9cHmRxxL.Text);
-                this.CsU9qBiLd50.Text = this.OnY9qmA2hQv.ToString();
-                this.RGy9qfejkoJ = this.OnY9qmA2hQv - double.Parse(this.khn9qdVIw3W.Text) + double.Parse(this.p3e9qcn4ghr.Text);
-                this.unf9qCcW3vn.Text = this.RGy9qfejkoJ.ToString();
+                this.sumOrgTF += double.Parse(this.priceTextBox.Text);
+                this.balanceTextBox.Text = this.sumOrgTF.ToString();
+                this.sumFina = this.sumOrgTF - double.Parse(this.discountTextBox.Text) + double.Parse(this.taxTextBox.Text);
+                this.totalTextBox.Text = this.sumFina.ToString();
                 // After a successful add the inputs return to their defaults: quantity 1 and money
                 // fields 0. The next scan therefore starts clean.
-                this.nuj9cE7lt5Z.Text = this.u7A9cplfarZ.Text = this.KKA9qvbirun.Text = this.aQS9qZstlfC.Text = this.rJT9qXimqc0.Text = this.Y7Y9cuNpNfY.Text = "";
-                this.wQY9cams6k5.Text = "1";
-                this.TRD9cUTtggT.Text = this.lCv9cBXwfmf.Text = this.Ly39cZvI0GD.Text = this.woy9cHmRxxL.Text = this.l9U9cqrWUU2.Text = "0";
-                this.UtQ9cLpt0Ba.Text = this.NpO9B7vgXIQ.Text = "0";
-                this.KCZ9cRaZwQb.Enabled = this.tC59BJYa6dC.Enabled = this.W9Z9c73VwrU.Enabled = false;
+                this.descriptionTextBox.Text = this.remainderUnitLabel.Text = this.personNameTextBox.Text = this.personComboBox.Text = this.otherPersonComboBox.Text = this.remainderTextBox.Text = "";
+                this.quantityTextBox.Text = "1";
+                this.weightTextBox.Text = this.unitPriceTextBox.Text = this.firstValueTextBox.Text = this.priceTextBox.Text = this.firstUnitTextBox.Text = "0";
+                this.secondUnitTextBox.Text = this.secondValueTextBox.Text = "0";
+                this.smartCardButton.Enabled = this.personGroupsButton.Enabled = this.editPersonButton.Enabled = false;
                 // The list always has at least one row at this point, because a row was either
                 // merged or added.
-                this.Crf9qeEtw4e.Items[this.Crf9qeEtw4e.Items.Count - 1].EnsureVisible();
+                this.itemsListView.Items[this.itemsListView.Items.Count - 1].EnsureVisible();
 
-                if (this.mcG9qHIMpwa.Checked)
+                if (this.firstKindRadioButton.Checked)
                 {
-                    this.aQS9qZstlfC.Focus();
+                    this.personComboBox.Focus();
                 }
-                else if (this.i1c9q0rulbn.Checked)
+                else if (this.secondKindRadioButton.Checked)
                 {
-                    this.rJT9qXimqc0.Focus();
+                    this.otherPersonComboBox.Focus();
                 }
-                else if (this.jxx9qGIadbt.Checked)
+                else if (this.thirdKindRadioButton.Checked)
                 {
-                    this.KKA9qvbirun.Focus();
+                    this.personNameTextBox.Focus();
                 }
 
                 // Row numbers in column 0 are rewritten from 1 after every change, so they stay
                 // consecutive.
-                for (int i = 0; i < this.Crf9qeEtw4e.Items.Count; i++)
+                for (int i = 0; i < this.itemsListView.Items.Count; i++)
                 {
-                    this.Crf9qeEtw4e.Items[i].SubItems[0].Text = (i + 1).ToString();
+                    this.itemsListView.Items[i].SubItems[0].Text = (i + 1).ToString();
                 }
 
                 if (DisplayData.AutoSizeList != 2)
                 {
-                    ControlTools.ListAutoSizeColumns(Crf9qeEtw4e);
+                    ControlTools.ListAutoSizeColumns(itemsListView);
                 }
             }
         }
@@ -396,43 +389,43 @@ namespace EasyTaxpayer.Factor
         /// path, where validation checks the barcode again. A price barcode that fails to match
         /// here still goes to AddButtonClick, and validation then reports it.
         /// </summary>
-        private void BarcodeTextBoxKeyDown(object c, KeyEventArgs e)
+        private void PersonNameTextBoxKeyUp(object c, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
-                if (PriceBarcodes.PriceBarcodeEnable && this.KKA9qvbirun.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
+                if (PriceBarcodes.PriceBarcodeEnable && this.personNameTextBox.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
                 {
                     double temp;
 
-                    if (this.AXW9q2IiiUy.Exists(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.U6t9vxARc5W(PriceBarcodes.BarcodePostCount).Equals(KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); }) && double.TryParse(KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out temp))
+                    if (this.ProductList.Exists(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); }) && double.TryParse(personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out temp))
                     {
-                        this.aQS9qZstlfC.SelectedItem = this.AXW9q2IiiUy.Find(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.U6t9vxARc5W(PriceBarcodes.BarcodePostCount).Equals(KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); });
-                        this.TRD9cUTtggT.Text = KKA9qvbirun.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
-                        this.Ly39cZvI0GD.Text = 0.ToString();
+                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); });
+                        this.weightTextBox.Text = personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
+                        this.firstValueTextBox.Text = 0.ToString();
                     }
                 }
 
                 else
                 {
-                    if (this.AXW9q2IiiUy.Exists(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.Equals(this.KKA9qvbirun.Text); }))
+                    if (this.ProductList.Exists(delegate (ProductCombo v) { return v.ProductCode.Equals(this.personNameTextBox.Text); }))
                     {
-                        this.aQS9qZstlfC.SelectedItem = this.AXW9q2IiiUy.Find(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.J6C9vwBxk58.Equals(this.KKA9qvbirun.Text); });
-                        this.TRD9cUTtggT.Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].zMM9vbYbY60.ToString();
+                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return v.ProductCode.Equals(this.personNameTextBox.Text); });
+                        this.weightTextBox.Text = this.ProductList[this.personComboBox.SelectedIndex].NowAmount.ToString();
                         // The discount is copied per unit, not multiplied by quantity. Validation
                         // of the barcode field may later overwrite it with the quantity-scaled
                         // value.
-                        this.Ly39cZvI0GD.Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].M6v9vh2wjA7.ToString();
+                        this.firstValueTextBox.Text = this.ProductList[this.personComboBox.SelectedIndex].Oour.ToString();
                     }
 
-                    else if (this.AXW9q2IiiUy.Exists(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.CGA9vOSvZLa.Zfs9vZ5w04g(this.KKA9qvbirun.Text); }))
+                    else if (this.ProductList.Exists(delegate (ProductCombo v) { return v.StartTradeVolume.Equals(this.personNameTextBox.Text); }))
                     {
-                        this.aQS9qZstlfC.SelectedItem = this.AXW9q2IiiUy.Find(delegate (EoAi6H9vVB2JrB5NmsoV v) { return v.CGA9vOSvZLa.Zfs9vZ5w04g(this.KKA9qvbirun.Text); });
-                        this.TRD9cUTtggT.Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].zMM9vbYbY60.ToString();
-                        this.Ly39cZvI0GD.Text = this.AXW9q2IiiUy[this.aQS9qZstlfC.SelectedIndex].M6v9vh2wjA7.ToString();
+                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return v.StartTradeVolume.Equals(this.personNameTextBox.Text); });
+                        this.weightTextBox.Text = this.ProductList[this.personComboBox.SelectedIndex].NowAmount.ToString();
+                        this.firstValueTextBox.Text = this.ProductList[this.personComboBox.SelectedIndex].Oour.ToString();
                     }
                 }
 
-                AddButtonClick(c, e);
+                SmartCardButtonClick(c, e);
             }
         }
 
@@ -444,27 +437,27 @@ namespace EasyTaxpayer.Factor
         /// exists. The total is reduced by column 8 before the row is removed, because afterwards
         /// the row can no longer be read.
         /// </summary>
-        private void RemoveButtonClick(object c, EventArgs e)
+        private void ItemExtraButtonClick(object c, EventArgs e)
         {
-            this.OnY9qmA2hQv -= double.Parse(this.Crf9qeEtw4e.SelectedItems[0].SubItems[8].Text);
-            this.CsU9qBiLd50.Text = this.OnY9qmA2hQv.ToString();
-            this.RGy9qfejkoJ = this.OnY9qmA2hQv - double.Parse(this.khn9qdVIw3W.Text) + double.Parse(this.p3e9qcn4ghr.Text);
-            this.unf9qCcW3vn.Text = this.RGy9qfejkoJ.ToString();
+            this.sumOrgTF -= double.Parse(this.itemsListView.SelectedItems[0].SubItems[8].Text);
+            this.balanceTextBox.Text = this.sumOrgTF.ToString();
+            this.sumFina = this.sumOrgTF - double.Parse(this.discountTextBox.Text) + double.Parse(this.taxTextBox.Text);
+            this.totalTextBox.Text = this.sumFina.ToString();
 
-            this.Crf9qeEtw4e.SelectedItems[0].Remove();
+            this.itemsListView.SelectedItems[0].Remove();
             // Once removed, nothing stays selected, so the remove, edit and move buttons are
             // disabled again.
-            this.LB09q1kPQec.Enabled = this.Bvv9c2mVRxZ.Enabled = this.fwk9cOJIju3.Enabled = this.jYj9cQ0UP2o.Enabled = this.UvY9cJ012t6.Enabled = this.Kpj9cnyPc6F.Enabled = false;
-            this.LB09q1kPQec.BackColor = this.Bvv9c2mVRxZ.BackColor = SystemColors.Control;
+            this.itemExtraButton.Enabled = this.itemUpdateButton.Enabled = this.moveDownButton.Enabled = this.moveLastButton.Enabled = this.moveUpButton.Enabled = this.moveFirstButton.Enabled = false;
+            this.itemExtraButton.BackColor = this.itemUpdateButton.BackColor = SystemColors.Control;
 
-            for (int i = 0; i < this.Crf9qeEtw4e.Items.Count; i++)
+            for (int i = 0; i < this.itemsListView.Items.Count; i++)
             {
-                this.Crf9qeEtw4e.Items[i].SubItems[0].Text = (i + 1).ToString();
+                this.itemsListView.Items[i].SubItems[0].Text = (i + 1).ToString();
             }
 
             if (DisplayData.AutoSizeList != 2)
             {
-                ControlTools.ListAutoSizeColumns(Crf9qeEtw4e);
+                ControlTools.ListAutoSizeColumns(itemsListView);
             }
         }
 
@@ -476,23 +469,23 @@ namespace EasyTaxpayer.Factor
         /// Every payment field is disabled first, and then only the set for the chosen type is
         /// enabled. An index of 0 or anything else leaves all of them disabled.
         /// </summary>
-        private void TypeComboBoxSelectedIndexChanged(object c, EventArgs e)
+        private void DetailGroupComboBoxSelectedIndexChanged(object c, EventArgs e)
         {
-            this.Ovv9c64fKa2.Enabled = this.Rbn9cKjXCIp.Enabled = this.aSP9c1oCDfr.Enabled = this.lYY9cxOa9OK.Enabled = false;
+            this.detailDescriptionTextBox.Enabled = this.detailKindComboBox.Enabled = this.detailToolStrip.Enabled = this.detailPanel.Enabled = false;
 
-            if (this.LTG9cF4MiFh.SelectedIndex == 1)
+            if (this.detailGroupComboBox.SelectedIndex == 1)
             {
-                this.Ovv9c64fKa2.Enabled = this.Rbn9cKjXCIp.Enabled = this.aSP9c1oCDfr.Enabled = true;
+                this.detailDescriptionTextBox.Enabled = this.detailKindComboBox.Enabled = this.detailToolStrip.Enabled = true;
             }
 
-            else if (this.LTG9cF4MiFh.SelectedIndex == 2)
+            else if (this.detailGroupComboBox.SelectedIndex == 2)
             {
-                this.Ovv9c64fKa2.Enabled = this.aSP9c1oCDfr.Enabled = true;
+                this.detailDescriptionTextBox.Enabled = this.detailToolStrip.Enabled = true;
             }
 
-            else if (LTG9cF4MiFh.SelectedIndex == 3)
+            else if (detailGroupComboBox.SelectedIndex == 3)
             {
-                this.lYY9cxOa9OK.Enabled = true;
+                this.detailPanel.Enabled = true;
             }
         }
         #endregion

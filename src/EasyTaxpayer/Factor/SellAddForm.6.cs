@@ -1,12 +1,9 @@
 using fmodHYedG3vIvsrFfG5;
 using ValdaLor.Classes;
-using ValdaLor.Code.Baks.BakMainInfo;
 using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ep5kVVTvJJTo35q4yd2;
 using mDS7yi9RToVOr8Jc7FRd;
-using YhgAnSTj5n5ouqXIsrT;
 using System;
 using System.Data.OleDb;
 using System.Threading;
@@ -23,18 +20,18 @@ namespace EasyTaxpayer.Factor
 		/// </summary>
 		private void CreateStoreExit()
 		{
-			if (l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+			if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
 			{
 				if (DisplayData.AutoStore == 2)
 				{
 					// The exit document is written only if at least one list item matches an entry
 					// whose CJI9verEsab is above zero; otherwise nothing is written.
 					bool noStoredItems = true;
-					for (int i = 0; i < Crf9qeEtw4e.Items.Count; i++)
+					for (int i = 0; i < itemsListView.Items.Count; i++)
 					{
 						cz match = new cz();
-						match.a839v3ojO8j = int.Parse(Crf9qeEtw4e.Items[i].Tag.ToString());
-						if (AXW9q2IiiUy.Find(match.wG69vgRxaIt).CJI9verEsab > 0)
+						match.a839v3ojO8j = int.Parse(itemsListView.Items[i].Tag.ToString());
+						if (ProductList.Find(match.wG69vgRxaIt).IsNull > 0)
 						{
 							noStoredItems = false;
 							break;
@@ -44,7 +41,7 @@ namespace EasyTaxpayer.Factor
 					{
 						// Runs the query with wqh9qkrU1Pt appended before the exit header is
 						// inserted, so this step always comes first.
-						string query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(922532578 ^ 922012526) + wqh9qkrU1Pt;
+						string query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(922532578 ^ 922012526) + id;
 						fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(query);
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(267870951)) ^ -268374793);
 						int storeId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
@@ -66,10 +63,10 @@ namespace EasyTaxpayer.Factor
 						OleDbCommand oleDbCommand = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -394743460), exitId);
 						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-149429326 << 2 ^ -598213736), exitNumber);
-						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747695455), fC99qAk2CFM[XyD9qUVvKkh.SelectedIndex].TUa9vW0yQN7);
-						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301436398), fC99qAk2CFM[XyD9qUVvKkh.SelectedIndex].zS29v4wHe08);
-						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1305859450), RK59qzqW1KH.Value);
-						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1434760442 + 1317798448) ^ -1541980958), wqh9qkrU1Pt);
+						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747695455), PersonList[modelComboBox.SelectedIndex].idProduct);
+						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301436398), PersonList[modelComboBox.SelectedIndex].ProductName);
+						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1305859450), dateTimePicker.Value);
+						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1434760442 + 1317798448) ^ -1541980958), id);
 						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867634653), User.CurrentUser.ID);
 						oleDbCommand.ExecuteNonQuery();
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-149429326 << 2 ^ -598213816);
@@ -81,13 +78,13 @@ namespace EasyTaxpayer.Factor
 						catch
 						{
 						}
-						for (int j = 0; j < Crf9qeEtw4e.Items.Count; j++)
+						for (int j = 0; j < itemsListView.Items.Count; j++)
 						{
 							da rowMatch = new da();
-							rowMatch.QAm9v86axPv = int.Parse(Crf9qeEtw4e.Items[j].Tag.ToString());
+							rowMatch.QAm9v86axPv = int.Parse(itemsListView.Items[j].Tag.ToString());
 							// Only list items whose match in AXW9q2IiiUy has a nonzero CJI9verEsab
 							// get a stock-exit row; the rest are skipped without advancing rowId.
-							if (AXW9q2IiiUy.Find(rowMatch.jME9vpXiub8).CJI9verEsab != 0)
+							if (ProductList.Find(rowMatch.jME9vpXiub8).IsNull != 0)
 							{
 								// Row ids continue from the value read just above, or from 0 when
 								// that read fails, so the first inserted row gets that value plus
@@ -97,15 +94,15 @@ namespace EasyTaxpayer.Factor
 								OleDbCommand oleDbCommand2 = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943816878 ^ 1943289095), rowId);
 								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 399477314), exitId);
-								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878927411), Crf9qeEtw4e.Items[j].Tag);
+								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878927411), itemsListView.Items[j].Tag);
 								// Columns 1 and 3 of the item row are sent as they are; column 3
 								// must parse as a double, or the exception stops the loop after
 								// earlier rows were already inserted.
-								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-523651032 ^ -523530470), Crf9qeEtw4e.Items[j].SubItems[1].Text);
-								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 456240331), double.Parse(Crf9qeEtw4e.Items[j].SubItems[3].Text));
+								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-523651032 ^ -523530470), itemsListView.Items[j].SubItems[1].Text);
+								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 456240331), double.Parse(itemsListView.Items[j].SubItems[3].Text));
 								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798409479), storeId);
 								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 9515475), storeName);
-								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739997175), Crf9qeEtw4e.Items[j].SubItems[9].Text);
+								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739997175), itemsListView.Items[j].SubItems[9].Text);
 								oleDbCommand2.ExecuteNonQuery();
 								// Pauses briefly after each row insert before the next one, for
 								// every list item that gets a row.
@@ -123,23 +120,23 @@ namespace EasyTaxpayer.Factor
 		/// </summary>
 		private void UpdateStoreExit()
 		{
-			if (l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+			if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
 			{
 				if (DisplayData.AutoStore == 2)
 				{
 					bool noStoredItems = true;
-					for (int i = 0; i < Crf9qeEtw4e.Items.Count; i++)
+					for (int i = 0; i < itemsListView.Items.Count; i++)
 					{
 						db match = new db();
-						match.Qm59vGOhUsV = int.Parse(Crf9qeEtw4e.Items[i].Tag.ToString());
-						if (AXW9q2IiiUy.Find(match.OgT9vNUQTRI).CJI9verEsab > 0)
+						match.Qm59vGOhUsV = int.Parse(itemsListView.Items[i].Tag.ToString());
+						if (ProductList.Find(match.OgT9vNUQTRI).IsNull > 0)
 						{
 							noStoredItems = false;
 							break;
 						}
 					}
 					int exitId = 0;
-					string query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1245531393 - -858906529) ^ 2103837812) + wqh9qkrU1Pt;
+					string query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1245531393 - -858906529) ^ 2103837812) + id;
 					try
 					{
 						// exitId stays 0 when no exit document is found for this invoice; 0
@@ -182,10 +179,10 @@ namespace EasyTaxpayer.Factor
 							OleDbCommand oleDbCommand = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -529981497), newExitId);
 							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139935248), exitNumber);
-							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993653720), fC99qAk2CFM[XyD9qUVvKkh.SelectedIndex].TUa9vW0yQN7);
-							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747693753), fC99qAk2CFM[XyD9qUVvKkh.SelectedIndex].zS29v4wHe08);
-							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2107416823), RK59qzqW1KH.Value);
-							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387158848), wqh9qkrU1Pt);
+							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993653720), PersonList[modelComboBox.SelectedIndex].idProduct);
+							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747693753), PersonList[modelComboBox.SelectedIndex].ProductName);
+							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2107416823), dateTimePicker.Value);
+							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387158848), id);
 							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1950955044), User.CurrentUser.ID);
 							oleDbCommand.ExecuteNonQuery();
 							// The rows below point at the newly inserted header.
@@ -197,10 +194,10 @@ namespace EasyTaxpayer.Factor
 							// the current user are rewritten.
 							query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185088843);
 							OleDbCommand oleDbCommand2 = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
-							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 897103906), fC99qAk2CFM[XyD9qUVvKkh.SelectedIndex].TUa9vW0yQN7);
-							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387311798), fC99qAk2CFM[XyD9qUVvKkh.SelectedIndex].zS29v4wHe08);
-							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(925067954 ^ 925573080), RK59qzqW1KH.Value);
-							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-670686362 ^ -670103472), uuJ9qSQfilE.Text);
+							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 897103906), PersonList[modelComboBox.SelectedIndex].idProduct);
+							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387311798), PersonList[modelComboBox.SelectedIndex].ProductName);
+							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(925067954 ^ 925573080), dateTimePicker.Value);
+							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-670686362 ^ -670103472), notesTextBox.Text);
 							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418985034), User.CurrentUser.ID);
 							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035482894), exitId);
 							oleDbCommand2.ExecuteNonQuery();
@@ -214,25 +211,25 @@ namespace EasyTaxpayer.Factor
 						catch
 						{
 						}
-						for (int j = 0; j < Crf9qeEtw4e.Items.Count; j++)
+						for (int j = 0; j < itemsListView.Items.Count; j++)
 						{
 							dc rowMatch = new dc();
-							rowMatch.RP59vR4fb1V = int.Parse(Crf9qeEtw4e.Items[j].Tag.ToString());
-							if (AXW9q2IiiUy.Find(rowMatch.Xnn9vvxgaCI).CJI9verEsab != 0)
+							rowMatch.RP59vR4fb1V = int.Parse(itemsListView.Items[j].Tag.ToString());
+							if (ProductList.Find(rowMatch.Xnn9vvxgaCI).IsNull != 0)
 							{
 								rowId++;
 								query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(412483290)) ^ -412977926);
 								OleDbCommand oleDbCommand3 = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1831837520), rowId);
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1025338286), exitId);
-								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -320916823), Crf9qeEtw4e.Items[j].Tag);
-								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-102562382 ^ -102681984), Crf9qeEtw4e.Items[j].SubItems[1].Text);
-								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 896603188), double.Parse(Crf9qeEtw4e.Items[j].SubItems[3].Text));
+								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -320916823), itemsListView.Items[j].Tag);
+								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-102562382 ^ -102681984), itemsListView.Items[j].SubItems[1].Text);
+								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 896603188), double.Parse(itemsListView.Items[j].SubItems[3].Text));
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1449818423 ^ -1449663731), storeId);
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578346328), storeName);
 								// This uses column 8 of the item row, while CreateStoreExit sends
 								// column 9 for the parameter in the same position.
-								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-2013173701 ^ 2012663774), Crf9qeEtw4e.Items[j].SubItems[8].Text);
+								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-2013173701 ^ 2012663774), itemsListView.Items[j].SubItems[8].Text);
 								oleDbCommand3.ExecuteNonQuery();
 								Thread.Sleep(10);
 							}
@@ -242,26 +239,26 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void SellAddForm_FormClosing(object sender, FormClosingEventArgs e)
+		private void SellAddFormFormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Asks only for an unsaved invoice (wqh9qkrU1Pt is 0) that already has items;
 			// answering No keeps the form open.
-			if (wqh9qkrU1Pt == 0 && Crf9qeEtw4e.Items.Count > 0 && MessageBoxFa.Show(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(638049983 ^ 638565473), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-626495939 ^ -626497233), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
+			if (id == 0 && itemsListView.Items.Count > 0 && MessageBoxFa.Show(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(638049983 ^ 638565473), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-626495939 ^ -626497233), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
 			{
 				e.Cancel = true;
 			}
 		}
 
-		private void OnQuantityChanged(object sender, EventArgs e)
+		private void QuantityTextBoxTextChanged(object sender, EventArgs e)
 		{
 			double result = 0.0;
 			// Both TryParse calls only gate the step; result is overwritten and never read.
-			if (double.TryParse(wQY9cams6k5.Text, out result) && double.TryParse(TRD9cUTtggT.Text, out result))
+			if (double.TryParse(quantityTextBox.Text, out result) && double.TryParse(weightTextBox.Text, out result))
 			{
 				try
 				{
 					// Line total = quantity × unit price, e.g. 3 × 2500 gives 7500.
-					lCv9cBXwfmf.Text = (double.Parse(wQY9cams6k5.Text) * double.Parse(TRD9cUTtggT.Text)).ToString();
+					unitPriceTextBox.Text = (double.Parse(quantityTextBox.Text) * double.Parse(weightTextBox.Text)).ToString();
 				}
 				catch
 				{
@@ -269,32 +266,32 @@ namespace EasyTaxpayer.Factor
 			}
 			// In the Taxpayer edition, only the line total is recomputed here; discount and tax
 			// follow from the total and discount handlers.
-			if (l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer)
+			if (Program.Software == Constants.Softwares.Taxpayer)
 			{
 				return;
 			}
-			if (double.TryParse(wQY9cams6k5.Text, out result))
+			if (double.TryParse(quantityTextBox.Text, out result))
 			{
 				try
 				{
-					l9U9cqrWUU2.Text = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829338005);
+					firstUnitTextBox.Text = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829338005);
 					// Recomputes the discount as quantity × M6v9vh2wjA7 of the selected entry, and
 					// sets the discount-percent field text first.
-					Ly39cZvI0GD.Text = (double.Parse(wQY9cams6k5.Text) * AXW9q2IiiUy[aQS9qZstlfC.SelectedIndex].M6v9vh2wjA7).ToString();
+					firstValueTextBox.Text = (double.Parse(quantityTextBox.Text) * ProductList[personComboBox.SelectedIndex].Oour).ToString();
 				}
 				catch
 				{
 				}
 			}
-			if (double.TryParse(wQY9cams6k5.Text, out result) && double.TryParse(UtQ9cLpt0Ba.Text, out result) && double.TryParse(Ly39cZvI0GD.Text, out result))
+			if (double.TryParse(quantityTextBox.Text, out result) && double.TryParse(secondUnitTextBox.Text, out result) && double.TryParse(firstValueTextBox.Text, out result))
 			{
 				try
 				{
-					double taxPercent = double.Parse(UtQ9cLpt0Ba.Text);
+					double taxPercent = double.Parse(secondUnitTextBox.Text);
 					// Tax is charged on the line total after discount: with 3 × 2500, a 500
 					// discount and 9 percent, (7500 − 500) × 9 / 100 = 630.
-					double taxable = double.Parse(wQY9cams6k5.Text) * double.Parse(TRD9cUTtggT.Text) - double.Parse(Ly39cZvI0GD.Text);
-					NpO9B7vgXIQ.Text = (taxable * taxPercent / 100.0).ToString();
+					double taxable = double.Parse(quantityTextBox.Text) * double.Parse(weightTextBox.Text) - double.Parse(firstValueTextBox.Text);
+					secondValueTextBox.Text = (taxable * taxPercent / 100.0).ToString();
 				}
 				catch
 				{
@@ -302,14 +299,14 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void OnPriceChanged(object sender, EventArgs e)
+		private void WeightTextBoxTextChanged(object sender, EventArgs e)
 		{
 			double result = 0.0;
 			try
 			{
-				if (double.TryParse(wQY9cams6k5.Text, out result) && double.TryParse(TRD9cUTtggT.Text, out result))
+				if (double.TryParse(quantityTextBox.Text, out result) && double.TryParse(weightTextBox.Text, out result))
 				{
-					lCv9cBXwfmf.Text = (double.Parse(wQY9cams6k5.Text) * double.Parse(TRD9cUTtggT.Text)).ToString();
+					unitPriceTextBox.Text = (double.Parse(quantityTextBox.Text) * double.Parse(weightTextBox.Text)).ToString();
 				}
 			}
 			catch
@@ -317,29 +314,29 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void OnTotalChanged(object sender, EventArgs e)
+		private void UnitPriceTextBoxTextChanged(object sender, EventArgs e)
 		{
-			if (l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer)
+			if (Program.Software == Constants.Softwares.Taxpayer)
 			{
 				// A zero discount percent leaves the entered discount as it is and moves straight
 				// on to recomputing tax.
-				if (l9U9cqrWUU2.GetValue() == 0.0)
+				if (firstUnitTextBox.GetValue() == 0.0)
 				{
-					OnDiscountChanged(Ly39cZvI0GD, EventArgs.Empty);
+					FirstValueTextBoxTextChanged(firstValueTextBox, EventArgs.Empty);
 					return;
 				}
 				// Discount = total × percent / 100, e.g. 7500 × 10 / 100 = 750.
-				Ly39cZvI0GD.Text = (lCv9cBXwfmf.GetValue() * l9U9cqrWUU2.GetValue() / 100.0).ToString();
+				firstValueTextBox.Text = (unitPriceTextBox.GetValue() * firstUnitTextBox.GetValue() / 100.0).ToString();
 				return;
 			}
 			double result = 0.0;
-			if (double.TryParse(lCv9cBXwfmf.Text, out result) && double.TryParse(Ly39cZvI0GD.Text, out result) && double.TryParse(NpO9B7vgXIQ.Text, out result))
+			if (double.TryParse(unitPriceTextBox.Text, out result) && double.TryParse(firstValueTextBox.Text, out result) && double.TryParse(secondValueTextBox.Text, out result))
 			{
 				try
 				{
 					// Net = total − discount + tax, e.g. 7500 − 750 + 630 = 7380. Any field that
 					// does not parse leaves the net unchanged.
-					woy9cHmRxxL.Text = (double.Parse(lCv9cBXwfmf.Text) - double.Parse(Ly39cZvI0GD.Text) + double.Parse(NpO9B7vgXIQ.Text)).ToString();
+					priceTextBox.Text = (double.Parse(unitPriceTextBox.Text) - double.Parse(firstValueTextBox.Text) + double.Parse(secondValueTextBox.Text)).ToString();
 				}
 				catch
 				{
@@ -347,27 +344,27 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void OnDiscountChanged(object sender, EventArgs e)
+		private void FirstValueTextBoxTextChanged(object sender, EventArgs e)
 		{
-			if (l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer)
+			if (Program.Software == Constants.Softwares.Taxpayer)
 			{
 				// A zero tax percent keeps the entered tax, and only the net is refreshed.
-				if (UtQ9cLpt0Ba.GetValue() == 0.0)
+				if (secondUnitTextBox.GetValue() == 0.0)
 				{
-					OnTaxChanged(Ly39cZvI0GD, EventArgs.Empty);
+					SecondValueTextBoxTextChanged(firstValueTextBox, EventArgs.Empty);
 					return;
 				}
-				double tax = (lCv9cBXwfmf.GetValue() - Ly39cZvI0GD.GetValue()) * UtQ9cLpt0Ba.GetValue() / 100.0;
+				double tax = (unitPriceTextBox.GetValue() - firstValueTextBox.GetValue()) * secondUnitTextBox.GetValue() / 100.0;
 				// Tax is rounded down to a whole number in this edition, e.g. 630.9 becomes 630.
-				NpO9B7vgXIQ.Text = Math.Floor(tax).ToString();
+				secondValueTextBox.Text = Math.Floor(tax).ToString();
 				return;
 			}
 			double result = 0.0;
-			if (double.TryParse(lCv9cBXwfmf.Text, out result) && double.TryParse(Ly39cZvI0GD.Text, out result) && double.TryParse(NpO9B7vgXIQ.Text, out result))
+			if (double.TryParse(unitPriceTextBox.Text, out result) && double.TryParse(firstValueTextBox.Text, out result) && double.TryParse(secondValueTextBox.Text, out result))
 			{
 				try
 				{
-					woy9cHmRxxL.Text = (double.Parse(lCv9cBXwfmf.Text) - double.Parse(Ly39cZvI0GD.Text) + double.Parse(NpO9B7vgXIQ.Text)).ToString();
+					priceTextBox.Text = (double.Parse(unitPriceTextBox.Text) - double.Parse(firstValueTextBox.Text) + double.Parse(secondValueTextBox.Text)).ToString();
 				}
 				catch
 				{
@@ -375,14 +372,14 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void OnTaxChanged(object sender, EventArgs e)
+		private void SecondValueTextBoxTextChanged(object sender, EventArgs e)
 		{
 			double result = 0.0;
-			if (double.TryParse(lCv9cBXwfmf.Text, out result) && double.TryParse(Ly39cZvI0GD.Text, out result) && double.TryParse(NpO9B7vgXIQ.Text, out result))
+			if (double.TryParse(unitPriceTextBox.Text, out result) && double.TryParse(firstValueTextBox.Text, out result) && double.TryParse(secondValueTextBox.Text, out result))
 			{
 				try
 				{
-					woy9cHmRxxL.Text = (double.Parse(lCv9cBXwfmf.Text) - double.Parse(Ly39cZvI0GD.Text) + double.Parse(NpO9B7vgXIQ.Text)).ToString();
+					priceTextBox.Text = (double.Parse(unitPriceTextBox.Text) - double.Parse(firstValueTextBox.Text) + double.Parse(secondValueTextBox.Text)).ToString();
 				}
 				catch
 				{
@@ -390,13 +387,13 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void OnDiscountPercentChanged(object sender, EventArgs e)
+		private void FirstUnitTextBoxTextChanged(object sender, EventArgs e)
 		{
 			double percent = 0.0;
 			double total = 0.0;
 			try
 			{
-				percent = double.Parse(l9U9cqrWUU2.Text);
+				percent = double.Parse(firstUnitTextBox.Text);
 				// Percentages above 100 are limited to 100, so the discount never goes over the
 				// line total.
 				if (percent > 100.0)
@@ -405,65 +402,64 @@ namespace EasyTaxpayer.Factor
 				}
 				// If any field fails to parse, the values parsed up to that point are kept, and an
 				// unparsable percent gives a discount of 0.
-				total = double.Parse(wQY9cams6k5.Text) * double.Parse(TRD9cUTtggT.Text);
+				total = double.Parse(quantityTextBox.Text) * double.Parse(weightTextBox.Text);
 			}
 			catch
 			{
 			}
-			Ly39cZvI0GD.Text = (total * percent / 100.0).ToString();
+			firstValueTextBox.Text = (total * percent / 100.0).ToString();
 		}
 
-		private void NoOpHandler1(object sender, EventArgs e)
+		private void ModelComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 		}
 
 		private void ShowButtonHint(string message)
 		{
-			Vc5BRfTGnmQg3I68iuH.M0wexEmBMG(this, ckI9cdkJLN7, message, w1n9cIVP0xL);
-			Vc5BRfTGnmQg3I68iuH.rbCTCTvLyx(w1n9cIVP0xL, true);
+			easyToolTip.Show(message, saveButton);
 		}
 
-		private void AutoSizeListColumns(object sender, EventArgs e)
+		private void ResizeToolButtonClick(object sender, EventArgs e)
 		{
-			ControlTools.ListAutoSizeColumns(f4Q9cyp2hKF);
+			ControlTools.ListAutoSizeColumns(detailListView);
 		}
 
-		private void OnListSelectionChanged(object sender, EventArgs e)
+		private void DetailListViewSelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The FmP9csofF7l button is enabled only while at least one list row is selected.
-			if (f4Q9cyp2hKF.SelectedItems.Count > 0)
+			if (detailListView.SelectedItems.Count > 0)
 			{
-				FmP9csofF7l.Enabled = true;
+				deleteDetailToolButton.Enabled = true;
 			}
 			else
 			{
-				FmP9csofF7l.Enabled = false;
+				deleteDetailToolButton.Enabled = false;
 			}
 		}
 
-		private void NoOpHandler2(object sender, EventArgs e)
+		private void OtherPersonComboBoxSelectedIndexChanged(object sender, EventArgs e)
 		{
 		}
 
-		private void NoOpHandler3(object sender, EventArgs e)
+		private void RefreshPersonButtonClick(object sender, EventArgs e)
 		{
 		}
 
-		private void OnShowPriceClick(object sender, EventArgs e)
+		private void PersonGroupsButtonClick(object sender, EventArgs e)
 		{
 			// The price history needs a selected item; with none selected, a message is shown and
 			// nothing opens.
-			if (aQS9qZstlfC.SelectedIndex < 0)
+			if (personComboBox.SelectedIndex < 0)
 			{
 				MessageBoxFa.Show(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1106008885), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011660281), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 				return;
 			}
 			// The dialog gets the TUa9vW0yQN7 of the selected entry in AXW9q2IiiUy.
-			ShowPriceForm showPriceForm = new ShowPriceForm(AXW9q2IiiUy[aQS9qZstlfC.SelectedIndex].TUa9vW0yQN7);
+			ShowPriceForm showPriceForm = new ShowPriceForm(ProductList[personComboBox.SelectedIndex].idProduct);
 			showPriceForm.ShowDialog();
 		}
 
-		private void NoOpHandler4(object sender, EventArgs e)
+		private void ModelInfoButtonClick(object sender, EventArgs e)
 		{
 		}
 
@@ -471,31 +467,30 @@ namespace EasyTaxpayer.Factor
 		{
 		}
 
-		private void OnTaxPercentChanged(object sender, EventArgs e)
+		private void SecondUnitTextBoxTextChanged(object sender, EventArgs e)
 		{
 			double percent = 0.0;
 			double taxable = 0.0;
 			try
 			{
-				percent = double.Parse(UtQ9cLpt0Ba.Text);
+				percent = double.Parse(secondUnitTextBox.Text);
 				// A parse failure leaves taxable at 0 or percent at 0, and the tax is then written
 				// as 0.
-				taxable = double.Parse(wQY9cams6k5.Text) * double.Parse(TRD9cUTtggT.Text) - double.Parse(Ly39cZvI0GD.Text);
+				taxable = double.Parse(quantityTextBox.Text) * double.Parse(weightTextBox.Text) - double.Parse(firstValueTextBox.Text);
 			}
 			catch
 			{
 			}
-			NpO9B7vgXIQ.Text = (taxable * percent / 100.0).ToString();
+			secondValueTextBox.Text = (taxable * percent / 100.0).ToString();
 		}
 
-		private void NoOpHandler6(object sender, EventArgs e)
+		private void ReportButtonClick(object sender, EventArgs e)
 		{
 		}
 
 		private void ShowOtherButtonHint(string message)
 		{
-			Vc5BRfTGnmQg3I68iuH.M0wexEmBMG(this, ckI9cdkJLN7, message, XBG9BOp7Zsl);
-			Vc5BRfTGnmQg3I68iuH.rbCTCTvLyx(XBG9BOp7Zsl, true);
+			easyToolTip.Show(message, saveAndNewButton);
 		}
 	}
 }

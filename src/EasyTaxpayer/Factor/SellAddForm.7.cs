@@ -15,19 +15,19 @@ namespace EasyTaxpayer.Factor
         void ApplySelectedItem(object c, EventArgs e)
         {
             // SelectedIndex is -1 when nothing is picked; indexing with it would throw.
-            if (aQS9qZstlfC.SelectedIndex < 0)
+            if (personComboBox.SelectedIndex < 0)
             {
                 MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(638049983 ^ 638565631), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-209592927 - 398702956) ^ -608282143), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 
                 return;
             }
-            nuj9cE7lt5Z.Text = AXW9q2IiiUy[aQS9qZstlfC.SelectedIndex].At99vTPDgjr;
+            descriptionTextBox.Text = ProductList[personComboBox.SelectedIndex].TaxRate;
         }
 
         protected override void Dispose(bool disposing)
         {
             // Components are freed only on an explicit dispose, not when called from a finalizer.
-            if (disposing && (n2H9qjDFumd != null)) n2H9qjDFumd.Dispose();
+            if (disposing && (components != null)) components.Dispose();
             base.Dispose(disposing);
         }
     }

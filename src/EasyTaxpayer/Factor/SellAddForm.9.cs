@@ -13,24 +13,24 @@ namespace EasyTaxpayer.Factor
 		/// Each predicate is an exact, case-sensitive match against the current text of
 		/// KKA9qvbirun, so an empty box matches products whose barcode is empty.
 		/// </summary>
-		private bool BarcodeEquals1(Prd c) { return c.Barcode == KKA9qvbirun.Text; }
-		private bool BarcodeEquals2(Prd c) { return c.Barcode == KKA9qvbirun.Text; }
+		private bool BarcodeEquals1(Prd c) { return c.Barcode == personNameTextBox.Text; }
+		private bool BarcodeEquals2(Prd c) { return c.Barcode == personNameTextBox.Text; }
 		
-		private bool UnitBarcodeEquals1(Prd c) { return c.UnitBarcode == KKA9qvbirun.Text; }
-		private bool UnitBarcodeEquals2(Prd c) { return c.UnitBarcode == KKA9qvbirun.Text; }
-		private bool BarcodeEquals3(Prd c) { return c.Barcode == KKA9qvbirun.Text; }
-		private bool BarcodeEquals4(Prd c) { return c.Barcode == KKA9qvbirun.Text; }
+		private bool UnitBarcodeEquals1(Prd c) { return c.UnitBarcode == personNameTextBox.Text; }
+		private bool UnitBarcodeEquals2(Prd c) { return c.UnitBarcode == personNameTextBox.Text; }
+		private bool BarcodeEquals3(Prd c) { return c.Barcode == personNameTextBox.Text; }
+		private bool BarcodeEquals4(Prd c) { return c.Barcode == personNameTextBox.Text; }
 		
-		private bool UnitBarcodeEquals3(Prd c) { return c.UnitBarcode == KKA9qvbirun.Text; }
-		private bool UnitBarcodeEquals4(Prd c) { return c.UnitBarcode == KKA9qvbirun.Text; }
+		private bool UnitBarcodeEquals3(Prd c) { return c.UnitBarcode == personNameTextBox.Text; }
+		private bool UnitBarcodeEquals4(Prd c) { return c.UnitBarcode == personNameTextBox.Text; }
 		
 		/// <summary>
 		/// This reads the tag of the first selected item on every call. It throws if nothing is
 		/// selected or the tag is not an integer.
 		/// </summary>
-		private bool IsSelectedProduct1(Prd c) { return c.ID == int.Parse(Crf9qeEtw4e.SelectedItems[0].Tag.ToString()); }
-		private bool IsSelectedProduct2(Prd c) { return c.ID == int.Parse(Crf9qeEtw4e.SelectedItems[0].Tag.ToString()); }
-		private bool IsCompanyMatch(Prd c) { return c.Company == rJT9qXimqc0.Text; }
+		private bool IsSelectedProduct1(Prd c) { return c.ID == int.Parse(itemsListView.SelectedItems[0].Tag.ToString()); }
+		private bool IsSelectedProduct2(Prd c) { return c.ID == int.Parse(itemsListView.SelectedItems[0].Tag.ToString()); }
+		private bool IsCompanyMatch(Prd c) { return c.Company == otherPersonComboBox.Text; }
 		/// <summary>
 		/// This is a value type, so any instance taken from a list is a copy, and changing it
 		/// leaves the list entry unchanged.
@@ -57,5 +57,32 @@ public override string ToString() {
 				return Name;
 			}
 		}
-	}
+	
+		// The lookup objects the stock-exit and load code builds: each matches a product by id.
+		private class cx
+		{
+			public OleDbDataReader pdm9v6taNAr;
+			public bool ls59v1POCOs(ProductCombo p) { return p.idProduct.ToString() == pdm9v6taNAr["TList1_Code"].ToString(); }
+		}
+		private class cz { public int a839v3ojO8j; public bool wG69vgRxaIt(ProductCombo p) { return p.idProduct == a839v3ojO8j; } }
+		private class da { public int QAm9v86axPv; public bool jME9vpXiub8(ProductCombo p) { return p.idProduct == QAm9v86axPv; } }
+		private class db { public int Qm59vGOhUsV; public bool OgT9vNUQTRI(ProductCombo p) { return p.idProduct == Qm59vGOhUsV; } }
+		private class dc { public int RP59vR4fb1V; public bool Xnn9vvxgaCI(ProductCombo p) { return p.idProduct == RP59vR4fb1V; } }
+
+		// A product's stock, read through the stored-amount query.
+		private static class ProductQuery
+		{
+			public static double Stock;
+			public static void GetProduct(int id, int unit, int store) { Stock = SalesData.SalesDataAccess.GetStoredAmount(id); }
+			public static double QueryStock(int id) { return SalesData.SalesDataAccess.GetStoredAmount(id); }
+		}
+
+		// The code without its last n characters, as a price barcode carries it.
+		private static string CutEnd(string code, int n) { return code.Length > n ? code.Substring(0, code.Length - n) : ""; }
+
+		// Wired by the layout; no body for them stands anywhere in src.
+		private void SaveAndNewButtonClick(object sender, System.EventArgs e) { }
+		private void AddDetailToolButtonClick(object sender, System.EventArgs e) { }
+		private void DeleteDetailToolButtonClick(object sender, System.EventArgs e) { }
+}
 }

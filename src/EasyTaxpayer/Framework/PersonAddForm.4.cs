@@ -102,7 +102,7 @@ namespace EasyTaxpayer.Framework
             }
             // The "9" record is deleted and re-inserted only while the first option of this list
             // is selected; otherwise the existing record is left as it is.
-            if (YcU9IvQipgx.SelectedIndex == 0 && sHouseRent != "")
+            if (ethnicityComboBox.SelectedIndex == 0 && sHouseRent != "")
             {
                 cmd = new OleDbCommand("DELETE FROM PERSON WHERE PERSONRIN=@RIn And FAMILYID=@FID",
                     Globals.oConn);
@@ -124,7 +124,7 @@ namespace EasyTaxpayer.Framework
             // and "2" rows, 1 only the "2" row, 2 only the "1" row, and above 2 the "1", "2" and
             // "3" rows. A non-numeric entry throws FormatException after the deletes have already
             // run.
-            int nTp = int.Parse(Uf19IC7XRjZ.Text);
+            int nTp = int.Parse(quantityTextBox.Text);
             if (nTp == 0)
             {
                 if (sWifeRIN != "")
@@ -239,7 +239,7 @@ namespace EasyTaxpayer.Framework
             }
             // This condition must stay the same as the one on the delete, so the "9" record is
             // neither lost nor duplicated.
-            if (YcU9IvQipgx.SelectedIndex == 0 && sHouseRent != "")
+            if (ethnicityComboBox.SelectedIndex == 0 && sHouseRent != "")
             {
                 nMax = nMax + 1;
                 cmd = new OleDbCommand("INSERT INTO PERSON Values(@COde,@RIn,@FID,@Amo)", Globals.oConn);

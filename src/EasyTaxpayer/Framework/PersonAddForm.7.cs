@@ -10,7 +10,7 @@ namespace EasyTaxpayer.Framework
         private bool MatchesComboText(ComboItem c)
         {
             // Exact, case-sensitive comparison; a differently cased typed name does not match.
-            return c.Name == C7Z9jpTZir9.Text;
+            return c.Name == categoryComboBox.Text;
         }
 
         private struct ComboItem

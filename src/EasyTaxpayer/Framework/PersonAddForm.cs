@@ -19,6 +19,10 @@ namespace EasyTaxpayer.Framework
         private int personId = 0;
         private int groupId = 0;
         /// <summary>
+        /// The picture chosen for the person, copied into the data folder on save; empty when none was chosen.
+        /// </summary>
+        private string selectedFilePath = "";
+        /// <summary>
         /// Both lists start empty instead of null, so code can enumerate or add to them as soon as
         /// the form is built. They only hold what later code adds.
         /// </summary>

@@ -34,7 +34,7 @@ namespace EasyTaxpayer.Framework
             this.id = id;
 
             // Other editions hide the type, and the saved type comes from the DC setting instead.
-            if (Globals.Software != Softwares.Guard && Globals.Software != Softwares.AS)
+            if (Program.Software != Softwares.Guard && Program.Software != Softwares.AS)
             {
                 TypeLabel.Visible = false;
                 TypeComboBox.Visible = false;
@@ -58,7 +58,7 @@ namespace EasyTaxpayer.Framework
                 reader.Close();
                 Common.Conn.Close();
 
-                if (Globals.Software == Softwares.Guard || Globals.Software == Softwares.AS)
+                if (Program.Software == Softwares.Guard || Program.Software == Softwares.AS)
                 {
                     // The first two groups keep their type fixed in these editions; only their
                     // name can change.
@@ -89,7 +89,7 @@ namespace EasyTaxpayer.Framework
 
                 // This overrides the type chosen above, so in these editions the combo box always
                 // decides and the DC check has no effect.
-                if (Globals.Software == Softwares.Guard || Globals.Software == Softwares.AS)
+                if (Program.Software == Softwares.Guard || Program.Software == Softwares.AS)
                 {
                     type = TypeComboBox.SelectedIndex + 1;
                 }
@@ -155,7 +155,7 @@ namespace EasyTaxpayer.Framework
                 {
                     // The current id is passed so that a renamed group is not reported as a
                     // duplicate of itself; id 0 means a new group.
-                    if (Common.Exists(Lang.SN10823, Lang.SN10841, NameTextBox.Text.Trim(), Lang.SN10850, id))
+                    if (DataAccess.IsDuplicate(Lang.SN10823, Lang.SN10841, NameTextBox.Text.Trim(), Lang.SN10850, id))
                     {
                         e.ErrorString = Lang.SN10882;
                         e.ValidateOK = false;

@@ -136,7 +136,7 @@ namespace EasyTaxpayer.Framework
             }
             // A group still referenced by any row in Persons through PersonGroupID is refused
             // here, so the delete below never leaves persons pointing at a missing group.
-            if (ServerDatabase.IsInUse("Persons", "PersonGroupID", Id))
+            if (ServerDatabase.RecordExists("Persons", "PersonGroupID", Id))
             {
                 MessageBoxFa.Show("This group is used somewhere and cannot be removed", "Note", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information); return;
             }
@@ -193,7 +193,7 @@ namespace EasyTaxpayer.Framework
             List.Items.Clear();
             // Both the search text and each cell pass through ToSearchText, so matching uses the
             // same normalisation on both sides. An empty result shows every row.
-            string FilterText = TextTools.ToSearchText(txtFilter.Text);
+            string FilterText = Utilities.PersianConvert.NormalizeText(txtFilter.Text);
             if (string.IsNullOrEmpty(FilterText)) List.Items.AddRange(ListViewItems.ToArray());
             else
             {
@@ -203,7 +203,7 @@ namespace EasyTaxpayer.Framework
                     // The break stops the row from being added twice when several cells match.
                     for (int index = 0; index < Item.SubItems.Count; index++)
                     {
-                        if (TextTools.ToSearchText(Item.SubItems[index].Text).Contains(FilterText))
+                        if (Utilities.PersianConvert.NormalizeText(Item.SubItems[index].Text).Contains(FilterText))
                         {
                             List.Items.Add(Item);
                             break;

@@ -150,22 +150,22 @@ namespace EasyTaxpayer.Framework
                     = this.btnPrint.Visible = this.btnQuickPrint.Visible = false;
             }
 
-            if (Software.SoftSel == Constants.Softwares.Guard)
+            if (Program.Software == Constants.Softwares.Guard)
             {
                 this.btnQuickPrint.Visible = this.btnQuickPrint.Enabled = false;
             }
 
-            if (Software.SoftSel == Constants.Softwares.Accounting || Software.SoftSel == Constants.Softwares.AccountingPlus ||
-                Software.SoftSel == Constants.Softwares.AS)
+            if (Program.Software == Constants.Softwares.Accounting || Program.Software == Constants.Softwares.AccountingPlus ||
+                Program.Software == Constants.Softwares.AS)
             {
                 this.btnShowFrom.Visible = this.btnUpdateFrom.Visible = true;
             }
-            if (Software.SoftSel == Constants.Softwares.Loan || Software.SoftSel == Constants.Softwares.Finance)
+            if (Program.Software == Constants.Softwares.Loan || Program.Software == Constants.Softwares.Finance)
             {
                 this.btnShowFrom.Visible = true;
             }
 
-            if (Software.SoftSel == Constants.Softwares.AS)
+            if (Program.Software == Constants.Softwares.AS)
             {
                 this.btnExcelAs.Enabled = this.btnExcelAs.Visible = true;
                 this.btnExcel.ToolTipText = "导出到Excel";
@@ -296,7 +296,7 @@ namespace EasyTaxpayer.Framework
                             DateTime dt = (DateTime)reader["tianbrq"];
                             if (dt > dt1)
                             {
-                                sa[i++] = TextTools.DateToString(dt);
+                                sa[i++] = Utilities.PersianConvert.ToPersianDateString(dt);
                             }
                             else
                             {
@@ -308,7 +308,7 @@ namespace EasyTaxpayer.Framework
                             DateTime dt = (DateTime)reader["signdate"];
                             if (dt > dt1)
                             {
-                                sa[i++] = TextTools.DateToString(dt);
+                                sa[i++] = Utilities.PersianConvert.ToPersianDateString(dt);
                             }
                             else
                             {
@@ -320,7 +320,7 @@ namespace EasyTaxpayer.Framework
                             DateTime dt = (DateTime)reader["keepdate"];
                             if (dt > dt1)
                             {
-                                sa[i++] = TextTools.DateToString(dt);
+                                sa[i++] = Utilities.PersianConvert.ToPersianDateString(dt);
                             }
                             else
                             {
@@ -462,8 +462,8 @@ namespace EasyTaxpayer.Framework
 
                 // In the salary editions and AS, the person's salary rows are removed before the
                 // person row itself.
-                if (Software.SoftSel == Constants.Softwares.Salary || Software.SoftSel == Constants.Softwares.SalaryPlus ||
-                    Software.SoftSel == Constants.Softwares.AS)
+                if (Program.Software == Constants.Softwares.Salary || Program.Software == Constants.Softwares.SalaryPlus ||
+                    Program.Software == Constants.Softwares.AS)
                 {
                     Database.Execute("DELETE FROM salary WHERE peoid=" + id.ToString());
                 }
@@ -498,7 +498,7 @@ namespace EasyTaxpayer.Framework
 
             // Editions that include the AS set, other than AS itself, import through this button;
             // every other edition exports. AS imports through btnExcelAs instead.
-            if (Software.HasAs() && Software.SoftSel != Constants.Softwares.AS)
+            if (Software.HasAs() && Program.Software != Constants.Softwares.AS)
             {
                 ExcelHelper.Import();
             }
@@ -530,7 +530,7 @@ namespace EasyTaxpayer.Framework
             }
             else if (e.Control && e.Alt && e.KeyCode == Keys.X)
             {
-                if (Software.SoftSel == Constants.Softwares.AS)
+                if (Program.Software == Constants.Softwares.AS)
                 {
                     this.btnExcelAs_Click(c, e);
                 }
@@ -598,7 +598,7 @@ namespace EasyTaxpayer.Framework
             // disabled.
             if (id == 1)
             {
-                if (Software.HasSalary() || Software.SoftSel == Constants.Softwares.Guard)
+                if (Software.HasSalary() || Program.Software == Constants.Softwares.Guard)
                 {
                     MessageBoxFa.Show("操作无效！", "操作结果", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;
@@ -644,7 +644,7 @@ namespace EasyTaxpayer.Framework
             // Both the query and each cell are normalised the same way before comparing. A row
             // matches when any of its cells contains the query, and each row is added at most
             // once.
-            string s = TextTools.Normalize(this.txtSearch.Text);
+            string s = Utilities.PersianConvert.NormalizeText(this.txtSearch.Text);
 
             if (string.IsNullOrEmpty(s))
             {
@@ -656,7 +656,7 @@ namespace EasyTaxpayer.Framework
                 {
                     for (int n = 0; n < lvi.SubItems.Count; n++)
                     {
-                        if (TextTools.Normalize(lvi.SubItems[n].Text).Contains(s))
+                        if (Utilities.PersianConvert.NormalizeText(lvi.SubItems[n].Text).Contains(s))
                         {
                             this.listPeople.Items.Add(lvi);
                             break;

@@ -76,7 +76,7 @@ namespace EasyTaxpayer.Framework
             this._items.Clear();
 
             Utils.OpenConnection();
-            OleDbCommand oleDbCommand = new OleDbCommand("SELECT * FROM tblUnits ORDER BY UnitID", DataAccess.Connection);
+            OleDbCommand oleDbCommand = new OleDbCommand("SELECT * FROM tblUnits ORDER BY UnitID", Database.Connection);
             OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
             while (oleDbDataReader.Read())
             {
@@ -106,7 +106,7 @@ namespace EasyTaxpayer.Framework
             }
 
             oleDbDataReader.Close();
-            DataAccess.Connection.Close();
+            Database.Connection.Close();
 
             this.lblTotalCount.Text = this.lvMain.Items.Count.ToString();
             // After a reload nothing is selected, so the actions that need a selection start
@@ -175,13 +175,13 @@ namespace EasyTaxpayer.Framework
             // not deleted.
             if (AppInfo.Software == Constants.Softwares.Guard)
             {
-                if (DataAccess.HasReferences("SELECT COUNT(*) AS TC FROM tblQuantities WHERE UnitID=", "; SELECT COUNT(*) AS TC FROM tblQuantityGroups WHERE UnitID=", unitId))
+                if (Database.HasReferences("SELECT COUNT(*) AS TC FROM tblQuantities WHERE UnitID=", "; SELECT COUNT(*) AS TC FROM tblQuantityGroups WHERE UnitID=", unitId))
                 {
                     MessageBoxFa.Show("این رکورد در گروه‌های کالا استفاده شده است و قابل حذف شدن نیست", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;
                 }
             }
-            else if (DataAccess.HasReferences("SELECT COUNT(*) AS TC FROM tblQuantities WHERE UnitID=", "; SELECT COUNT(*) AS TC FROM tblCompounds WHERE UnitID=", unitId))
+            else if (Database.HasReferences("SELECT COUNT(*) AS TC FROM tblQuantities WHERE UnitID=", "; SELECT COUNT(*) AS TC FROM tblCompounds WHERE UnitID=", unitId))
             {
                 MessageBoxFa.Show("این رکورد در کالاها ثبت شده است و قابل حذف شدن نیست", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
@@ -190,10 +190,10 @@ namespace EasyTaxpayer.Framework
             if (MessageBoxFa.Show("اطلاعات حذف شود؟", "توجه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Utils.OpenConnection();
-                var deleteCommand = new OleDbCommand("DELETE FROM tblUnits WHERE UnitID=?", DataAccess.Connection);
+                var deleteCommand = new OleDbCommand("DELETE FROM tblUnits WHERE UnitID=?", Database.Connection);
                 deleteCommand.Parameters.AddWithValue("@UnitID", unitId);
                 deleteCommand.ExecuteNonQuery();
-                DataAccess.Connection.Close();
+                Database.Connection.Close();
                 // Removes the row only from the ListView, not from _items, so it can reappear on
                 // the next filter until the data is reloaded.
                 this.lvMain.SelectedItems[0].Remove();
@@ -307,8 +307,8 @@ namespace EasyTaxpayer.Framework
                     this.lvMain.SelectedItems[0].BackColor = Color.Silver;
 
                 Utils.OpenConnection();
-                DataAccess.setCommand("UPDATE tblUnits SET UnitIsActive=NOT UnitIsActive WHERE UnitID=" + unitId.ToString());
-                DataAccess.Connection.Close();
+                Database.ExecuteNonQuery("UPDATE tblUnits SET UnitIsActive=NOT UnitIsActive WHERE UnitID=" + unitId.ToString());
+                Database.Connection.Close();
                 // Clearing the selection triggers SelectedIndexChanged, which disables the action
                 // buttons.
                 this.lvMain.SelectedItems.Clear();

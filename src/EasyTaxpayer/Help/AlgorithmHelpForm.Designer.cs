@@ -105,6 +105,7 @@ namespace EasyTaxpayer.Help
             ClientSize = new System.Drawing.Size(424, 314);
             Controls.Add(grpAlgorithm);
             Controls.Add(btnClose);
+            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             MinimizeBox = false;
             MinimumSize = new System.Drawing.Size(440, 352);

@@ -99,6 +99,7 @@ namespace EasyTaxpayer.Help
             ClientSize = new System.Drawing.Size(518, 186);
             Controls.Add(btnClose);
             Controls.Add(grbInfo);
+            Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             MaximizeBox = false;
             MinimizeBox = false;
             MinimumSize = new System.Drawing.Size(534, 224);

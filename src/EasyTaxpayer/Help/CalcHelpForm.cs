@@ -20,13 +20,13 @@ namespace EasyTaxpayer.Help
         {
             // Only these three editions get the alternate wording and the shifted layout. Every
             // other edition keeps the designer text and positions.
-            if (ApplicationInfo.Current.Software ==
+            if (Program.Software ==
                     ValdaLor.Classes.Constants.Softwares
                                     .Inventory ||
-                ApplicationInfo.Current.Software ==
+                Program.Software ==
                     ValdaLor.Classes.Constants.Softwares
                                     .AccountingPlus ||
-                ApplicationInfo.Current.Software ==
+                Program.Software ==
                     ValdaLor.Classes.Constants.Softwares
                                     .AS)
             {

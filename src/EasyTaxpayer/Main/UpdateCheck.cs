@@ -247,9 +247,9 @@ internal class UpdateCheck
 		}
 	}
 
-	private static string PrimaryVersionUrl = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -212935384) + YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AuhTSKvKx5 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-832449603 << 4 ^ -434126792);
+	private static string PrimaryVersionUrl = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -212935384) + UpdateServer.UpdateServer.Address + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-832449603 << 4 ^ -434126792);
 
-	private static string SecondaryVersionUrl = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997535933) + YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AuhTSKvKx5 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1449818423 ^ -1449689823);
+	private static string SecondaryVersionUrl = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997535933) + UpdateServer.UpdateServer.Address + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1449818423 ^ -1449689823);
 
 	private readonly UpdateForm _form;
 

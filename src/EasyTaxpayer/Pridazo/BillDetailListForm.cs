@@ -124,7 +124,7 @@ namespace EasyTaxpayer.Pridazo
             OleDbDataReader r = cmd.ExecuteReader();
             while (r.Read())
             {
-                var item= new ListViewItem(new string[] { "", r[MovFa[4]].ToString(), r[MovFa[5]].ToString(), typeTitle, DocFa.it1(r[MovFa[6]].ToString()), StrFa.d1(DateTime.Parse(r[MovFa[7]].ToString())), r[MovFa[8]].ToString(), r[MovFa[9]].ToString(), r[MovFa[10]].ToString(), DocFa.s1(r[MovFa[11]].ToString()) });
+                var item= new ListViewItem(new string[] { "", r[MovFa[4]].ToString(), r[MovFa[5]].ToString(), typeTitle, DocFa.it1(r[MovFa[6]].ToString()), Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(r[MovFa[7]].ToString())), r[MovFa[8]].ToString(), r[MovFa[9]].ToString(), r[MovFa[10]].ToString(), DocFa.s1(r[MovFa[11]].ToString()) });
                 // Tag holds the row id used by every button handler. The cast requires that column
                 // to come back as an int.
                 item.Tag = (int)r[MovFa[4]];
@@ -413,7 +413,7 @@ namespace EasyTaxpayer.Pridazo
             GridView.Items.Clear();
             // Digits are normalised on both the key and every cell, so Arabic and Latin digits
             // match each other.
-            string key = Culture.ConvertArabicNumbersInArabicString(FastSearch.Text);
+            string key = Utilities.PersianConvert.ToLatinDigits(FastSearch.Text);
             if (string.IsNullOrEmpty(key))
             {
                 GridView.Items.AddRange(allItems.ToArray());
@@ -426,7 +426,7 @@ namespace EasyTaxpayer.Pridazo
                     {
                         // A row is added once, at its first matching cell, which keeps duplicates
                         // out of the grid.
-                        if (Culture.ConvertArabicNumbersInArabicString(item.SubItems[i].Text).Contains(key))
+                        if (Utilities.PersianConvert.ToLatinDigits(item.SubItems[i].Text).Contains(key))
                         {
                             GridView.Items.Add(item);
                             break;

@@ -118,7 +118,7 @@ namespace EasyTaxpayer.Pridazo
                 this.custName.Text = da["CustName"].ToString();
                 // The stored date is parsed with the current culture and shown as a Shamsi date
                 // string.
-                dateTxt.Text = DateHelper.ToShamsiString(DateTime.Parse(da["BilDate"].ToString()));
+                dateTxt.Text = Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(da["BilDate"].ToString()));
                 this.costTxt.Text = Utils.ToNumberStringList(double.Parse(da["Cost"].ToString()), true);
                 this.creditTxt.Text = Utils.ToNumberStringList(double.Parse(da["CreditAmount"].ToString()), true);
                 this.debitTxt.Text = Utils.ToNumberStringList(double.Parse(da["DebitAmount"].ToString()), true);

@@ -103,7 +103,7 @@ namespace EasyTaxpayer.Pridazo
 				}
 				// The current record's own ID is excluded, so saving an unchanged NIN is not
 				// reported as a duplicate of itself.
-				if (txtNin.Text.Trim().Length > 0 && Global.IsDuplicateForRange("TAX", "NIN", txtNin.Text.Trim(), "ID", this.taxId))
+				if (txtNin.Text.Trim().Length > 0 && DataAccess.Exists("TAX", "NIN", txtNin.Text.Trim(), "ID", this.taxId))
 				{
 					e.ErrorString = "شماره مشتری تکراری می باشد";
 					e.ValidateOK = false;
@@ -120,7 +120,7 @@ namespace EasyTaxpayer.Pridazo
 					e.ValidateOK = false;
 					return;
 				}
-				if (txtInternalId.Text.Trim().Length > 0 && Global.IsDuplicateForRange("TAX", "internalId", txtInternalId.Text.Trim(), "ID", this.taxId))
+				if (txtInternalId.Text.Trim().Length > 0 && DataAccess.Exists("TAX", "internalId", txtInternalId.Text.Trim(), "ID", this.taxId))
 				{
 					e.ErrorString = "شماره یکتای صورتحساب تکراری می باشد";
 					e.ValidateOK = false;

@@ -96,7 +96,7 @@ namespace EasyTaxpayer.Pridazo
 				i[c++] = r["DocNo"].ToString();
 				i[c++] = factMode;
 				i[c++] = StrTools.GetInOutTypeName(r["InOut"].ToString());
-				i[c++] = StrTools.SqlDateToShortPersianDate(DateTime.Parse(r["DocDate"].ToString()));
+				i[c++] = Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(r["DocDate"].ToString()));
 				i[c++] = r["CustName"].ToString();
 				i[c++] = r["CustCode"].ToString();
 				i[c++] = r["Memo"].ToString();
@@ -257,7 +257,7 @@ namespace EasyTaxpayer.Pridazo
 			lviList.Items.Clear();
 			// Both the search text and each cell pass through StrArabicToFarsi so Arabic and
 			// Persian forms of the same letters match.
-			string searchText = StrTools.StrArabicToFarsi(tbxSearch.Text);
+			string searchText = Utilities.PersianConvert.NormalizeText(tbxSearch.Text);
 			
 			if (String.IsNullOrEmpty(searchText))
 			{
@@ -269,7 +269,7 @@ namespace EasyTaxpayer.Pridazo
 				{
 					for (int k = 0; k < i.SubItems.Count; k++)
 					{
-						if (StrTools.StrArabicToFarsi(i.SubItems[k].Text).Contains(searchText))
+						if (Utilities.PersianConvert.NormalizeText(i.SubItems[k].Text).Contains(searchText))
 						{
 							lviList.Items.Add(i);
 							break;

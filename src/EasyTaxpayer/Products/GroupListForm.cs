@@ -284,7 +284,7 @@ namespace EasyTaxpayer.Products
         private void TypeWhileFiltering()
         {
             listView1.Items.Clear();
-            string searchText = TextTools.NormalizeText(txtSearch.Text);
+            string searchText = Utilities.PersianConvert.NormalizeText(txtSearch.Text);
             if (string.IsNullOrEmpty(searchText))
             {
                 // An empty or blank-after-normalizing search restores every loaded row.
@@ -296,7 +296,7 @@ namespace EasyTaxpayer.Products
                 {
                     for (int j = 0; j < item.SubItems.Count; j++)
                     {
-                        if (TextTools.NormalizeText(item.SubItems[j].Text).Contains(searchText))
+                        if (Utilities.PersianConvert.NormalizeText(item.SubItems[j].Text).Contains(searchText))
                         {
                             listView1.Items.Add(item);
                             break;

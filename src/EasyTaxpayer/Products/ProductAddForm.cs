@@ -10,7 +10,7 @@ namespace EasyTaxpayer.Products
 {
     /// <summary>
     /// Dialog for adding, editing or copying one stock item. What it shows, loads and saves depends
-    /// on Core.AppInfo.Software. Under the Order edition it reads and writes the Order_ tables
+    /// on Program.Software. Under the Order edition it reads and writes the Order_ tables
     /// instead of Prods.
     /// </summary>
     public class ProductAddForm : ValdaLor.Forms.LocalForm
@@ -107,12 +107,12 @@ namespace EasyTaxpayer.Products
 
             // The edition decides which fields exist. Load and save read the same Software value,
             // so a control hidden here is also left out of the SQL for that edition.
-            if (Core.AppInfo.Software == Constants.Softwares.AccountingPlus || Core.AppInfo.Software == Constants.Softwares.AS)
+            if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
             {
                 taxLabel.Visible = false;
                 taxTextBox.Visible = false;
             }
-            else if (Core.AppInfo.Software == Constants.Softwares.Inventory)
+            else if (Program.Software == Constants.Softwares.Inventory)
             {
                 // Inventory keeps no prices, taxes or consumption tax. The freed space goes to a
                 // larger description box, and the form is shrunk to fit.
@@ -134,7 +134,7 @@ namespace EasyTaxpayer.Products
                 infoGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
                 this.Size = new Size(this.Width - 30, this.Height - 75);
             }
-            else if (Core.AppInfo.Software == Constants.Softwares.Order)
+            else if (Program.Software == Constants.Softwares.Order)
             {
                 // Order keeps only the sale panel. It is moved into the purchase panel's place so
                 // the layout has no gap.
@@ -172,7 +172,7 @@ namespace EasyTaxpayer.Products
 
             // These editions hide the random name and file-code generators. Order already hid them
             // above.
-            if (Core.AppInfo.Software == Constants.Softwares.Factor || Core.AppInfo.Software == Constants.Softwares.Taxpayer)
+            if (Program.Software == Constants.Softwares.Factor || Program.Software == Constants.Softwares.Taxpayer)
             {
                 newNameButton.Enabled = newFileCodeButton.Enabled = newParentFileCodeButton.Enabled = false;
                 newNameButton.Visible = newFileCodeButton.Visible = newParentFileCodeButton.Visible = false;
@@ -221,12 +221,12 @@ namespace EasyTaxpayer.Products
             ValdaLor.Code.Utils.OpenConnection();
 
             string sql = "SELECT * FROM PackUnits";
-            if (Core.AppInfo.Software == Constants.Softwares.Order)
+            if (Program.Software == Constants.Softwares.Order)
             {
                 sql = "SELECT * FROM Order_PackUnits";
             }
 
-            OleDbCommand command = new OleDbCommand(sql, Storage.Database.Connection);
+            OleDbCommand command = new OleDbCommand(sql, Database.Connection);
 
             // Each list and its combo box are filled in the same loop. This keeps list index i
             // matching combo item i, and later code looks items up by SelectedIndex.
@@ -244,7 +244,7 @@ namespace EasyTaxpayer.Products
             reader.Close();
 
             sql = "SELECT * FROM Subs WHERE IsReturnable=True";
-            command = new OleDbCommand(sql, Storage.Database.Connection);
+            command = new OleDbCommand(sql, Database.Connection);
             reader = command.ExecuteReader();
 
             while (reader.Read())
@@ -259,7 +259,7 @@ namespace EasyTaxpayer.Products
             reader.Close();
 
             sql = "SELECT Max(Id) FROM Prods";
-            command = new OleDbCommand(sql, Storage.Database.Connection);
+            command = new OleDbCommand(sql, Database.Connection);
             // On an empty table Max(Id) returns DBNull, so the cast throws. The catch then leaves
             // nextId at 1.
             int nextId = 1;
@@ -288,12 +288,12 @@ namespace EasyTaxpayer.Products
             if (productId != 0)
             {
                 sql = "SELECT * FROM Prods WHERE Id=" + productId.ToString();
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     sql = "SELECT * FROM Order_Prods WHERE Id=" + productId.ToString();
                 }
 
-                command = new OleDbCommand(sql, Storage.Database.Connection);
+                command = new OleDbCommand(sql, Database.Connection);
                 reader = command.ExecuteReader();
                 reader.Read();
 
@@ -302,13 +302,13 @@ namespace EasyTaxpayer.Products
 
                 // Stax is loaded only for the editions that still show taxTextBox. Order loads
                 // Adat into the same box instead.
-                if (Core.AppInfo.Software != Constants.Softwares.AccountingPlus && Core.AppInfo.Software != Constants.Softwares.AS && Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.AccountingPlus && Program.Software != Constants.Softwares.AS && Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     taxTextBox.Text = reader["Stax"].ToString();
                 }
                 // The loaded warehouse and section names replace the ones passed to the
                 // constructor. The selection logic below then uses them.
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     taxTextBox.Text = reader["Adat"].ToString();
                     warehouseName = reader["Gname"].ToString();
@@ -322,13 +322,13 @@ namespace EasyTaxpayer.Products
 
                 // Purchase figures are loaded only where the purchase panel is visible. Sale
                 // figures are loaded everywhere except Inventory.
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     purchasePriceTextBox.Text = reader["GPrice"].ToString();
                     purchaseTaxTextBox.Text = reader["GTax"].ToString();
                 }
 
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory)
+                if (Program.Software != Constants.Softwares.Inventory)
                 {
                     salePriceTextBox.Text = reader["GPriceSale"].ToString(); 
                     saleTaxTextBox.Text = reader["GTaxSale"].ToString();
@@ -337,7 +337,7 @@ namespace EasyTaxpayer.Products
                 descriptionTextBox.Text = reader["Descr"].ToString();
 
                 // Order keeps the file code in TaxFileCode. The other editions use FileCode.
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     fileCodeTextBox.Text = reader["TaxFileCode"].ToString();
                 }
@@ -365,7 +365,7 @@ namespace EasyTaxpayer.Products
                 else
                     countInPackTextBox.Text = nextId.ToString();
 
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     consumptionTaxFileCodeTextBox.Text = reader["ConsumsTaxFileCode"].ToString();
                     consumptionTaxTextBox.Text = reader["ConsumsTax"].ToString();
@@ -376,7 +376,7 @@ namespace EasyTaxpayer.Products
             else
                 countInPackTextBox.Text = nextId.ToString();
 
-            Storage.Database.Connection.Close();
+            Database.Connection.Close();
 
             // Three cases. With no warehouse, the first warehouse and first section are picked.
             // With a warehouse but no section, that warehouse and its first section are picked.
@@ -440,7 +440,7 @@ namespace EasyTaxpayer.Products
             if (productId == 0)
             {
                 string sql = "SELECT Max(Id) FROM Prods";
-                OleDbCommand command = new OleDbCommand(sql, Storage.Database.Connection);
+                OleDbCommand command = new OleDbCommand(sql, Database.Connection);
                 int nextId = 1;
                 try
                 {
@@ -453,17 +453,17 @@ namespace EasyTaxpayer.Products
                 // The column list depends on the edition. The Parameters.AddWithValue calls below
                 // are guarded by the same edition tests, so each edition adds as many values as
                 // its SQL has placeholders.
-                if (Core.AppInfo.Software == Constants.Softwares.AccountingPlus || Core.AppInfo.Software == Constants.Softwares.AS)
+                if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
                 {
                     sql = "INSERT INTO Prods(Id, Code, Name, Stax, Descr, WareId, SubId, Type, PackId, FileCode, ParFileCode, CountInPack, PackWeight, UserId) " +
                         "VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?,?)";
                 }
-                else if (Core.AppInfo.Software == Constants.Softwares.Inventory)
+                else if (Program.Software == Constants.Softwares.Inventory)
                 {
                     sql = "INSERT INTO Prods(Id, Code, Name, Stax, Descr, WareId, SubId, Type, PackId, FileCode, ParFileCode, CountInPack, PackWeight) " +
                         "VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
                 }
-                else if (Core.AppInfo.Software == Constants.Softwares.Order)
+                else if (Program.Software == Constants.Softwares.Order)
                 {
                     sql = "INSERT INTO Order_Prods(Id, Code, Name, Adat, Descr, Gname, Sname, Type, PackId, TaxFileCode, ParFileCode, CountInPack, PackWeight, UserId) " +
                         "VALUES(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
@@ -472,32 +472,32 @@ namespace EasyTaxpayer.Products
                 // OLE DB binds "?" placeholders by position and ignores the "@" names. Parameters
                 // must be added in exactly the column order of the chosen statement. Reordering
                 // either side would silently put values in the wrong columns.
-                command = new OleDbCommand(sql, Storage.Database.Connection);
+                command = new OleDbCommand(sql, Database.Connection);
 
                 command.Parameters.AddWithValue("@Id", nextId);
                 command.Parameters.AddWithValue("@Code", codeTextBox.Text.Trim());
                 command.Parameters.AddWithValue("@Name", nameTextBox.Text.Trim());
 
-                if (Core.AppInfo.Software != Constants.Softwares.AccountingPlus && Core.AppInfo.Software != Constants.Softwares.AS && Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.AccountingPlus && Program.Software != Constants.Softwares.AS && Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@Stax", double.Parse(taxTextBox.Text));
                 }
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@Adat", double.Parse(taxTextBox.Text));
                 }
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@GPrice", double.Parse(purchasePriceTextBox.Text));
                 }
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory)
+                if (Program.Software != Constants.Softwares.Inventory)
                 {
                     command.Parameters.AddWithValue("@GTax", double.Parse(salePriceTextBox.Text));
                 }
 
                 command.Parameters.AddWithValue("@Descr", descriptionTextBox.Text.Trim());
 
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@WareId", sections[sectionComboBox.SelectedIndex].Id);                    
                 }
@@ -508,7 +508,7 @@ namespace EasyTaxpayer.Products
 
                 command.Parameters.AddWithValue("@Type", packUnitId);
 
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@TaxFileCode", fileCodeTextBox.Text.Trim());
                 }
@@ -519,12 +519,12 @@ namespace EasyTaxpayer.Products
 
                 command.Parameters.AddWithValue("@ParFileCode", parentFileCodeTextBox.Text.Trim());
 
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@GPriceSale", double.Parse(purchaseTaxTextBox.Text));
                 }
 
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory)
+                if (Program.Software != Constants.Softwares.Inventory)
                 {
                     command.Parameters.AddWithValue("@GTaxSale", double.Parse(saleTaxTextBox.Text));
                 }
@@ -544,7 +544,7 @@ namespace EasyTaxpayer.Products
 
                 command.Parameters.AddWithValue("@UserId", ValdaLor.Classes.User.CurrentUser.ID);
 
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@ConsumsTaxFileCode", consumptionTaxFileCodeTextBox.Text.Trim());
                     command.Parameters.AddWithValue("@ConsumsTax", double.Parse(consumptionTaxTextBox.Text));
@@ -557,44 +557,44 @@ namespace EasyTaxpayer.Products
                 // Same positional binding as the insert. Id goes last because "WHERE Id=?" is the
                 // last placeholder.
                 string sql = "UPDATE Prods SET Code=?, Name=?, Stax=?, GPrice=?, GTax=?, Descr=?, WareId=?, SubId=?, Type=?, PackId=?, FileCode=?, GPriceSale=?, GTaxSale=?, ParFileCode=?, CountInPack=?, ConsumsTaxFileCode=?, ConsumsTax=?, UserId=?, PackWeight=? WHERE Id=?";
-                if (Core.AppInfo.Software == Constants.Softwares.AccountingPlus || Core.AppInfo.Software == Constants.Softwares.AS)
+                if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
                 {
                     sql = "UPDATE Prods SET Code=?, Name=?, Stax=?, Descr=?, WareId=?, SubId=?, Type=?, PackId=?, FileCode=?, ParFileCode=?, CountInPack=?, PackWeight=?, UserId=? WHERE Id=?";
                 }
-                else if (Core.AppInfo.Software == Constants.Softwares.Inventory)
+                else if (Program.Software == Constants.Softwares.Inventory)
                 {
                     sql = "UPDATE Prods SET Code=?, Name=?, Stax=?, Descr=?, WareId=?, SubId=?, Type=?, PackId=?, FileCode=?, ParFileCode=?, CountInPack=?, PackWeight=? WHERE Id=?";
                 }
-                else if (Core.AppInfo.Software == Constants.Softwares.Order)
+                else if (Program.Software == Constants.Softwares.Order)
                 {
                     sql = "UPDATE Order_Prods SET Code=?, Name=?, Adat=?, Descr=?, Gname=?, Sname=?, Type=?, PackId=?, TaxFileCode=?, ParFileCode=?, CountInPack=?, PackWeight=?, UserId=? WHERE Id=?";
                 }
 
-                OleDbCommand command = new OleDbCommand(sql, Storage.Database.Connection);
+                OleDbCommand command = new OleDbCommand(sql, Database.Connection);
 
                 command.Parameters.AddWithValue("@Code", codeTextBox.Text.Trim());
                 command.Parameters.AddWithValue("@Name", nameTextBox.Text.Trim());
 
-                if (Core.AppInfo.Software != Constants.Softwares.AccountingPlus && Core.AppInfo.Software != Constants.Softwares.AS && Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.AccountingPlus && Program.Software != Constants.Softwares.AS && Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@Stax", double.Parse(taxTextBox.Text));
                 }
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@Adat", double.Parse(taxTextBox.Text));
                 }
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@GPrice", double.Parse(purchasePriceTextBox.Text));
                 }
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory)
+                if (Program.Software != Constants.Softwares.Inventory)
                 {
                     command.Parameters.AddWithValue("@GTax", double.Parse(salePriceTextBox.Text));
                 }
 
                 command.Parameters.AddWithValue("@Descr", descriptionTextBox.Text.Trim());
 
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@WareId", sections[sectionComboBox.SelectedIndex].Id);                    
                 }
@@ -605,7 +605,7 @@ namespace EasyTaxpayer.Products
 
                 command.Parameters.AddWithValue("@Type", packUnitId);
 
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@TaxFileCode", fileCodeTextBox.Text.Trim());
                 }
@@ -616,12 +616,12 @@ namespace EasyTaxpayer.Products
 
                 command.Parameters.AddWithValue("@ParFileCode", parentFileCodeTextBox.Text.Trim());
 
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@GPriceSale", double.Parse(purchaseTaxTextBox.Text));
                 }
 
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory)
+                if (Program.Software != Constants.Softwares.Inventory)
                 {
                     command.Parameters.AddWithValue("@GTaxSale", double.Parse(saleTaxTextBox.Text));
                 }
@@ -638,7 +638,7 @@ namespace EasyTaxpayer.Products
                 }
 
                 command.Parameters.AddWithValue("@UserId", ValdaLor.Classes.User.CurrentUser.ID);
-                if (Core.AppInfo.Software != Constants.Softwares.Inventory && Core.AppInfo.Software != Constants.Softwares.Order)
+                if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@ConsumsTaxFileCode", consumptionTaxFileCodeTextBox.Text.Trim());
                     command.Parameters.AddWithValue("@ConsumsTax", double.Parse(consumptionTaxTextBox.Text));
@@ -651,7 +651,7 @@ namespace EasyTaxpayer.Products
 
             // The connection is closed before the dialog returns OK, so the caller sees a closed
             // connection.
-            Storage.Database.Connection.Close();
+            Database.Connection.Close();
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
@@ -703,7 +703,7 @@ namespace EasyTaxpayer.Products
             {
                 // A code must be unique within the chosen section. Passing productId excludes the
                 // row being edited; a new item passes 0.
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     e.PerformDefault = false;
 
@@ -713,7 +713,7 @@ namespace EasyTaxpayer.Products
                         e.ValidateOK = false;
                         return;
                     }
-                    else if (Storage.Database.ExistsInGroup("Order_Prods", "Code", codeTextBox.Text.Trim(), "SubId", sections[sectionComboBox.SelectedIndex].Id.ToString(), "Id", productId))
+                    else if (Database.ExistsInGroup("Order_Prods", "Code", codeTextBox.Text.Trim(), "SubId", sections[sectionComboBox.SelectedIndex].Id.ToString(), "Id", productId))
                     {
                         e.ErrorString = "کد کالا قبلا درج گردیده است";
                         e.ValidateOK = false;
@@ -730,7 +730,7 @@ namespace EasyTaxpayer.Products
                         e.ValidateOK = false;
                         return;
                     }
-                    else if (Storage.Database.ExistsInGroup("Prods", "Code", codeTextBox.Text.Trim(), "SubId", sections[sectionComboBox.SelectedIndex].Id.ToString(), "Id", productId))
+                    else if (Database.ExistsInGroup("Prods", "Code", codeTextBox.Text.Trim(), "SubId", sections[sectionComboBox.SelectedIndex].Id.ToString(), "Id", productId))
                     {
                         e.ErrorString = "کد کالا قبلا درج گردیده است";
                         e.ValidateOK = false;
@@ -927,7 +927,7 @@ namespace EasyTaxpayer.Products
                 // other rows, excluding this item's own Id.
                 if (nameTextBox.Text.Trim() != "")
                 {
-                    if (Storage.Database.Exists("Prods", "Name", nameTextBox.Text.Trim(), "Id", productId))
+                    if (Database.Exists("Prods", "Name", nameTextBox.Text.Trim(), "Id", productId))
                     {
                         e.ErrorString = "نام کالا قبلا درج گردیده است";
                         e.ValidateOK = false;
@@ -937,13 +937,13 @@ namespace EasyTaxpayer.Products
             }
             else if (e.Control.Name == "fileCodeTextBox")
             {
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     e.PerformDefault = false;
 
                     if (fileCodeTextBox.Text.Trim() != "")
                     {
-                        if (Storage.Database.ExistsInColumns("Prods", "FileCode", fileCodeTextBox.Text.Trim(), "ParFileCode", fileCodeTextBox.Text.Trim(), "Id", productId))
+                        if (Database.ExistsInColumns("Prods", "FileCode", fileCodeTextBox.Text.Trim(), "ParFileCode", fileCodeTextBox.Text.Trim(), "Id", productId))
                         {
                             e.ErrorString = "شماره پرونده قبلا درج گردیده است";
                             e.ValidateOK = false;
@@ -957,7 +957,7 @@ namespace EasyTaxpayer.Products
 
                     if (fileCodeTextBox.Text.Trim() != "")
                     {
-                        if (Storage.Database.ExistsInColumns("Prods", "FileCode", fileCodeTextBox.Text.Trim(), "ParFileCode", fileCodeTextBox.Text.Trim(), "Id", productId))
+                        if (Database.ExistsInColumns("Prods", "FileCode", fileCodeTextBox.Text.Trim(), "ParFileCode", fileCodeTextBox.Text.Trim(), "Id", productId))
                         {
                             e.ErrorString = "شماره پرونده قبلا درج گردیده است";
                             e.ValidateOK = false;
@@ -968,13 +968,13 @@ namespace EasyTaxpayer.Products
             }
             else if (e.Control.Name == "parentFileCodeTextBox")
             {
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     e.PerformDefault = false;
 
                     // The parent file code may not equal the item's own file code. A non-empty
                     // value identical to fileCodeTextBox is rejected.
-                    if (parentFileCodeTextBox.Text.Trim() != "" && fileCodeTextBox.Text.Trim() == parentFileCodeTextBox.Text.Trim() && Storage.Database.ExistsInColumns("Prods", "FileCode", parentFileCodeTextBox.Text.Trim(), "ParFileCode", parentFileCodeTextBox.Text.Trim(), "Id", productId))
+                    if (parentFileCodeTextBox.Text.Trim() != "" && fileCodeTextBox.Text.Trim() == parentFileCodeTextBox.Text.Trim() && Database.ExistsInColumns("Prods", "FileCode", parentFileCodeTextBox.Text.Trim(), "ParFileCode", parentFileCodeTextBox.Text.Trim(), "Id", productId))
                     {
                         e.ErrorString = "شماره پرونده والد قبلا درج گردیده است";
                         e.ValidateOK = false;
@@ -991,7 +991,7 @@ namespace EasyTaxpayer.Products
                 {
                     e.PerformDefault = false;
 
-                    if (parentFileCodeTextBox.Text.Trim() != "" && Storage.Database.ExistsInColumns("Prods", "ParFileCode", parentFileCodeTextBox.Text.Trim(), "FileCode", parentFileCodeTextBox.Text.Trim(), "Id", productId))
+                    if (parentFileCodeTextBox.Text.Trim() != "" && Database.ExistsInColumns("Prods", "ParFileCode", parentFileCodeTextBox.Text.Trim(), "FileCode", parentFileCodeTextBox.Text.Trim(), "Id", productId))
                     {
                         e.ErrorString = "شماره پرونده والد قبلا درج گردیده است";
                         e.ValidateOK = false;
@@ -1096,12 +1096,12 @@ namespace EasyTaxpayer.Products
             ValdaLor.Code.Utils.OpenConnection();
 
             string sql = "SELECT * FROM Subs WHERE WareId=" + warehouses[warehouseComboBox.SelectedIndex].Id.ToString() + " AND IsReturnable=True";
-            if (Core.AppInfo.Software == Constants.Softwares.Order)
+            if (Program.Software == Constants.Softwares.Order)
             {
                 sql = "SELECT * FROM Order_Subs WHERE WareId=" + warehouses[warehouseComboBox.SelectedIndex].Id.ToString() + " AND IsReturnable=True";
             }
 
-            OleDbCommand command = new OleDbCommand(sql, Storage.Database.Connection);
+            OleDbCommand command = new OleDbCommand(sql, Database.Connection);
             OleDbDataReader reader = command.ExecuteReader();
 
             while (reader.Read())
@@ -1116,7 +1116,7 @@ namespace EasyTaxpayer.Products
             }
             reader.Close();
 
-            Storage.Database.Connection.Close();
+            Database.Connection.Close();
 
             // Picks the first section of the new warehouse so sectionComboBox.SelectedIndex is
             // valid when saving.
@@ -1138,12 +1138,12 @@ namespace EasyTaxpayer.Products
                 ValdaLor.Code.Utils.OpenConnection();
 
                 string sql = "SELECT * FROM Warehouses ORDER BY Id DESC";
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     sql = "SELECT * FROM Order_Warehouses ORDER BY Id DESC";
                 }
 
-                OleDbCommand command = new OleDbCommand(sql, Storage.Database.Connection);
+                OleDbCommand command = new OleDbCommand(sql, Database.Connection);
                 OleDbDataReader reader = command.ExecuteReader();
                 reader.Read();
 
@@ -1156,7 +1156,7 @@ namespace EasyTaxpayer.Products
 
                 string name = reader[1].ToString();
                 reader.Close();
-                Storage.Database.Connection.Close();
+                Database.Connection.Close();
 
                 warehouseComboBox.Items.Add(name);
                 warehouseComboBox.Text = name;
@@ -1175,12 +1175,12 @@ namespace EasyTaxpayer.Products
                 ValdaLor.Code.Utils.OpenConnection();
 
                 string sql = "SELECT Id, Name, WareId FROM Subs ORDER BY Id DESC";
-                if (Core.AppInfo.Software == Constants.Softwares.Order)
+                if (Program.Software == Constants.Softwares.Order)
                 {
                     sql = "SELECT * FROM Order_Subs ORDER BY Id DESC";
                 }
 
-                OleDbCommand command = new OleDbCommand(sql, Storage.Database.Connection);
+                OleDbCommand command = new OleDbCommand(sql, Database.Connection);
                 OleDbDataReader reader = command.ExecuteReader();
 
                 reader.Read();
@@ -1201,12 +1201,12 @@ namespace EasyTaxpayer.Products
                 if (warehouses.FindIndex(n => n.Id == wareId) < 0)
                 {
                     sql = "SELECT Id, Name FROM Warehouses ORDER BY Id DESC";
-                    if (Core.AppInfo.Software == Constants.Softwares.Order)
+                    if (Program.Software == Constants.Softwares.Order)
                     {
                         sql = "SELECT * FROM Order_Warehouses ORDER BY Id DESC";
                     }
 
-                    OleDbCommand warehouseCommand = new OleDbCommand(sql, Storage.Database.Connection);
+                    OleDbCommand warehouseCommand = new OleDbCommand(sql, Database.Connection);
                     reader = warehouseCommand.ExecuteReader();
                     reader.Read();
 
@@ -1220,7 +1220,7 @@ namespace EasyTaxpayer.Products
                     reader.Close();
                 }
 
-                Storage.Database.Connection.Close();
+                Database.Connection.Close();
                 if (newWarehouseName != "")
                 {
                     warehouseComboBox.Items.Add(newWarehouseName);
@@ -1253,7 +1253,7 @@ namespace EasyTaxpayer.Products
                 ValdaLor.Code.Utils.OpenConnection();
 
                 string sql = "SELECT * FROM PackUnits ORDER BY Id DESC";
-                OleDbCommand command = new OleDbCommand(sql, Storage.Database.Connection);
+                OleDbCommand command = new OleDbCommand(sql, Database.Connection);
                 OleDbDataReader reader = command.ExecuteReader();
 
                 reader.Read();
@@ -1267,7 +1267,7 @@ namespace EasyTaxpayer.Products
                 string name = reader["Name"].ToString();
 
                 reader.Close();
-                Storage.Database.Connection.Close();
+                Database.Connection.Close();
 
                 packUnitComboBox.Items.Add(name);
                 packUnitComboBox.Text = name;

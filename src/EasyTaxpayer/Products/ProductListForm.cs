@@ -958,7 +958,7 @@ namespace EasyTaxpayer.Products
         private void SerachPr()
         {
             ProductListView.Items.Clear();
-            string txt = ConvertString.NumberToEnglish(SearchBox.Text);
+            string txt = Utilities.PersianConvert.ToLatinDigits(SearchBox.Text);
             if (string.IsNullOrEmpty(txt))
             {
                 ProductListView.Items.AddRange(ListItems.ToArray());
@@ -969,7 +969,7 @@ namespace EasyTaxpayer.Products
                 {
                     for (int index = 0; index < li.SubItems.Count; index++)
                     {
-                        if (ConvertString.NumberToEnglish(li.SubItems[index].Text).Contains(txt))
+                        if (Utilities.PersianConvert.ToLatinDigits(li.SubItems[index].Text).Contains(txt))
                         {
                             ProductListView.Items.Add(li);
                             break;

@@ -116,7 +116,7 @@ public class ServiceAddForm : LocalForm
 		// The Order application does not use the late fee, unit, quantity or code-generation
 		// fields. Hiding them and moving the description up lets the group box and form shrink by
 		// fixed pixel amounts.
-		if (Constants.Softwares.Order == Applications.CurrentApplication.Software)
+		if (Constants.Softwares.Order == Program.Software)
 		{
 			lateFeeGroupBox.Visible = false;
 			unitLabel.Visible = quantityLabel.Visible = quantityPercentLabel.Visible = unitTextBox.Visible = quantityTextBox.Visible = false;
@@ -129,14 +129,14 @@ public class ServiceAddForm : LocalForm
 			Size = new System.Drawing.Size(Width, Height - 87);
 		}
 		// Factor and Taxpayer keep the gazette button but not the code generators.
-		if (Constants.Softwares.Factor == Applications.CurrentApplication.Software || Constants.Softwares.Taxpayer == Applications.CurrentApplication.Software)
+		if (Constants.Softwares.Factor == Program.Software || Constants.Softwares.Taxpayer == Program.Software)
 		{
 			generateStockCodeButton.Enabled = generateBudgetCodeButton.Enabled = generateEconomicCodeButton.Enabled = false;
 			generateStockCodeButton.Visible = generateBudgetCodeButton.Visible = generateEconomicCodeButton.Visible = false;
 		}
 		// Quick-adding a penalty needs Add access on "ti_bilgi". Without it the button is hidden
 		// and disabled.
-		if (!UserAccess.GetFromTag("ti_bilgi").HasAccess(AccessRules.Add, checkPassword: false))
+		if (!UserAccess.GetFromTag("ti_bilgi").HasAccess(AccessRules.Add, displayError: false))
 		{
 			addPenaltyButton.Enabled = addPenaltyButton.Visible = false;
 		}
@@ -189,7 +189,7 @@ public class ServiceAddForm : LocalForm
 			descriptionTextBox.Text = oleDbDataReader["aciklama"].ToString();
 			// Order keeps the budget code in "odenek". The other applications keep it in "butce".
 			// Save and validation follow the same split.
-			if (Constants.Softwares.Order == Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order == Program.Software)
 			{
 				budgetCodeTextBox.Text = oleDbDataReader["odenek"].ToString();
 			}
@@ -218,7 +218,7 @@ public class ServiceAddForm : LocalForm
 				delayRateTextBox.Text = num.ToString();
 			}
 			// Unit and quantity are loaded only where those boxes are visible.
-			if (Constants.Softwares.Order != Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order != Program.Software)
 			{
 				unitTextBox.Text = oleDbDataReader["olcu_birimi"].ToString();
 				quantityTextBox.Text = oleDbDataReader["toplam_miktar"].ToString();
@@ -262,11 +262,11 @@ public class ServiceAddForm : LocalForm
 			{
 			}
 			commandText = "INSERT INTO fendenix_hizmetler_tablosu( sira, hizmet_adi, stok_kodu, fatura_tutari, tutar, aciklama, ceza_orani_id, butce, ekonomik_kod, odenen, hazirlayan, kod, gecikme_orani, gecikme_cezasi_tutari, KDV_orani, kdv_tutari) VALUES( @sira, @hizmet_adi, @stok_kodu, @fatura_tutari, @tutar, @aciklama, @ceza_orani_id, @butce, @ekonomik_kod, @odenen, @hazirlayan, @kod, @gecikme_orani, @gecikme_cezasi_tutari, @KDV_orani, @kdv_tutari)";
-			if (Applications.CurrentApplication.Software == Constants.Softwares.AccountingPlus || Applications.CurrentApplication.Software == Constants.Softwares.AS)
+			if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
 			{
 				commandText = "INSERT INTO fendenix_hizmetler_tablosu( sira, hizmet_adi,fatura_tutari, aciklama, ceza_orani_id, butce, ekonomik_kod, odenen, hazirlayan, kod, gecikme_orani, gecikme_cezasi_tutari, KDV_orani, kdv_tutari) VALUES( @sira, @hizmet_adi,@fatura_tutari, @aciklama, @ceza_orani_id, @butce, @ekonomik_kod, @odenen, @hazirlayan, @kod, @gecikme_orani, @gecikme_cezasi_tutari, @KDV_orani, @kdv_tutari)";
 			}
-			else if (Applications.CurrentApplication.Software == Constants.Softwares.Order)
+			else if (Program.Software == Constants.Softwares.Order)
 			{
 				commandText = "INSERT INTO fendenix_hizmetler_tablosu( sira, hizmet_adi, stok_kodu, fatura_tutari, tutar, aciklama, ceza_orani_id, odenek, ekonomik_kod, odenen, hazirlayan, kod, gecikme_orani, gecikme_cezasi_tutari, KDV_orani, kdv_tutari) VALUES( @sira, @hizmet_adi, @stok_kodu, @fatura_tutari, @tutar, @aciklama, @ceza_orani_id, @odenek, @ekonomik_kod, @odenen, @hazirlayan, @kod, @gecikme_orani, @gecikme_cezasi_tutari, @KDV_orani, @kdv_tutari)";
 			}
@@ -278,14 +278,14 @@ public class ServiceAddForm : LocalForm
 			oleDbCommand.Parameters.AddWithValue("@stok_kodu", stockCodeTextBox.Text.Trim());
 			// Order's INSERT and UPDATE texts carry no separate @fatura_tutari or @odenen value.
 			// The invoice and vat amounts are bound through @tutar and @kdv_tutari.
-			if (Constants.Softwares.Order != Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order != Program.Software)
 			{
 				oleDbCommand.Parameters.AddWithValue("@fatura_tutari", double.Parse(invoiceAmountTextBox.Text));
 			}
 			oleDbCommand.Parameters.AddWithValue("@tutar", double.Parse(invoiceAmountTextBox.Text));
 			oleDbCommand.Parameters.AddWithValue("@aciklama", descriptionTextBox.Text.Trim());
 			oleDbCommand.Parameters.AddWithValue("@ceza_orani_id", penaltyId);
-			if (Constants.Softwares.Order == Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order == Program.Software)
 			{
 				oleDbCommand.Parameters.AddWithValue("@odenek", budgetCodeTextBox.Text.Trim());
 			}
@@ -294,11 +294,15 @@ public class ServiceAddForm : LocalForm
 				oleDbCommand.Parameters.AddWithValue("@butce", budgetCodeTextBox.Text.Trim());
 			}
 			oleDbCommand.Parameters.AddWithValue("@ekonomik_kod", economicCodeTextBox.Text.Trim());
-			if (Constants.Softwares.Order != Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order != Program.Software)
 			{
 				oleDbCommand.Parameters.AddWithValue("@odenen", double.Parse(vatAmountTextBox.Text));
 			}
-			oleDbCommand.Parameters.AddWithValue("@kdv_tutari", double.Parse(vatAmountTextBox.Text));
+			oleDbCommand.Parameters.AddWithValue("@hazirlayan", User.CurrentUser.ID);
+			if (Constants.Softwares.Order != Program.Software)
+			{
+				oleDbCommand.Parameters.AddWithValue("@kod", unitTextBox.Text.Trim());
+			}
 			// With the checkbox cleared, both the rate and the fee are stored as 0. Load reads a 0
 			// fee as "no late fee".
 			if (lateFeeCheckBox.Checked)
@@ -311,33 +315,31 @@ public class ServiceAddForm : LocalForm
 				oleDbCommand.Parameters.AddWithValue("@gecikme_orani", 0);
 				oleDbCommand.Parameters.AddWithValue("@gecikme_cezasi_tutari", 0);
 			}
-			oleDbCommand.Parameters.AddWithValue("@hazirlayan", User.CurrentUser.ID);
-			// Unit and quantity are bound only outside Order, where those boxes are shown.
-			if (Constants.Softwares.Order != Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order != Program.Software)
 			{
-				oleDbCommand.Parameters.AddWithValue("@kod", unitTextBox.Text.Trim());
 				oleDbCommand.Parameters.AddWithValue("@KDV_orani", double.Parse(quantityTextBox.Text));
 			}
+			oleDbCommand.Parameters.AddWithValue("@kdv_tutari", double.Parse(vatAmountTextBox.Text));
 			oleDbCommand.ExecuteNonQuery();
 		}
 		else
 		{
 			string commandText2 = "UPDATE fendenix_hizmetler_tablosu SET hizmet_adi=@hizmet_adi, stok_kodu=@stok_kodu, fatura_tutari=@fatura_tutari, tutar=@tutar, aciklama=@aciklama, ceza_orani_id=@ceza_orani_id, butce=@butce, ekonomik_kod=@ekonomik_kod, odenen=@odenen, hazirlayan=@hazirlayan, kod=@kod, gecikme_orani=@gecikme_orani, gecikme_cezasi_tutari=@gecikme_cezasi_tutari, KDV_orani=@KDV_orani, kdv_tutari=@kdv_tutari WHERE id=@id";
-			if (Applications.CurrentApplication.Software == Constants.Softwares.Order)
+			if (Program.Software == Constants.Softwares.Order)
 			{
 				commandText2 = "UPDATE fendenix_hizmetler_tablosu SET hizmet_adi=@hizmet_adi, stok_kodu=@stok_kodu, fatura_tutari=@fatura_tutari, tutar=@tutar, aciklama=@aciklama, ceza_orani_id=@ceza_orani_id, odenek=@odenek, ekonomik_kod=@ekonomik_kod, odenen=@odenen, hazirlayan=@hazirlayan, kod=@kod, gecikme_orani=@gecikme_orani, gecikme_cezasi_tutari=@gecikme_cezasi_tutari, KDV_orani=@KDV_orani, kdv_tutari=@kdv_tutari WHERE id=@id";
 			}
 			OleDbCommand oleDbCommand2 = new OleDbCommand(commandText2, Database.Connection);
 			oleDbCommand2.Parameters.AddWithValue("@hizmet_adi", serviceNameTextBox.Text.Trim());
 			oleDbCommand2.Parameters.AddWithValue("@stok_kodu", stockCodeTextBox.Text.Trim());
-			if (Constants.Softwares.Order != Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order != Program.Software)
 			{
 				oleDbCommand2.Parameters.AddWithValue("@fatura_tutari", double.Parse(invoiceAmountTextBox.Text));
 			}
 			oleDbCommand2.Parameters.AddWithValue("@tutar", double.Parse(invoiceAmountTextBox.Text));
 			oleDbCommand2.Parameters.AddWithValue("@aciklama", descriptionTextBox.Text.Trim());
 			oleDbCommand2.Parameters.AddWithValue("@ceza_orani_id", penaltyId);
-			if (Constants.Softwares.Order == Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order == Program.Software)
 			{
 				oleDbCommand2.Parameters.AddWithValue("@odenek", budgetCodeTextBox.Text.Trim());
 			}
@@ -346,11 +348,15 @@ public class ServiceAddForm : LocalForm
 				oleDbCommand2.Parameters.AddWithValue("@butce", budgetCodeTextBox.Text.Trim());
 			}
 			oleDbCommand2.Parameters.AddWithValue("@ekonomik_kod", economicCodeTextBox.Text.Trim());
-			if (Constants.Softwares.Order != Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order != Program.Software)
 			{
 				oleDbCommand2.Parameters.AddWithValue("@odenen", double.Parse(vatAmountTextBox.Text));
 			}
-			oleDbCommand2.Parameters.AddWithValue("@kdv_tutari", double.Parse(vatAmountTextBox.Text));
+			oleDbCommand2.Parameters.AddWithValue("@hazirlayan", User.CurrentUser.ID);
+			if (Constants.Softwares.Order != Program.Software)
+			{
+				oleDbCommand2.Parameters.AddWithValue("@kod", unitTextBox.Text.Trim());
+			}
 			if (lateFeeCheckBox.Checked)
 			{
 				oleDbCommand2.Parameters.AddWithValue("@gecikme_orani", int.Parse(delayRateTextBox.Text));
@@ -361,12 +367,11 @@ public class ServiceAddForm : LocalForm
 				oleDbCommand2.Parameters.AddWithValue("@gecikme_orani", 0);
 				oleDbCommand2.Parameters.AddWithValue("@gecikme_cezasi_tutari", 0);
 			}
-			oleDbCommand2.Parameters.AddWithValue("@hazirlayan", User.CurrentUser.ID);
-			if (Constants.Softwares.Order != Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order != Program.Software)
 			{
-				oleDbCommand2.Parameters.AddWithValue("@kod", unitTextBox.Text.Trim());
 				oleDbCommand2.Parameters.AddWithValue("@KDV_orani", double.Parse(quantityTextBox.Text));
 			}
+			oleDbCommand2.Parameters.AddWithValue("@kdv_tutari", double.Parse(vatAmountTextBox.Text));
 			oleDbCommand2.Parameters.AddWithValue("@id", serviceId);
 			oleDbCommand2.ExecuteNonQuery();
 		}
@@ -454,7 +459,7 @@ public class ServiceAddForm : LocalForm
 		}
 		else if (e.Control.Name == "budgetCodeTextBox")
 		{
-			if (Constants.Softwares.Order == Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order == Program.Software)
 			{
 				e.PerformDefault = false;
 				// The same text is checked as both the budget and the economic code of an existing
@@ -477,7 +482,7 @@ public class ServiceAddForm : LocalForm
 		}
 		else if (e.Control.Name == "economicCodeTextBox")
 		{
-			if (Constants.Softwares.Order == Applications.CurrentApplication.Software)
+			if (Constants.Softwares.Order == Program.Software)
 			{
 				e.PerformDefault = false;
 				// The duplicate check comes first, so an existing pair reports the duplicate

@@ -74,7 +74,7 @@ namespace EasyTaxpayer.Products
 
 			ValdaLor.Code.Utils.EditListViewCurrency(ref List);
 
-			if (Infos.InfoManager.SoftwareType == Constants.Softwares.Order)
+			if (Program.Software == Constants.Softwares.Order)
 			{
 				// After the first RemoveAt(9) the next column shifts into index 9, so the second
 				// call removes the column after it. Both calls depend on the designer's column
@@ -105,7 +105,7 @@ namespace EasyTaxpayer.Products
 
 			// The connection is open only for reading the column settings.
 			var cs = CustomShow.GetList(Text);
-			Code.Utils.Connection.Close();
+			ValdaLor.Code.Utils.Connection.Close();
 
 			// This walks backwards so that RemoveAt does not shift columns that have not been
 			// checked yet. Any header listed in the saved custom-show settings for this form's
@@ -140,7 +140,7 @@ namespace EasyTaxpayer.Products
 			int ID = (int)List.SelectedItems[0].Tag;
 
 			// The delete stops here unless IsItemInformationModified returns true for this Id.
-			if (!Code.Utils.IsItemInformationModified(ID)) return;
+			if (!ValdaLor.Code.Utils.IsItemInformationModified(ID)) return;
 
 			var result = ValdaLor.Controls.MessageBoxFa.Show(
 									Resources.ServiceListForm_DeleteConfirmation,
@@ -154,11 +154,11 @@ namespace EasyTaxpayer.Products
 
 				OleDbCommand command = new OleDbCommand(
 											"DELETE FROM Item WHERE Id=" + ID.ToString(),
-											Code.Utils.Connection);
+											ValdaLor.Code.Utils.Connection);
 
 				command.ExecuteNonQuery();
 
-				Code.Utils.Connection.Close();
+				ValdaLor.Code.Utils.Connection.Close();
 
 				RefreshData();
 			}
@@ -308,9 +308,9 @@ namespace EasyTaxpayer.Products
 			}
 
 			ValdaLor.Code.Utils.OpenConnection();
-			Code.Utils.ExecuteCommand("UPDATE Item SET IsActive=Not IsActive WHERE Id=" + id.ToString());
+			ValdaLor.Code.Utils.ExecuteCommand("UPDATE Item SET IsActive=Not IsActive WHERE Id=" + id.ToString());
 
-			Code.Utils.Connection.Close();
+			ValdaLor.Code.Utils.Connection.Close();
 
 			// Clearing the selection fires SelectedIndexChanged, which disables the edit, delete
 			// and toggle buttons.
@@ -341,7 +341,7 @@ namespace EasyTaxpayer.Products
 			List.Items.Clear();
 			// The search text and each cell pass through the same Arabify call, so both sides are
 			// compared in one letter form.
-			string arabify = FarsiTools.Arabify(SearchText.Text);
+			string arabify = Utilities.PersianConvert.NormalizeText(SearchText.Text);
 
 			if (string.IsNullOrEmpty(arabify))
 				List.Items.AddRange(itemsList.ToArray());
@@ -351,7 +351,7 @@ namespace EasyTaxpayer.Products
 					// The break adds a row only once, even if several cells match.
 					for (int i = 0; i < item.SubItems.Count; i++)
 					{
-						if (FarsiTools.Arabify(item.SubItems[i].Text).Contains(arabify))
+						if (Utilities.PersianConvert.NormalizeText(item.SubItems[i].Text).Contains(arabify))
 						{
 							List.Items.Add(item);
 							break;
@@ -439,7 +439,7 @@ namespace EasyTaxpayer.Products
 			List.Columns.Add("نرخ مبلغ واحد" + Environment.NewLine + CurrencyLabel.Currency, 120);
 			// This rebuilds the same columns as the designer. For the Order software type it omits
 			// the two rate columns, matching the constructor's removals.
-			if (Infos.InfoManager.SoftwareType != Constants.Softwares.Order)
+			if (Program.Software != Constants.Softwares.Order)
 			{
 				List.Columns.Add("نرخ ارزش افزوده" + Environment.NewLine + "(درصد)", 90);
 				List.Columns.Add("نرخ عوارض" + Environment.NewLine + "(درصد)", 80);
@@ -457,21 +457,21 @@ namespace EasyTaxpayer.Products
 
 			ValdaLor.Code.Utils.OpenConnection();
 
-			string sql = CommandTexts.ServiceListSelect
+			string sql = "SELECT * FROM Item"
 				+ GetDisplayCommand();
 
 			// The Order software type reads from a different select, and the same sort clause is
 			// appended.
-			if (Infos.InfoManager.SoftwareType == Constants.Softwares.Order)
+			if (Program.Software == Constants.Softwares.Order)
 			{
 				sql =
-					CommandTexts.ServiceOrderListSelect
+					"SELECT * FROM Item"
 					+ GetDisplayCommand();
 			}
 
 			OleDbCommand command = new OleDbCommand(
 				sql,
-				Code.Utils.Connection);
+				ValdaLor.Code.Utils.Connection);
 
 			OleDbDataReader rdr = command.ExecuteReader();
 
@@ -538,7 +538,7 @@ namespace EasyTaxpayer.Products
 			}
 
 			rdr.Close();
-			Code.Utils.Connection.Close();
+			ValdaLor.Code.Utils.Connection.Close();
 
 			recordCountLabel.Text = List.Items.Count.ToString();
 			EditButton.Enabled =

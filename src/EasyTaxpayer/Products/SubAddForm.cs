@@ -55,7 +55,7 @@ namespace EasyTaxpayer.Products
 			groupId = gid;
 			groupName = gname;
 			// Users without add rights on 钢材名称维护 get no button for creating a category.
-			if (!UserAccess.GetFromTag("钢材名称维护").HasAccess(AccessRules.Add, controlOrRes: false))
+			if (!UserAccess.GetFromTag("钢材名称维护").HasAccess(AccessRules.Add, displayError: false))
 			{
 				btnAddNew.Enabled = (btnAddNew.Visible = false);
 			}
@@ -65,7 +65,7 @@ namespace EasyTaxpayer.Products
 		{
 			Utils.OpenConnection();
 			string commandText = "SELECT 钢材种类.ID, 钢材种类.名称 FROM 钢材种类 ORDER BY ID";
-			if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Order)
+			if (Program.Software == Softwares.Order)
 			{
 				commandText = "SELECT 钢材种类.ID, 钢材种类.名称 FROM 钢材种类 ORDER BY ID";
 			}
@@ -92,7 +92,7 @@ namespace EasyTaxpayer.Products
 			{
 				// nameId is an int, so concatenating it cannot inject text into the query.
 				commandText = "SELECT 钢材名称.ID, 钢材名称.名称 FROM 钢材名称 WHERE 钢材名称.ID=" + nameId;
-				if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Order)
+				if (Program.Software == Softwares.Order)
 				{
 					commandText = "SELECT 钢材名称.ID, 钢材名称.名称 FROM 钢材名称 WHERE 钢材名称.ID=" + nameId;
 				}
@@ -124,7 +124,7 @@ namespace EasyTaxpayer.Products
 			Utils.OpenConnection();
 			if (nameId == 0)
 			{
-				if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Order)
+				if (Program.Software == Softwares.Order)
 				{
 					OleDbCommand oleDbCommand = new OleDbCommand("SELECT MAX(Id) FROM 钢材名称", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 					int num = 101;
@@ -162,7 +162,7 @@ namespace EasyTaxpayer.Products
 					}
 					// For Bourse and Coin, new Ids start at 1001 or higher; e.g. a current maximum
 					// of 40 gives 41, which is raised to 1001.
-					if ((YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Bourse || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Coin) && num2 < 1001)
+					if ((Program.Software == Softwares.Bourse || Program.Software == Softwares.Coin) && num2 < 1001)
 					{
 						num2 = 1001;
 					}
@@ -173,7 +173,7 @@ namespace EasyTaxpayer.Products
 					oleDbCommand2.ExecuteNonQuery();
 				}
 			}
-			else if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Order)
+			else if (Program.Software == Softwares.Order)
 			{
 				OleDbCommand oleDbCommand3 = new OleDbCommand("UPDATE 钢材名称 SET 名称=?, 钢材种类Id=? WHERE Id=?", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 				oleDbCommand3.Parameters.AddWithValue("@Name", txtName.Text.Trim());
@@ -204,7 +204,7 @@ namespace EasyTaxpayer.Products
 				{
 					return;
 				}
-				if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Order)
+				if (Program.Software == Softwares.Order)
 				{
 					e.PerformDefault = false;
 					if (txtName.Text.Trim() == "")
@@ -256,7 +256,7 @@ namespace EasyTaxpayer.Products
 			{
 				Utils.OpenConnection();
 				string commandText = "SELECT 钢材种类.ID, 钢材种类.名称 FROM 钢材种类 ORDER BY ID DESC";
-				if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Softwares.Order)
+				if (Program.Software == Softwares.Order)
 				{
 					commandText = "SELECT 钢材种类.ID, 钢材种类.名称 FROM 钢材种类 ORDER BY ID DESC";
 				}

@@ -42,4 +42,6 @@ internal sealed class Settings
     public string SelectAccountants { get; set; } = "SelectAccountants";
     public string SelectTaxpayers { get; set; } = "SelectTaxpayers";
     public string SelectTaxpayersEnd { get; set; } = "SelectTaxpayersEnd";
+    /// <summary>Base address of the tax API (TaxHelper): the stand-in on this machine (stubs/TaxApi); "" for the tax authority's own.</summary>
+    public string TaxApiAddress { get; set; } = "http://127.0.0.1:8585";
 }

@@ -16,31 +16,31 @@ namespace EasyTaxpayer.Report
         /// then cut down to the checked columns, and the result is rendered as HTML into the
         /// browser control. Nothing is queried when no column is checked.
         /// </summary>
-        private void ShowReport()
+        private void ShowFactorsReport()
         {
-            if (qMYZdSDbqj.CheckedItems.Count == 0)
+            if (columnsCheckedListBox.CheckedItems.Count == 0)
             {
                 MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063938204), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1205666649 ^ -1205698189), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            DateTime? fromDate = BDjZGkAMqY.Value;
-            DateTime? toDate = N0iZRB5vco.Value;
+            DateTime? fromDate = fromDatePicker.Value;
+            DateTime? toDate = toDatePicker.Value;
             // Both lists are replaced on every run so headers and rows from an earlier report
             // never carry over into this one.
-            IVZZyCiWV0 = new List<string>();
-            RrTZVCAhLp = new List<string[]>();
+            columnNames = new List<string>();
+            reportRows = new List<string[]>();
             string filter1 = "";
             string title1 = "";
 
             // The first entry of each selection list adds no filter. Any other entry adds a clause
             // on its key and a matching part to the title.
-            if (h0RZuawEs3.SelectedIndex > 0)
+            if (customerGroupComboBox.SelectedIndex > 0)
             {
                 try
                 {
-                    Erp6d99gMxEUDAM7QvWK item1 = (Erp6d99gMxEUDAM7QvWK)h0RZuawEs3.SelectedItem;
-                    filter1 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116803712) + item1.AuS9glcW7cO.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035910730);
-                    title1 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141805310) + item1.JhH9gwhmFx9;
+                    CodeItem item1 = (CodeItem)customerGroupComboBox.SelectedItem;
+                    filter1 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116803712) + item1.Code.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035910730);
+                    title1 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141805310) + item1.Title;
                 }
                 catch { }
             }
@@ -48,13 +48,13 @@ namespace EasyTaxpayer.Report
 
             string filter2 = "";
             string title2 = "";
-            if (iOIZ0fmFps.SelectedIndex > 0)
+            if (accountComboBox.SelectedIndex > 0)
             {
                 try
                 {
-                    Erp6d99gMxEUDAM7QvWK item2 = (Erp6d99gMxEUDAM7QvWK)iOIZ0fmFps.SelectedItem;
-                    filter2 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 123952514) + item2.AuS9glcW7cO.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2084755356);
-                    title2 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267594553) + item2.JhH9gwhmFx9;
+                    CodeItem item2 = (CodeItem)accountComboBox.SelectedItem;
+                    filter2 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 123952514) + item2.Code.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2084755356);
+                    title2 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267594553) + item2.Title;
                 }
                 catch { }
             }
@@ -62,13 +62,13 @@ namespace EasyTaxpayer.Report
 
             string filter3 = "";
             string title3 = "";
-            if (YcuXeyYF62.SelectedIndex > 0)
+            if (filterComboBox.SelectedIndex > 0)
             {
                 try
                 {
-                    Erp6d99gMxEUDAM7QvWK item3 = (Erp6d99gMxEUDAM7QvWK)YcuXeyYF62.SelectedItem;
-                    filter3 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(134044086 ^ 133814696) + item3.AuS9glcW7cO.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2106993127);
-                    title3 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -290630534) + item3.JhH9gwhmFx9;
+                    CodeItem item3 = (CodeItem)filterComboBox.SelectedItem;
+                    filter3 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(134044086 ^ 133814696) + item3.Code.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2106993127);
+                    title3 = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -290630534) + item3.Title;
                 }
                 catch { }
             }
@@ -76,7 +76,7 @@ namespace EasyTaxpayer.Report
 
             // Date parts are added to the title only for the ends of the range that are set. An
             // open-ended range shows only one date, or none.
-            string title = NJvtvLLITb() + title1 + title2 + title3;
+            string title = GetDocTypeNameFa() + title1 + title2 + title3;
             if (fromDate.HasValue)
             {
                 title += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1498465706 ^ 1498713178) + JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(fromDate.Value));
@@ -88,27 +88,27 @@ namespace EasyTaxpayer.Report
             // Only the second entry of this list turns the mode off. Any other index, including
             // none selected, keeps the default.
             bool firstMode = true;
-            if (VSxZ65Sluk.SelectedIndex == 1)
+            if (paperSizeComboBox.SelectedIndex == 1)
             {
                 firstMode = false;
             }
 
             // The header list holds the checked captions in checklist order. Each selected row
             // below is built in the same order, so headers and cells line up.
-            foreach (object checkedItem in qMYZdSDbqj.CheckedItems)
+            foreach (object checkedItem in columnsCheckedListBox.CheckedItems)
             {
-                IVZZyCiWV0.Add(checkedItem.ToString());
+                columnNames.Add(checkedItem.ToString());
             }
             // The shared connection opened here is closed after the reader finishes.
             Utils.OpenConnection();
-            string query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1024545974) + D9EtRJ8Ti6() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 252712865) + filter1 + filter2 + filter3 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 457027865) + AFot00ZoZL();
+            string query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1024545974) + GetSelectFields() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 252712865) + filter1 + filter2 + filter3 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 457027865) + GetOrderBy();
             // These three software kinds replace the default query with their own select. The same
             // filters and the same tail are still applied.
             if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Factor ||
                 YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Asset ||
                 YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Taxpayer)
             {
-                query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792223155) + r6KtClZHSy() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408710189) + filter1 + filter2 + filter3 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321305401) + AFot00ZoZL();
+                query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792223155) + GetSelectFields() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408710189) + filter1 + filter2 + filter3 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321305401) + GetOrderBy();
             }
             // The two dates are passed to the command builder as values. Either may be null when
             // that end of the range is open.
@@ -129,7 +129,7 @@ namespace EasyTaxpayer.Report
                 // The array has one slot per checklist item, and the writes below fill it strictly
                 // by position. Adding, removing or reordering a column here requires the same
                 // change to the checklist items, or cells shift under the wrong headers.
-                string[] row = new string[qMYZdSDbqj.Items.Count];
+                string[] row = new string[columnsCheckedListBox.Items.Count];
                 row[index++] = rowNumber.ToString();
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(389814765 ^ 389572177)].ToString();
                 row[index++] = JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.uPclIMfmua(DateTime.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(446740806 - -1340782928) ^ 1787770900)].ToString()));
@@ -155,7 +155,7 @@ namespace EasyTaxpayer.Report
                 if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset &&
-                    ebTZbccBWE != DocTypes.PreSellFactor)
+                    docType != DocTypes.PreSellFactor)
                 {
                     string type = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713578278)].ToString();
                     int count = int.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-954538416 ^ -954308834)].ToString());
@@ -181,16 +181,16 @@ namespace EasyTaxpayer.Report
                 // count. For example, with items 0, 2 and 5 checked, selectedRow is { row[0],
                 // row[2], row[5] }.
                 int selectedIndex = 0;
-                string[] selectedRow = new string[IVZZyCiWV0.Count];
-                for (int i = 0; i < qMYZdSDbqj.Items.Count; i++)
+                string[] selectedRow = new string[columnNames.Count];
+                for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
                 {
-                    if (qMYZdSDbqj.GetItemChecked(i))
+                    if (columnsCheckedListBox.GetItemChecked(i))
                     {
                         selectedRow[selectedIndex] = row[i];
                         selectedIndex++;
                     }
                 }
-                RrTZVCAhLp.Add(selectedRow);
+                reportRows.Add(selectedRow);
                 // Totals add up every row whether or not their column is checked. Checking only
                 // decides whether a total is shown.
                 total7 += double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306075438)].ToString());
@@ -203,7 +203,7 @@ namespace EasyTaxpayer.Report
                 if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset &&
-                    ebTZbccBWE != DocTypes.PreSellFactor)
+                    docType != DocTypes.PreSellFactor)
                 {
                     // This total is only gathered in the mode that has the extra amount column.
                     total9 += double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-831125425 ^ -831354587)].ToString());
@@ -215,7 +215,7 @@ namespace EasyTaxpayer.Report
             if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset &&
-                    ebTZbccBWE != DocTypes.PreSellFactor)
+                    docType != DocTypes.PreSellFactor)
             {
                 // Ten cells: a label, seven amount totals, one cell for the status column and one
                 // for the final amount. They correspond to the last nine checklist items.
@@ -237,37 +237,37 @@ namespace EasyTaxpayer.Report
                 // checklist. The amount columns must therefore stay the last items, in this order.
                 // For example, with 20 items, Count - 9 is item 11, whose total goes in
                 // totalsRow[1].
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 9))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 9))
                 {
                     totalsRow[1] = Utils.ToNumberString(total1, true);
                     noAmountColumns = false;
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 8))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 8))
                 {
                     totalsRow[2] = Utils.ToNumberString(total2, true);
                     noAmountColumns = false;
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 7))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 7))
                 {
                     totalsRow[3] = Utils.ToNumberString(total3, true);
                     noAmountColumns = false;
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 6))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 6))
                 {
                     totalsRow[4] = Utils.ToNumberString(total4, true);
                     noAmountColumns = false;
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 5))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 5))
                 {
                     totalsRow[5] = Utils.ToNumberString(total5, true);
                     noAmountColumns = false;
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 4))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 4))
                 {
                     totalsRow[6] = Utils.ToNumberString(total6, true);
                     noAmountColumns = false;
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 3))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 3))
                 {
                     totalsRow[7] = Utils.ToNumberString(total7, true);
                     noAmountColumns = false;
@@ -276,22 +276,22 @@ namespace EasyTaxpayer.Report
                 // amount total is shown; otherwise it stays blank beside the last total.
                 if (noAmountColumns)
                 {
-                    if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 2))
+                    if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 2))
                     {
                         totalsRow[8] = "";
                     }
-                    if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 1))
+                    if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 1))
                     {
                         totalsRow[9] = Utils.ToNumberString(total9, true);
                     }
                 }
                 else
                 {
-                    if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 2))
+                    if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 2))
                     {
                         totalsRow[8] = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 398972690);
                     }
-                    if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 1))
+                    if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 1))
                     {
                         totalsRow[9] = Utils.ToNumberString(total9, true);
                     }
@@ -310,8 +310,8 @@ namespace EasyTaxpayer.Report
                 {
                     totalsRow = null;
                 }
-                f6vZqKP1DV.Refresh();
-                f6vZqKP1DV.DocumentText = Printing.ReportHtml.BuildReport(title, IVZZyCiWV0, RrTZVCAhLp, totalsRow, firstMode, null);
+                reportBrowser.Refresh();
+                reportBrowser.DocumentText = Printing.ReportHtml.BuildReport(title, columnNames, reportRows, totalsRow, firstMode, null);
             }
             else
             {
@@ -330,31 +330,31 @@ namespace EasyTaxpayer.Report
 
                 // The offsets here are two smaller than in the other branch because this checklist
                 // lacks the two trailing columns.
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 7))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 7))
                 {
                     totalsRow[1] = Utils.ToNumberString(total1, true);
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 6))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 6))
                 {
                     totalsRow[2] = Utils.ToNumberString(total2, true);
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 5))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 5))
                 {
                     totalsRow[3] = Utils.ToNumberString(total3, true);
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 4))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 4))
                 {
                     totalsRow[4] = Utils.ToNumberString(total4, true);
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 3))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 3))
                 {
                     totalsRow[5] = Utils.ToNumberString(total5, true);
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 2))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 2))
                 {
                     totalsRow[6] = Utils.ToNumberString(total6, true);
                 }
-                if (qMYZdSDbqj.GetItemChecked(qMYZdSDbqj.Items.Count - 1))
+                if (columnsCheckedListBox.GetItemChecked(columnsCheckedListBox.Items.Count - 1))
                 {
                     totalsRow[7] = Utils.ToNumberString(total7, true);
                 }
@@ -368,8 +368,8 @@ namespace EasyTaxpayer.Report
                 {
                     totalsRow = null;
                 }
-                f6vZqKP1DV.Refresh();
-                f6vZqKP1DV.DocumentText = Printing.ReportHtml.BuildReport(title, IVZZyCiWV0, RrTZVCAhLp, totalsRow, firstMode, null);
+                reportBrowser.Refresh();
+                reportBrowser.DocumentText = Printing.ReportHtml.BuildReport(title, columnNames, reportRows, totalsRow, firstMode, null);
             }
         }
 

@@ -17,11 +17,11 @@ namespace EasyTaxpayer.Report
 		/// <summary>
 		/// 查询
 		/// </summary>
-		private void QueryData()
+		private void ShowDetailsReport()
 		{
-			List<N589oZ9UzJuwlYhT0CZL> _Data = new List<N589oZ9UzJuwlYhT0CZL>();
+			List<FactorReportRow> _Data = new List<FactorReportRow>();
 			
-			int _CheckedCount=this.PM0XVBrFpK.CheckedItems.Count;
+			int _CheckedCount=this.detailColumnsCheckedListBox.CheckedItems.Count;
 			
 
 			// At least one column must be checked, otherwise the report would have no headers and
@@ -32,13 +32,13 @@ namespace EasyTaxpayer.Report
 				return;
 			}
 			
-			DateTime? _BillDate1 = this.BDjZGkAMqY.Value;
-			DateTime? _BillDate2 = this.N0iZRB5vco.Value;
+			DateTime? _BillDate1 = this.fromDatePicker.Value;
+			DateTime? _BillDate2 = this.toDatePicker.Value;
 			
 			// The header and row lists are rebuilt on every query, so a later export always writes
 			// the columns and rows of the last query shown.
-			IVZZyCiWV0 = new List<string>();
-			RrTZVCAhLp = new List<string[]>();
+			columnNames = new List<string>();
+			reportRows = new List<string[]>();
 			
 			//行业
 			string _Industry="";
@@ -46,15 +46,15 @@ namespace EasyTaxpayer.Report
 			
 			// Index 0 of each filter combo box means "no filter"; only a later entry adds a
 			// condition to the query and a tag to the title.
-			if (this.h0RZuawEs3.SelectedIndex>0)
+			if (this.customerGroupComboBox.SelectedIndex>0)
 			{
 				try
 				{
 					//行业
-					Erp6d99gMxEUDAM7QvWK _Item=(Erp6d99gMxEUDAM7QvWK)this.h0RZuawEs3.SelectedItem;
+					CodeItem _Item=(CodeItem)this.customerGroupComboBox.SelectedItem;
 					
-					_Industry=" and (a.Industry1="+_Item.AuS9glcW7cO.ToString()+")";
-					_IndustryEN=(" [a.Industry1="+_Item.JhH9gwhmFx9);
+					_Industry=" and (a.Industry1="+_Item.Code.ToString()+")";
+					_IndustryEN=(" [a.Industry1="+_Item.Title);
 
 				}
 				catch { }
@@ -64,15 +64,15 @@ namespace EasyTaxpayer.Report
 			string _GoodsType ="";
 			string _GoodsTypeEN ="";
 
-			if (this.iOIZ0fmFps.SelectedIndex>0)
+			if (this.accountComboBox.SelectedIndex>0)
 			{
 				try
 				{
 					//商品类型
-					Erp6d99gMxEUDAM7QvWK _Item=(Erp6d99gMxEUDAM7QvWK)this.iOIZ0fmFps.SelectedItem;
+					CodeItem _Item=(CodeItem)this.accountComboBox.SelectedItem;
 					
-					_GoodsType=" and (b.GoodsType1="+_Item.AuS9glcW7cO.ToString()+")";
-					_GoodsTypeEN=(" [b.GoodsType1="+_Item.JhH9gwhmFx9);
+					_GoodsType=" and (b.GoodsType1="+_Item.Code.ToString()+")";
+					_GoodsTypeEN=(" [b.GoodsType1="+_Item.Title);
 
 				}
 				catch { }
@@ -82,15 +82,15 @@ namespace EasyTaxpayer.Report
 			string _Supplier = "";
 			string _SupplierEN = "";
 			
-			if (this.YcuXeyYF62.SelectedIndex>0)
+			if (this.filterComboBox.SelectedIndex>0)
 			{
 				try
 				{
 					//供货方
-					Erp6d99gMxEUDAM7QvWK _Item=(Erp6d99gMxEUDAM7QvWK)this.YcuXeyYF62.SelectedItem;
+					CodeItem _Item=(CodeItem)this.filterComboBox.SelectedItem;
 				
-					_Supplier=" and (a.CustomerNo="+_Item.AuS9glcW7cO.ToString()+")";
-					_SupplierEN=(" [a.CustomerNo="+_Item.JhH9gwhmFx9);
+					_Supplier=" and (a.CustomerNo="+_Item.Code.ToString()+")";
+					_SupplierEN=(" [a.CustomerNo="+_Item.Title);
 				}
 				catch { }
 			}
@@ -100,28 +100,28 @@ namespace EasyTaxpayer.Report
 			string _OperatorEN="";
 			string _ExportFlagEN ="";
 
-			// The operator filter is skipped entirely when ImxZtr3upS is at index 3. If U6HZ8cRpaU
+			// The operator filter is skipped entirely when reportKindComboBox is at index 3. If classComboBox
 			// is also chosen, the query filters on the combined export flag and the operator
 			// appears only in the title, not in the WHERE clause.
-			if ((this.ImxZtr3upS.SelectedIndex!=3) && (this.BLSZ3fMoAL.SelectedIndex>0))
+			if ((this.reportKindComboBox.SelectedIndex!=3) && (this.customerKindComboBox.SelectedIndex>0))
 			{
-				if (this.U6HZ8cRpaU.SelectedIndex>0)
+				if (this.classComboBox.SelectedIndex>0)
 				{
 					try
 					{
-						m6XwxH9gsXahltctJu0e _Item=(m6XwxH9gsXahltctJu0e)this.U6HZ8cRpaU.SelectedItem;
+						ClassItem _Item=(ClassItem)this.classComboBox.SelectedItem;
 						
-						_Operator=" and ((a.ExportFlag1+a.ExportFlag2)="+_Item.COW9gT9fnPT.ToString()+")";
-						_ExportFlagEN=(" [(a.ExportFlag1+a.ExportFlag2)="+_Item.u9K9gep170Q);
+						_Operator=" and ((a.ExportFlag1+a.ExportFlag2)="+_Item.Code.ToString()+")";
+						_ExportFlagEN=(" [(a.ExportFlag1+a.ExportFlag2)="+_Item.Name);
 					}
 					catch { }
 
 					try
 					{
 						//操作员
-						m6XwxH9gsXahltctJu0e _Item=(m6XwxH9gsXahltctJu0e)this.BLSZ3fMoAL.SelectedItem;
+						ClassItem _Item=(ClassItem)this.customerKindComboBox.SelectedItem;
 						
-						_OperatorEN=(" [a.SalesOperator="+_Item.u9K9gep170Q);
+						_OperatorEN=(" [a.SalesOperator="+_Item.Name);
 					}
 					catch { }
 				}
@@ -130,10 +130,10 @@ namespace EasyTaxpayer.Report
 					try
 					{
 						//操作员
-						m6XwxH9gsXahltctJu0e _Item=(m6XwxH9gsXahltctJu0e)this.BLSZ3fMoAL.SelectedItem;
+						ClassItem _Item=(ClassItem)this.customerKindComboBox.SelectedItem;
 						
-						_Operator=" and (a.SalesOperator="+_Item.COW9gT9fnPT.ToString()+")";
-						_OperatorEN=(" [a.SalesOperator="+_Item.u9K9gep170Q);
+						_Operator=" and (a.SalesOperator="+_Item.Code.ToString()+")";
+						_OperatorEN=(" [a.SalesOperator="+_Item.Name);
 					}
 					catch { }
 				}
@@ -143,61 +143,61 @@ namespace EasyTaxpayer.Report
 			string _CustomerType="";
 			string _CustomerTypeEN="";
 			
-			// The customer condition comes from one of three sources picked by qWEX764khn: index 0
-			// uses it4ZzqUsqX, index 1 uses iEGX9TB64W, and any other index uses the free-text
-			// name in tkSXkvZcxL.
-			if (this.qWEX764khn.SelectedIndex==0)
+			// The customer condition comes from one of three sources picked by conditionComboBox1: index 0
+			// uses conditionValueComboBox1, index 1 uses conditionValueComboBox2, and any other index uses the free-text
+			// name in searchTextBox.
+			if (this.conditionComboBox1.SelectedIndex==0)
 			{
-				if (this.it4ZzqUsqX.SelectedIndex>0)
+				if (this.conditionValueComboBox1.SelectedIndex>0)
 				{
 					try
 					{
-						Erp6d99gMxEUDAM7QvWK _Item=(Erp6d99gMxEUDAM7QvWK)this.it4ZzqUsqX.SelectedItem;
+						CodeItem _Item=(CodeItem)this.conditionValueComboBox1.SelectedItem;
 					
-						_CustomerType=" and (a.CustomerNo="+_Item.AuS9glcW7cO.ToString()+")";
-						_CustomerTypeEN=(" [a.CustomerNo="+_Item.JhH9gwhmFx9);
+						_CustomerType=" and (a.CustomerNo="+_Item.Code.ToString()+")";
+						_CustomerTypeEN=(" [a.CustomerNo="+_Item.Title);
 					}
 					catch { }
 				}
 			}
-			else if (this.qWEX764khn.SelectedIndex==1)
+			else if (this.conditionComboBox1.SelectedIndex==1)
 			{
-				if (this.iEGX9TB64W.SelectedIndex>0)
+				if (this.conditionValueComboBox2.SelectedIndex>0)
 				{
 					try
 					{
-						m6XwxH9gsXahltctJu0e _Item=(m6XwxH9gsXahltctJu0e)this.iEGX9TB64W.SelectedItem;
+						ClassItem _Item=(ClassItem)this.conditionValueComboBox2.SelectedItem;
 					
-						_CustomerType=" and (a.CustomerNo="+_Item.COW9gT9fnPT.ToString()+")";
-						_CustomerTypeEN=(" [a.CustomerNo="+_Item.u9K9gep170Q);
+						_CustomerType=" and (a.CustomerNo="+_Item.Code.ToString()+")";
+						_CustomerTypeEN=(" [a.CustomerNo="+_Item.Name);
 					}
 					catch { }
 				}
 			}
-			else if (!string.IsNullOrEmpty(this.tkSXkvZcxL.Text))
+			else if (!string.IsNullOrEmpty(this.searchTextBox.Text))
 			{
-				_CustomerTypeEN=(" [a.CustomerNo="+this.tkSXkvZcxL.Text.Trim());
+				_CustomerTypeEN=(" [a.CustomerNo="+this.searchTextBox.Text.Trim());
 				// Doubling single quotes keeps a typed name such as O'Neil inside the SQL string
 				// literal as O''Neil.
-				_CustomerType=" and (a.CustomerNo=(select Number from Customer where FullName='"+this.tkSXkvZcxL.Text.Trim().Replace("'","''")+"'))";
+				_CustomerType=" and (a.CustomerNo=(select Number from Customer where FullName='"+this.searchTextBox.Text.Trim().Replace("'","''")+"'))";
 			}
 				
-			// When no customer was chosen, ImxZtr3upS index 2 or 3 still restricts the query to a
+			// When no customer was chosen, reportKindComboBox index 2 or 3 still restricts the query to a
 			// fixed customer number, 1 or 2.
 			if (_CustomerType=="")
 			{
-				if(this.ImxZtr3upS.SelectedIndex ==2)
+				if(this.reportKindComboBox.SelectedIndex ==2)
 				{
 					_CustomerType=" and (a.CustomerNo=1)";
 				}
-				else if(this.ImxZtr3upS.SelectedIndex ==3)
+				else if(this.reportKindComboBox.SelectedIndex ==3)
 				{
 					_CustomerType=" and (a.CustomerNo=2)";
 				}
 			}
 			
 			//标题
-			string _Title = NJvtvLLITb() + _IndustryEN + _GoodsTypeEN + _OperatorEN + _ExportFlagEN + _CustomerTypeEN + _SupplierEN;
+			string _Title = GetDocTypeNameFa() + _IndustryEN + _GoodsTypeEN + _OperatorEN + _ExportFlagEN + _CustomerTypeEN + _SupplierEN;
 			
 			if (_BillDate1.HasValue)
 			{
@@ -210,53 +210,53 @@ namespace EasyTaxpayer.Report
 			}
 			
 			bool _ShowPrintTitle = true;
-			if (this.VSxZ65Sluk.SelectedIndex == 1)
+			if (this.paperSizeComboBox.SelectedIndex == 1)
 			{
 				_ShowPrintTitle = false;
 			}
 			
-			foreach (object _CheckedItem in this.PM0XVBrFpK.CheckedItems)
+			foreach (object _CheckedItem in this.detailColumnsCheckedListBox.CheckedItems)
 			{
-				IVZZyCiWV0.Add(_CheckedItem.ToString());
+				columnNames.Add(_CheckedItem.ToString());
 			}
 			
 			Utils.OpenConnection();
 			// The date bounds are passed to GetDateCmd together with the a.BillDate column rather
 			// than joined into the SQL text here.
-			OleDbDataReader _Reader = Utils.GetDateCmd("select " + hfDtLId18d() + " from Bill a, BillDetail b where (a.BillNo=b.BillNo)" + _Industry + _GoodsType + _Operator + _CustomerType + _Supplier + " order by " + l0XtHhQ3cf(), "a.BillDate", _BillDate1, _BillDate2).ExecuteReader();
+			OleDbDataReader _Reader = Utils.GetDateCmd("select " + GetDetailSelectFields() + " from Bill a, BillDetail b where (a.BillNo=b.BillNo)" + _Industry + _GoodsType + _Operator + _CustomerType + _Supplier + " order by " + GetDetailOrderBy(), "a.BillDate", _BillDate1, _BillDate2).ExecuteReader();
 			
 			while (_Reader.Read())
 			{
-				N589oZ9UzJuwlYhT0CZL _Record = default(N589oZ9UzJuwlYhT0CZL);
-				_Record.wD39gEuHRbF = _Reader["IndustryName"].ToString();
-				_Record.q8r9gAafSB0 = _Reader["CustomerName"].ToString();
-				_Record.dRD9grUOjOt = _Reader["CustomerTaxNo"].ToString();
-				_Record.Ccm9g2KspKG = _Reader["CustomerAddress"].ToString();
-				_Record.oAu9gDJOcqi = _Reader["CustomerBank"].ToString();
-				_Record.Rkb9gmcVjCP = StringTools.AddHiddenChar(_Reader["SupplierName"].ToString());
-				_Record.VZT9gfOGO9G = StringTools.AddHiddenChar(_Reader["SupplierTaxNo"].ToString());
-				_Record.yLG9gIaSQNC = _Reader["Unit"].ToString();
-				_Record.uG59gOwjo81 = _Reader["BillType"].ToString();
+				FactorReportRow _Record = default(FactorReportRow);
+				_Record.SubjectType = _Reader["IndustryName"].ToString();
+				_Record.BuyerName = _Reader["CustomerName"].ToString();
+				_Record.BuyerCode = _Reader["CustomerTaxNo"].ToString();
+				_Record.TaxId = _Reader["CustomerAddress"].ToString();
+				_Record.PaymentMethod = _Reader["CustomerBank"].ToString();
+				_Record.SellerName = StringTools.AddHiddenChar(_Reader["SupplierName"].ToString());
+				_Record.SellerCode = StringTools.AddHiddenChar(_Reader["SupplierTaxNo"].ToString());
+				_Record.Unit = _Reader["Unit"].ToString();
+				_Record.FactorType = _Reader["BillType"].ToString();
 				// double.Parse and DateTime.Parse throw on an empty or non-numeric value, so these
 				// columns need a value in every row.
-				_Record.HLt9gjUQhxS = double.Parse(_Reader["Quantity"].ToString());
-				_Record.YIC9gx2q4x3 = double.Parse(_Reader["Price"].ToString());
-				_Record.pUl9gbtYOux = double.Parse(_Reader["TaxPrice"].ToString());
-				_Record.IHT9gSO4CEr = double.Parse(_Reader["SumPrice"].ToString());
-				_Record.fag9gW57a4O = double.Parse(_Reader["TaxRate"].ToString());
-				_Record.VvM9g4R73Yf = double.Parse(_Reader["TaxAmount"].ToString());
-				_Record.n9S9gyHbgF7 = double.Parse(_Reader["Amount"].ToString());
-				_Record.YlG9gYDs17v = double.Parse(_Reader["TotalAmount"].ToString());
-				_Record.OlT9g7yfx9g = DateTime.Parse(_Reader["OperateTime"].ToString());
-				_Record.PNA9g9kSuux = DateTime.Parse(_Reader["InputDate"].ToString());
-				_Record.kdd9gnOamVH = DateTime.Parse(_Reader["InvoiceDate"].ToString());
-				_Record.VH59gkYN5Wj = _Reader["ExportFlag"].ToString();
-				_Record.tBM9gQFBJ8n = _Reader["CreditLevel"].ToString();
-				_Record.abk9gJ3o4Fu = _Reader["InvoiceNo"].ToString();
-				_Record.kAY9g5ZTZcy = _Reader["Brand"].ToString();
-				_Record.lV69gVbcU3L = _Reader["SupplierAddress"].ToString();
-				_Record.wHI9gijHWDl = _Reader["InvoiceCode"].ToString();
-				_Record.Qbw9gh5Ir9E = _Reader["BillNo"].ToString();
+				_Record.Quantity = double.Parse(_Reader["Quantity"].ToString());
+				_Record.UnitPrice = double.Parse(_Reader["Price"].ToString());
+				_Record.OtherCharges = double.Parse(_Reader["TaxPrice"].ToString());
+				_Record.Amount = double.Parse(_Reader["SumPrice"].ToString());
+				_Record.Discount = double.Parse(_Reader["TaxRate"].ToString());
+				_Record.Tax = double.Parse(_Reader["TaxAmount"].ToString());
+				_Record.AmountAfterDiscount = double.Parse(_Reader["Amount"].ToString());
+				_Record.Total = double.Parse(_Reader["TotalAmount"].ToString());
+				_Record.PeriodStart = DateTime.Parse(_Reader["OperateTime"].ToString());
+				_Record.PeriodEnd = DateTime.Parse(_Reader["InputDate"].ToString());
+				_Record.FactorDate = DateTime.Parse(_Reader["InvoiceDate"].ToString());
+				_Record.Status = _Reader["ExportFlag"].ToString();
+				_Record.PatternType = _Reader["CreditLevel"].ToString();
+				_Record.FactorNumber = _Reader["InvoiceNo"].ToString();
+				_Record.Note = _Reader["Brand"].ToString();
+				_Record.Description = _Reader["SupplierAddress"].ToString();
+				_Record.FactorSerial = _Reader["InvoiceCode"].ToString();
+				_Record.ReferenceNumber = _Reader["BillNo"].ToString();
 				_Data.Add(_Record);
 			}
 			
@@ -279,71 +279,71 @@ namespace EasyTaxpayer.Report
 			for (int i=0;i<_Data.Count;i++)
 			{
 				int _No=0;
-				// The row has one slot for each column in PM0XVBrFpK. The assignments below fill
+				// The row has one slot for each column in detailColumnsCheckedListBox. The assignments below fill
 				// it by position, so they must follow the order of the checklist items, and the
 				// list must hold at least the 28 values written.
-				string[] _Rows=new string[ PM0XVBrFpK.Items.Count];
+				string[] _Rows=new string[ detailColumnsCheckedListBox.Items.Count];
 				_Rows[_No++] = (i+1).ToString();
-				_Rows[_No++] = (_Data[i].Qbw9gh5Ir9E);
-				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.uPclIMfmua(_Data[i].OlT9g7yfx9g));
-				_Rows[_No++] = (_Data[i].kAY9g5ZTZcy);
-				_Rows[_No++] = (_Data[i].VH59gkYN5Wj);
-				_Rows[_No++] = (_Data[i].tBM9gQFBJ8n);
-				_Rows[_No++] = (_Data[i].uG59gOwjo81);
-				_Rows[_No++] = (_Data[i].wHI9gijHWDl);
-				_Rows[_No++] = (_Data[i].abk9gJ3o4Fu);
-				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(_Data[i].kdd9gnOamVH));
-				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.YmJljbWU9s(_Data[i].PNA9g9kSuux));
-				_Rows[_No++] = (_Data[i].wD39gEuHRbF);
-				_Rows[_No++] = (_Data[i].q8r9gAafSB0);
-				_Rows[_No++] = (_Data[i].dRD9grUOjOt);
-				_Rows[_No++] = (_Data[i].Ccm9g2KspKG);
-				_Rows[_No++] = (_Data[i].oAu9gDJOcqi);
-				_Rows[_No++] = (_Data[i].Rkb9gmcVjCP);
-				_Rows[_No++] = (_Data[i].VZT9gfOGO9G);
-				_Rows[_No++] = (_Data[i].lV69gVbcU3L);
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].HLt9gjUQhxS,false));
-				_Rows[_No++] = (_Data[i].yLG9gIaSQNC);
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].YIC9gx2q4x3,true));
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].pUl9gbtYOux,true));
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].IHT9gSO4CEr,true));
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].n9S9gyHbgF7,true));
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].fag9gW57a4O,true));
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].VvM9g4R73Yf,true));
-				_Rows[_No++] = (Utils.ToNumberString(_Data[i].YlG9gYDs17v,true));
+				_Rows[_No++] = (_Data[i].ReferenceNumber);
+				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.uPclIMfmua(_Data[i].PeriodStart));
+				_Rows[_No++] = (_Data[i].Note);
+				_Rows[_No++] = (_Data[i].Status);
+				_Rows[_No++] = (_Data[i].PatternType);
+				_Rows[_No++] = (_Data[i].FactorType);
+				_Rows[_No++] = (_Data[i].FactorSerial);
+				_Rows[_No++] = (_Data[i].FactorNumber);
+				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(_Data[i].FactorDate));
+				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.YmJljbWU9s(_Data[i].PeriodEnd));
+				_Rows[_No++] = (_Data[i].SubjectType);
+				_Rows[_No++] = (_Data[i].BuyerName);
+				_Rows[_No++] = (_Data[i].BuyerCode);
+				_Rows[_No++] = (_Data[i].TaxId);
+				_Rows[_No++] = (_Data[i].PaymentMethod);
+				_Rows[_No++] = (_Data[i].SellerName);
+				_Rows[_No++] = (_Data[i].SellerCode);
+				_Rows[_No++] = (_Data[i].Description);
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].Quantity,false));
+				_Rows[_No++] = (_Data[i].Unit);
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].UnitPrice,true));
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].OtherCharges,true));
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].Amount,true));
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].AmountAfterDiscount,true));
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].Discount,true));
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].Tax,true));
+				_Rows[_No++] = (Utils.ToNumberString(_Data[i].Total,true));
 		
 				int _ColumnNo=0;
-				string[] _ExportRows=new string[IVZZyCiWV0.Count];
+				string[] _ExportRows=new string[columnNames.Count];
 				// Only checked columns are copied, in checklist order. The export row therefore
-				// lines up with the header list IVZZyCiWV0 built from the same checked items.
-				for (int j=0;j< PM0XVBrFpK.Items.Count;j++)
+				// lines up with the header list columnNames built from the same checked items.
+				for (int j=0;j< detailColumnsCheckedListBox.Items.Count;j++)
 				{
-					if (PM0XVBrFpK.GetItemChecked(j)==true)
+					if (detailColumnsCheckedListBox.GetItemChecked(j)==true)
 					{
 						_ExportRows[_ColumnNo]=_Rows[j];
 						_ColumnNo++;
 					}
 				}
 						
-				RrTZVCAhLp.Add(_ExportRows);
+				reportRows.Add(_ExportRows);
 				
 				//运行合计
-				_Count=_Count+ _Data[i].HLt9gjUQhxS;
-				_TotalAmountNotTax=_TotalAmountNotTax+_Data[i].n9S9gyHbgF7;
-				_TotalAmount=_TotalAmount+_Data[i].fag9gW57a4O;
-				_TotalTax=_TotalTax+_Data[i].VvM9g4R73Yf;
-				_TotalSum=_TotalSum+_Data[i].YlG9gYDs17v;
+				_Count=_Count+ _Data[i].Quantity;
+				_TotalAmountNotTax=_TotalAmountNotTax+_Data[i].AmountAfterDiscount;
+				_TotalAmount=_TotalAmount+_Data[i].Discount;
+				_TotalTax=_TotalTax+_Data[i].Tax;
+				_TotalSum=_TotalSum+_Data[i].Total;
 
 				//判断是否相同
 				if (_IfFirst==true)
 				{
 					// The unit of the first row becomes the reference; any later row with a
 					// different unit clears _IfSame.
-					_FirstRate=_Data[i].yLG9gIaSQNC;
+					_FirstRate=_Data[i].Unit;
 					_IfFirst=false;
 				}
 				
-				if (_FirstRate!=_Data[i].yLG9gIaSQNC)
+				if (_FirstRate!=_Data[i].Unit)
 				{
 					_IfSame=false;
 				}
@@ -361,7 +361,7 @@ namespace EasyTaxpayer.Report
 				// The total cells are found by counting back from the end of the checklist, so the
 				// last nine items must stay the quantity, unit, price and amount columns in this
 				// order.
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-9))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-9))
 				{
 					// With only one column checked, no total cells are filled and the total row
 					// ends up as null below.
@@ -371,7 +371,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-8))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-8))
 				{
 					if (_CheckedCount>1)
 					{
@@ -380,7 +380,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 
-                if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-7))
+                if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-7))
 				{
 					if (_CheckedCount>1)
 					{
@@ -389,7 +389,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-6))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-6))
 				{
 					if (_CheckedCount>1)
 					{
@@ -398,7 +398,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-5))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-5))
 				{
 					if (_CheckedCount>1)
 					{
@@ -407,7 +407,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-4))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-4))
 				{
 					if (_CheckedCount>1)
 					{
@@ -415,7 +415,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-3))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-3))
 				{
 					if (_CheckedCount>1)
 					{
@@ -424,7 +424,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-2))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-2))
 				{
 					if (_CheckedCount>1)
 					{
@@ -433,7 +433,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-1))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-1))
 				{
 					if (_CheckedCount>1)
 					{
@@ -455,9 +455,9 @@ namespace EasyTaxpayer.Report
 					_TotalRow=null;
 				}
 			
-				this.f6vZqKP1DV.Refresh();
+				this.reportBrowser.Refresh();
 
-				this.f6vZqKP1DV.DocumentText =Printing.ReportHtml.BuildReport(_Title, IVZZyCiWV0, RrTZVCAhLp, _TotalRow,_ShowPrintTitle, null);
+				this.reportBrowser.DocumentText =Printing.ReportHtml.BuildReport(_Title, columnNames, reportRows, _TotalRow,_ShowPrintTitle, null);
 			}
 			else
 			{
@@ -465,7 +465,7 @@ namespace EasyTaxpayer.Report
 				//合计总计
 				string[] _TotalRow=new string[]{("统 计 ："),"","","",""};
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-4))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-4))
 				{
 					if (_CheckedCount>1)
 					{
@@ -473,7 +473,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-3))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-3))
 				{
 					if (_CheckedCount>1)
 					{
@@ -482,7 +482,7 @@ namespace EasyTaxpayer.Report
 					}
 				}
 				
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-2))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-2))
 				{
 					if (_CheckedCount>1)
 					{
@@ -492,7 +492,7 @@ namespace EasyTaxpayer.Report
 				}
 				
 				//总计
-				if (PM0XVBrFpK.GetItemChecked(PM0XVBrFpK.Items.Count-1))
+				if (detailColumnsCheckedListBox.GetItemChecked(detailColumnsCheckedListBox.Items.Count-1))
 				{
 					if (_CheckedCount>1)
 					{
@@ -507,8 +507,8 @@ namespace EasyTaxpayer.Report
 				}
 				
 				//不一致
-				this.f6vZqKP1DV.Refresh();
-				this.f6vZqKP1DV.DocumentText =Printing.ReportHtml.BuildReport(_Title, IVZZyCiWV0,RrTZVCAhLp,_TotalRow,_ShowPrintTitle, null);
+				this.reportBrowser.Refresh();
+				this.reportBrowser.DocumentText =Printing.ReportHtml.BuildReport(_Title, columnNames,reportRows,_TotalRow,_ShowPrintTitle, null);
 
 			}
 			
@@ -525,15 +525,15 @@ namespace EasyTaxpayer.Report
 		{
 			// Export needs a query that has already been shown. An empty document or empty header
 			// list means there is nothing to write.
-			if (this.f6vZqKP1DV.DocumentText=="" || IVZZyCiWV0.Count==0)
+			if (this.reportBrowser.DocumentText=="" || columnNames.Count==0)
 			{
 				MessageBoxFa.Show(("※※※对不起，还没有需要导出的记录※※※"), ("错误"), MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
 				return;
 			}
 			
-			if (this.OmlZFdJFLS.ShowDialog()==DialogResult.OK)
+			if (this.saveFileDialog.ShowDialog()==DialogResult.OK)
 			{
-				Utils.ExportExcel (this.OmlZFdJFLS.FileName,IVZZyCiWV0,RrTZVCAhLp);
+				Utils.ExportExcel (this.saveFileDialog.FileName,columnNames,reportRows);
 			}
 			
 		}

@@ -21,110 +21,110 @@ namespace EasyTaxpayer.Report
         /// <summary>
         /// Type index 0 is the summary report. It shows its own column list and disables the detail
         /// filters. Any other index shows the detail column list and rebuilds the invoice and
-        /// goods-group lists from RLiZWBXK70.
+        /// goods-group lists from customerClasses.
         /// </summary>
         private void cboReportType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ImxZtr3upS.SelectedIndex == 0)
+            if (reportKindComboBox.SelectedIndex == 0)
             {
-                h49X20p4HH.Visible = qMYZdSDbqj.Visible = true;
-                sfeXWF7qdB.Visible = PM0XVBrFpK.Visible = false;
-                qWEX764khn.Enabled = it4ZzqUsqX.Enabled = iEGX9TB64W.Enabled = tkSXkvZcxL.Enabled = false;
-                l4pZgadsfu.Enabled = BLSZ3fMoAL.Enabled = false;
-                tF3ZpniX0w.Enabled = U6HZ8cRpaU.Enabled = false;
+                sortGroupBox.Visible = columnsCheckedListBox.Visible = true;
+                detailSortGroupBox.Visible = detailColumnsCheckedListBox.Visible = false;
+                conditionComboBox1.Enabled = conditionValueComboBox1.Enabled = conditionValueComboBox2.Enabled = searchTextBox.Enabled = false;
+                customerKindLabel.Enabled = customerKindComboBox.Enabled = false;
+                classLabel.Enabled = classComboBox.Enabled = false;
             }
             else
             {
-                h49X20p4HH.Visible = qMYZdSDbqj.Visible = false;
-                sfeXWF7qdB.Visible = PM0XVBrFpK.Visible = true;
-                qWEX764khn.Enabled = it4ZzqUsqX.Enabled = iEGX9TB64W.Enabled = tkSXkvZcxL.Enabled = true;
-                l4pZgadsfu.Enabled = BLSZ3fMoAL.Enabled = true;
-                tF3ZpniX0w.Enabled = U6HZ8cRpaU.Enabled = true;
+                sortGroupBox.Visible = columnsCheckedListBox.Visible = false;
+                detailSortGroupBox.Visible = detailColumnsCheckedListBox.Visible = true;
+                conditionComboBox1.Enabled = conditionValueComboBox1.Enabled = conditionValueComboBox2.Enabled = searchTextBox.Enabled = true;
+                customerKindLabel.Enabled = customerKindComboBox.Enabled = true;
+                classLabel.Enabled = classComboBox.Enabled = true;
                 // Both lists are cleared before refilling, so each switch between detail types
                 // starts with only the "all" entry followed by that type's items.
-                it4ZzqUsqX.Items.Clear();
-                iEGX9TB64W.Items.Clear();
-                if (ImxZtr3upS.SelectedIndex == 1)
+                conditionValueComboBox1.Items.Clear();
+                conditionValueComboBox2.Items.Clear();
+                if (reportKindComboBox.SelectedIndex == 1)
                 {
-                    it4ZzqUsqX.Items.Add("تمام فاکتورها");
-                    iEGX9TB64W.Items.Add(CustomGoodsType.AllGoods);
-                    foreach (Erp6d99gMxEUDAM7QvWK item in RLiZWBXK70)
+                    conditionValueComboBox1.Items.Add("تمام فاکتورها");
+                    conditionValueComboBox2.Items.Add(CustomGoodsType.AllGoods);
+                    foreach (CodeItem item in customerClasses)
                     {
-                        it4ZzqUsqX.Items.Add(item);
+                        conditionValueComboBox1.Items.Add(item);
                         // A goods-group entry is added only when the item has a non-empty
-                        // ehk9g1hkNPV. The invoice list can therefore hold more entries than the
+                        // ImagePath. The invoice list can therefore hold more entries than the
                         // group list.
-                        if (item.ehk9g1hkNPV != "")
+                        if (item.ImagePath != "")
                         {
-                            m6XwxH9gsXahltctJu0e group = new m6XwxH9gsXahltctJu0e();
-                            group.u9K9gep170Q = item.ehk9g1hkNPV;
-                            group.COW9gT9fnPT = item.AuS9glcW7cO;
-                            iEGX9TB64W.Items.Add(group);
+                            ClassItem group = new ClassItem();
+                            group.Name = item.ImagePath;
+                            group.Code = item.Code;
+                            conditionValueComboBox2.Items.Add(group);
                         }
                     }
                 }
-                else if (ImxZtr3upS.SelectedIndex == 2)
+                else if (reportKindComboBox.SelectedIndex == 2)
                 {
-                    it4ZzqUsqX.Items.Add("تمام فاکتورها");
-                    iEGX9TB64W.Items.Add(CustomGoodsType.AllGoods);
-                    // Type 2 lists only items whose wVa9gomYHIP is above zero, and type 3 only
+                    conditionValueComboBox1.Items.Add("تمام فاکتورها");
+                    conditionValueComboBox2.Items.Add(CustomGoodsType.AllGoods);
+                    // Type 2 lists only items whose ParentKey is above zero, and type 3 only
                     // those where it equals zero. Type 1 lists them all. An item with a negative
                     // value therefore appears only under type 1.
-                    foreach (Erp6d99gMxEUDAM7QvWK item in RLiZWBXK70)
+                    foreach (CodeItem item in customerClasses)
                     {
-                        if (item.wVa9gomYHIP > 0)
+                        if (item.ParentKey > 0)
                         {
-                            it4ZzqUsqX.Items.Add(item);
-                            if (item.ehk9g1hkNPV != "")
+                            conditionValueComboBox1.Items.Add(item);
+                            if (item.ImagePath != "")
                             {
-                                m6XwxH9gsXahltctJu0e group = new m6XwxH9gsXahltctJu0e();
-                                group.u9K9gep170Q = item.ehk9g1hkNPV;
-                                group.COW9gT9fnPT = item.AuS9glcW7cO;
-                                iEGX9TB64W.Items.Add(group);
+                                ClassItem group = new ClassItem();
+                                group.Name = item.ImagePath;
+                                group.Code = item.Code;
+                                conditionValueComboBox2.Items.Add(group);
                             }
                         }
                     }
                 }
-                else if (ImxZtr3upS.SelectedIndex == 3)
+                else if (reportKindComboBox.SelectedIndex == 3)
                 {
                     // Type 3 turns back off the four controls that the shared detail branch has
                     // just enabled.
-                    l4pZgadsfu.Enabled = BLSZ3fMoAL.Enabled = false;
-                    tF3ZpniX0w.Enabled = U6HZ8cRpaU.Enabled = false;
-                    it4ZzqUsqX.Items.Add("تمام فاکتورها");
-                    iEGX9TB64W.Items.Add(CustomGoodsType.AllGoods);
-                    foreach (Erp6d99gMxEUDAM7QvWK item in RLiZWBXK70)
+                    customerKindLabel.Enabled = customerKindComboBox.Enabled = false;
+                    classLabel.Enabled = classComboBox.Enabled = false;
+                    conditionValueComboBox1.Items.Add("تمام فاکتورها");
+                    conditionValueComboBox2.Items.Add(CustomGoodsType.AllGoods);
+                    foreach (CodeItem item in customerClasses)
                     {
-                        if (item.wVa9gomYHIP == 0)
+                        if (item.ParentKey == 0)
                         {
-                            it4ZzqUsqX.Items.Add(item);
-                            if (item.ehk9g1hkNPV != "")
+                            conditionValueComboBox1.Items.Add(item);
+                            if (item.ImagePath != "")
                             {
-                                m6XwxH9gsXahltctJu0e group = new m6XwxH9gsXahltctJu0e();
-                                group.u9K9gep170Q = item.ehk9g1hkNPV;
-                                group.COW9gT9fnPT = item.AuS9glcW7cO;
-                                iEGX9TB64W.Items.Add(group);
+                                ClassItem group = new ClassItem();
+                                group.Name = item.ImagePath;
+                                group.Code = item.Code;
+                                conditionValueComboBox2.Items.Add(group);
                             }
                         }
                     }
                 }
                 // Index 0 is always the "all" entry added above, so these selections are valid
                 // even when no item passes the filter.
-                it4ZzqUsqX.SelectedIndex = 0;
-                iEGX9TB64W.SelectedIndex = 0;
+                conditionValueComboBox1.SelectedIndex = 0;
+                conditionValueComboBox2.SelectedIndex = 0;
             }
         }
 
         private void btnExport_Click(object sender, EventArgs e)
         {
             // An empty document means no report has been built yet, so there is nothing to export.
-            if (f6vZqKP1DV.DocumentText == "")
+            if (reportBrowser.DocumentText == "")
             {
                 MessageBoxFa.Show("ابتدا گزارش خود را تهیه کنید", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
             }
             else
             {
-                ExportPdf(f6vZqKP1DV);
+                ExportPdf(reportBrowser);
             }
         }
 
@@ -132,17 +132,17 @@ namespace EasyTaxpayer.Report
         {
             // Index 0 leaves the date pickers as they are. Any other preset overwrites both
             // pickers from SetDates, with today as the starting value for each.
-            if (jJhZL9Zhey.SelectedIndex > 0)
+            if (conditionComboBox2.SelectedIndex > 0)
             {
                 DateTime? startDate = DateTime.Today;
 
                 DateTime? endDate = DateTime.Today;
 
-                SetDates(jJhZL9Zhey.SelectedIndex, ref startDate, ref endDate);
+                SetDates(conditionComboBox2.SelectedIndex, ref startDate, ref endDate);
 
-                BDjZGkAMqY.Value = startDate;
+                fromDatePicker.Value = startDate;
 
-                N0iZRB5vco.Value = endDate;
+                toDatePicker.Value = endDate;
             }
         }
 
@@ -153,7 +153,7 @@ namespace EasyTaxpayer.Report
         private string GetDocTypeNameFa()
         {
             string s = "";
-            switch (ebTZbccBWE)
+            switch (docType)
             {
                 case DocTypes.BuyFactor:
                     s = ErpMessages._6d99gMuSLAV;
@@ -180,7 +180,7 @@ namespace EasyTaxpayer.Report
         private string GetDocTypeNameFa2()
         {
             string s = "";
-            switch (ebTZbccBWE)
+            switch (docType)
             {
                 case DocTypes.BuyFactor:
                     s = ErpMessages._6d99g0zICm4;
@@ -207,7 +207,7 @@ namespace EasyTaxpayer.Report
         private string GetGoodsTypeNameFa()
         {
             string s = "";
-            switch (ebTZbccBWE)
+            switch (docType)
             {
                 case DocTypes.BuyFactor:
                     s = ErpMessages._6d99gyH2HcR;
@@ -234,7 +234,7 @@ namespace EasyTaxpayer.Report
         private string GetGoodsTypeNameFa2()
         {
             string s = "";
-            switch (ebTZbccBWE)
+            switch (docType)
             {
                 case DocTypes.BuyFactor:
                     s = "";
@@ -262,17 +262,17 @@ namespace EasyTaxpayer.Report
         {
             // Panel1 is collapsed or restored and hidden or shown together. The arrow icon is
             // flipped to point the way the next click will move.
-            if (AiXZPpJL9V.Panel1Collapsed)
+            if (splitContainer.Panel1Collapsed)
             {
-                AiXZPpJL9V.Panel1Collapsed = false;
-                AiXZPpJL9V.Panel1.Show();
-                hXmZUniT7t.Image = (Image)EasyTaxpayer.Properties.Resources.Right_1_16;
+                splitContainer.Panel1Collapsed = false;
+                splitContainer.Panel1.Show();
+                actionButton1.Image = (Image)EasyTaxpayer.Properties.Resources.Right_1_16;
             }
             else
             {
-                AiXZPpJL9V.Panel1Collapsed = true;
-                AiXZPpJL9V.Panel1.Hide();
-                hXmZUniT7t.Image = (Image)EasyTaxpayer.Properties.Resources.Left_1_16;
+                splitContainer.Panel1Collapsed = true;
+                splitContainer.Panel1.Hide();
+                actionButton1.Image = (Image)EasyTaxpayer.Properties.Resources.Left_1_16;
             }
         }
 
@@ -280,15 +280,15 @@ namespace EasyTaxpayer.Report
         {
             // The two tool panels are always shown or hidden together, and the icon reflects the
             // state after the click.
-            if (LkbZc57Sjx.Visible)
+            if (filterToolStrip.Visible)
             {
-                LkbZc57Sjx.Visible = gCVZaA9xRi.Visible = false;
-                Cp8XQZ7B0l.Image = (Image)EasyTaxpayer.Properties.Resources.down_1_16;
+                filterToolStrip.Visible = secondFilterToolStrip.Visible = false;
+                actionButton2.Image = (Image)EasyTaxpayer.Properties.Resources.down_1_16;
             }
             else
             {
-                LkbZc57Sjx.Visible = gCVZaA9xRi.Visible = true;
-                Cp8XQZ7B0l.Image = (Image)EasyTaxpayer.Properties.Resources.up_1_16;
+                filterToolStrip.Visible = secondFilterToolStrip.Visible = true;
+                actionButton2.Image = (Image)EasyTaxpayer.Properties.Resources.up_1_16;
             }
         }
 
@@ -306,13 +306,13 @@ namespace EasyTaxpayer.Report
             // Index 0 is "all departments" and adds no department condition. If the selected item
             // cannot be cast to the department type, the exception is swallowed and the list stays
             // unfiltered.
-            if (h0RZuawEs3.SelectedIndex > 0)
+            if (customerGroupComboBox.SelectedIndex > 0)
             {
                 try
                 {
-                    Erp6d99gMxEUDAM7QvWK department = (Erp6d99gMxEUDAM7QvWK)h0RZuawEs3.SelectedItem;
+                    CodeItem department = (CodeItem)customerGroupComboBox.SelectedItem;
 
-                    Where3 = " And Department= " + department.AuS9glcW7cO.ToString();
+                    Where3 = " And Department= " + department.Code.ToString();
                 }
                 catch
                 {
@@ -321,48 +321,48 @@ namespace EasyTaxpayer.Report
 
             // The person list is rebuilt from scratch with its "all" entry at index 0, which is
             // selected once loading ends.
-            iOIZ0fmFps.Items.Clear();
-            iOIZ0fmFps.Items.Add("تمام اشخاص");
+            accountComboBox.Items.Clear();
+            accountComboBox.Items.Add("تمام اشخاص");
             OpenConnection();
             // The "0=0" lets each optional condition be appended with a leading AND.
             OleDbCommand command = new OleDbCommand("select PersonCode,PersonName from Person where 0=0 " + Where3 + Where1 + " order by PersonCode", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
             OleDbDataReader dr = command.ExecuteReader();
             while (dr.Read())
             {
-                Erp6d99gMxEUDAM7QvWK institution = new Erp6d99gMxEUDAM7QvWK();
-                institution.AuS9glcW7cO = (int)dr["PersonCode"];
-                institution.JhH9gwhmFx9 = dr["PersonName"].ToString();
+                CodeItem institution = new CodeItem();
+                institution.Code = (int)dr["PersonCode"];
+                institution.Title = dr["PersonName"].ToString();
                 if (DisplayData.ShowMobile == DisplayData.PersonDesrteMobile && dr["Address"].ToString() != "")
                 {
-                    institution.JhH9gwhmFx9 += "-" + dr["Address"].ToString();
+                    institution.Title += "-" + dr["Address"].ToString();
                 }
-                iOIZ0fmFps.Items.Add(institution);
+                accountComboBox.Items.Add(institution);
             }
             dr.Close();
             fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
-            iOIZ0fmFps.SelectedIndex = 0;
+            accountComboBox.SelectedIndex = 0;
         }
 
         private void cboType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The list is reset to its "all" entry before loading, so index 0 (no goods group)
             // leaves only that entry.
-            U6HZ8cRpaU.Items.Clear();
-            U6HZ8cRpaU.Items.Add("تمام اشخاص");
-            U6HZ8cRpaU.SelectedIndex = 0;
-            if (BLSZ3fMoAL.SelectedIndex > 0)
+            classComboBox.Items.Clear();
+            classComboBox.Items.Add("تمام اشخاص");
+            classComboBox.SelectedIndex = 0;
+            if (customerKindComboBox.SelectedIndex > 0)
             {
-                m6XwxH9gsXahltctJu0e t = (m6XwxH9gsXahltctJu0e)BLSZ3fMoAL.SelectedItem;
+                ClassItem t = (ClassItem)customerKindComboBox.SelectedItem;
 
                 OpenConnection();
-                OleDbCommand command = new OleDbCommand("" + t.COW9gT9fnPT.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                OleDbCommand command = new OleDbCommand("" + t.Code.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
                 OleDbDataReader dr = command.ExecuteReader();
                 while (dr.Read())
                 {
-                    m6XwxH9gsXahltctJu0e goods = new m6XwxH9gsXahltctJu0e();
-                    goods.u9K9gep170Q = dr["PersonName"].ToString();
-                    goods.COW9gT9fnPT = (int)dr["PersonCode"];
-                    U6HZ8cRpaU.Items.Add(goods);
+                    ClassItem goods = new ClassItem();
+                    goods.Name = dr["PersonName"].ToString();
+                    goods.Code = (int)dr["PersonCode"];
+                    classComboBox.Items.Add(goods);
                 }
                 dr.Close();
                 fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
@@ -373,41 +373,41 @@ namespace EasyTaxpayer.Report
         {
             // Index 0 shows the invoice list, index 1 the goods-group list, and any other index
             // the third list. Exactly one of the three is visible.
-            if (qWEX764khn.SelectedIndex == 0)
+            if (conditionComboBox1.SelectedIndex == 0)
             {
-                it4ZzqUsqX.Visible = true;
-                iEGX9TB64W.Visible = tkSXkvZcxL.Visible = false;
+                conditionValueComboBox1.Visible = true;
+                conditionValueComboBox2.Visible = searchTextBox.Visible = false;
             }
-            else if (qWEX764khn.SelectedIndex == 1)
+            else if (conditionComboBox1.SelectedIndex == 1)
             {
-                iEGX9TB64W.Visible = true;
-                it4ZzqUsqX.Visible = tkSXkvZcxL.Visible = false;
+                conditionValueComboBox2.Visible = true;
+                conditionValueComboBox1.Visible = searchTextBox.Visible = false;
             }
             else
             {
-                tkSXkvZcxL.Visible = true;
-                it4ZzqUsqX.Visible = iEGX9TB64W.Visible = false;
+                searchTextBox.Visible = true;
+                conditionValueComboBox1.Visible = conditionValueComboBox2.Visible = false;
             }
         }
 
         /// <summary>
-        /// Keyboard shortcuts: Ctrl+R runs Nb6tuICnro, Ctrl+P prints, Ctrl+Q opens the print
-        /// preview, Ctrl+X runs W7qtpd3iRd and Ctrl+T exports to PDF.
+        /// Keyboard shortcuts: Ctrl+R shows the report, Ctrl+P prints, Ctrl+Q opens the print
+        /// preview, Ctrl+X exports to Excel and Ctrl+T exports to PDF.
         /// </summary>
         private void cboFactor_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.R)
             {
-                Nb6tuICnro(sender, e);
+                showReportButton_Click(sender, e);
             }
             else if (e.Control && e.KeyCode == Keys.P)
             {
-                f6vZqKP1DV.ShowPrintDialog();
+                reportBrowser.ShowPrintDialog();
             }
 
             else if (e.Control && e.KeyCode == Keys.Q)
             {
-                f6vZqKP1DV.ShowPrintPreviewDialog();
+                reportBrowser.ShowPrintPreviewDialog();
             }
             else if (e.Control && e.KeyCode == Keys.X)
             {
@@ -425,36 +425,36 @@ namespace EasyTaxpayer.Report
         /// </summary>
         private void btnSelectAll_Click(object sender, EventArgs e)
         {
-            if (ImxZtr3upS.SelectedIndex == 0)
+            if (reportKindComboBox.SelectedIndex == 0)
             {
-                for (int i = 0; i < qMYZdSDbqj.Items.Count; i++)
+                for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
                 {
-                    qMYZdSDbqj.SetItemChecked(i, true);
+                    columnsCheckedListBox.SetItemChecked(i, true);
                 }
             }
             else
             {
-                for (int i = 0; i < PM0XVBrFpK.Items.Count; i++)
+                for (int i = 0; i < detailColumnsCheckedListBox.Items.Count; i++)
                 {
-                    PM0XVBrFpK.SetItemChecked(i, true);
+                    detailColumnsCheckedListBox.SetItemChecked(i, true);
                 }
             }
         }
 
         private void btnDisSelectAll_Click(object sender, EventArgs e)
         {
-            if (ImxZtr3upS.SelectedIndex == 0)
+            if (reportKindComboBox.SelectedIndex == 0)
             {
-                for (int i = 0; i < qMYZdSDbqj.Items.Count; i++)
+                for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
                 {
-                    qMYZdSDbqj.SetItemChecked(i, false);
+                    columnsCheckedListBox.SetItemChecked(i, false);
                 }
             }
             else
             {
-                for (int i = 0; i < PM0XVBrFpK.Items.Count; i++)
+                for (int i = 0; i < detailColumnsCheckedListBox.Items.Count; i++)
                 {
-                    PM0XVBrFpK.SetItemChecked(i, false);
+                    detailColumnsCheckedListBox.SetItemChecked(i, false);
                 }
             }
         }
@@ -467,39 +467,39 @@ namespace EasyTaxpayer.Report
         /// </summary>
         private void btnSaveShow_Click(object sender, EventArgs e)
         {
-            if (ImxZtr3upS.SelectedIndex == 0)
+            if (reportKindComboBox.SelectedIndex == 0)
             {
                 List<CustomShow> list = CustomShow.GetList(this.Text);
 
-                for (int i = 0; i < qMYZdSDbqj.Items.Count; i++)
+                for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
                 {
-                    qMYZdSDbqj.SetItemChecked(i, true);
+                    columnsCheckedListBox.SetItemChecked(i, true);
                 }
                 foreach (CustomShow show in list)
                 {
-                    int index = qMYZdSDbqj.Items.IndexOf(show.ColumnNameFa);
+                    int index = columnsCheckedListBox.Items.IndexOf(show.ColumnNameFa);
 
                     if (index >= 0)
                     {
-                        qMYZdSDbqj.SetItemChecked(index, false);
+                        columnsCheckedListBox.SetItemChecked(index, false);
                     }
                 }
             }
             else
             {
-                List<CustomShow> list = CustomShow.GetList(OyuZshwTA1);
+                List<CustomShow> list = CustomShow.GetList(detailTitle);
 
-                for (int i = 0; i < PM0XVBrFpK.Items.Count; i++)
+                for (int i = 0; i < detailColumnsCheckedListBox.Items.Count; i++)
                 {
-                    PM0XVBrFpK.SetItemChecked(i, true);
+                    detailColumnsCheckedListBox.SetItemChecked(i, true);
                 }
                 foreach (CustomShow show in list)
                 {
-                    int index = PM0XVBrFpK.Items.IndexOf(show.ColumnNameFa);
+                    int index = detailColumnsCheckedListBox.Items.IndexOf(show.ColumnNameFa);
 
                     if (index >= 0)
                     {
-                        PM0XVBrFpK.SetItemChecked(index, false);
+                        detailColumnsCheckedListBox.SetItemChecked(index, false);
                     }
                 }
             }
@@ -530,13 +530,13 @@ namespace EasyTaxpayer.Report
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (ImxZtr3upS.SelectedIndex == 0)
+            if (reportKindComboBox.SelectedIndex == 0)
             {
                 SaveSort1();
             }
             else
             {
-                SaveSort2(OyuZshwTA1);
+                SaveSort2(detailTitle);
             }
         }
 
@@ -550,11 +550,11 @@ namespace EasyTaxpayer.Report
 
             CustomSort up = new CustomSort(0, this.Text)
             {
-                Level1Name = qOgXfDXR0H.Text,
+                Level1Name = sort1ComboBox.Text,
 
                 Level1Asc = Asc1,
 
-                Level2Name = lwmXISVN7f.Text,
+                Level2Name = sort2ComboBox.Text,
 
                 Level2Asc = Asc2,
 
@@ -579,15 +579,15 @@ namespace EasyTaxpayer.Report
             // Only unchecked items are collected, matching how the layout is read back: the stored
             // list names the hidden columns. With every column checked, an empty list is passed,
             // so nothing is hidden.
-            for (int i = 0; i < qMYZdSDbqj.Items.Count; i++)
+            for (int i = 0; i < columnsCheckedListBox.Items.Count; i++)
             {
-                if (!qMYZdSDbqj.GetItemChecked(i))
+                if (!columnsCheckedListBox.GetItemChecked(i))
                 {
                     CustomShow show = new CustomShow()
                     {
                         FormName = this.Text,
 
-                        ColumnNameFa = (string)qMYZdSDbqj.Items[i],
+                        ColumnNameFa = (string)columnsCheckedListBox.Items[i],
                     };
                     list.Add(show);
                 }
@@ -610,11 +610,11 @@ namespace EasyTaxpayer.Report
 
             CustomSort up = new CustomSort(0, formName)
             {
-                Level1Name = kV9XSptKSX.Text,
+                Level1Name = detailSort1ComboBox.Text,
 
                 Level1Asc = Asc1Detail,
 
-                Level2Name = rLPXYwyYCM.Text,
+                Level2Name = detailSort2ComboBox.Text,
 
                 Level2Asc = Asc2Detail,
 
@@ -634,15 +634,15 @@ namespace EasyTaxpayer.Report
 
             List<CustomShow> list = new List<CustomShow>();
 
-            for (int i = 0; i < PM0XVBrFpK.Items.Count; i++)
+            for (int i = 0; i < detailColumnsCheckedListBox.Items.Count; i++)
             {
-                if (!PM0XVBrFpK.GetItemChecked(i))
+                if (!detailColumnsCheckedListBox.GetItemChecked(i))
                 {
                     CustomShow show = new CustomShow()
                     {
                         FormName = formName,
 
-                        ColumnNameFa = (string)PM0XVBrFpK.Items[i],
+                        ColumnNameFa = (string)detailColumnsCheckedListBox.Items[i],
                     };
                     list.Add(show);
                 }

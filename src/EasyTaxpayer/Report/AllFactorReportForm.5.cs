@@ -13,9 +13,9 @@ namespace EasyTaxpayer.Report
 			// Managed members are touched only when disposing is true, because during finalization
 			// they may already be gone. The null check covers a form whose components were never
 			// created.
-			if (disposing && this.AOsZTwpdeE != null)
+			if (disposing && this.components != null)
 			{
-				this.AOsZTwpdeE.Dispose();
+				this.components.Dispose();
 			}
 			// Called last, so the field above is released before the base form tears itself down.
 			base.Dispose(disposing);

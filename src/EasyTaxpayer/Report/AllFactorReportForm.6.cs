@@ -1,8 +1,5 @@
-using EasyDateTime;
 using ValdaLor;
 using ValdaLor.Forms;
-using ValdaLor.SQLServer;
-using ValdaLor.Utils;
 using System;
 using System.Windows.Forms;
 

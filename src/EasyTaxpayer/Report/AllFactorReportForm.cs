@@ -456,6 +456,17 @@ namespace EasyTaxpayer.Report
             }
             return var;
         }
+        /// <summary>
+        /// The column of a sort caption: the report columns carry their captions as names. An empty
+        /// caption gives no column, and GetOrderBy then leaves that level out.
+        /// </summary>
+        private string GetSortField(string caption) => caption == "" ? "" : "[" + caption + "]";
+        private string GetDetailSortField(string caption) => GetSortField(caption);
+        /// <summary>
+        /// The select lists of the summary and detail queries: every column of the joined tables.
+        /// </summary>
+        private string GetSelectFields() => "*";
+        private string GetDetailSelectFields() => "*";
         private string GetDetailOrderBy()
         {
             string ScText1 = detailSort1ComboBox.Text;

@@ -273,11 +273,11 @@ public class BackupReportForm : LocalForm
         string text2 = "گزارش پشتیبان";
         if (dateFrom.Value.HasValue)
         {
-            text2 = text2 + " از تاریخ " + DateTools.Format(DateTools.ToPersian(dateFrom.Value.Value));
+            text2 = text2 + " از تاریخ " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(dateFrom.Value.Value));
         }
         if (dateTo.Value.HasValue)
         {
-            text2 = text2 + " تا تاریخ " + DateTools.Format(DateTools.ToPersian(dateTo.Value.Value));
+            text2 = text2 + " تا تاریخ " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(dateTo.Value.Value));
         }
         foreach (object checkedItem in columnShowList.CheckedItems)
         {
@@ -302,9 +302,9 @@ public class BackupReportForm : LocalForm
                 }
                 else if (checkedItem2.ToString() == "Archive Date (PDate)")
                 {
-                    // The date cell is parsed and reformatted through DateTools.ToDisplayString.
+                    // The date cell is parsed and reformatted through PersianConvert.ToDisplayDate.
                     // An unparsable value throws here.
-                    array[num2++] = DateTools.ToDisplayString(DateTime.Parse(oleDbDataReader["Archive Date (PDate)"].ToString()));
+                    array[num2++] = Utilities.PersianConvert.ToDisplayDate(DateTime.Parse(oleDbDataReader["Archive Date (PDate)"].ToString()));
                 }
                 else
                 {

@@ -199,10 +199,10 @@ namespace EasyTaxpayer.Report {
             string title = Constants.txtRealPerson + accountantTitle + taxpayerTitle;
             //-------------------------------
             if (fromDate.HasValue) {
-                title = title + Constants.txtEqualS + DateTools.Format(DateTools.Convert(fromDate.Value));
+                title = title + Constants.txtEqualS + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(fromDate.Value));
             }
             if (toDate.HasValue) {
-                title = title + Constants.txtEqualE + DateTools.Format(DateTools.Convert(toDate.Value));
+                title = title + Constants.txtEqualE + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(toDate.Value));
             }
             //-------------------------------
             bool portrait = true;

@@ -418,12 +418,12 @@ namespace EasyTaxpayer.Report
             }
             string title = "گزارش گردش" + dual + q1t + q2t + q3 + q5t;
             if (d1 != null)
-                title += "  از تاریخ : " + CalendarTools.ToDisplayDate(CalendarTools.ToPersianString(d1.Value));
+                title += "  از تاریخ : " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(d1.Value));
             if (d2 != null)
-                title += " تا تاریخ  " + CalendarTools.ToDisplayDate(CalendarTools.ToPersianString(d2.Value));
+                title += " تا تاریخ  " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(d2.Value));
             string cr = "";
             if (d1 != null)
-                cr = "  , قبل از تاریخ:  " + CalendarTools.ToDisplayDate(CalendarTools.ToPersianString(d1.Value));
+                cr = "  , قبل از تاریخ:  " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(d1.Value));
             string[] crr = new string[] { cr, "" };
             bool showSum = true;
             // A paperSizeComboBox index of 1 turns off the sum row in the generated report.
@@ -553,15 +553,15 @@ namespace EasyTaxpayer.Report
                 // land under the wrong header.
                 string[] s1 = new string[this.columnsCheckedListBox.Items.Count];
                 s1[j++] = (i + 1).ToString();
-                s1[j++] = CalendarTools.ToPersianShortString(details[i].Status);
+                s1[j++] = Utilities.PersianConvert.ToPersianDateString(details[i].Status);
                 s1[j++] = details[i].PreviousSal;
                 s1[j++] = details[i].Signature;
                 s1[j++] = details[i].PNameFatherHav;
                 s1[j++] = details[i].PCodeNationalOrCodeMeli;
                 s1[j++] = details[i].Mobile;
                 s1[j++] = details[i].AccountRelation;
-                s1[j++] = CalendarTools.ToPersianString(details[i].Modat);
-                s1[j++] = CalendarTools.ToPersianDateTimeString(details[i].Kniiu);
+                s1[j++] = Utilities.PersianConvert.ToPersianDateString(details[i].Modat);
+                s1[j++] = Utilities.PersianConvert.ToPersianDateString(details[i].Kniiu);
                 s1[j++] = details[i].Detail1;
                 s1[j++] = details[i].Detailnew;
                 s1[j++] = details[i].NationalCodeVisa;

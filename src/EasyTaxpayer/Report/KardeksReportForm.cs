@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using ValdaLor.Forms;
 using ValdaLor.Code;
-using ValdaLor.Printer;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 
@@ -452,8 +451,8 @@ namespace EasyTaxpayer.Report
             // account title.
             string title = "حسابکرد " + personTitle + productAccountTitle;
             if (filterTitle != "") title = "حساب نمایش " + filterTitle;
-            if (date1 != null) title += " از تاریخ " + ValdaLor.Controls.SwFormat.ShamsiToString(ValdaLor.Controls.SwFormat.MiladiToShamsi(date1.Value));
-            if (date2 != null) title += " تا تاریخ " + ValdaLor.Controls.SwFormat.ShamsiToString(ValdaLor.Controls.SwFormat.MiladiToShamsi(date2.Value));
+            if (date1 != null) title += " از تاریخ " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(date1.Value));
+            if (date2 != null) title += " تا تاریخ " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(date2.Value));
 
             string[] Sum = new string[] { "جمع کل", "", "", "" };
 

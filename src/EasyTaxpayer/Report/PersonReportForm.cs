@@ -1,9 +1,6 @@
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using EasyTaxpayer.Classes;
-using EasyTaxpayer.BLL;
-using EasyTaxpayer.DAL;
-using EasyTaxpayer.Model;
+using ValdaLor.GlobalNames;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -306,7 +303,7 @@ namespace EasyTaxpayer.Report
                     if (chi.ToString() == "ردیف")
                         str[b++] = Count.ToString();
                     else if (chi.ToString() == "تاریخ درج")
-                        str[b++] = JalaliDate.DateTimeToStr(DateTime.Parse(dr[ColumnNames.FaColumnToDb(chi.ToString())].ToString()));
+                        str[b++] = Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(dr[ColumnNames.FaColumnToDb(chi.ToString())].ToString()));
                     else if (chi.ToString() == "شماره شناسنامه")
                         str[b++] = StringTools.GetShenasnamehSerial(dr[ColumnNames.FaColumnToDb(chi.ToString())].ToString(),
                                 dr["LetterShenasname"].ToString(), dr["FatherName"].ToString());
@@ -314,7 +311,7 @@ namespace EasyTaxpayer.Report
                     {
                         DateTime tr = (DateTime)dr[ColumnNames.FaColumnToDb(chi.ToString())];
                         if (tr > beforeDate)
-                            str[b++] = JalaliDate.DateToStr(tr);
+                            str[b++] = Utilities.PersianConvert.ToPersianDateString(tr);
                         else
                             str[b++] = "";
                     }
@@ -322,7 +319,7 @@ namespace EasyTaxpayer.Report
                     {
                         DateTime tr = (DateTime)dr[ColumnNames.FaColumnToDb(chi.ToString())];
                         if (tr > beforeDate)
-                            str[b++] = JalaliDate.DateToStr(tr);
+                            str[b++] = Utilities.PersianConvert.ToPersianDateString(tr);
                         else
                             str[b++] = "";
                     }
@@ -330,7 +327,7 @@ namespace EasyTaxpayer.Report
                     {
                         DateTime tr = (DateTime)dr[ColumnNames.FaColumnToDb(chi.ToString())];
                         if (tr > beforeDate)
-                            str[b++] = JalaliDate.DateToStr(tr);
+                            str[b++] = Utilities.PersianConvert.ToPersianDateString(tr);
                         else
                             str[b++] = "";
                     }

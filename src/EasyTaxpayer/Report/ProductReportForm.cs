@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using ValdaLor.Code;
-using EasyTaxpayer.Database;
 using System.Data.OleDb;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
@@ -250,6 +249,13 @@ namespace EasyTaxpayer.Report
             cmqSort2Name.SelectedIndex = cmqSort2NameIndex;
             this.Asc2 = Asc2;
         }
+
+        /// <summary>
+        /// The column of a sort caption: the report's columns carry their captions as names. An empty
+        /// caption gives no column. GetSortyBy2 serves the Order edition the same way.
+        /// </summary>
+        private string GetSortyBy(string caption) => caption == "" ? "" : "[" + caption + "]";
+        private string GetSortyBy2(string caption) => GetSortyBy(caption);
 
         /// <summary>
         /// Builds the ORDER BY clause from the two sort combos. It returns an empty string when
@@ -532,7 +538,7 @@ namespace EasyTaxpayer.Report
                 // cell at the same position.
                 string[] ca = new string[checkedListBox1.Items.Count];
                 ca[r++] = p.ToString();
-                ca[r++] = DateTools.ToPersianDateString(DateTime.Parse(dr["تاریخ"].ToString()));
+                ca[r++] = Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(dr["تاریخ"].ToString()));
                 ca[r++] = dr["شماره"].ToString();
                 if (Constants.UsageOfSoftware == Constants.Softwares.Order)
                 {

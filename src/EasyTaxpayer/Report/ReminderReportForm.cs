@@ -233,11 +233,11 @@ namespace EasyTaxpayer.Report
             // A null date adds no text, so the caption shows only the bounds that are set.
             if (value.HasValue)
             {
-                text = text + "از تاریخ:" + Code.Utils.RightToLeftText(Code.Utils.DateStringSh(value.Value));
+                text = text + "از تاریخ:" + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(value.Value));
             }
             if (value2.HasValue)
             {
-                text = text + "تا تاریخ:" + Code.Utils.RightToLeftText(Code.Utils.DateStringSh(value2.Value));
+                text = text + "تا تاریخ:" + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(value2.Value));
             }
             foreach (object checkedItem in chlField.CheckedItems)
             {
@@ -267,15 +267,15 @@ namespace EasyTaxpayer.Report
                     }
                     else if (checkedItem2.ToString() == "تاریخ نمایشی")
                     {
-                        array[num++] = Code.Utils.DateString(DateTime.Parse(oleDbDataReader["تاریخ نمایشی"].ToString()));
+                        array[num++] = Utilities.PersianConvert.ToDisplayDate(DateTime.Parse(oleDbDataReader["تاریخ نمایشی"].ToString()));
                     }
                     else if (checkedItem2.ToString() == "تاریخ")
                     {
-                        array[num++] = Code.Utils.DateStringSh(DateTime.Parse(oleDbDataReader["تاریخ"].ToString()));
+                        array[num++] = Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(oleDbDataReader["تاریخ"].ToString()));
                     }
                     else if (checkedItem2.ToString() == "زمان تاریخ")
                     {
-                        array[num++] = Code.Utils.TimeStringSh(DateTime.Parse(oleDbDataReader["زمان تاریخ"].ToString()));
+                        array[num++] = Utilities.PersianConvert.ToTimeString(DateTime.Parse(oleDbDataReader["زمان تاریخ"].ToString()));
                     }
                     else if (checkedItem2.ToString() == "قیمت واحد")
                     {

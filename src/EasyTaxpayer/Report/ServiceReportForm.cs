@@ -10,6 +10,7 @@ using ValdaLor.Forms;
 using EasyTaxpayer.Properties;
 using System.Data.OleDb;
 using static ValdaLor.Classes.Constants;
+using static ValdaLor.Code.Utils;
 
 namespace EasyTaxpayer.Report
 {
@@ -351,7 +352,7 @@ namespace EasyTaxpayer.Report
                 // the list after the constructor's removals.
                 string[] vals = new string[mlsVars.Items.Count];
                 vals[c++] = row.ToString();
-                vals[c++] = DateTools.ToPersianDate(DateTime.Parse(r["OprDate"].ToString()));
+                vals[c++] = Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(r["OprDate"].ToString()));
                 vals[c++] = r["CustomerName"].ToString();
                 vals[c++] = r["Comp"].ToString();
                 vals[c++] = r["CustomerURL"].ToString();

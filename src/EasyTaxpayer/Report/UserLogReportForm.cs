@@ -261,10 +261,10 @@ namespace EasyTaxpayer.Report
             string RecordTitle = "لیست سوابق عملیات";
 
             if (FromDate.Value != null)
-                RecordTitle += "  -  از تاریخ " + DateConvertion.Format(DateConvertion.ConvertDate(FromDate.Value.Value));
+                RecordTitle += "  -  از تاریخ " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(FromDate.Value.Value));
 
             if (Todate.Value != null)
-                RecordTitle += "  تا تاریخ " + DateConvertion.Format(DateConvertion.ConvertDate(Todate.Value.Value));
+                RecordTitle += "  تا تاریخ " + Utilities.PersianConvert.ConvertDateDigits(Utilities.PersianConvert.ToPersianDateString(Todate.Value.Value));
 
             List<Log> list = GetLogList(FromDateVal, ToDateVal, UserID);
 
@@ -282,7 +282,7 @@ namespace EasyTaxpayer.Report
                 // here and in the designer list, at the same index.
                 string[] lineItem = new string[5];
                 lineItem[0] = i.ToString();
-                lineItem[1] = DateConvertion.Convert(log.DateAndTime);
+                lineItem[1] = Utilities.PersianConvert.ToPersianDateString(log.DateAndTime) + " " + Utilities.PersianConvert.ToTimeString(log.DateAndTime);
                 lineItem[2] = log.Name;
                 lineItem[3] = log.UserFullName;
                 lineItem[4] = log.Desc;

@@ -504,7 +504,7 @@ namespace EasyTaxpayer.Tools
             this.tellListView.Items.Clear();
             // The search text and every cell go through the same normalizer, so the match ignores
             // whatever that normalizer evens out. Whitespace-only or empty input shows all rows.
-            string searchText = TextTools.TextNormalizer.Normalize(this.searchTextBox.Text);
+            string searchText = Utilities.PersianConvert.NormalizeText(this.searchTextBox.Text);
             if (string.IsNullOrEmpty(searchText))
             {
                 this.tellListView.Items.AddRange(this.allItems.ToArray());
@@ -517,7 +517,7 @@ namespace EasyTaxpayer.Tools
                     {
                         // A row is added on its first matching cell, and the break keeps it from
                         // being added twice.
-                        if (TextTools.TextNormalizer.Normalize(item.SubItems[i].Text).Contains(searchText))
+                        if (Utilities.PersianConvert.NormalizeText(item.SubItems[i].Text).Contains(searchText))
                         {
                             this.tellListView.Items.Add(item);
                             break;

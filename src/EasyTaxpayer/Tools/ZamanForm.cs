@@ -40,7 +40,7 @@ namespace EasyTaxpayer.Tools
             // open is not picked up by the analog clock.
             clock.UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
             
-            lblCiri.Text        = CalendarHelpers.CalendarNames.NewDate(DateTime.Today) + Language.JuzZeti + CalendarHelpers.CalendarNames.Season(DateTime.Today);
+            lblCiri.Text        = EasyTaxpayer.Utilities.PersianConvert.GetDayOfWeekName(DateTime.Today) + Language.JuzZeti + EasyTaxpayer.Utilities.PersianConvert.ToPersianLongDate(DateTime.Today);
             lblGriqorian.Text   = DateTime.Today.ToLongDateString();
             lblQamari.Text      = Zaman.GetQamariDay(DateTime.Today) + Language.JuzZeti + Zaman.GetLongQamariDate(DateTime.Today);
         }
@@ -52,7 +52,7 @@ namespace EasyTaxpayer.Tools
 
         private void timerClock_Tick(object sender, EventArgs e)
         {
-            lblClock.Text = DateTime.Now.ToString(General.WdwTimeFormat);
+            lblClock.Text = EasyTaxpayer.Utilities.PersianConvert.ToTimeString(DateTime.Now);
         }
 
         protected override void Dispose(bool disposing)

@@ -1,6 +1,7 @@
 using System;
 using ValdaLor.Classes;
 using System.Data.OleDb;
+using ValdaLor.Code;
 
 namespace TaxpayerSoft.Tools {
 	internal class OrderTypesExcelImport {
@@ -11,12 +12,12 @@ namespace TaxpayerSoft.Tools {
             // The installed edition decides which column layout and save routine are used.
             // Accounting editions are checked first, and every edition not named here falls
             // through to the default layout.
-            if (HQ.Software == Constants.Softwares.AccountingPlus ||
-                HQ.Software == Constants.Softwares.AS) {
+            if (EasyTaxpayer.Program.Software == Constants.Softwares.AccountingPlus ||
+                EasyTaxpayer.Program.Software == Constants.Softwares.AS) {
                 ImportAccounting();
                 return;
             }
-            if (HQ.Software == Constants.Softwares.Order) {
+            if (EasyTaxpayer.Program.Software == Constants.Softwares.Order) {
                 ImportOrder();
                 return;
             }

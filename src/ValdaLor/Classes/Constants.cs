@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace ValdaLor.Classes
 {
-    public static class Constants
+    public static partial class Constants
     {
         /// <summary>
         /// Shared RGB colours for the suite. These are public static fields, not readonly, so any

@@ -5,8 +5,8 @@ using EasyTaxpayer;
 namespace ValdaLor.Code;
 
 /// <summary>
-/// Utils.DBConnection: the program's connection (DataAccess.Connection, which it converts to) with the query
-/// helpers User calls.
+/// Utils.DBConnection (also Database.Instance): the program's connection (DataAccess.Connection, which it
+/// converts to) with the query helpers its callers use.
 /// </summary>
 public class DBConnection
 {
@@ -14,7 +14,11 @@ public class DBConnection
 
     public static implicit operator OleDbConnection(DBConnection c) => DataAccess.Connection;
 
+    public OleDbConnection Connection => DataAccess.Connection;
+
     public void Close() => DataAccess.Connection.Close();
+
+    public int ExecuteNonQuery(string sql) => Utils.ExecuteNonQuery(sql);
 
     /// <summary>
     /// Runs on the open connection.
@@ -34,16 +38,7 @@ public class DBConnection
     /// <summary>
     /// Whether another row than the one with this id already holds value in field.
     /// </summary>
-    public bool ExecApplyQuery(string table, string field, string value, string idField, int id)
-    {
-        bool opened = DataAccess.selfConnOpen();
-        OleDbCommand cmd = new OleDbCommand("SELECT COUNT(*) FROM " + table + " WHERE " + field + " = ? AND " + idField + " <> ?", DataAccess.Connection);
-        cmd.Parameters.AddWithValue("@value", value);
-        cmd.Parameters.AddWithValue("@id", id);
-        int count = (int)cmd.ExecuteScalar();
-        DataAccess.checkClose(opened);
-        return count > 0;
-    }
+    public bool ExecApplyQuery(string table, string field, string value, string idField, int id) => DataAccess.Exists(table, field, value, idField, id);
 
     /// <summary>
     /// The number of rows sql returns. The connection must be open.

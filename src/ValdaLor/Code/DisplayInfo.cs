@@ -11,7 +11,7 @@ namespace ValdaLor.Code
     /// most display switches start at 2. Read() replaces them from the database, SaveValues() and
     /// Save() write the show switches back.
     /// </summary>
-    public class DisplayInfo
+    public partial class DisplayInfo
     {
         public string TaxText = "";
         public string ManualBackupPath = "";
@@ -182,33 +182,7 @@ namespace ValdaLor.Code
         public int BillNo;
         public int BillInvalidDate;
         public int BillUpdateDate;
-        // Tax system: where TaxProgram reads the invoice it sends. The sale bills (SellDocs) through
-        // the view tb_invoice and their lines in SellDocItems; the state is factorStatus.
-        public string Invoice_Header_Table_Name = "tb_invoice";
-        public string Invoice_Header_Table_Field_InLineOrder = "id";
-        public string Invoice_Date_Field_Name = "factorDate";
-        public string Invoice_Reference_Number_Field_Name = "factorStatus";
-        public string Invoice_Form_Field_Name = "taxBillNo";
-        public string Invoice_Type_Field_Name = "taxBillType";
-        public string Invoice_IRTAXID_Field_Name = "irtaxid";
-        public string Invoice_PostCustomerCode_Field_Name = "customerPostalCode";
-        public string Invoice_Buyer_National_Code_Field_Name = "customerNationalCode";
-        public string Invoice_Buyer_Economic_Code_Field_Name = "customerEconomicCode";
-        public string Invoice_Shinase_Haghighi_Field_Name = "customerKind";
-        public string Invoice_Cash_Payment_Field_Name = "sumPayment";
-        public string Invoice_Credit_Payment_Field_Name = "sumExtiAddDisc";
-        public string Invoice_CRN_Field_Name = "crn";
-        public string Invoice_FT_Field_Name = "ft";
-        public string Invoice_BillID_Field_Name = "billCode";
-        public string Invoice_Item_Table_Name = "SellDocItems";
-        public string Invoice_Item_Tax_Code_Field_Name = "taxCode";
-        public string Invoice_Item_Name_Field_Name = "productName";
-        public string Invoice_Item_Unit_Field_Name = "unitCode";
-        public string Invoice_Item_Count_Field_Name = "amount";
-        public string Invoice_Item_Total_Field_Name = "price";
-        public string Invoice_Item_Discount_Price_Field_Name = "discount";
-        public string Invoice_Item_Vat_Per_Field_Name = "vatPercent";
-        public string Invoice_Item_Vat_Field_Name = "vat";
+        // The bill state TaxProgram takes as "failed to send" (SellDocs.factorStatus).
         public string TaxFailed = ClassLibForc.PublicDeclaration.TaxFailed;
         /// <summary>
         /// Shared across all instances. BackgroundIndex is meant to select one of these 14 images,

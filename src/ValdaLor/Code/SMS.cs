@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using ValdaLor.Controls;
+using EasyTaxpayer;
 
 namespace ValdaLor.Code
 {
@@ -239,6 +240,8 @@ namespace ValdaLor.Code
         public static bool Enable;
         public static int SMSCount;
         public static DateTime LastCountDate;
+        public static string MSG_ON_SEND_CLOSE => Program.GetMessage("SMSONSENDCLOSE");
+        public static string MSG_ON_SEND_DONE => Program.GetMessage("SMSONSENDDONE");
 
         private static string[] FieldSeparators = new string[]
         {
@@ -264,6 +267,7 @@ namespace ValdaLor.Code
             string panels = reader["RValue"].ToString();
             reader.Read();
             str = reader["RValue"].ToString();
+            reader.Read();
             string sms = reader["RValue"].ToString();
             reader.Read();
             string smscount = reader["RValue"].ToString();
@@ -323,7 +327,7 @@ namespace ValdaLor.Code
                 }
                 if (id > 0)
                 {
-                    SMSSection sec = Array.Find(Data.SMSSections, item => (item.ID == id));
+                    SMSSection sec = Array.Find(Settings.SMSSections, item => (item.ID == id));
                     if (sec != null)
                     {
                         sec.AutoSend = auto;
@@ -335,7 +339,7 @@ namespace ValdaLor.Code
 
         public static void SaveDB()
         {
-            const string Sep = "#<COLSEP>#";
+            const string Sep = Utils.SepCol;
 
             Utils.OpenConnection();
 
@@ -343,7 +347,7 @@ namespace ValdaLor.Code
 
             foreach (SMSPanel t in Panels)
             {
-                if (panels != "") { panels += "#<ROWSEP>#"; }
+                if (panels != "") { panels += Utils.SepRow; }
                 panels += t.ID + Sep;
                 panels += t.Provider + Sep;
                 panels += t.RegisterLink + Sep;
@@ -367,15 +371,18 @@ namespace ValdaLor.Code
 
             OleDbCommand cmd2 = new OleDbCommand("Update Options Set RValue = ? Where RName = 'SMS_Settings'", Utils.Conn);
             cmd2.Parameters.AddWithValue("p1", str);
-            cmd2.Parameters.AddWithValue("p2", Enable.ToString());
             cmd2.ExecuteNonQuery();
 
+            OleDbCommand cmd4 = new OleDbCommand("Update Options Set RValue = ? Where RName = 'SMS_Enable'", Utils.Conn);
+            cmd4.Parameters.AddWithValue("p1", Enable.ToString());
+            cmd4.ExecuteNonQuery();
+
             str = "";
-            foreach (SMSSection t in Data.SMSSections)
+            foreach (SMSSection t in Settings.SMSSections)
             {
                 str += t.ID + Sep;
                 str += t.AutoSend + Sep;
-                str += t.Text + "#<ROWSEP>#";
+                str += t.Text + Utils.SepRow;
             }
 
             OleDbCommand cmd3 = new OleDbCommand("Update Options Set RValue = ? Where RName = 'SMSSections'", Utils.Conn);
@@ -388,7 +395,7 @@ namespace ValdaLor.Code
         public static void UpdateSMSCount()
         {
             bool cn = Utils.Connection.State == System.Data.ConnectionState.Open;
-            string sql = SMSCount + "#<COLSEP>#" + LastCountDate.ToShortDateString();
+            string sql = SMSCount + Utils.SepCol + LastCountDate.ToShortDateString();
             Utils.Execute("Update Options Set RValue = '" + sql + "' Where RName = 'SMSCount'");
             Utils.CloseConnection(cn);
         }
@@ -547,7 +554,7 @@ namespace ValdaLor.Code
 
         private static bool SendSMS(int sec, string mobile, string text, out string msgResult, bool auto)
         {
-            SMSSection section = Array.Find(Data.SMSSections, item => (item.ID == sec));
+            SMSSection section = Array.Find(Settings.SMSSections, item => (item.ID == sec));
             if (section == null)
             {
                 msgResult = Program.GetMessage("SMSRESULT9");
@@ -575,7 +582,7 @@ namespace ValdaLor.Code
 
         private static string BuildSectionText(int sec, string query, string[] fileds, out string mobile)
         {
-            SMSSection section = Array.Find(Data.SMSSections, item => (item.ID == sec));
+            SMSSection section = Array.Find(Settings.SMSSections, item => (item.ID == sec));
             if (section == null)
             {
                 mobile = "";

@@ -25,7 +25,7 @@ namespace ValdaLor.Code
     /// Static helpers shared across the app. Most members read DisplayData, so ReadDisplayInfo
     /// (through InitValues) must run before them.
     /// </summary>
-    public class Utils
+    public partial class Utils
     {
         #region MEMBERS
 
@@ -67,7 +67,7 @@ namespace ValdaLor.Code
             {
                 // The stored date is written before the background check starts, so a failed or
                 // slow check is not retried until the next day.
-                Connections.Execute("NÊÌ» " + Modeller.Functions.TimeEnglishToPersianString(DateTime.Today) + "still,Îš­ ");
+                Connections.Execute("NÊÌ» " + global::EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Today) + "still,Îš­ ");
                 // Updating the in-memory copy as well stops further calls in this session from
                 // passing the one-day test again.
                 DisplayData.LastCheckUpdate = DateTime.Today;
@@ -693,7 +693,7 @@ namespace ValdaLor.Code
             {
                 format = format.Replace(",", "");
             }
-            return Modeller.Functions.FixNumberString(newNumber.ToString(format + "." + format + ""));
+            return global::EasyTaxpayer.Utilities.PersianConvert.ConvertDigits(newNumber.ToString(format + "." + format + ""));
         }
         /// <summary>
         /// Same rounding as ToNumberString, taking the settings from DisplayData. The result is not

@@ -1,4 +1,5 @@
 using ValdaLor.MdiTabStrip;
+using DropDownHost;
 using System;
 using System.ComponentModel;
 using System.Data;

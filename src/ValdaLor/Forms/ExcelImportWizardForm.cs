@@ -1,4 +1,3 @@
-using EasyDateTime;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
 using OfficeOpenXml;
@@ -18,6 +17,9 @@ namespace ValdaLor.Forms
     public partial class ExcelImportWizardForm : LocalForm
     {
         #region "Fields"
+
+        /// <summary>The fields of the import (ExcelData.Fields); callers add to it before ShowDialog.</summary>
+        public List<ExcelField> Fields => this._data.Fields;
 
         #endregion
 
@@ -457,7 +459,7 @@ namespace ValdaLor.Forms
                                     {
                                         try
                                         {
-                                            date = Date.GetDateTime(text);
+                                            date = EasyTaxpayer.Utilities.PersianConvert.ParsePersianDate(text);
                                         }
                                         catch
                                         {

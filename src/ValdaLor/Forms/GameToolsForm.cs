@@ -239,7 +239,7 @@ namespace ValdaLor.Forms
         /// <param name="scr">امتیاز</param>
         private void AddItemScore2048(Score scr)
         {
-            ListViewItem item = new ListViewItem(new string[] { "", scr.Idx.ToString(), scr.UserName, scr.ScorePoint.ToString("n0"), DateTools.ConvDateTimetoPersian(scr.MiladyDate), scr.ShamsiDate });
+            ListViewItem item = new ListViewItem(new string[] { "", scr.Idx.ToString(), scr.UserName, scr.ScorePoint.ToString("n0"), EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(scr.MiladyDate), scr.ShamsiDate });
             // Statuses 1 and 2 share image index 2, and any status outside -1..3 keeps the default
             // ImageIndex, so no status icon is drawn. The indexes follow the order of the
             // Images.Add calls in Load: 0 white, 1 blue, 2 gray, 3 green.
@@ -354,7 +354,7 @@ namespace ValdaLor.Forms
                     MessageBoxFa.Show((Utils.IsConnectedtoInternet())
                                           ? "خطا در عملیات ارسال! لطفا بعدا مجددا تلاش نمایید."
                                           : "شما به اینترنت متصل نمی باشید.", "پیغام پشتیبانی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    cmdScore2048.Invoke(true);
+                    EasyTaxpayer.Code.LockControl.SetToolItemEnabled(cmdScore2048, true);
                 }
             }
         }
@@ -446,7 +446,7 @@ namespace ValdaLor.Forms
         /// <param name="scr">امتیاز</param>
         private void AddItemScoreTetris(Score scr)
         {
-            ListViewItem item = new ListViewItem(new string[] { "", scr.Idx.ToString(), scr.UserName, scr.ScorePoint.ToString("n0"), DateTools.ConvDateTimetoPersian(scr.MiladyDate), scr.ShamsiDate });
+            ListViewItem item = new ListViewItem(new string[] { "", scr.Idx.ToString(), scr.UserName, scr.ScorePoint.ToString("n0"), EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(scr.MiladyDate), scr.ShamsiDate });
             switch (scr.Status)
             {
                 case -1:
@@ -589,7 +589,7 @@ namespace ValdaLor.Forms
                     MessageBoxFa.Show((Utils.IsConnectedtoInternet())
                                           ? "خطا در عملیات ارسال! لطفا بعدا مجددا تلاش نمایید."
                                           : "شما به اینترنت متصل نمی باشید.", "پیغام پشتیبانی", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                    cmdScoreTetris.Invoke(true);
+                    EasyTaxpayer.Code.LockControl.SetToolItemEnabled(cmdScoreTetris, true);
                 }
             }
         }
@@ -1057,6 +1057,7 @@ namespace ValdaLor.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1370, 518);
             this.Controls.Add(this.tabGames);
+            this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
             this.KeyPreview = true;
             this.Name = "GameToolsForm";
             this.Text = "بازی ها";

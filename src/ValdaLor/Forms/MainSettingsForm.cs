@@ -117,11 +117,11 @@ namespace ValdaLor.Forms
         {
             if (Info.NumberLanguage == 1)
             {
-                return NetNumer.English.ToRoman(c).Replace('/', '.');
+                return EasyTaxpayer.Utilities.PersianConvert.ToLatinDigits(c).Replace('/', '.');
             }
             else
             {
-                return NetNumer.English.ToNumber(c).Replace('.', '/');
+                return EasyTaxpayer.Utilities.PersianConvert.ToPersianDigits(c).Replace('.', '/');
             }
         }
         /// <summary>
@@ -131,11 +131,11 @@ namespace ValdaLor.Forms
         { 
             if (Info.NumberLanguage == 1)
             {
-                return NetNumer.English.ToRoman(c);
+                return EasyTaxpayer.Utilities.PersianConvert.ToLatinDigits(c);
             }
             else
             {
-                return NetNumer.English.ToNumber(c);
+                return EasyTaxpayer.Utilities.PersianConvert.ToPersianDigits(c);
             }
         }
         /// <summary>
@@ -150,7 +150,7 @@ namespace ValdaLor.Forms
             }
             else
             {
-                return NetNumer.English.ToDate(c);
+                return EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(c);
             }
         }
         /// <summary>
@@ -634,7 +634,7 @@ namespace ValdaLor.Forms
         private void MainSettingsForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // This handler is the one wired to FormClosed in InitializeComponent.
-            TemplateEditor.Template.Templates.ArticoliTick.SetBackground();
+            MainSettings_FormClosed(sender, e);
         }
 
         protected override void Dispose(bool disposing)
@@ -863,6 +863,7 @@ namespace ValdaLor.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(944, 521);
             this.Controls.Add(this.TabMenu);
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "MainSettingsForm";
             this.Text = "Settings";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainSettingsForm_FormClosed);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Threading;
 
 using QueryFieldList = System.Collections.Generic.List<ValdaLor.Code.DBQueryField>;
-using TableCondFieldList = System.Collections.Generic.List<ValdaLor.Code.DBTableCondField>;
 
 using ValdaLor.Code;
 using ValdaLor.Classes;
@@ -175,6 +174,7 @@ namespace ValdaLor.Forms
             this.Controls.Add(this.btnStop);
             this.Controls.Add(this.pbTotal);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(600, 420);

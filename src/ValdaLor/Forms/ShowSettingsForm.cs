@@ -403,6 +403,7 @@ namespace ValdaLor.Forms
             Controls.Add(button1);
             Controls.Add(button2);
             FormBorderStyle = FormBorderStyle.FixedSingle;
+            Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "ShowSettingsForm";

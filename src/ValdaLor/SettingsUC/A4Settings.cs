@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ValdaLor.Controls;
-using ValdaLor.Data;
 using ValdaLor.Forms;
 
 namespace ValdaLor.SettingsUC

@@ -127,7 +127,7 @@ namespace ValdaLor.SettingsUC
             // match the order the stored text is split back into; only the A5 logo size comes from
             // this panel.
             string q1 = F1 + FZ + F2 + Utils.DisplayData.LogoSizeA4 + StringTable.Get(9000) + SetSettings.LogoSizeA5 + StringTable.Get(9000) + Utils.DisplayData.LogoSizeFish + StringTable.Get(9000) + Utils.DisplayData.FishWidth;
-            CheckRevenueManager.DBUpdate(StringTable.Get(9006) + q1 + StringTable.Get(9076));
+            CheckRevenueManager.ExecuteNonQuery(StringTable.Get(9006) + q1 + StringTable.Get(9076));
             string q2 = "";
             // Only extra fonts 0..2 are saved, in a separate update from the main fonts.
             for (int i = 0; i < 3; i++)
@@ -135,7 +135,7 @@ namespace ValdaLor.SettingsUC
                 Utils.DisplayData.ExtraFonts[i] = SetSettings.ExtraFonts[i];
                 q2 += fc.ConvertToString(null, System.Globalization.CultureInfo.InvariantCulture, SetSettings.ExtraFonts[i]) + StringTable.Get(9000);
             }
-            CheckRevenueManager.DBUpdate(StringTable.Get(9006) + q2 + StringTable.Get(9116));
+            CheckRevenueManager.ExecuteNonQuery(StringTable.Get(9006) + q2 + StringTable.Get(9116));
             CheckRevenueManager.Connection.Close();
             MessageBoxFa.Show(StringTable.Get(9158), StringTable.Get(1810), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
         }

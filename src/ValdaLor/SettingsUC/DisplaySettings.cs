@@ -71,24 +71,24 @@ namespace ValdaLor.SettingsUC
 
 
             // These software types show no currency choice.
-            if (Vars.mainMenu.Software == Softwares.Inventory || Vars.mainMenu.Software == Softwares.Rollcall || Vars.mainMenu.Software == Softwares.Guard)
+            if (EasyTaxpayer.Program.Software == Softwares.Inventory || EasyTaxpayer.Program.Software == Softwares.Rollcall || EasyTaxpayer.Program.Software == Softwares.Guard)
             {
                 lb_Currency.Visible = cb_Currency.Visible = false;
             }
 
             // The tax caption is hidden unless the software is one of the types listed below.
             lb_TaxText.Visible = txt_TaxText.Visible = false;
-            if (Vars.mainMenu.Software == Softwares.Factor || Vars.mainMenu.Software == Softwares.Accounting ||
-                Vars.mainMenu.Software == Softwares.AccountingPlus || Vars.mainMenu.Software == Softwares.Order ||
-                Vars.mainMenu.SoftwareGroup == SoftwareGroups.Club ||
-                Vars.mainMenu.Software == Softwares.GameClub || Vars.mainMenu.Software == Softwares.AS)
+            if (EasyTaxpayer.Program.Software == Softwares.Factor || EasyTaxpayer.Program.Software == Softwares.Accounting ||
+                EasyTaxpayer.Program.Software == Softwares.AccountingPlus || EasyTaxpayer.Program.Software == Softwares.Order ||
+                EasyTaxpayer.AppInfo.SoftwareGroup == SoftwareGroups.Club ||
+                EasyTaxpayer.Program.Software == Softwares.GameClub || EasyTaxpayer.Program.Software == Softwares.AS)
             {
                 lb_TaxText.Visible = txt_TaxText.Visible = true;
             }
 
             // These types hide the search group, and with it the search count option.
-            if (Vars.mainMenu.SoftwareGroup == SoftwareGroups.Charge || Vars.mainMenu.SoftwareGroup == SoftwareGroups.Club ||
-                Vars.mainMenu.Software == Softwares.GameClub || Vars.mainMenu.Software == Softwares.Queue)
+            if (EasyTaxpayer.AppInfo.SoftwareGroup == SoftwareGroups.Charge || EasyTaxpayer.AppInfo.SoftwareGroup == SoftwareGroups.Club ||
+                EasyTaxpayer.Program.Software == Softwares.GameClub || EasyTaxpayer.Program.Software == Softwares.Queue)
             {
                 gb_FormatMoee.Visible = false;
             }
@@ -329,10 +329,10 @@ namespace ValdaLor.SettingsUC
             // Written as money and value joined by '#', the same shape Init splits, e.g. indexes 8
             // and 10 give "-2#0".
             string format = ((cb_MoneyFormat.SelectedIndex - 10)).ToString() + "#" + ((cb_ValueFormat.SelectedIndex - 10));
-            OleDb.FMethods.Query("update Settings set value = '" + format + "' where name = 'PrintSettings'");
+            Utils.ExecuteNonQuery("update Settings set value = '" + format + "' where name = 'PrintSettings'");
             CurrencyLabel.Currency = Utils.DisplayData.Currency =  cb_Currency.Text;
             // Single quotes are doubled because the text is placed inside a quoted SQL literal.
-            OleDb.FMethods.Query("update Settings set value = '" + CurrencyLabel.Currency.Replace("'", "''") + "' where name = 'Currency'");
+            Utils.ExecuteNonQuery("update Settings set value = '" + CurrencyLabel.Currency.Replace("'", "''") + "' where name = 'Currency'");
             Utils.DisplayData.Line = GetLineHtml();
             string pstr = Utils.DisplayData.Line;
             string[] colors = GetColorsHtml();
@@ -346,20 +346,20 @@ namespace ValdaLor.SettingsUC
             {
                 pstr += "#" + color;
             }
-            OleDb.FMethods.Query("update Settings set value = '" + pstr + "' where name = 'Colors'");
+            Utils.ExecuteNonQuery("update Settings set value = '" + pstr + "' where name = 'Colors'");
 
             string ps = "update Settings set value = " + GetSearch2(cb_SearchCount.SelectedIndex);
-            OleDb.FMethods.Query(ps + " where name = 'SearchCount'");
+            Utils.ExecuteNonQuery(ps + " where name = 'SearchCount'");
             // An empty caption is stored as "..." so the row never holds an empty value.
             string tx = txt_TaxText.Text.Trim();
             if(tx == "")
             {
                 tx = "...";
             }
-            OleDb.FMethods.Query("update Settings set value = '"  + tx.Replace("'", "''") + "' where name ='TaxText'");
+            Utils.ExecuteNonQuery("update Settings set value = '"  + tx.Replace("'", "''") + "' where name ='TaxText'");
             // The connection is closed before SaveValues; the ShowValues entries set above are
             // kept in DisplayData for that call.
-            OleDb.FMethods.Connection.Close();
+            Utils.Conn.Close();
             Utils.DisplayData.SaveValues();
             MessageBoxFa.Show("تنظیمات با موفقیت تغییر نمود.", "تغییرات", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
         }

@@ -456,12 +456,12 @@ namespace ValdaLor.SettingsUC
                 }
             }
 
-            var textValue = PersianTools.NumberToWords(finalFactorAmount2);
+            var textValue = EasyTaxpayer.Utilities.PersianConvert.AmountToWords(finalFactorAmount2);
 
             // RowsPrint is matched to TitlesPrint by position, so the order of these additions
             // must follow the title order that Set_Data builds for the same PrintType.
             this.RowsPrint.Add("برگ پرداخت الکترونیک");
-            this.RowsPrint.Add(PersianTools.ToShamsiDate(DateTime.Today));
+            this.RowsPrint.Add(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Today));
 
             // The official form takes separate seller fields in place of the single built header.
             if (this.PrintType == 3)
@@ -506,7 +506,7 @@ namespace ValdaLor.SettingsUC
             // Debtor lines are added only for sell invoices and only when AppInfo.Software is
             // neither Factor nor Taxpayer. Each such line appends a title and a value as a pair so
             // the positions stay aligned.
-            if (AppInfo.Software != ValdaLor.Classes.Constants.Softwares.Factor && AppInfo.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && this._DocType == DocTypes.SellFactor)
+            if (EasyTaxpayer.AppInfo.Software != ValdaLor.Classes.Constants.Softwares.Factor && EasyTaxpayer.AppInfo.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && this._DocType == DocTypes.SellFactor)
             {
                 if (preTolid < 0)
                 {
@@ -522,7 +522,7 @@ namespace ValdaLor.SettingsUC
 
                     if (Utils.DisplayData.FactorDebtorLetter == (int)FactorDebtor.Show)
                     {
-                        var val = PersianTools.NumberToWords(preTolid);
+                        var val = EasyTaxpayer.Utilities.PersianConvert.AmountToWords(preTolid);
                         this.TitlesPrint.Add("مبلغ به حروف : ");
                         this.RowsPrint.Add(val + " " + ValdaLor.Controls.CurrencyLabel.Currency);
                     }
@@ -537,7 +537,7 @@ namespace ValdaLor.SettingsUC
 
                     if (Utils.DisplayData.FactorDebtorLetter == (int)FactorDebtor.Show)
                     {
-                        var val = PersianTools.NumberToWords(preTolid);
+                        var val = EasyTaxpayer.Utilities.PersianConvert.AmountToWords(preTolid);
                         this.TitlesPrint.Add("مبلغ به حروف : ");
                         this.RowsPrint.Add(val + " " + ValdaLor.Controls.CurrencyLabel.Currency);
                     }

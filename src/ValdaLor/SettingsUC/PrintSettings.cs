@@ -128,6 +128,11 @@ namespace ValdaLor.SettingsUC
         /// A and C with map {0, 2}.
         /// </summary>
         private readonly List<int> _MapIndexes = new List<int>();
+        /// <summary>
+        /// Titles of the fields the list offers, by their ShowValues index. No file in src holds them, so the list
+        /// offers none.
+        /// </summary>
+        private static readonly string[] FieldsTitle = new string[0];
 
         // Constructor
         public PrintSettings()
@@ -138,7 +143,7 @@ namespace ValdaLor.SettingsUC
             // lowest because RemoveAt shifts later pages down. Removing 3 and then 2 takes out
             // designer tabs 3 and 2. Doing it in the other order would take out designer tabs 2
             // and 4 instead.
-            switch (ValdaLor.Classes.Utils.Software)
+            switch (EasyTaxpayer.Program.Software)
             {
                 case ValdaLor.Classes.Constants.Softwares.AccountingPlus:
                     // No case removes index 4, so the last designer tab is shown in every edition.
@@ -270,11 +275,11 @@ namespace ValdaLor.SettingsUC
         {
             // In these editions the field list shows a single column instead of several columns of
             // width 220.
-            if ((ValdaLor.Classes.Utils.Software == ValdaLor.Classes.Constants.Softwares.Queue) ||
-                (ValdaLor.Classes.Utils.Software == ValdaLor.Classes.Constants.Softwares.Check) ||
-                (ValdaLor.Classes.Utils.Software == ValdaLor.Classes.Constants.Softwares.Finance) ||
-                (ValdaLor.Classes.Utils.Software == ValdaLor.Classes.Constants.Softwares.Loan) ||
-                (ValdaLor.Classes.Utils.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Exchange))
+            if ((EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Queue) ||
+                (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Check) ||
+                (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Finance) ||
+                (EasyTaxpayer.Program.Software == ValdaLor.Classes.Constants.Softwares.Loan) ||
+                (EasyTaxpayer.AppInfo.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Exchange))
             {
                 lstDefaultFields.MultiColumn = false;
             }
@@ -337,11 +342,11 @@ namespace ValdaLor.SettingsUC
             txtSign54.Text = _DisplayInfo.SignDescList[4].Sign4;
             // FieldsTitle and ShowValues are read with the same index i. ShowValues must therefore
             // be at least as long as FieldsTitle. A value of "1" means the field starts checked.
-            for (int i = 0; i < ValdaLor.Classes.Utils.FieldsTitle.Length; i++)
+            for (int i = 0; i < FieldsTitle.Length; i++)
             {
-                if (ValdaLor.Classes.Utils.FieldsTitle[i] != "")
+                if (FieldsTitle[i] != "")
                 {
-                    lstDefaultFields.Items.Add(ValdaLor.Classes.Utils.FieldsTitle[i], ValdaLor.Code.Utils.DisplayData.ShowValues[i] == "1");
+                    lstDefaultFields.Items.Add(FieldsTitle[i], ValdaLor.Code.Utils.DisplayData.ShowValues[i] == "1");
                     // The original index is recorded so that btnSave_Click can write each check
                     // state back to the right slot.
                     _MapIndexes.Add(i);
@@ -351,31 +356,31 @@ namespace ValdaLor.SettingsUC
             // unreadable file then leaves that box empty instead of stopping the other four.
             try
             {
-                picSignPath1.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo1.jpg";
+                picSignPath1.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo1.jpg";
             }
             catch { }
 
             try
             {
-                picSignPath2.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo2.jpg";
+                picSignPath2.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo2.jpg";
             }
             catch { }
 
             try
             {
-                picSignPath3.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo3.jpg";
+                picSignPath3.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo3.jpg";
             }
             catch { }
 
             try
             {
-                picSignPath4.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo4.jpg";
+                picSignPath4.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo4.jpg";
             }
             catch { }
 
             try
             {
-                picSignPath5.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo5.jpg";
+                picSignPath5.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo5.jpg";
             }
             catch { }
         }
@@ -504,12 +509,12 @@ namespace ValdaLor.SettingsUC
             // All existing rows are deleted first, so the table holds exactly the current set of
             // records. [Desc] is bracketed because DESC is an SQL keyword.
             command.CommandText = "delete from SignsDesc; insert into SignsDesc (SignEnable, SignCount, Sign1, Sign2, Sign3, Sign4, SignDigitalEnable, DescEnable, [Desc]) values " + insertStrData + ";";
-            command.Connection = ValdaLor.Code.Database.Connection;
+            command.Connection = ValdaLor.Code.Utils.Conn;
             command.ExecuteNonQuery();
             // The connection is closed right after the write. ExecuteNonQuery is not inside a try
             // block, so an exception there leaves the connection open and skips the field-flag
             // save.
-            ValdaLor.Code.Database.Connection.Close();
+            ValdaLor.Code.Utils.Conn.Close();
 
             // List position i is translated through _MapIndexes. Slots in ShowValues for fields
             // with empty titles are never touched.
@@ -582,8 +587,8 @@ namespace ValdaLor.SettingsUC
         {
             if (odlPhotoPath.ShowDialog() == DialogResult.OK)
             {
-                System.IO.File.Copy(odlPhotoPath.FileName, ValdaLor.Classes.Utils.StartupPath + @"\Images\logo1.jpg", true);
-                picSignPath1.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo1.jpg";
+                System.IO.File.Copy(odlPhotoPath.FileName, EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo1.jpg", true);
+                picSignPath1.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo1.jpg";
             }
         }
 
@@ -618,8 +623,8 @@ namespace ValdaLor.SettingsUC
         {
             if (odlPhotoPath.ShowDialog() == DialogResult.OK)
             {
-                System.IO.File.Copy(odlPhotoPath.FileName, ValdaLor.Classes.Utils.StartupPath + @"\Images\logo2.jpg", true);
-                picSignPath2.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo2.jpg";
+                System.IO.File.Copy(odlPhotoPath.FileName, EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo2.jpg", true);
+                picSignPath2.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo2.jpg";
             }
         }
 
@@ -654,8 +659,8 @@ namespace ValdaLor.SettingsUC
         {
             if (odlPhotoPath.ShowDialog() == DialogResult.OK)
             {
-                System.IO.File.Copy(odlPhotoPath.FileName, ValdaLor.Classes.Utils.StartupPath + @"\Images\logo3.jpg", true);
-                picSignPath3.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo3.jpg";
+                System.IO.File.Copy(odlPhotoPath.FileName, EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo3.jpg", true);
+                picSignPath3.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo3.jpg";
             }
         }
 
@@ -690,8 +695,8 @@ namespace ValdaLor.SettingsUC
         {
             if (odlPhotoPath.ShowDialog() == DialogResult.OK)
             {
-                System.IO.File.Copy(odlPhotoPath.FileName, ValdaLor.Classes.Utils.StartupPath + @"\Images\logo4.jpg", true);
-                picSignPath4.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo4.jpg";
+                System.IO.File.Copy(odlPhotoPath.FileName, EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo4.jpg", true);
+                picSignPath4.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo4.jpg";
             }
         }
 
@@ -726,8 +731,8 @@ namespace ValdaLor.SettingsUC
         {
             if (odlPhotoPath.ShowDialog() == DialogResult.OK)
             {
-                System.IO.File.Copy(odlPhotoPath.FileName, ValdaLor.Classes.Utils.StartupPath + @"\Images\logo5.jpg", true);
-                picSignPath5.ImageLocation = ValdaLor.Classes.Utils.StartupPath + @"\Images\logo5.jpg";
+                System.IO.File.Copy(odlPhotoPath.FileName, EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo5.jpg", true);
+                picSignPath5.ImageLocation = EasyTaxpayer.AppInfo.StartupPath + @"\Images\logo5.jpg";
             }
         }
 

@@ -17,25 +17,25 @@ namespace ValdaLor.SettingsUC
             settingsForm = parent;
             displayInfo = settingsForm.Info;
 
-            if (AppInfo.Current.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Charge)
+            if (EasyTaxpayer.AppInfo.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Charge)
             {
                 sellerGroupBox.Text = "حسابريز";
                 taxpayerGroupBox.Visible = false;
             }
-            else if (AppInfo.Current.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Club)
+            else if (EasyTaxpayer.AppInfo.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Club)
             {
                 sellerGroupBox.Text = "باشگاه";
                 taxpayerGroupBox.Visible = false;
             }
-            else if (AppInfo.Current.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Exchange
-                || AppInfo.Current.Software == ValdaLor.Classes.Constants.Softwares.Order)
+            else if (EasyTaxpayer.AppInfo.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Exchange
+                || EasyTaxpayer.AppInfo.Software == ValdaLor.Classes.Constants.Softwares.Order)
             {
                 taxpayerGroupBox.Visible = false;
             }
 
             try
             {
-                logoPictureBox.ImageLocation = AppInfo.Current.DataPath + @"\logo.png";
+                logoPictureBox.ImageLocation = EasyTaxpayer.Program.DataPath + @"\logo.png";
             }
             catch { }
 
@@ -79,8 +79,8 @@ namespace ValdaLor.SettingsUC
         {
             if (logoOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                System.IO.File.Copy(logoOpenFileDialog.FileName, AppInfo.Current.DataPath + @"\logo.png", true);
-                logoPictureBox.ImageLocation = AppInfo.Current.DataPath + @"\logo.png";
+                System.IO.File.Copy(logoOpenFileDialog.FileName, EasyTaxpayer.Program.DataPath + @"\logo.png", true);
+                logoPictureBox.ImageLocation = EasyTaxpayer.Program.DataPath + @"\logo.png";
                 PrintMethod();
             }
         }
@@ -183,13 +183,13 @@ namespace ValdaLor.SettingsUC
 
 
             ValdaLor.Code.Utils.DisplayData.NameText = nameTextBox.Text.Trim();
-            Database.Instance.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(nameTextBox.Text.Trim()) + "' WHERE FieldB=147");
+            Database.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(nameTextBox.Text.Trim()) + "' WHERE FieldB=147");
 
             ValdaLor.Code.Utils.DisplayData.TelText = telTextBox.Text.Trim();
-            Database.Instance.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(telTextBox.Text.Trim()) + "' WHERE FieldB=149");
+            Database.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(telTextBox.Text.Trim()) + "' WHERE FieldB=149");
 
             ValdaLor.Code.Utils.DisplayData.AddressText = addressTextBox.Text.Trim();
-            Database.Instance.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(addressTextBox.Text.Trim()) + "' WHERE FieldB=156");
+            Database.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(addressTextBox.Text.Trim()) + "' WHERE FieldB=156");
 
             ValdaLor.Code.Utils.DisplayData.PostalCodeText = postalCodeTextBox.Text.Trim();
 
@@ -207,14 +207,14 @@ namespace ValdaLor.SettingsUC
                         + sellerTextBox.Text.Trim() + "|"
                         + companyTypeComboBox.Text.Trim() + "|"
                         + yektaTaxTextBox.Text.ToUpper().Trim();
-            Database.Instance.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(aaa) + "' WHERE FieldB=189");
+            Database.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(aaa) + "' WHERE FieldB=189");
 
-            Database.Instance.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(privateKeyTextBox.Text.Trim()) + "' WHERE FieldB=191");
+            Database.ExecuteNonQuery("UPDATE Info SET FieldA = N'" + EscapeSql(privateKeyTextBox.Text.Trim()) + "' WHERE FieldB=191");
 
-            Database.Instance.Connection.Close();
+            Database.Connection.Close();
 
             ValdaLor.Code.Utils.DisplayData.SaveValues();
-            MainFormHost.Instance.MainForm.RefreshNameLabel();
+            EasyTaxpayer.Program.MainForm.RefreshNameLabel();
 
             ValdaLor.Controls.MessageBoxFa.Show("اطلاعات با موفقیت ذخیره گردید", "پیغام", ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
         }

@@ -3,6 +3,7 @@ namespace ValdaLor.SettingsUC
 	using ValdaLor.Code;
 	using ValdaLor.Controls;
 	using ValdaLor.Forms;
+	using EasyTaxpayer;
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;
@@ -48,8 +49,8 @@ namespace ValdaLor.SettingsUC
 			parentForm = parent;
 			_dispInfo = parentForm.Info;
 
-			lblFonts.Text = "TODAY_" + PersianDateHelper.ToShortDate(DateTime.Today) +
-					   " - _ILaDate_" + PersianDateHelper.ToLongDate(DateTime.Today);
+			lblFonts.Text = "TODAY_" + EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Today) +
+					   " - _ILaDate_" + EasyTaxpayer.Utilities.PersianConvert.ToPersianLongDate(DateTime.Today);
 			cmbFonts.SelectedIndex = Utils.DisplayData.SoftwareFontIndex;
 			
 			ReleaseImage();
@@ -74,10 +75,10 @@ namespace ValdaLor.SettingsUC
 
 		private void ReleaseImage()
 		{
-			if (MainForm.Instance.BackgroundImage != null)
+			if (Program.MainForm.BackgroundImage != null)
 			{
-				MainForm.Instance.BackgroundImage.Dispose();
-				MainForm.Instance.BackgroundImage = null;
+				Program.MainForm.BackgroundImage.Dispose();
+				Program.MainForm.BackgroundImage = null;
 			}
 		}
 		
@@ -175,7 +176,7 @@ namespace ValdaLor.SettingsUC
 
 			Utils.DisplayData.SoftwareFontIndex = cmbFonts.SelectedIndex;
 			Utils.DisplayData.SoftwareFont = Utils.GetSoftwareFont(cmbFonts.SelectedIndex);
-			Common.SetData("_ULocalSetting_" + cmbFonts.SelectedIndex.ToString()
+			DataAccess.setCommand("_ULocalSetting_" + cmbFonts.SelectedIndex.ToString()
 				+ "_Usb_");
 			
 			Utils.DisplayData.BackgroundIndex = cbBackgrounds.SelectedIndex;
@@ -188,8 +189,8 @@ namespace ValdaLor.SettingsUC
 				+ "_Phili_" + btnBackColor.BackColor.B.ToString()
 				+ "_Phili_" + cbBgLayout.SelectedIndex.ToString();
 
-			Common.SetData("_ULocalSettingSoftwareBackground_" + strTemp + "_UsbBg_");
-			Common.retSTR.Close();
+			DataAccess.setCommand("_ULocalSettingSoftwareBackground_" + strTemp + "_UsbBg_");
+			DataAccess.Connection.Close();
 
 			int thisTbSize = cmbTbImageSize.SelectedIndex + 1;
 			Utils.DisplayData.ToolbarImageSize = thisTbSize;
@@ -201,8 +202,8 @@ namespace ValdaLor.SettingsUC
 
 			Utils.DisplayData.SaveValues();
 
-			MainForm.Instance.SetSoftwareFont();
-			MainForm.Instance.SetToolbarImageSize();
+			Program.MainForm.SetSoftwareFont();
+			Program.MainForm.SetToolbarImageSize();
 			ReleaseImage();
 			
 			// Change background

@@ -61,7 +61,7 @@ namespace ValdaLor.SettingsUC
             InitializeComponent();
             // The PDF editor font group is hidden by default and shown only for the Queue
             // software.
-            if (Program.ChangeSoftware == Constants.Softwares.Queue)
+            if (EasyTaxpayer.Program.ChangeSoftware == Constants.Softwares.Queue)
             {
                 pdfEditorGroupBox.Visible = true;
             }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using ValdaLor.Controls;
-using ValdaLor.EasyLock;
 
 namespace ValdaLor.ToolsUC
 {

@@ -1,7 +1,6 @@
 namespace ValdaLor.ToolsUC
 {
     using ValdaLor.Controls;
-    using ValdaLor.EasyLock;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -48,7 +48,7 @@ namespace ValdaLor.ToolsUC
 		// The offset is read once for the current moment, so the clock keeps it until Init runs
 		// again.
 		ClockShamsi.UtcOffset= System.TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-		lblshamsi.Text=JalaliDateTime.BinaryTime.BaseTime.ShamsiDayOfWeek(DateTime.Today)+"  "+JalaliDateTime.BinaryTime.BaseTime.ShamsiDate(DateTime.Today);
+		lblshamsi.Text=EasyTaxpayer.Utilities.PersianConvert.GetDayOfWeekName(DateTime.Today)+"  "+EasyTaxpayer.Utilities.PersianConvert.ToPersianLongDate(DateTime.Today);
 		lblmiladi.Text=DateTime.Today.ToLongDateString();
 		lbl_qamaridate.Text=Zaman.GetQamariDay(DateTime.Today)+"  "+Zaman.GetLongQamariDate(DateTime.Today);
 	}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EasyTaxpayer.Tests;
+
+/// <summary>
+/// Runs the program for the tests: one UI thread with its message loop, the part of the start that
+/// stands behind the licence check on a fresh data file, and the message boxes the program shows
+/// answered as they open, their text kept.
+/// </summary>
+internal static class TestApp
+{
+    private static Form host;
+    private static MainForm main;
+
+    /// <summary>The text of every message box shown so far.</summary>
+    public static readonly List<string> Messages = new();
+
+    /// <summary>What a message box is answered with.</summary>
+    public static DialogResult Answer = DialogResult.Yes;
+
+    /// <summary>Runs on the UI thread and gives back the result.</summary>
+    public static T Ui<T>(Func<T> action)
+    {
+        if (host == null)
+        {
+            using ManualResetEvent ready = new(false);
+            Thread thread = new(() =>
+            {
+                host = new Form();
+                _ = host.Handle;
+                System.Windows.Forms.Timer closer = new() { Interval = 50 };
+                closer.Tick += (s, e) => CloseMessageBoxes();
+                closer.Start();
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            ready.WaitOne();
+        }
+        return (T)host.Invoke(action);
+    }
+
+    public static void Ui(Action action) => Ui(() => { action(); return 0; });
+
+    /// <summary>The main window, opened once a run behind the licence check on a fresh data file.</summary>
+    public static MainForm Main => Ui(() =>
+    {
+        if (main == null)
+        {
+            File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Config.DataFileName + ".mdb"));
+            main = Program.OpenMainWindow(new Licensing.LicenseManager(""));
+            main.Show();
+            Application.DoEvents();
+        }
+        return main;
+    });
+
+    /// <summary>Invokes a form's private handler (a button's Click, a menu item's handler) as a click does.</summary>
+    public static void Click(object form, string handler) => Ui(() =>
+        form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            .Invoke(form, new object[] { form, EventArgs.Empty }));
+
+    /// <summary>The open form of this type, the last one opened.</summary>
+    public static T Open<T>() where T : Form => Ui(() => Application.OpenForms.OfType<T>().LastOrDefault());
+
+    private static void CloseMessageBoxes()
+    {
+        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+        {
+            Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+            box.DialogResult = Answer;
+        }
+    }
+}
