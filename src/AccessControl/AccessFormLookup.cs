@@ -2,6 +2,7 @@ using DataModule;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using TextLookup;
+using EasyTaxpayer.Report;
 using System;
 
 namespace AccessControl
@@ -14,7 +15,7 @@ namespace AccessControl
         /// when the name is not one of the cases below, or when the user's list holds no matching
         /// entry.
         /// </summary>
-        private static int MapFormIndex(string formName)
+        internal static int MapFormIndex(string formName)
         {
             // The switch first narrows by a hash of the name, then each case compares the full
             // string. Every case value must stay paired with its name, or that name will fall

@@ -224,8 +224,8 @@ namespace DCjsdgh5FMNXLJDF8k9
             }
             if (missing)
             {
-                // The value 10 is cast to the enum type, and it must match a member defined there.
-                O93J0LePctOs1eFmtcg.vvtMY2Vsoq((O93J0LePctOs1eFmtcg.arZAgF9aN6uvwietLHpU)10, false);
+                // 10 is the update kind of CreateBackup's suffix and name lists; BackupTypes names no member for it.
+                O93J0LePctOs1eFmtcg.vvtMY2Vsoq((BackupTypes)10, false);
                 O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747680577));
 
                 // 权限数据迁移

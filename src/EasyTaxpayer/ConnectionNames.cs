@@ -21,6 +21,8 @@ internal class DbHelper : DataAccess.Database
 internal class Globals : DataAccess.Database
 {
     public static OleDbConnection oConn => Connection;
+    // The DC setting PersonGroupAddForm compares with a hidden string; it is stored nowhere readable, so it is unset.
+    public static string DC;
     public static object ExecuteCommand(string sql) => ExecuteScalar(sql);
 
     public class DataAccess : Globals

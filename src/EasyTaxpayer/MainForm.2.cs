@@ -4,6 +4,8 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using ValdaLor.MdiTabStrip;
+using EasyTaxpayer.Activation;
+using Licensing;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -239,8 +241,7 @@ namespace EasyTaxpayer
                 MessageBoxFa.Show("شما مجوز دسترسي به اين بخش را نداريد.", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            Backup.DatabaseResetForm f = new();
-            f.ShowDialog();
+            DataAccess.AskDeleteAllData();
         }
 
         private void serviceMenuItem_Click(object sender, EventArgs e)

@@ -27,3 +27,9 @@ internal static class ValdaLorEncryption
         return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(text + key))).Replace("-", "");
     }
 }
+
+/// <summary>The activation key is hidden with the licence code: the hidden-string stand-in.</summary>
+internal static class KeyStore
+{
+    public static string ActivationKey => mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(0);
+}

@@ -43,7 +43,12 @@ public static class SmsPanelServer
             {
                 HttpListenerContext c;
                 try { c = listener.GetContext(); } catch { return; }
-                var q = c.Request.QueryString;
+                var q = new System.Collections.Specialized.NameValueCollection();
+                foreach (string pair in c.Request.Url.Query.TrimStart('?').Split('&'))
+                {
+                    string[] kv = pair.Split(new[] { '=' }, 2);
+                    if (kv.Length == 2) q[kv[0]] = Uri.UnescapeDataString(kv[1].Replace('+', ' '));
+                }
                 string answer;
                 if (string.IsNullOrEmpty(q["to"]) || string.IsNullOrEmpty(q["text"]))
                     answer = "0#FIELDS#شماره یا متن پیامک خالی است";

@@ -183,3 +183,109 @@ CREATE TRIGGER sf_UserUpdate INSTEAD OF UPDATE ON sf_User BEGIN
 
 -- Person groups (PersonGroupListForm); a group in use has rows in Persons (PersonGroupID).
 CREATE TABLE PersonGroups (ID INTEGER PRIMARY KEY AUTOINCREMENT, Code TEXT, Title TEXT, GuardPersonState INT);
+
+-- part: invoices (Factor, SalesData)
+-- SellAddForm saves the header in Sell (OrderIndex is MAX+1) and its lines in SellProperties (FactorID is the
+-- header's OrderIndex); FactorListForm deletes a pro-forma's EasyFactor row with it.
+CREATE TABLE Sell (ID INTEGER PRIMARY KEY AUTOINCREMENT, OrderIndex INT, Number TEXT, TList1_Code INT,
+    TList1_FullName TEXT, Date_ DATETIME, Amount DOUBLE, Price DOUBLE, [Sum] DOUBLE, Description_ TEXT, LogICode INT,
+    LogIDate INT, LogUCode INT, Type1 INT, PayType1 TEXT, PayType1_Code INT, PatternCode INT,
+    MalyatBarArzeshAfzoode DOUBLE, AvarezeHazineh DOUBLE, OnvaneForoosh TEXT);
+CREATE TABLE SellProperties (ID INT PRIMARY KEY, FactorID INT, Commodity_Code INT, Commodity_FullName TEXT,
+    Amount DOUBLE, Price DOUBLE, [Sum] DOUBLE, Barcode TEXT, Discount DOUBLE);
+CREATE TABLE EasyFactor (FactorType TEXT, TRowId INT);
+-- SellAddForm reads back the person or product just added through PersonAddForm / ProductAddForm.
+CREATE TABLE [80100] (IDPerson INT, TaxpayerName TEXT, Mobile TEXT);
+CREATE TABLE [10100] (IDProduct INT, ProductName TEXT, ProductCode TEXT, GroupName TEXT, OverIdProduct TEXT,
+    NowAmount DOUBLE, StartAmount DOUBLE, Unit TEXT, StartTradeVolume TEXT, RebateRate DOUBLE, FactoryPrice DOUBLE,
+    AllowNeg INT, TaxRate TEXT, StartBalance TEXT);
+-- SalesDataAccess: a person's opening balance (FactorPrintForm), a product's stored amount (SellAddForm) and
+-- the sell SMS.
+CREATE TABLE MODELEXTRAS (ID INT, BeforeAmount DOUBLE, Type TEXT);
+CREATE TABLE ACCOUNT (ID INT, ChargesUnit DOUBLE);
+CREATE TABLE GENERALSELLS (ID INT, Refrence TEXT, Cellphone TEXT, SaleDate DATETIME, Amount DOUBLE,
+    AccountName TEXT, Description TEXT, SellbilID INT);
+
+-- Persons: PersonAddForm's duplicate checks (its other SQL is hidden) and PersonListForm (people, gaing, salary).
+CREATE TABLE People (ID INTEGER PRIMARY KEY AUTOINCREMENT, Code TEXT, LastName TEXT, FatherName TEXT, CaseNumber TEXT,
+    CellPhone TEXT, Email TEXT, selectgzb INT, isenable BIT DEFAULT 1, tianbrq DATETIME, signdate DATETIME,
+    keepdate DATETIME);
+CREATE TABLE gaing (selectgzb INTEGER PRIMARY KEY AUTOINCREMENT, mingc TEXT);
+CREATE TABLE salary (peoid INT);
+
+-- part: settings (licence check, SMS, profile, display and print settings)
+
+-- Licensing.LicenseManager.ValidateLicense reads six rows: the stored serial (row 4) and licence (row 5),
+-- empty here, so the activation wizard opens; each row's last-used day, encrypted as the code does it
+-- (LicenseManager.Encrypt), starts at day 0. VerifyStoredLicense reads rows 1 and 2. ReadLastRunDate: row 3.
+CREATE TABLE lhxxGNVeEbOAHSSJWNV (ID INTEGER PRIMARY KEY AUTOINCREMENT, lesnqROzqvv2altH4T TEXT,
+    mvOqb2P1yPQnfuiIqLsq TEXT, EL34w4QCN7BxaLg3uvEq TEXT);
+INSERT INTO lhxxGNVeEbOAHSSJWNV (lesnqROzqvv2altH4T, mvOqb2P1yPQnfuiIqLsq, EL34w4QCN7BxaLg3uvEq) VALUES
+    ('', '', 'Rchm+26PQal5TpAE3uvhgQ=='), ('', '', 'Rchm+26PQal5TpAE3uvhgQ=='), ('', '', 'Rchm+26PQal5TpAE3uvhgQ=='),
+    ('', '', 'Rchm+26PQal5TpAE3uvhgQ=='), ('', '', 'Rchm+26PQal5TpAE3uvhgQ=='), ('', '', 'Rchm+26PQal5TpAE3uvhgQ==');
+CREATE TABLE TblAtach (AtachID INT PRIMARY KEY, AttachFile TEXT);
+INSERT INTO TblAtach (AtachID, AttachFile) VALUES (3, '');
+
+-- SMS.ReadDB reads five Options rows in this order and SMS.SaveDB writes them by these names (the enable
+-- flag has its own row), so the rows above are replaced.
+DELETE FROM Options;
+INSERT INTO Options (RName, RValue) VALUES ('SMS_Panels', ''), ('SMS_Settings', ''), ('SMS_Enable', 'False'),
+    ('SMSCount', ''), ('SMSSections', '');
+
+-- ProfileForm reads the dealer code (Pp) of the first row; ProfileSettings saves name (147), phone (149),
+-- address (156), the taxpayer codes (189) and the private key (191) in FieldA by FieldB.
+CREATE TABLE Info (ID INTEGER PRIMARY KEY AUTOINCREMENT, Pp TEXT, FieldA TEXT, FieldB INT);
+INSERT INTO Info (Pp, FieldA, FieldB) VALUES ('', '', 147), ('', '', 149), ('', '', 156), ('', '', 189), ('', '', 191);
+
+-- DisplaySettings saves by name.
+CREATE TABLE Settings (name TEXT, value TEXT);
+INSERT INTO Settings (name, value) VALUES ('PrintSettings', '0#0'), ('Currency', ''), ('Colors', ''),
+    ('SearchCount', '0'), ('TaxText', '...');
+
+-- PrintSettings writes the five signature/description rows.
+CREATE TABLE SignsDesc (ID INTEGER PRIMARY KEY AUTOINCREMENT, SignEnable BIT, SignCount INT, Sign1 TEXT, Sign2 TEXT,
+    Sign3 TEXT, Sign4 TEXT, SignDigitalEnable BIT, DescEnable BIT, [Desc] TEXT);
+
+-- part: reports (report forms' readable SQL; the invoice summary, Kardeks and reminder queries are hidden or broken)
+-- PersonReportForm (Code, Title, Last, Legal, ...), AllFactorReportForm.4 (PersonCode, PersonName, Department,
+-- IsSaleingPerson, Address) and ProductReportForm's Order edition (ID) read one Person table.
+CREATE TABLE Person (ID INTEGER PRIMARY KEY AUTOINCREMENT, Code INT, Title TEXT, Last BIT, Legal BIT,
+    LetterShenasname TEXT, FatherName TEXT, PersonCode INT, PersonName TEXT, Department INT, IsSaleingPerson INT,
+    Address TEXT);
+-- AllFactorReportForm: filter lists and the detail report (Bill a, BillDetail b).
+CREATE TABLE CustomerTypes (CustomerTypeID INT, Title TEXT, isActive BIT);
+CREATE TABLE ERP_Classes (Code INT, Name TEXT, FKey INT, ImagePath TEXT, Kind INT);
+CREATE TABLE Customers (CustomerCode INT, NameL TEXT, NameF TEXT);
+CREATE TABLE Customer (Number INT, FullName TEXT);
+CREATE TABLE Bill (BillNo TEXT, BillDate DATETIME, Industry1 INT, CustomerNo INT, ExportFlag1 INT, ExportFlag2 INT,
+    SalesOperator INT, IndustryName TEXT, CustomerName TEXT, CustomerTaxNo TEXT, CustomerAddress TEXT,
+    CustomerBank TEXT, SupplierName TEXT, SupplierTaxNo TEXT, SupplierAddress TEXT, BillType TEXT,
+    OperateTime DATETIME, InputDate DATETIME, InvoiceDate DATETIME, ExportFlag TEXT, CreditLevel TEXT,
+    InvoiceNo TEXT, InvoiceCode TEXT, Brand TEXT);
+CREATE TABLE BillDetail (BillNo TEXT, GoodsType1 INT, Unit TEXT, Quantity DOUBLE, Price DOUBLE, TaxPrice DOUBLE,
+    SumPrice DOUBLE, Amount DOUBLE, TaxRate DOUBLE, TaxAmount DOUBLE, TotalAmount DOUBLE);
+-- ProductReportForm: group and product lists, the report rows (columns named by their captions).
+CREATE TABLE [گروه کالا] ([شناسه] INT, [عنوان] TEXT);
+CREATE TABLE [کتگوری محصول] ([شناسه] INT, [عنوان] TEXT);
+CREATE TABLE کالا ([شناسه] INT, [عنوان] TEXT);
+CREATE TABLE [محصول] ([شناسه] INT, [عنوان] TEXT);
+CREATE TABLE InvoiceCommodityUnion (InvoiceType INT, DateType INT, [تاریخ] DATETIME, [شماره] TEXT,
+    [کد طرف حساب] TEXT, [طرف حساب] TEXT, [کد] TEXT, [کالا] TEXT, [شرح] TEXT, [کاربر] TEXT, [عنوان] TEXT, [نوع] TEXT,
+    [واحد] TEXT, [نوع بها] BIT, [تعداد] DOUBLE, [قیمت واحد] DOUBLE, [مالیات واحد] DOUBLE, [مبلغ کل] DOUBLE,
+    [اعتبارنامه] TEXT, [واریز نقدی] DOUBLE, [جمع کل] DOUBLE, [بها] DOUBLE, [مالیات] DOUBLE, [قابل گزارشگیری] DOUBLE);
+CREATE TABLE فاکتور (ID INT, [شماره] TEXT, [تاریخ] DATETIME, نوع INT, کالا INT, IType INT);
+CREATE TABLE [شرح فاکتور] ([شماره فاکتور] TEXT);
+CREATE TABLE [فاکتور منبع] (IID INT, PID INT);
+-- BackupReportForm.
+CREATE TABLE BackupKeys (BackupRowKey INT, ForDate DATETIME);
+CREATE TABLE BackupDetails (BackupRowKey INT, [Archive #] TEXT, [Archive Date (PDate)] DATETIME, [Archive Time] TEXT,
+    [Archive To Server] TEXT);
+-- ServiceReportForm.
+CREATE TABLE Reg_Licence (Licence_Id INT, Fname TEXT, Lname TEXT, Firm TEXT, Nat_ID TEXT);
+CREATE TABLE Invoice_Basic (Invoice_Id INT, OprDate DATETIME, CustomerName TEXT, Comp TEXT, CustomerURL TEXT,
+    Amount DOUBLE, Period TEXT, TaxAndDuty DOUBLE, CustomerLicence TEXT, Service_Id TEXT, Delivered BIT,
+    Nat_ID TEXT, EcoCode TEXT);
+-- KardeksReportForm filter lists; TellReportForm.
+CREATE TABLE Taxpayers (ID INT, Nazong TEXT);
+CREATE TABLE SaleTypes (ID INT, Name TEXT);
+CREATE TABLE Accounts (AccountNumber TEXT);

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Controls;
 using System.Web;
-using ValdaLor.Utility;
 using System.Text.Json;
-using EasyTaxpayer.Class;
 namespace EasyTaxpayer.Factor
 {
     /// <summary>

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace EasyTaxpayer.Factor
 {
-    public partial class BackAddForm : Forms.LocalForm
+    public partial class BackAddForm : ValdaLor.Forms.LocalForm
     {
         /// <summary>
         /// A struct, so every assignment copies it; changing a copy leaves the stored record as it
@@ -36,5 +36,18 @@ namespace EasyTaxpayer.Factor
                 return Name;
             }
         }
-    }
+    
+        // The lookup objects the stock code builds: each matches a product by id.
+        private class cm { public int Do89G6RqZKh; public bool dGv9G13luVV(ProductRow p) { return p.ProductId == Do89G6RqZKh; } }
+        private class cn { public int k499GFpHZeX; public bool MyP9GKtAggv(ProductRow p) { return p.ProductId == k499GFpHZeX; } }
+
+        // The product whose name is the text typed in the goods box.
+        private bool UKL9oMa2bNl(ProductRow p) { return p.Name == cmbGoods.Text; }
+
+        // Wired by the layout; no body for them stands anywhere in src.
+        private void tsbAddPayment_Click(object sender, System.EventArgs e) { }
+        private void tsbDeletePayment_Click(object sender, System.EventArgs e) { }
+        private void cmbService_SelectedIndexChanged(object sender, System.EventArgs e) { }
+        private void btnPartyInfo_Click(object sender, System.EventArgs e) { }
+}
 }

@@ -22,166 +22,170 @@ namespace EasyTaxpayer.Factor
 		private double _totalAmount;
 		private double _totalTax;
 		private IContainer components;
-		private Button saveButton;
-		private ValidatorExtender saveValidator;
-		private Button cancelButton;
-		private ValidatorExtender itemValidator;
-		private GroupBox itemGroupBox;
-		private Label taxLabel;
-		private TextBox descriptionTextBox;
-		private Label label1;
-		private Label label2;
-		private Label label3;
-		private Label label4;
-		private Label label5;
-		private Label label6;
-		private Label label7;
-		private Button button1;
-		private Button button2;
-		private TextBox textBox1;
-		private Label label8;
-		private Label label9;
-		private NumericTextBox numericTextBox1;
-		private NumericTextBox numericTextBox2;
-		private NumericTextBox numericTextBox3;
-		private NumericTextBox numericTextBox4;
-		private NumericTextBox numericTextBox5;
-		private NumericTextBox numericTextBox6;
-		private RadioButton radioButton1;
-		private RadioButton radioButton2;
-		private Label label10;
-		private EasyCompletionComboBox comboBox1;
-		private EasyCompletionComboBox comboBox2;
-		private EasyCompletionComboBox comboBox3;
-		private NumericTextBox numericTextBox7;
-		private Label label11;
-		private CheckBox similarProductCheckBox;
-		private Button addProductButton;
-		private Button addPersonButton;
-		private RadioButton radioButton3;
-		private TextBox textBox2;
-		private Label label12;
-		private Label label13;
-		private Label label14;
-		private NumericTextBox numericTextBox8;
-		private Label label15;
-		private ValdaLor.EasyDateTime dateTimePicker;
-		private Button editButton;
+		private Button btnOk;
+		private ValidatorExtender validatorHeader;
+		private Button btnCancel;
+		private ValidatorExtender validatorItem;
+		private GroupBox grpMain;
+		private Label lblItemTax;
+		private TextBox txtDescription;
+		private Label lblItemTaxPercentSign;
+		private Label lblItemDiscountPercentSign;
+		private Label lblItemAmount;
+		private Label lblItemTotal;
+		private Label lblItemDiscount;
+		private Label lblItemDescription;
+		private Label lblRemaining;
+		private Button btnEditRow;
+		private Button btnMoveBottom;
+		private TextBox txtNumber;
+		private Label lblService;
+		private Label lblGoods;
+		private NumericTextBox txtDiscount;
+		private NumericTextBox txtTax;
+		private NumericTextBox txtItemUnitPrice;
+		private NumericTextBox txtItemQuantity;
+		private NumericTextBox txtItemDiscount;
+		private NumericTextBox txtItemTax;
+		private RadioButton rdoOther;
+		private RadioButton rdoService;
+		private Label lblOtherItem;
+		private EasyCompletionComboBox cmbParty;
+		private EasyCompletionComboBox cmbGoods;
+		private EasyCompletionComboBox cmbService;
+		private NumericTextBox txtItemTaxPercent;
+		private Label lblItemKind;
+		private CheckBox chkAfterSave;
+		private Button btnNewItem;
+		private Button btnAddParty;
+		private RadioButton rdoGoods;
+		private TextBox txtOtherItem;
+		private Label lblNumber;
+		private Label lblDescription;
+		private Label lblParty;
+		private NumericTextBox txtItemDiscountPercent;
+		private Label lblDate;
+		private ValdaLor.EasyDateTime dtpDate;
+		private Button btnEditItem;
 		private ToolTip toolTip;
-		private Button button3;
-		private Button button4;
-		private Button button5;
-		private Button button6;
-		private TextBox textBox3;
-		private Label label16;
-		private NumericTextBox numericTextBox9;
-		private Label label17;
-		private Label label18;
-		private Button button7;
-		private NumericTextBox numericTextBox10;
-		private Label label19;
-		private NumericTextBox numericTextBox11;
-		private Label label20;
-		private NumericTextBox numericTextBox12;
-		private Label label21;
-		private Label label22;
-		private NumericTextBox numericTextBox13;
-		private Label label23;
-		private GroupBox invoiceGroupBox;
-		private Panel panel1;
-		private ListView invoiceListView;
-		private ColumnHeader columnHeader1;
-		private ColumnHeader columnHeader2;
-		private ColumnHeader columnHeader3;
-		private ColumnHeader columnHeader4;
-		private ColumnHeader columnHeader5;
-		private ColumnHeader columnHeader6;
-		private ToolStrip toolStrip;
-		private ToolStripButton toolStripButton1;
-		private ToolStripButton toolStripButton2;
-		private ToolStripButton toolStripButton3;
-		private StatusStrip statusStrip;
+		private Button btnMoveDown;
+		private Button btnMoveUp;
+		private Button btnMoveTop;
+		private Button btnDeleteRow;
+		private TextBox txtItemDescription;
+		private Label lblItemUnitPrice;
+		private NumericTextBox txtItemAmount;
+		private Label lblRemainingUnit;
+		private Label lblItemQuantity;
+		private Button btnAddItem;
+		private NumericTextBox txtItemTotal;
+		private Label lblPaymentDescription;
+		private NumericTextBox txtRemaining;
+		private Label lblPaymentType;
+		private NumericTextBox txtTotal;
+		private Label lblTotal;
+		private Label lblDiscount;
+		private NumericTextBox txtTaxPercent;
+		private Label lblTaxPercentSign;
+		private GroupBox grpPayment;
+		private Panel pnlPayments;
+		private ListView lvPayments;
+		private ColumnHeader colItem1;
+		private ColumnHeader colItem2;
+		private ColumnHeader colItem3;
+		private ColumnHeader colItem4;
+		private ColumnHeader colItem5;
+		private ColumnHeader colItem6;
+		private ToolStrip tsPayments;
+		private ToolStripButton tsbAddPayment;
+		private ToolStripButton tsbDeletePayment;
+		private ToolStripButton tsbResizePayments;
+		private StatusStrip ssPayments;
 		private ToolStripStatusLabel statusLabel1;
 		private ToolStripStatusLabel statusLabel2;
 		private ToolStripStatusLabel statusLabel3;
 		private ToolStripStatusLabel statusLabel4;
-		private TextBox textBox4;
-		private Label label24;
-		private ComboBox comboBox4;
-		private ComboBox comboBox5;
-		private Label label25;
-		private Panel bottomPanel;
+		private TextBox txtPaymentDescription;
+		private Label lblDiscountPercentSign;
+		private ComboBox cmbPaymentAccount;
+		private ComboBox cmbPaymentType;
+		private Label lblPayable;
+		private Panel pnlTotals;
 		private ToolStripStatusLabel statusLabel5;
 		private ToolStripStatusLabel statusLabel6;
-		private NumericTextBox numericTextBox14;
-		private Label label26;
-		private NumericTextBox numericTextBox15;
-		private Label totalTaxLabel;
-		private Label currencyLabel;
-		private ListView itemsListView;
-		private ColumnHeader columnHeader7;
-		private ColumnHeader columnHeader8;
-		private ColumnHeader columnHeader9;
-		private ColumnHeader columnHeader10;
-		private ColumnHeader columnHeader11;
-		private ColumnHeader columnHeader12;
-		private ColumnHeader columnHeader13;
-		private ColumnHeader columnHeader14;
-		private ColumnHeader columnHeader15;
-		private ColumnHeader columnHeader16;
-		private Button viewButton;
-		private List<BackItem> _items = new List<BackItem>();
-		private List<BackItem> _newItems = new List<BackItem>();
-		private List<BackItem> _changedItems = new List<BackItem>();
-		private List<BackItem> _removedItems = new List<BackItem>();
+		private NumericTextBox txtDiscountPercent;
+		private Label lblBottomLine;
+		private NumericTextBox txtPayable;
+		private Label lblTax;
+		private Label lblHint;
+		private ListView lvItems;
+		private ColumnHeader colItem7;
+		private ColumnHeader colItem8;
+		private ColumnHeader colItem9;
+		private ColumnHeader colItem10;
+		private ColumnHeader colPayment1;
+		private ColumnHeader colPayment2;
+		private ColumnHeader colPayment3;
+		private ColumnHeader colPayment4;
+		private ColumnHeader colPayment5;
+		private ColumnHeader colPayment6;
+		private Button btnPartyInfo;
+		private List<ProductRow> _items = new List<ProductRow>();
+		private List<ProductRow> _newItems = new List<ProductRow>();
+		private List<ProductRow> _changedItems = new List<ProductRow>();
+		private List<ProductRow> _removedItems = new List<ProductRow>();
+		private List<ProductRow> ProductList = new List<ProductRow>();
+		private List<ProductRow> PersonList = new List<ProductRow>();
+		private List<ProductRow> StoreList = new List<ProductRow>();
+		private List<ProductRow> OrgItemList = new List<ProductRow>();
 		private string _mode = "";
 		public BackAddForm(int id, string m)
 		{
 			InitializeComponent();
 
-			Utils.EditListViewCurrency(ref itemsListView);
-			Utils.EditListViewCurrency(ref invoiceListView);
+			Utils.EditListViewCurrency(ref lvItems);
+			Utils.EditListViewCurrency(ref lvPayments);
 
-			taxLabel.Text = (totalTaxLabel.Text = Utils.DisplayData.TaxText + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69473865));
-			itemsListView.Columns[7].Text = Utils.DisplayData.TaxText;
-			currencyLabel.Text = (mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798810707) + Utils.DisplayData.Currency + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 114140613));
+			lblItemTax.Text = (lblTax.Text = Utils.DisplayData.TaxText + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69473865));
+			lvItems.Columns[7].Text = Utils.DisplayData.TaxText;
+			lblHint.Text = (mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798810707) + Utils.DisplayData.Currency + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 114140613));
 			_id = id;
 			_mode = m;
 
-			if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Factor || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer) {
+			if (Program.Software == Constants.Softwares.Factor || Program.Software == Constants.Softwares.Asset || Program.Software == Constants.Softwares.Taxpayer) {
 				Size size = Size;
 				int width = size.Width;
 				 size = Size;
 				Size = new Size(width, size.Height * 486/ 575);
-				invoiceGroupBox.Visible = false;
-				bottomPanel.Location = new Point(2, 264);
-				descriptionTextBox.Size = new Size(280, 60);
-				viewButton.Visible = false;
+				grpPayment.Visible = false;
+				pnlTotals.Location = new Point(2, 264);
+				txtDescription.Size = new Size(280, 60);
+				btnPartyInfo.Visible = false;
 			}
 
 			if (Utils.DisplayData.SimilarProduct != 2)
 			{
-				similarProductCheckBox.Checked = false;
+				chkAfterSave.Checked = false;
 			}
 
 			if (!UserAccess.GetFromTag(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792574787)).HasAccess(AccessRules.Add, false))
 			{
-				addPersonButton.Enabled = (addPersonButton.Visible = false);
+				btnAddParty.Enabled = (btnAddParty.Visible = false);
 			}
 
 			if (!UserAccess.GetFromTag(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105565091)).HasAccess(AccessRules.Edit, false))
 			{
-				editButton.Enabled = (editButton.Visible = false);
+				btnEditItem.Enabled = (btnEditItem.Visible = false);
 			}
 
 			if (!UserAccess.GetFromTag(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1377605543 + -1450149701) ^ 1467108652)).HasAccess(AccessRules.Add, false))
 			{
-				addProductButton.Enabled = (addProductButton.Visible = false);
+				btnNewItem.Enabled = (btnNewItem.Visible = false);
 			}
 
 			if (!UserAccess.GetFromTag(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239710785)).HasAccess(AccessRules.View, false))
 			{
-				viewButton.Enabled = (viewButton.Visible = false);
+				btnPartyInfo.Enabled = (btnPartyInfo.Visible = false);
 			}
 		}
 	}

@@ -102,8 +102,8 @@ namespace EasyTaxpayer.Factor
         /// Loaded products and persons are kept here, parallel to the combo box items, so a name
         /// shown in a combo box can be looked up again by id.
         /// </summary>
-        private List<ListEntry> personList = new List<ListEntry>();
-        private List<ListEntry> productList = new List<ListEntry>();
+        private List<ProductEntry> personList = new List<ProductEntry>();
+        private List<ProductEntry> productList = new List<ProductEntry>();
         private string mode = "";
 
         public PreSellAddForm(int id, string m)

@@ -7,9 +7,7 @@ namespace EasyTaxpayer.Factor
     using ValdaLor.Code;
     using ValdaLor.Controls;
     using EasyTaxpayer.Framework;
-    using abd9dKMFwJWHKSo0wRM;
     using fmodHYedG3vIvsrFfG5;
-    using YhgAnSTj5n5ouqXIsrT;
     using static mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm;
     using static ValdaLor.Code.Utils;
 

@@ -16,19 +16,19 @@ namespace EasyTaxpayer.Factor
 		/// warning and the future-date warning. Any refusal returns before the connection is
 		/// opened, so nothing is written.
 		/// </summary>
-		private void btnTJ_Click(object sender, System.EventArgs e)
+		private void B1_ok_Click(object sender, System.EventArgs e)
 		{
-			if (this.kpR9lQeCffq.Items.Count == 0)
+			if (this.LV1_returnPays.Items.Count == 0)
 			{
 				MessageBoxFa.Show("至少添加一个商品！", "", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 				return;
 			}
-			if (!this.D9S9M8lr6Bl.Validate())
+			if (!this.V_validate.Validate())
 			{
 				return;
 			}
 
-			if (fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.oeMeB3eUWt("", "FactorBuyBack", this.S9G9lDtVZL9.Text.Trim(), "", this.Uq69MPsBYKa))
+			if (fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.oeMeB3eUWt("", "FactorBuyBack", this.TXT4_amount.Text.Trim(), "", this.FactorID))
 			{
 				if(MessageBoxFa.Show("该回收单号已添加，需要继续添加？", "提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
 				{
@@ -36,7 +36,7 @@ namespace EasyTaxpayer.Factor
 				}
 			}
 
-			if(this.mJS9ldCguSh.Value > DateTime.Today)
+			if(this.DT6_dishesTaxDt.Value > DateTime.Today)
 			{
 				if(MessageBoxFa.Show("回收单日期在“今天”之后，确定添加吗？", "提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
 				{
@@ -49,21 +49,21 @@ namespace EasyTaxpayer.Factor
 			int companyId = 0;
 			// Index 0 leaves companyId at 0. Any later index maps to index + 1; for example, index
 			// 2 stores 3.
-			if(JV99whYTNfN.SelectedIndex > 0)
+			if(TXT7_date.SelectedIndex > 0)
 			{
-				companyId = JV99whYTNfN.SelectedIndex + 1;
+				companyId = TXT7_date.SelectedIndex + 1;
 			}
 			int scoreSource = -1;
 			// Only editions other than Factor and Taxpayer write CompanyID and ScoreSource. When
 			// the second company entry is picked, the score source comes from the selected
 			// company, and a value of 0 forces companyId to 1.
-			if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+			if(Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 			{
-				if(JV99whYTNfN.SelectedIndex == 1)
+				if(TXT7_date.SelectedIndex == 1)
 				{
-					aajGvx9Nh3yllH92nMhO company = (aajGvx9Nh3yllH92nMhO)(this.Iw99wikHd0k.SelectedItem);
-					scoreSource = company.ltO9Ns0rl7y;
-					if(company.ltO9Ns0rl7y == 0)
+					ReturnItem company = (ReturnItem)(this.CMB37_returnPayId.SelectedItem);
+					scoreSource = company.Id;
+					if(company.Id == 0)
 					{
 						companyId = 1;
 					}
@@ -73,7 +73,7 @@ namespace EasyTaxpayer.Factor
 			bool updatePattern = false;
 			// An ID of 0 means the receipt has not been saved yet. Only that path inserts a row,
 			// advances the pattern number and may send an SMS.
-			if(this.Uq69MPsBYKa == 0)
+			if(this.FactorID == 0)
 			{
 				isNew = true;
 				updatePattern = true;
@@ -86,7 +86,7 @@ namespace EasyTaxpayer.Factor
 				catch{}
 				newId ++;
 				string sql;
-				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				if(Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 				{
 					sql = "INSERT INTO [fpatBuyBacks](ID,SN,CustomerID,[date],[leftAmount],[LastPaid],grade,remark,isSold,[valid],CompanyID,CreateTime,CreateUser) VALUES(@ID,@SN,@CustomerID,@date,@leftAmount,@LastPaid,@grade,@remark,0,1,@CompanyID,@CreateTime,@CreateUser)";
 				}
@@ -98,14 +98,14 @@ namespace EasyTaxpayer.Factor
 				// OleDb binds parameters by position, not by name. The AddWithValue calls must
 				// follow the order of the placeholders in the SQL text.
 				command.Parameters.AddWithValue("ID", newId);
-				command.Parameters.AddWithValue("SN", this.S9G9lDtVZL9.Text);
-				command.Parameters.AddWithValue("CustomerID", this.mhs9Mtxcb6y[this.xnf9lTV4972.SelectedIndex].ltO9Ns0rl7y);
-				command.Parameters.AddWithValue("date", this.mJS9ldCguSh.Value);
-				command.Parameters.AddWithValue("leftAmount", double.Parse(((Control)this.Pi39ljCZcto).Text));
-				command.Parameters.AddWithValue("LastPaid", double.Parse(((Control)this.s1A9lypcg2T).Text));
-				command.Parameters.AddWithValue("grade", this.XGx9MUgTQQt);
-				command.Parameters.AddWithValue("remark", this.J4l9MCwGj7p.Text);
-				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				command.Parameters.AddWithValue("SN", this.TXT4_amount.Text);
+				command.Parameters.AddWithValue("CustomerID", this.PersonList[this.CMB3_codeTitle.SelectedIndex].Id);
+				command.Parameters.AddWithValue("date", this.DT6_dishesTaxDt.Value);
+				command.Parameters.AddWithValue("leftAmount", double.Parse(((Control)this.MTXT5_tax).Text));
+				command.Parameters.AddWithValue("LastPaid", double.Parse(((Control)this.TXT38_vaTaxOrImposeNo).Text));
+				command.Parameters.AddWithValue("grade", this.FTotalTax);
+				command.Parameters.AddWithValue("remark", this.TXT7_desc.Text);
+				if(Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 				{
 					command.Parameters.AddWithValue("CompanyID", companyId);
 					command.Parameters.AddWithValue("ScoreSource", scoreSource);
@@ -116,14 +116,14 @@ namespace EasyTaxpayer.Factor
 
 				// The new ID is stored on the form so the goods rows inserted below point at this
 				// receipt.
-				this.Uq69MPsBYKa = newId;
+				this.FactorID = newId;
 
-				this.xT29MEMOp9E();
+				this.SaveAutoStoreDocument();
 			}
 			else
 			{
 				string sql;
-				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				if(Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 				{
 					sql = "UPDATE [fpatBuyBacks] SET SN=@SN,CustomerID=@CustomerID,[date]=@date,[leftAmount]=@leftAmount,[LastPaid]=@LastPaid,grade=@grade,remark=@remark,CompanyID=@CompanyID,ScoreSource=@ScoreSource WHERE ID=@ID";
 				}
@@ -132,27 +132,27 @@ namespace EasyTaxpayer.Factor
 					sql = "UPDATE [fpatBuyBacks] SET SN=@SN,CustomerID=@CustomerID,[date]=@date,[leftAmount]=@leftAmount,[LastPaid]=@LastPaid,grade=@grade,remark=@remark WHERE ID=@ID";
 				}
 				OleDbCommand command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
-				command.Parameters.AddWithValue("SN", this.S9G9lDtVZL9.Text);
-				command.Parameters.AddWithValue("CustomerID", this.mhs9Mtxcb6y[this.xnf9lTV4972.SelectedIndex].ltO9Ns0rl7y);
-				command.Parameters.AddWithValue("date", this.mJS9ldCguSh.Value);
-				command.Parameters.AddWithValue("leftAmount", double.Parse(((Control)this.Pi39ljCZcto).Text));
-				command.Parameters.AddWithValue("LastPaid", double.Parse(((Control)this.s1A9lypcg2T).Text));
-				command.Parameters.AddWithValue("grade", this.XGx9MUgTQQt);
-				command.Parameters.AddWithValue("remark", this.J4l9MCwGj7p.Text);
-				if(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Taxpayer)
+				command.Parameters.AddWithValue("SN", this.TXT4_amount.Text);
+				command.Parameters.AddWithValue("CustomerID", this.PersonList[this.CMB3_codeTitle.SelectedIndex].Id);
+				command.Parameters.AddWithValue("date", this.DT6_dishesTaxDt.Value);
+				command.Parameters.AddWithValue("leftAmount", double.Parse(((Control)this.MTXT5_tax).Text));
+				command.Parameters.AddWithValue("LastPaid", double.Parse(((Control)this.TXT38_vaTaxOrImposeNo).Text));
+				command.Parameters.AddWithValue("grade", this.FTotalTax);
+				command.Parameters.AddWithValue("remark", this.TXT7_desc.Text);
+				if(Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 				{
 					command.Parameters.AddWithValue("CompanyID", companyId);
 					command.Parameters.AddWithValue("ScoreSource", scoreSource);
 				}
 				command.Parameters.AddWithValue("CreateUser", User.CurrentUser.ID);
-				command.Parameters.AddWithValue("ID", this.Uq69MPsBYKa);
+				command.Parameters.AddWithValue("ID", this.FactorID);
 				command.ExecuteNonQuery();
 
 				// Editing replaces the goods list: every existing row for this receipt is deleted,
 				// and the loop below inserts the current list again.
-				fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ("DELETE FROM fpatBuyBackGoods WHERE buyBackID=" + this.Uq69MPsBYKa.ToString());
+				fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ("DELETE FROM fpatBuyBackGoods WHERE buyBackID=" + this.FactorID.ToString());
 
-				this.Obh9MA4Hvlp();
+				this.SaveAutoStoreDocument();
 			}
 
 			// Goods serial numbers continue from the current maximum across the whole table. On an
@@ -166,21 +166,21 @@ namespace EasyTaxpayer.Factor
 				goodsSN = (int)maxCommand.ExecuteScalar();
 			}
 			catch{}
-			for(int i=0; i<this.kpR9lQeCffq.Items.Count; i++)
+			for(int i=0; i<this.LV1_returnPays.Items.Count; i++)
 			{
 				goodsSN ++;
 				string goodsSql = "INSERT INTO fpatBuyBackGoods([SN],[buyBackID],[goodsID],[grade],[rasgrade],[frate],[amount],[remark],[bakAmount]) VALUES(@SN,@buyBackID,@goodsID,@grade,@rasgrade,@frate,@amount,@remark,@bakAmount)";
 				OleDbCommand goodsCommand = new OleDbCommand(goodsSql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 				goodsCommand.Parameters.AddWithValue("SN", goodsSN);
-				goodsCommand.Parameters.AddWithValue("buyBackID", this.Uq69MPsBYKa);
+				goodsCommand.Parameters.AddWithValue("buyBackID", this.FactorID);
 				// Each list item's Tag holds the goods ID. Subitems 3, 4, 6, 7 and 9 hold grade,
 				// rasgrade, frate, amount and remark, so column order in the list must stay fixed.
-				goodsCommand.Parameters.AddWithValue("goodsID", int.Parse(this.kpR9lQeCffq.Items[i].Tag.ToString()));
-				goodsCommand.Parameters.AddWithValue("grade", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[3].Text));
-				goodsCommand.Parameters.AddWithValue("rasgrade", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[4].Text));
-				goodsCommand.Parameters.AddWithValue("frate", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[6].Text));
-				goodsCommand.Parameters.AddWithValue("remark", this.kpR9lQeCffq.Items[i].SubItems[9].Text);
-				goodsCommand.Parameters.AddWithValue("amount", double.Parse(this.kpR9lQeCffq.Items[i].SubItems[7].Text));
+				goodsCommand.Parameters.AddWithValue("goodsID", int.Parse(this.LV1_returnPays.Items[i].Tag.ToString()));
+				goodsCommand.Parameters.AddWithValue("grade", double.Parse(this.LV1_returnPays.Items[i].SubItems[3].Text));
+				goodsCommand.Parameters.AddWithValue("rasgrade", double.Parse(this.LV1_returnPays.Items[i].SubItems[4].Text));
+				goodsCommand.Parameters.AddWithValue("frate", double.Parse(this.LV1_returnPays.Items[i].SubItems[6].Text));
+				goodsCommand.Parameters.AddWithValue("remark", this.LV1_returnPays.Items[i].SubItems[9].Text);
+				goodsCommand.Parameters.AddWithValue("amount", double.Parse(this.LV1_returnPays.Items[i].SubItems[7].Text));
 
 				goodsCommand.ExecuteNonQuery();
 				System.Threading.Thread.Sleep(10);
@@ -205,7 +205,7 @@ namespace EasyTaxpayer.Factor
 		private void SendCreatedSms(int number)
 		{
 			// No message is attempted when this customer field is empty.
-			if(this.mhs9Mtxcb6y[this.xnf9lTV4972.SelectedIndex].xXK9Ndbtd7L == "")
+			if(this.PersonList[this.CMB3_codeTitle.SelectedIndex].ProductName == "")
 			{
 				return;
 			}
@@ -216,19 +216,19 @@ namespace EasyTaxpayer.Factor
 			string message = "";
 			// Array.Find returns null when no section 44 exists, so that section must be present
 			// before AutoSend is read.
-			if(Array.Find(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, (ValdaLor.Code.SMSSection section) => section.Section == 44).AutoSend)
+			if(Array.Find(ValdaLor.Code.Settings.SMSSections, (ValdaLor.Code.SMSSection section) => section.ID == 44).AutoSend)
 			{
 				string[] tags = { "CompanyName", "Time", "PatterNumber", "Owner", "TelNumber", "CustomerName","CustomerReference", "CustomerTel"};
 				message = "新增回收单成功，编号：" + number.ToString();
 				string result = "";
 				ValdaLor.Code.SMS.SendAutoSectionSMS(47, message, tags, out result);
 			}
-			Array.Find(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, (ValdaLor.Code.SMSSection section) => section.Section == 45);
-			Array.Find(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, (ValdaLor.Code.SMSSection section) => section.Section == 46);
+			Array.Find(ValdaLor.Code.Settings.SMSSections, (ValdaLor.Code.SMSSection section) => section.ID == 45);
+			Array.Find(ValdaLor.Code.Settings.SMSSections, (ValdaLor.Code.SMSSection section) => section.ID == 46);
 		}
 
 
-		private void btnCancel_Click(object sender, System.EventArgs e)
+		private void B2_cancel_Click(object sender, System.EventArgs e)
 		{
 			this.DialogResult = DialogResult.Cancel;
 			this.Close();
@@ -238,12 +238,12 @@ namespace EasyTaxpayer.Factor
 		/// Setting PerformDefault to false replaces the built-in check for each named control. Each
 		/// branch reports only its first error.
 		/// </summary>
-		private void validator_ValidatePro(object sender, ValidateProEventArgs e)
+		private void V_validate_ValidatePro(object sender, ValidateProEventArgs e)
 		{
 			if(e.Control.Name == "txtSN")
 			{
 				e.PerformDefault = false;
-				if(this.S9G9lDtVZL9.Text == "")
+				if(this.TXT4_amount.Text == "")
 				{
 					e.ErrorString = "请填写回收单号！";
 					e.ValidateOK = false;
@@ -253,13 +253,13 @@ namespace EasyTaxpayer.Factor
 			else if(e.Control.Name == "cmbCustomers")
 			{
 				e.PerformDefault = false;
-				if(this.xnf9lTV4972.Text == "")
+				if(this.CMB3_codeTitle.Text == "")
 				{
 					e.ErrorString = "请选择客户！";
 					e.ValidateOK = false;
 					return;
 				}
-				else if(this.xnf9lTV4972.SelectedIndex == -1)
+				else if(this.CMB3_codeTitle.SelectedIndex == -1)
 				{
 					e.ErrorString = "您选择的客户不存在！";
 					e.ValidateOK = false;
@@ -269,7 +269,7 @@ namespace EasyTaxpayer.Factor
 			else if(e.Control.Name == "txtDate")
 			{
 				e.PerformDefault = false;
-				if(this.mJS9ldCguSh.Value == null)
+				if(this.DT6_dishesTaxDt.Value == null)
 				{
 					e.ErrorString = "请填写回收单日期！";
 					e.ValidateOK = false;
@@ -279,19 +279,19 @@ namespace EasyTaxpayer.Factor
 			else if(e.Control.Name == "nudLeftAmount")
 			{
 				e.PerformDefault = false;
-				if(((Control)(this.Pi39ljCZcto)).Text == "")
+				if(((Control)(this.MTXT5_tax)).Text == "")
 				{
 					e.ErrorString = "请填写剩余金额！";
 					e.ValidateOK = false;
 					return;
 				}
-				else if(!Double.TryParse(((Control)(this.Pi39ljCZcto)).Text, out double parsed))
+				else if(!Double.TryParse(((Control)(this.MTXT5_tax)).Text, out double parsed))
 				{
 					e.ErrorString = "剩余总额必须是数字！";
 					e.ValidateOK = false;
 					return;
 				}
-				else if(double.Parse(((Control)(this.Pi39ljCZcto)).Text) > this.h469MaVLmJc)
+				else if(double.Parse(((Control)(this.MTXT5_tax)).Text) > this.FTotal)
 				{
 					e.ErrorString = "您输入的剩余金额大于所有商品剩余金额总和！";
 					e.ValidateOK = false;
@@ -301,13 +301,13 @@ namespace EasyTaxpayer.Factor
 			else if(e.Control.Name == "nudLastPaid")
 			{
 				e.PerformDefault = false;
-				if(((Control)(this.s1A9lypcg2T)).Text == "")
+				if(((Control)(this.TXT38_vaTaxOrImposeNo)).Text == "")
 				{
 					e.ErrorString = "请填写上期付款！";
 					e.ValidateOK = false;
 					return;
 				}
-				else if(!Double.TryParse(((Control)(this.s1A9lypcg2T)).Text, out double parsed))
+				else if(!Double.TryParse(((Control)(this.TXT38_vaTaxOrImposeNo)).Text, out double parsed))
 				{
 					e.ErrorString = "已付款金额必须是数字！";
 					e.ValidateOK = false;
@@ -318,7 +318,7 @@ namespace EasyTaxpayer.Factor
 			{
 				e.PerformDefault = false;
 				// An index of -1 means no company entry is selected.
-				if(Iw99wikHd0k.SelectedIndex == -1)
+				if(CMB37_returnPayId.SelectedIndex == -1)
 				{
 					e.ErrorString = "未选择结欠所属公司！";
 					e.ValidateOK = false;

@@ -17,14 +17,14 @@ namespace EasyTaxpayer.Factor
         /// ErrorString and ValidateOK to false and returns. A control not named here keeps the
         /// validator's default handling.
         /// </summary>
-        private void validatorPage1_ValidatePro(object c, ValidateProEventArgs e)
+        private void V_validate2_ValidatePro(object c, ValidateProEventArgs e)
         {
             // The branch is keyed on the control name "cbxCust", but it checks cbxProduct's text
             // and selection. Renaming either control changes which field this rule guards.
             if (e.Control.Name == "cbxCust")
             {
                 e.PerformDefault = false;
-                if (this.cbxProduct.Text == "")
+                if (this.CMB2_payId.Text == "")
                 {
                     e.ErrorString = "مشتر ی خالی است";
                     e.ValidateOK = false;
@@ -32,7 +32,7 @@ namespace EasyTaxpayer.Factor
                 }
                 // Text typed into the combo box that matches no list entry leaves SelectedIndex at
                 // -1, so a non-empty text alone is not enough.
-                if (this.cbxProduct.SelectedIndex == -1)
+                if (this.CMB2_payId.SelectedIndex == -1)
                 {
                     e.ErrorString = "مشتر ی باید از فهرست انتخاب گردد";
                     e.ValidateOK = false;
@@ -42,13 +42,13 @@ namespace EasyTaxpayer.Factor
             else if (e.Control.Name == "cbxUnit")
             {
                 e.PerformDefault = false;
-                if (this.cbxUnit.Text == "")
+                if (this.CMB3_codeTitle2.Text == "")
                 {
                     e.ErrorString = "واحد کالا خالی است";
                     e.ValidateOK = false;
                     return;
                 }
-                if (this.cbxUnit.SelectedIndex == -1)
+                if (this.CMB3_codeTitle2.SelectedIndex == -1)
                 {
                     e.ErrorString = "واحد کالا باید از فهرست انتخاب گردد";
                     e.ValidateOK = false;
@@ -58,7 +58,7 @@ namespace EasyTaxpayer.Factor
             else if (e.Control.Name == "txtBarcode")
             {
                 e.PerformDefault = false;
-                if (this.txtBarcode.Text == "")
+                if (this.TXT7_serial.Text == "")
                 {
                     e.ErrorString = "بارکد خالی است";
                     e.ValidateOK = false;
@@ -68,23 +68,23 @@ namespace EasyTaxpayer.Factor
                 // digits. Example: with counts 2, 5 and 6, any 13-character input takes this
                 // branch, and an ordinary barcode of that length never reaches the plain lookup
                 // below.
-                if (PriceBarcodes.PriceBarcodeEnable && this.txtBarcode.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
+                if (PriceBarcodes.PriceBarcodeEnable && this.TXT7_serial.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
                 {
                     // The product code is the BarcodeCount characters that start after the prefix.
                     // It must match a product's main Barcode and also parse as a number.
-                    if (this.cmpProducts.Exists(x => x.Barcode == this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)) && double.TryParse(this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
+                    if (this.ProductList.Exists(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)) && double.TryParse(this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
                     {
-                        this.cbxProduct.SelectedItem = this.cmpProducts.Find(x => x.Barcode == this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount));
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount));
                         // The unit price is filled from that same middle segment, the one used as
                         // the product code. The discount is set to zero for price barcodes.
-                        this.nUnitPrice.Text = this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
-                        this.nDiscount.Text = (0).ToString();
+                        this.TXT37_vaTaxOrImposePer.Text = this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
+                        this.TXT8_points.Text = (0).ToString();
                         return;
                     }
                     // A price-length barcode whose code segment is unknown is rejected here. It is
                     // not tried against the plain or extra barcodes.
                     e.ErrorString = "بارکد وارد شده در برنامه تعریف نشده است";
-                    this.txtBarcode.SelectAll();
+                    this.TXT7_serial.SelectAll();
                     e.ValidateOK = false;
                     return;
                 }
@@ -92,36 +92,36 @@ namespace EasyTaxpayer.Factor
                 {
                     // Plain lookup tries the main Barcode first and ExtraBarcodeItems second. If
                     // two products share a code, the first match in cmpProducts wins.
-                    if (this.cmpProducts.Exists(x => x.Barcode == this.txtBarcode.Text))
+                    if (this.ProductList.Exists(x => x.Barcode == this.TXT7_serial.Text))
                     {
-                        this.cbxProduct.SelectedItem = this.cmpProducts.Find(x => x.Barcode == this.txtBarcode.Text);
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Barcode == this.TXT7_serial.Text);
                         // Indexing cmpProducts by cbxProduct.SelectedIndex assumes the combo box
                         // items are in the same order as cmpProducts.
-                        this.nUnitPrice.Text = this.cmpProducts[this.cbxProduct.SelectedIndex].PriceFee.ToString();
-                        if (double.TryParse(this.nAmount.Text, out _))
+                        this.TXT37_vaTaxOrImposePer.Text = this.ProductList[this.CMB2_payId.SelectedIndex].Price.ToString();
+                        if (double.TryParse(this.TXT36_vaTaxOrImposeRid.Text, out _))
                         {
                             // The discount is the current quantity times DiscountPer, so
                             // DiscountPer acts as a per-unit amount. Example: amount 3 and
                             // DiscountPer 500 give 1500. If nAmount does not parse, the discount
                             // is left unchanged.
-                            this.nDiscount.Text = (double.Parse(this.nAmount.Text) * this.cmpProducts[this.cbxProduct.SelectedIndex].DiscountPer).ToString();
+                            this.TXT8_points.Text = (double.Parse(this.TXT36_vaTaxOrImposeRid.Text) * this.ProductList[this.CMB2_payId.SelectedIndex].Discount).ToString();
                             return;
                         }
                     }
-                    else if (this.cmpProducts.Exists(x => x.ExtraBarcodeItems.Exists(y => y.Barcode == this.txtBarcode.Text)))
+                    else if (this.ProductList.Exists(x => x.Code == this.TXT7_serial.Text))
                     {
-                        this.cbxProduct.SelectedItem = this.cmpProducts.Find(x => x.ExtraBarcodeItems.Exists(y => y.Barcode == this.txtBarcode.Text));
-                        this.nUnitPrice.Text = this.cmpProducts[this.cbxProduct.SelectedIndex].PriceFee.ToString();
-                        if (double.TryParse(this.nAmount.Text, out _))
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Code == this.TXT7_serial.Text);
+                        this.TXT37_vaTaxOrImposePer.Text = this.ProductList[this.CMB2_payId.SelectedIndex].Price.ToString();
+                        if (double.TryParse(this.TXT36_vaTaxOrImposeRid.Text, out _))
                         {
-                            this.nDiscount.Text = (double.Parse(this.nAmount.Text) * this.cmpProducts[this.cbxProduct.SelectedIndex].DiscountPer).ToString();
+                            this.TXT8_points.Text = (double.Parse(this.TXT36_vaTaxOrImposeRid.Text) * this.ProductList[this.CMB2_payId.SelectedIndex].Discount).ToString();
                             return;
                         }
                     }
                     else
                     {
                         e.ErrorString = "بارکد وارد شده در برنامه تعریف نشده است";
-                        this.txtBarcode.SelectAll();
+                        this.TXT7_serial.SelectAll();
                         e.ValidateOK = false;
                         return;
                     }
@@ -137,20 +137,20 @@ namespace EasyTaxpayer.Factor
                 if (e.Control.Name == "nUnitPrice")
                 {
                     e.PerformDefault = false;
-                    if (this.nAmount.Text == "")
+                    if (this.TXT36_vaTaxOrImposeRid.Text == "")
                     {
                         e.ErrorString = "مبلغ واحد خالی است";
                         e.ValidateOK = false;
                         return;
                     }
-                    if (!double.TryParse(this.nAmount.Text, out _))
+                    if (!double.TryParse(this.TXT36_vaTaxOrImposeRid.Text, out _))
                     {
                         e.ErrorString = "مبلغ واحد عددی نادرست است";
                         e.ValidateOK = false;
                         return;
                     }
                     // Zero and negative values are refused in addition to non-numeric text.
-                    if (double.Parse(this.nAmount.Text) <= 0)
+                    if (double.Parse(this.TXT36_vaTaxOrImposeRid.Text) <= 0)
                     {
                         e.ErrorString = "مبلغ واحد نامعتبر است";
                         e.ValidateOK = false;
@@ -160,13 +160,13 @@ namespace EasyTaxpayer.Factor
                 else if (e.Control.Name == "nAmount")
                 {
                     e.PerformDefault = false;
-                    if (this.nUnitPrice.Text == "")
+                    if (this.TXT37_vaTaxOrImposePer.Text == "")
                     {
                         e.ErrorString = "تعداد خالی است";
                         e.ValidateOK = false;
                         return;
                     }
-                    if (!double.TryParse(this.nUnitPrice.Text, out _))
+                    if (!double.TryParse(this.TXT37_vaTaxOrImposePer.Text, out _))
                     {
                         e.ErrorString = "تعداد عددی نادرست است";
                         e.ValidateOK = false;
@@ -176,13 +176,13 @@ namespace EasyTaxpayer.Factor
                 else if (e.Control.Name == "nDiscount")
                 {
                     e.PerformDefault = false;
-                    if (this.nDiscount.Text == "")
+                    if (this.TXT8_points.Text == "")
                     {
                         e.ErrorString = "تخفیف خالی است";
                         e.ValidateOK = false;
                         return;
                     }
-                    if (!double.TryParse(this.nDiscount.Text, out _))
+                    if (!double.TryParse(this.TXT8_points.Text, out _))
                     {
                         e.ErrorString = "تخفیف عددی نادرست است";
                         e.ValidateOK = false;
@@ -190,7 +190,7 @@ namespace EasyTaxpayer.Factor
                     }
                     // The discount may not exceed the line sum. nSum is parsed without TryParse,
                     // so an empty or non-numeric sum throws here.
-                    if (double.Parse(this.nDiscount.Text) > double.Parse(this.nSum.Text))
+                    if (double.Parse(this.TXT8_points.Text) > double.Parse(this.TXT92_paidTax93.Text))
                     {
                         e.ErrorString = "تخفیف بیشتر از مبلغ کل آیتم است";
                         e.ValidateOK = false;
@@ -200,13 +200,13 @@ namespace EasyTaxpayer.Factor
                 else if (e.Control.Name == "nTax")
                 {
                     e.PerformDefault = false;
-                    if (this.nTax.Text == "")
+                    if (this.TXT4_taxRate.Text == "")
                     {
                         e.ErrorString = "مالیات خالی است";
                         e.ValidateOK = false;
                         return;
                     }
-                    if (!double.TryParse(this.nTax.Text, out _))
+                    if (!double.TryParse(this.TXT4_taxRate.Text, out _))
                     {
                         e.ErrorString = "مالیات عددی نادرست است";
                         e.ValidateOK = false;
@@ -219,37 +219,37 @@ namespace EasyTaxpayer.Factor
         /// Moving a row needs at least two rows. The Down pair is disabled on the first row and the
         /// Up pair on the last, so "down" moves toward index 0.
         /// </summary>
-        private void listDetail_SelectedIndexChanged(object c, System.EventArgs e)
+        private void LV1_returnPays_SelectedIndexChanged(object c, System.EventArgs e)
         {
-            if (this.listDetail.SelectedItems.Count > 0)
+            if (this.LV1_returnPays.SelectedItems.Count > 0)
             {
-                this.btnEditRow.Enabled = (this.btnDeleteRow.Enabled = true);
-                this.btnEditRow.BackColor = Color.FromArgb(255, 192, 192);
-                this.btnDeleteRow.BackColor = Color.FromArgb(255, 192, 128);
-                if (this.listDetail.Items.Count > 1)
+                this.B5_returnPayEdit.Enabled = (this.B7_returnPayCopy.Enabled = true);
+                this.B5_returnPayEdit.BackColor = Color.FromArgb(255, 192, 192);
+                this.B7_returnPayCopy.BackColor = Color.FromArgb(255, 192, 128);
+                if (this.LV1_returnPays.Items.Count > 1)
                 {
-                    this.btnDown1.Enabled = (this.btnDown.Enabled = (this.btnUp1.Enabled = (this.btnUp.Enabled = true)));
-                    if (this.listDetail.SelectedItems[0].Index == 0)
+                    this.B4_returnPayAdd.Enabled = (this.B3_taxAdd.Enabled = (this.B1_accountRemove.Enabled = (this.B2_accountCopy.Enabled = true)));
+                    if (this.LV1_returnPays.SelectedItems[0].Index == 0)
                     {
-                        this.btnDown1.Enabled = (this.btnDown.Enabled = false);
+                        this.B4_returnPayAdd.Enabled = (this.B3_taxAdd.Enabled = false);
                         return;
                     }
-                    if (this.listDetail.SelectedItems[0].Index == this.listDetail.Items.Count - 1)
+                    if (this.LV1_returnPays.SelectedItems[0].Index == this.LV1_returnPays.Items.Count - 1)
                     {
-                        this.btnUp1.Enabled = (this.btnUp.Enabled = false);
+                        this.B1_accountRemove.Enabled = (this.B2_accountCopy.Enabled = false);
                         return;
                     }
                 }
                 else
                 {
-                    this.btnDown1.Enabled = (this.btnDown.Enabled = (this.btnUp1.Enabled = (this.btnUp.Enabled = false)));
+                    this.B4_returnPayAdd.Enabled = (this.B3_taxAdd.Enabled = (this.B1_accountRemove.Enabled = (this.B2_accountCopy.Enabled = false)));
                     return;
                 }
             }
             else
             {
-                this.btnEditRow.Enabled = (this.btnDeleteRow.Enabled = false);
-                this.btnEditRow.BackColor = (this.btnDeleteRow.BackColor = SystemColors.Control);
+                this.B5_returnPayEdit.Enabled = (this.B7_returnPayCopy.Enabled = false);
+                this.B5_returnPayEdit.BackColor = (this.B7_returnPayCopy.BackColor = SystemColors.Control);
             }
         }
         /// <summary>
@@ -257,9 +257,9 @@ namespace EasyTaxpayer.Factor
         /// validates. It then updates the total and the amount due, clears the inputs, and
         /// renumbers the rows.
         /// </summary>
-        private void nAdd_Click(object c, System.EventArgs e)
+        private void B6_returnPayRemove_Click(object c, System.EventArgs e)
         {
-            if (this.validatorPage1.Validate())
+            if (this.V_validate2.Validate())
             {
                 // The stock warning runs only when ProductAmountError is 2. The try/catch swallows
                 // any parse or index failure, so a bad value skips the warning instead of blocking
@@ -268,12 +268,12 @@ namespace EasyTaxpayer.Factor
                 {
                     try
                     {
-                        if (this.cmpProducts[this.cbxProduct.SelectedIndex].AmountTotal > 0)
+                        if (this.ProductList[this.CMB2_payId.SelectedIndex].Quantity > 0)
                         {
-                            double num = double.Parse(this.nAmount.Text);
+                            double num = double.Parse(this.TXT36_vaTaxOrImposeRid.Text);
                             // The available stock compared against the quantity is read from
                             // txtOldDiscount.
-                            double num2 = double.Parse(this.txtOldDiscount.Text);
+                            double num2 = double.Parse(this.TXT41_sumPayInstallmentBase.Text);
                             if (num2 < num && MessageBoxFa.Show("مجموع تعداد در انبار‌ها برابر" + num2.ToString() + "است آیا ادامه میدهید؟", "اخطار", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
                             {
                                 return;
@@ -288,19 +288,19 @@ namespace EasyTaxpayer.Factor
                 // When merging is on, a line is combined only if it has the same product id (kept
                 // in Tag) and the same unit price. The same product at a different price becomes a
                 // new row.
-                if (this.chkJam.Checked)
+                if (this.C1_continued.Checked)
                 {
-                    for (int i = 0; i < this.listDetail.Items.Count; i++)
+                    for (int i = 0; i < this.LV1_returnPays.Items.Count; i++)
                     {
-                        if (int.Parse(this.listDetail.Items[i].Tag.ToString()) == this.cmpProducts[this.cbxProduct.SelectedIndex].IDCode && double.Parse(this.listDetail.Items[i].SubItems[4].Text) == double.Parse(this.nUnitPrice.Text))
+                        if (int.Parse(this.LV1_returnPays.Items[i].Tag.ToString()) == this.ProductList[this.CMB2_payId.SelectedIndex].Id && double.Parse(this.LV1_returnPays.Items[i].SubItems[4].Text) == double.Parse(this.TXT37_vaTaxOrImposePer.Text))
                         {
                             // Merging adds quantity, sum, discount, tax and total column by
                             // column. The unit price and description of the existing row are kept.
-                            this.listDetail.Items[i].SubItems[3].Text = (double.Parse(this.listDetail.Items[i].SubItems[3].Text) + double.Parse(this.nAmount.Text)).ToString();
-                            this.listDetail.Items[i].SubItems[5].Text = (double.Parse(this.listDetail.Items[i].SubItems[5].Text) + double.Parse(this.nSum.Text)).ToString();
-                            this.listDetail.Items[i].SubItems[6].Text = (double.Parse(this.listDetail.Items[i].SubItems[6].Text) + double.Parse(this.nDiscount.Text)).ToString();
-                            this.listDetail.Items[i].SubItems[7].Text = (double.Parse(this.listDetail.Items[i].SubItems[7].Text) + double.Parse(this.nTax.Text)).ToString();
-                            this.listDetail.Items[i].SubItems[8].Text = (double.Parse(this.listDetail.Items[i].SubItems[8].Text) + double.Parse(this.numTotalSum.Text)).ToString();
+                            this.LV1_returnPays.Items[i].SubItems[3].Text = (double.Parse(this.LV1_returnPays.Items[i].SubItems[3].Text) + double.Parse(this.TXT36_vaTaxOrImposeRid.Text)).ToString();
+                            this.LV1_returnPays.Items[i].SubItems[5].Text = (double.Parse(this.LV1_returnPays.Items[i].SubItems[5].Text) + double.Parse(this.TXT92_paidTax93.Text)).ToString();
+                            this.LV1_returnPays.Items[i].SubItems[6].Text = (double.Parse(this.LV1_returnPays.Items[i].SubItems[6].Text) + double.Parse(this.TXT8_points.Text)).ToString();
+                            this.LV1_returnPays.Items[i].SubItems[7].Text = (double.Parse(this.LV1_returnPays.Items[i].SubItems[7].Text) + double.Parse(this.TXT4_taxRate.Text)).ToString();
+                            this.LV1_returnPays.Items[i].SubItems[8].Text = (double.Parse(this.LV1_returnPays.Items[i].SubItems[8].Text) + double.Parse(this.TXT2_taxRateFixedDefault.Text)).ToString();
                             flag = false;
                             break;
                         }
@@ -309,80 +309,80 @@ namespace EasyTaxpayer.Factor
                 if (flag)
                 {
                     // Column 0 is left null here and filled by the renumbering loop below.
-                    string[] items = new string[this.listDetail.Columns.Count];
-                    items[1] = this.cmpProducts[this.cbxProduct.SelectedIndex].Name;
-                    items[2] = this.cmpProducts[this.cbxProduct.SelectedIndex].Barcode;
-                    items[3] = double.Parse(this.nAmount.Text).ToString();
-                    items[4] = double.Parse(this.nUnitPrice.Text).ToString();
-                    items[5] = double.Parse(this.nSum.Text).ToString();
-                    items[6] = double.Parse(this.nDiscount.Text).ToString();
-                    items[7] = double.Parse(this.nTax.Text).ToString();
-                    items[8] = double.Parse(this.numTotalSum.Text).ToString();
-                    items[9] = this.txtDesc.Text;
+                    string[] items = new string[this.LV1_returnPays.Columns.Count];
+                    items[1] = this.ProductList[this.CMB2_payId.SelectedIndex].Description;
+                    items[2] = this.ProductList[this.CMB2_payId.SelectedIndex].Barcode;
+                    items[3] = double.Parse(this.TXT36_vaTaxOrImposeRid.Text).ToString();
+                    items[4] = double.Parse(this.TXT37_vaTaxOrImposePer.Text).ToString();
+                    items[5] = double.Parse(this.TXT92_paidTax93.Text).ToString();
+                    items[6] = double.Parse(this.TXT8_points.Text).ToString();
+                    items[7] = double.Parse(this.TXT4_taxRate.Text).ToString();
+                    items[8] = double.Parse(this.TXT2_taxRateFixedDefault.Text).ToString();
+                    items[9] = this.TXT2_no.Text;
                     ListViewItem listViewItem = new ListViewItem(items);
-                    listViewItem.Tag = this.cmpProducts[this.cbxProduct.SelectedIndex].IDCode;
-                    this.listDetail.Items.Add(listViewItem);
+                    listViewItem.Tag = this.ProductList[this.CMB2_payId.SelectedIndex].Id;
+                    this.LV1_returnPays.Items.Add(listViewItem);
                 }
                 // nTotal is kept as a running value, not summed from the rows. Every add, delete
                 // and edit must adjust it by exactly the row total it changes.
-                this.nTotal += double.Parse(this.numTotalSum.Text);
-                this.txtTotalPrice.Text = this.nTotal.ToString();
+                this.FTotal += double.Parse(this.TXT2_taxRateFixedDefault.Text);
+                this.TXT43_sumPayInstallmentFormula.Text = this.FTotal.ToString();
                 // Amount due = total − txtHDebitor + txtHCashier. Example: total 10000, debitor
                 // 2000, cashier 500 gives 8500.
-                this.nPardakhtAmount = this.nTotal - double.Parse(this.txtHDebitor.Text) +
-                                       double.Parse(this.txtHCashier.Text);
-                this.txtPardakhtAmount.Text = this.nPardakhtAmount.ToString();
-                EasyCompletionComboBox cbxUnit = this.cbxUnit;
-                EasyCompletionComboBox cbxProduct = this.cbxProduct;
-                TextBox txtBarcode = this.txtBarcode;
-                NumericTextBox txtOldDiscount = this.txtOldDiscount;
+                this.FTotalTax = this.FTotal - double.Parse(this.MTXT5_tax.Text) +
+                                       double.Parse(this.TXT38_vaTaxOrImposeNo.Text);
+                this.TXT56_collectPay.Text = this.FTotalTax.ToString();
+                EasyCompletionComboBox CMB3_codeTitle2 = this.CMB3_codeTitle2;
+                EasyCompletionComboBox CMB2_payId = this.CMB2_payId;
+                TextBox TXT7_serial = this.TXT7_serial;
+                NumericTextBox TXT41_sumPayInstallmentBase = this.TXT41_sumPayInstallmentBase;
                 string empty;
-                this.txtDesc.Text = (empty = (this.txtExtraInfo.Text = ""));
-                txtOldDiscount.Text = empty;
-                txtBarcode.Text = empty;
-                cbxProduct.Text = empty;
-                cbxUnit.Text = empty;
+                this.TXT2_no.Text = (empty = (this.TXT42_returnPaySumTax.Text = ""));
+                TXT41_sumPayInstallmentBase.Text = empty;
+                TXT7_serial.Text = empty;
+                CMB2_payId.Text = empty;
+                CMB3_codeTitle2.Text = empty;
                 // After the reset, the quantity is "0" and the price fields are blank, and btnAdd
                 // stays disabled until they are filled again.
-                this.nAmount.Text = "0";
-                NumericTextBox nUnitPrice = this.nUnitPrice;
-                NumericTextBox nSum = this.nSum;
-                NumericTextBox nDiscount = this.nDiscount;
-                NumericTextBox numTotalSum = this.numTotalSum;
-                this.txtChangePrice.Text = (empty = "%");
-                numTotalSum.Text = empty;
-                nDiscount.Text = empty;
-                nSum.Text = empty;
-                nUnitPrice.Text = empty;
-                NumericTextBox nTax = this.nTax;
-                this.txtTaxPercent.Text = (empty = "0");
-                nTax.Text = empty;
-                this.btnAdd.Enabled = false;
+                this.TXT36_vaTaxOrImposeRid.Text = "0";
+                NumericTextBox TXT37_vaTaxOrImposePer = this.TXT37_vaTaxOrImposePer;
+                NumericTextBox TXT92_paidTax93 = this.TXT92_paidTax93;
+                NumericTextBox TXT8_points = this.TXT8_points;
+                NumericTextBox TXT2_taxRateFixedDefault = this.TXT2_taxRateFixedDefault;
+                this.TXT6_year.Text = (empty = "%");
+                TXT2_taxRateFixedDefault.Text = empty;
+                TXT8_points.Text = empty;
+                TXT92_paidTax93.Text = empty;
+                TXT37_vaTaxOrImposePer.Text = empty;
+                NumericTextBox TXT4_taxRate = this.TXT4_taxRate;
+                this.TXT12_com2.Text = (empty = "0");
+                TXT4_taxRate.Text = empty;
+                this.B6_returnPayRemove.Enabled = false;
                 // Scrolls to the last row even after a merge, which changed an earlier row.
-                this.listDetail.Items[this.listDetail.Items.Count - 1].EnsureVisible();
+                this.LV1_returnPays.Items[this.LV1_returnPays.Items.Count - 1].EnsureVisible();
                 // The focus target follows the chosen entry mode. The control each radio button
                 // focuses is as written here.
-                if (this.rbBarcode.Checked)
+                if (this.RDO1_1__t101.Checked)
                 {
-                    this.cbxProduct.Focus();
+                    this.CMB2_payId.Focus();
                 }
-                else if (this.rbName.Checked)
+                else if (this.RDO1_3__tNOT.Checked)
                 {
-                    this.cbxUnit.Focus();
+                    this.CMB3_codeTitle2.Focus();
                 }
-                else if (this.rbCode.Checked)
+                else if (this.RDO1_2__t10N.Checked)
                 {
-                    this.txtBarcode.Focus();
+                    this.TXT7_serial.Focus();
                 }
                 // Row numbers start at 1 and are rewritten after every add, because merges and
                 // deletes shift the positions.
-                for (int j = 0; j < this.listDetail.Items.Count; j++)
+                for (int j = 0; j < this.LV1_returnPays.Items.Count; j++)
                 {
-                    this.listDetail.Items[j].SubItems[0].Text = (j + 1).ToString();
+                    this.LV1_returnPays.Items[j].SubItems[0].Text = (j + 1).ToString();
                 }
                 if (DisplayData.AutoSizeList != 2)
                 {
-                    ControlTools.ListAutoSizeColumns(this.listDetail);
+                    ControlTools.ListAutoSizeColumns(this.LV1_returnPays);
                 }
             }
         }
@@ -391,38 +391,38 @@ namespace EasyTaxpayer.Factor
         /// the add. An unknown barcode leaves the selection unchanged, and validation inside
         /// nAdd_Click reports it.
         /// </summary>
-        private void cbxProduct_KeyDown(object c, KeyEventArgs e)
+        private void TXT7_serial_KeyUp(object c, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
             {
-                if (PriceBarcodes.PriceBarcodeEnable && this.txtBarcode.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
+                if (PriceBarcodes.PriceBarcodeEnable && this.TXT7_serial.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
                 {
-                    if (this.cmpProducts.Exists(x => x.Barcode == this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)) && double.TryParse(this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
+                    if (this.ProductList.Exists(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)) && double.TryParse(this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
                     {
-                        this.cbxProduct.SelectedItem = this.cmpProducts.Find(x => x.Barcode == this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount));
-                        this.nUnitPrice.Text = this.txtBarcode.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
-                        this.nDiscount.Text = (0).ToString();
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount));
+                        this.TXT37_vaTaxOrImposePer.Text = this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
+                        this.TXT8_points.Text = (0).ToString();
                     }
                 }
                 else
                 {
-                    if (this.cmpProducts.Exists(x => x.Barcode == this.txtBarcode.Text))
+                    if (this.ProductList.Exists(x => x.Barcode == this.TXT7_serial.Text))
                     {
-                        this.cbxProduct.SelectedItem = this.cmpProducts.Find(x => x.Barcode == this.txtBarcode.Text);
-                        this.nUnitPrice.Text = this.cmpProducts[this.cbxProduct.SelectedIndex].PriceFee.ToString();
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Barcode == this.TXT7_serial.Text);
+                        this.TXT37_vaTaxOrImposePer.Text = this.ProductList[this.CMB2_payId.SelectedIndex].Price.ToString();
                         // This path copies DiscountPer directly, without multiplying by the
                         // quantity as validation does. Validation may later overwrite this value
                         // with the multiplied one.
-                        this.nDiscount.Text = this.cmpProducts[this.cbxProduct.SelectedIndex].DiscountPer.ToString();
+                        this.TXT8_points.Text = this.ProductList[this.CMB2_payId.SelectedIndex].Discount.ToString();
                     }
-                    else if (this.cmpProducts.Exists(x => x.ExtraBarcodeItems.Exists(y => y.Barcode == this.txtBarcode.Text)))
+                    else if (this.ProductList.Exists(x => x.Code == this.TXT7_serial.Text))
                     {
-                        this.cbxProduct.SelectedItem = this.cmpProducts.Find(x => x.ExtraBarcodeItems.Exists(y => y.Barcode == this.txtBarcode.Text));
-                        this.nUnitPrice.Text = this.cmpProducts[this.cbxProduct.SelectedIndex].PriceFee.ToString();
-                        this.nDiscount.Text = this.cmpProducts[this.cbxProduct.SelectedIndex].DiscountPer.ToString();
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Code == this.TXT7_serial.Text);
+                        this.TXT37_vaTaxOrImposePer.Text = this.ProductList[this.CMB2_payId.SelectedIndex].Price.ToString();
+                        this.TXT8_points.Text = this.ProductList[this.CMB2_payId.SelectedIndex].Discount.ToString();
                     }
                 }
-                this.nAdd_Click(c, e);
+                this.B6_returnPayRemove_Click(c, e);
             }
         }
         /// <summary>
@@ -430,69 +430,69 @@ namespace EasyTaxpayer.Factor
         /// selected row. Assumes a row is selected. The buttons that rely on a selection are
         /// disabled afterwards.
         /// </summary>
-        private void btnDelete_Click(object c, System.EventArgs e)
+        private void B7_returnPayCopy_Click(object c, System.EventArgs e)
         {
-            this.nTotal -= double.Parse(this.listDetail.SelectedItems[0].SubItems[8].Text);
-            this.txtTotalPrice.Text = this.nTotal.ToString();
-            this.nPardakhtAmount = this.nTotal - double.Parse(this.txtHDebitor.Text) + double.Parse(this.txtHCashier.Text);
-            this.txtPardakhtAmount.Text = this.nPardakhtAmount.ToString();
-            this.listDetail.SelectedItems[0].Remove();
-            this.btnEditRow.Enabled = (this.btnDeleteRow.Enabled = false);
-            this.btnEditRow.BackColor = (this.btnDeleteRow.BackColor = SystemColors.Control);
-            this.btnDown1.Enabled = (this.btnDown.Enabled = (this.btnUp1.Enabled = (this.btnUp.Enabled = false)));
-            for (int i = 0; i < this.listDetail.Items.Count; i++)
+            this.FTotal -= double.Parse(this.LV1_returnPays.SelectedItems[0].SubItems[8].Text);
+            this.TXT43_sumPayInstallmentFormula.Text = this.FTotal.ToString();
+            this.FTotalTax = this.FTotal - double.Parse(this.MTXT5_tax.Text) + double.Parse(this.TXT38_vaTaxOrImposeNo.Text);
+            this.TXT56_collectPay.Text = this.FTotalTax.ToString();
+            this.LV1_returnPays.SelectedItems[0].Remove();
+            this.B5_returnPayEdit.Enabled = (this.B7_returnPayCopy.Enabled = false);
+            this.B5_returnPayEdit.BackColor = (this.B7_returnPayCopy.BackColor = SystemColors.Control);
+            this.B4_returnPayAdd.Enabled = (this.B3_taxAdd.Enabled = (this.B1_accountRemove.Enabled = (this.B2_accountCopy.Enabled = false)));
+            for (int i = 0; i < this.LV1_returnPays.Items.Count; i++)
             {
-                this.listDetail.Items[i].SubItems[0].Text = (i + 1).ToString();
+                this.LV1_returnPays.Items[i].SubItems[0].Text = (i + 1).ToString();
             }
             if (DisplayData.AutoSizeList != 2)
             {
-                ControlTools.ListAutoSizeColumns(this.listDetail);
+                ControlTools.ListAutoSizeColumns(this.LV1_returnPays);
             }
         }
         /// <summary>
         /// Enables the related fields for the chosen index, 1, 2 or 3. All of them are disabled
         /// first, so any other index leaves every one disabled.
         /// </summary>
-        private void cbxTavanBestan_SelectedIndexChanged(object c, System.EventArgs e)
+        private void TXT7_date_SelectedIndexChanged(object c, System.EventArgs e)
         {
-            this.dtpPishnahadi.Enabled = (this.dtpRSIid.Enabled = (this.lblRSIid.Enabled = (this.txtPishahadi.Enabled = false)));
-            if (this.cbxTavanBestan.SelectedIndex == 1)
+            this.TS_land.Enabled = (this.LV_land.Enabled = (this.LBL22_sumPaid.Enabled = (this.TXT用済数字1払済消費税等.Enabled = false)));
+            if (this.TXT7_date.SelectedIndex == 1)
             {
-                this.lblRSIid.Enabled = (this.dtpRSIid.Enabled = (this.txtPishahadi.Enabled = true));
+                this.LBL22_sumPaid.Enabled = (this.LV_land.Enabled = (this.TXT用済数字1払済消費税等.Enabled = true));
                 return;
             }
-            if (this.cbxTavanBestan.SelectedIndex == 2)
+            if (this.TXT7_date.SelectedIndex == 2)
             {
-                this.lblRSIid.Enabled = (this.dtpRSIid.Enabled = true);
+                this.LBL22_sumPaid.Enabled = (this.LV_land.Enabled = true);
                 return;
             }
-            if (this.cbxTavanBestan.SelectedIndex == 3)
+            if (this.TXT7_date.SelectedIndex == 3)
             {
-                this.dtpPishnahadi.Enabled = true;
+                this.TS_land.Enabled = true;
             }
         }
         /// <summary>
         /// Opens the edit dialog with the selected row's values. On OK it swaps the old row total
         /// for the new one in nTotal, then rewrites columns 3 to 9 with the dialog's strings.
         /// </summary>
-        private void btnEditRow_Click(object c, System.EventArgs e)
+        private void B5_returnPayEdit_Click(object c, System.EventArgs e)
         {
-            string text = this.listDetail.SelectedItems[0].SubItems[1].Text;
-            double num = double.Parse(this.listDetail.SelectedItems[0].SubItems[3].Text);
-            double num2 = double.Parse(this.listDetail.SelectedItems[0].SubItems[4].Text);
-            double num3 = double.Parse(this.listDetail.SelectedItems[0].SubItems[5].Text);
-            double num4 = double.Parse(this.listDetail.SelectedItems[0].SubItems[6].Text);
-            double num5 = double.Parse(this.listDetail.SelectedItems[0].SubItems[7].Text);
-            double num6 = double.Parse(this.listDetail.SelectedItems[0].SubItems[8].Text);
-            string text2 = this.listDetail.SelectedItems[0].SubItems[9].Text;
+            string text = this.LV1_returnPays.SelectedItems[0].SubItems[1].Text;
+            double num = double.Parse(this.LV1_returnPays.SelectedItems[0].SubItems[3].Text);
+            double num2 = double.Parse(this.LV1_returnPays.SelectedItems[0].SubItems[4].Text);
+            double num3 = double.Parse(this.LV1_returnPays.SelectedItems[0].SubItems[5].Text);
+            double num4 = double.Parse(this.LV1_returnPays.SelectedItems[0].SubItems[6].Text);
+            double num5 = double.Parse(this.LV1_returnPays.SelectedItems[0].SubItems[7].Text);
+            double num6 = double.Parse(this.LV1_returnPays.SelectedItems[0].SubItems[8].Text);
+            string text2 = this.LV1_returnPays.SelectedItems[0].SubItems[9].Text;
             double num7 = 0.0;
             double num8 = 0.0;
             // The product is found by display name, not by id. If no product matches, the catch
             // leaves the discount and the maximum at 0.
             try
             {
-                num7 = this.cmpProducts.Find(x => x.Name == text).DiscountPer;
-                num8 = this.cmpProducts.Find(x => x.Name == text).MaximumSelling;
+                num7 = this.ProductList.Find(x => x.Description == text).Discount;
+                num8 = this.ProductList.Find(x => x.Description == text).Cost;
             }
             catch
             {
@@ -500,24 +500,24 @@ namespace EasyTaxpayer.Factor
             DetailEditForm detailEditForm = new DetailEditForm(text, num, num2, num3, num4, num5, num6, text2, num7, num8);
             if (detailEditForm.ShowDialog() == DialogResult.OK)
             {
-                this.nTotal -= num6;
-                this.nTotal += double.Parse(detailEditForm.ReturnTotal);
-                this.txtTotalPrice.Text = this.nTotal.ToString();
-                this.nPardakhtAmount =
-                    this.nTotal -
-                    double.Parse(this.txtHDebitor.Text) +
-                    double.Parse(this.txtHCashier.Text);
-                this.txtPardakhtAmount.Text = this.nPardakhtAmount.ToString();
-                this.listDetail.SelectedItems[0].SubItems[3].Text = detailEditForm.ReturnAmount;
-                this.listDetail.SelectedItems[0].SubItems[4].Text = detailEditForm.ReturnPrice;
-                this.listDetail.SelectedItems[0].SubItems[5].Text = detailEditForm.ReturnSum;
-                this.listDetail.SelectedItems[0].SubItems[6].Text = detailEditForm.ReturnDiscount;
-                this.listDetail.SelectedItems[0].SubItems[7].Text = detailEditForm.ReturnTax;
-                this.listDetail.SelectedItems[0].SubItems[8].Text = detailEditForm.ReturnTotal;
-                this.listDetail.SelectedItems[0].SubItems[9].Text = detailEditForm.ReturnDesc;
+                this.FTotal -= num6;
+                this.FTotal += double.Parse(detailEditForm.ReturnTotal);
+                this.TXT43_sumPayInstallmentFormula.Text = this.FTotal.ToString();
+                this.FTotalTax =
+                    this.FTotal -
+                    double.Parse(this.MTXT5_tax.Text) +
+                    double.Parse(this.TXT38_vaTaxOrImposeNo.Text);
+                this.TXT56_collectPay.Text = this.FTotalTax.ToString();
+                this.LV1_returnPays.SelectedItems[0].SubItems[3].Text = detailEditForm.ReturnAmount;
+                this.LV1_returnPays.SelectedItems[0].SubItems[4].Text = detailEditForm.ReturnPrice;
+                this.LV1_returnPays.SelectedItems[0].SubItems[5].Text = detailEditForm.ReturnSum;
+                this.LV1_returnPays.SelectedItems[0].SubItems[6].Text = detailEditForm.ReturnDiscount;
+                this.LV1_returnPays.SelectedItems[0].SubItems[7].Text = detailEditForm.ReturnTax;
+                this.LV1_returnPays.SelectedItems[0].SubItems[8].Text = detailEditForm.ReturnTotal;
+                this.LV1_returnPays.SelectedItems[0].SubItems[9].Text = detailEditForm.ReturnDesc;
                 if (DisplayData.AutoSizeList != 2)
                 {
-                    ControlTools.ListAutoSizeColumns(this.listDetail);
+                    ControlTools.ListAutoSizeColumns(this.LV1_returnPays);
                 }
             }
         }

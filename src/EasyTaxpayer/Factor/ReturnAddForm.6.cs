@@ -18,28 +18,28 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private void SaveAutoStoreDocument()
         {
-            if (AppState.SelectedSoftware == Constants.Softwares.AccountingPlus || AppState.SelectedSoftware == Constants.Softwares.AS)
+            if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
             {
                 if (DisplayData.AutoStore == 2)
                 {
                     // flag stays true only if no listed item has a DiscMblgh above zero. In that
                     // case the stored document is deleted and nothing new is written.
                     bool flag = true;
-                    for (int i = 0; i < kpR9lQeCffq.Items.Count; i++)
+                    for (int i = 0; i < LV1_returnPays.Items.Count; i++)
                     {
-                        DiscountCheckMatcher checkMatcher = new DiscountCheckMatcher();
-                        checkMatcher.Tag = int.Parse(kpR9lQeCffq.Items[i].Tag.ToString());
+                        ProductIdMatcher checkMatcher = new ProductIdMatcher();
+                        checkMatcher.ExpectedId = int.Parse(LV1_returnPays.Items[i].Tag.ToString());
                         // Find returns null when no ReturnItem matches the row's Tag, and reading
                         // DiscMblgh then throws. Every list row needs a matching entry in
                         // SQ49MXJLi68.
-                        if (SQ49MXJLi68.Find(new Predicate<ReturnItem>(checkMatcher.Matches)).DiscMblgh > 0)
+                        if (ProductList.Find(new Predicate<ReturnItem>(checkMatcher.MatchesExpectedId)).Quantity > 0)
                         {
                             flag = false;
                             break;
                         }
                     }
                     int documentId = 0;
-                    string query = StringTable.Get(unchecked(-1335598123 - 806451011) ^ -2141582556) + Uq69MPsBYKa.ToString();
+                    string query = StringTable.Get(unchecked(-1335598123 - 806451011) ^ -2141582556) + FactorID.ToString();
                     // A failed lookup or an empty result is swallowed here, which leaves
                     // documentId at 0. That 0 is what later sends the code down the insert branch.
                     try
@@ -82,17 +82,17 @@ namespace EasyTaxpayer.Factor
                         }
                         string patternText = LocalDatabase.GetPatternText(StringTable.Get(-(-1418854558) ^ 1419436990), StringTable.Get(2036036656 ^ 2035521288), StringTable.Get(252820772 - -1247354900 ^ 1499610740), StringTable.Get(638049983 ^ 638533083), Constants.FactorPatterns.InBack);
                         query = StringTable.Get(922532578 ^ 921983330);
-                        OleDbCommand oleDbCommand = new OleDbCommand(query, LocalDatabase.Connection);
+                        OleDbCommand oleDbCommand = new OleDbCommand(query, DataAccess.Connection);
                         // OleDb binds parameters by position, not by name. The order of these
                         // AddWithValue calls must match the placeholder order in the query text.
                         oleDbCommand.Parameters.AddWithValue("@d", newDocumentId);
                         oleDbCommand.Parameters.AddWithValue("@D2", patternText);
                         // The taxpayer comes from mhs9Mtxcb6y at the combo box's selected index. A
                         // SelectedIndex of -1 throws here.
-                        oleDbCommand.Parameters.AddWithValue("@d3", mhs9Mtxcb6y[xnf9lTV4972.SelectedIndex].TaxpayerID);
-                        oleDbCommand.Parameters.AddWithValue("@d4", mhs9Mtxcb6y[xnf9lTV4972.SelectedIndex].TaxpayerName);
-                        oleDbCommand.Parameters.AddWithValue("@d5", mJS9ldCguSh.Value);
-                        oleDbCommand.Parameters.AddWithValue("@d6", Uq69MPsBYKa);
+                        oleDbCommand.Parameters.AddWithValue("@d3", PersonList[CMB3_codeTitle.SelectedIndex].Id);
+                        oleDbCommand.Parameters.AddWithValue("@d4", PersonList[CMB3_codeTitle.SelectedIndex].Description);
+                        oleDbCommand.Parameters.AddWithValue("@d5", DT6_dishesTaxDt.Value);
+                        oleDbCommand.Parameters.AddWithValue("@d6", FactorID);
                         oleDbCommand.Parameters.AddWithValue("@d7", User.CurrentUser.ID);
                         oleDbCommand.ExecuteNonQuery();
                         documentId = newDocumentId;
@@ -100,13 +100,13 @@ namespace EasyTaxpayer.Factor
                     else
                     {
                         query = StringTable.Get(-1284161274 ^ -57267601 ^ 1340834745);
-                        OleDbCommand oleDbCommand2 = new OleDbCommand(query, LocalDatabase.Connection);
-                        oleDbCommand2.Parameters.AddWithValue("@d3", mhs9Mtxcb6y[xnf9lTV4972.SelectedIndex].TaxpayerID);
-                        oleDbCommand2.Parameters.AddWithValue("@d4", mhs9Mtxcb6y[xnf9lTV4972.SelectedIndex].TaxpayerName);
-                        oleDbCommand2.Parameters.AddWithValue("@d5", mJS9ldCguSh.Value);
+                        OleDbCommand oleDbCommand2 = new OleDbCommand(query, DataAccess.Connection);
+                        oleDbCommand2.Parameters.AddWithValue("@d3", PersonList[CMB3_codeTitle.SelectedIndex].Id);
+                        oleDbCommand2.Parameters.AddWithValue("@d4", PersonList[CMB3_codeTitle.SelectedIndex].Description);
+                        oleDbCommand2.Parameters.AddWithValue("@d5", DT6_dishesTaxDt.Value);
                         // The update binds J4l9MCwGj7p.Text where the insert binds Uq69MPsBYKa.
                         // The two branches do not write the same value for @d6.
-                        oleDbCommand2.Parameters.AddWithValue("@d6", J4l9MCwGj7p.Text);
+                        oleDbCommand2.Parameters.AddWithValue("@d6", TXT7_desc.Text);
                         oleDbCommand2.Parameters.AddWithValue("@d7", User.CurrentUser.ID);
                         oleDbCommand2.Parameters.AddWithValue("@d8", documentId);
                         oleDbCommand2.ExecuteNonQuery();
@@ -122,27 +122,27 @@ namespace EasyTaxpayer.Factor
                     catch
                     {
                     }
-                    for (int j = 0; j < kpR9lQeCffq.Items.Count; j++)
+                    for (int j = 0; j < LV1_returnPays.Items.Count; j++)
                     {
-                        DiscountSaveMatcher saveMatcher = new DiscountSaveMatcher();
-                        saveMatcher.Tag = int.Parse(kpR9lQeCffq.Items[j].Tag.ToString());
+                        TargetIdMatcher saveMatcher = new TargetIdMatcher();
+                        saveMatcher.TargetId = int.Parse(LV1_returnPays.Items[j].Tag.ToString());
                         // This test is != 0 while the check above uses > 0. Items with a negative
                         // discount are still written here when some other item has a positive one.
-                        if (SQ49MXJLi68.Find(new Predicate<ReturnItem>(saveMatcher.Matches)).DiscMblgh != 0)
+                        if (ProductList.Find(new Predicate<ReturnItem>(saveMatcher.MatchesTargetId)).Quantity != 0)
                         {
                             rowNumber++;
                             query = StringTable.Get(-652837429 >> 4 ^ -40271250);
-                            OleDbCommand oleDbCommand3 = new OleDbCommand(query, LocalDatabase.Connection);
+                            OleDbCommand oleDbCommand3 = new OleDbCommand(query, DataAccess.Connection);
                             oleDbCommand3.Parameters.AddWithValue("@d", rowNumber);
                             oleDbCommand3.Parameters.AddWithValue("@d2", documentId);
-                            oleDbCommand3.Parameters.AddWithValue("@d3", kpR9lQeCffq.Items[j].Tag);
-                            oleDbCommand3.Parameters.AddWithValue("@d4", kpR9lQeCffq.Items[j].SubItems[1].Text);
+                            oleDbCommand3.Parameters.AddWithValue("@d3", LV1_returnPays.Items[j].Tag);
+                            oleDbCommand3.Parameters.AddWithValue("@d4", LV1_returnPays.Items[j].SubItems[1].Text);
                             // double.Parse uses the current culture, so the text in column 3 must
                             // be formatted for that culture or the parse throws.
-                            oleDbCommand3.Parameters.AddWithValue("@d5", double.Parse(kpR9lQeCffq.Items[j].SubItems[3].Text));
+                            oleDbCommand3.Parameters.AddWithValue("@d5", double.Parse(LV1_returnPays.Items[j].SubItems[3].Text));
                             oleDbCommand3.Parameters.AddWithValue("@d6", storeId);
                             oleDbCommand3.Parameters.AddWithValue("@d7", storeName);
-                            oleDbCommand3.Parameters.AddWithValue("@d8", kpR9lQeCffq.Items[j].SubItems[8].Text);
+                            oleDbCommand3.Parameters.AddWithValue("@d8", LV1_returnPays.Items[j].SubItems[8].Text);
                             oleDbCommand3.ExecuteNonQuery();
                             // Pauses 10 ms after every inserted line, so saving n lines adds about
                             // n × 10 ms.
@@ -157,52 +157,52 @@ namespace EasyTaxpayer.Factor
         {
             // Asks only when Uq69MPsBYKa is 0 and the list has items. Answering No cancels the
             // close. Once Uq69MPsBYKa is non-zero the form closes without asking.
-            if (Uq69MPsBYKa == 0 && kpR9lQeCffq.Items.Count > 0 && MessageBoxFa.Show(StringTable.Get(821390274 ^ 821889308), StringTable.Get(unchecked(-620133225 + -178137946) ^ -798269905), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
+            if (FactorID == 0 && LV1_returnPays.Items.Count > 0 && MessageBoxFa.Show(StringTable.Get(821390274 ^ 821889308), StringTable.Get(unchecked(-620133225 + -178137946) ^ -798269905), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
             {
                 e.Cancel = true;
             }
         }
 
-        private void CalAddedFactor_TextChanged(object sender, EventArgs e)
+        private void TXT36_vaTaxOrImposeRid_TextChanged(object sender, EventArgs e)
         {
             double num = 0.0;
             // TryParse only checks that the text is numeric, and num is overwritten each time. The
             // values are parsed again below.
-            if (double.TryParse(oTL9lWlTkVB.Text, out num) && double.TryParse(gEL9lIiTNbd.Text, out num))
+            if (double.TryParse(TXT36_vaTaxOrImposeRid.Text, out num) && double.TryParse(TXT37_vaTaxOrImposePer.Text, out num))
             {
                 try
                 {
-                    Tfg9lvrtROu.Text = (double.Parse(oTL9lWlTkVB.Text) * double.Parse(gEL9lIiTNbd.Text)).ToString();
+                    TXT92_paidTax93.Text = (double.Parse(TXT36_vaTaxOrImposeRid.Text) * double.Parse(TXT37_vaTaxOrImposePer.Text)).ToString();
                 }
                 catch
                 {
                 }
             }
-            if (double.TryParse(oTL9lWlTkVB.Text, out num))
+            if (double.TryParse(TXT36_vaTaxOrImposeRid.Text, out num))
             {
                 try
                 {
                     // This overwrites the percent box with 0.25 on every change to oTL9lWlTkVB.
                     // Percent_TextChanged may then recompute y8Z9lCWsBAO.
-                    q6f9wQWu8aX.Text = "0.25";
+                    TXT6_year.Text = "0.25";
                     // Multiplies oTL9lWlTkVB by the selected item's DiscPercent. The parsed
                     // multiplier text is not used here. A SelectedIndex of -1 lands in the empty
                     // catch and leaves the field unchanged.
-                    y8Z9lCWsBAO.Text = (double.Parse(oTL9lWlTkVB.Text) * SQ49MXJLi68[lIg9lYSOBS3.SelectedIndex].DiscPercent).ToString();
+                    TXT8_points.Text = (double.Parse(TXT36_vaTaxOrImposeRid.Text) * ProductList[CMB2_payId.SelectedIndex].Discount).ToString();
                 }
                 catch
                 {
                 }
             }
-            if (double.TryParse(oTL9lWlTkVB.Text, out num) && double.TryParse(THv9wo1l1pU.Text, out num) && double.TryParse(y8Z9lCWsBAO.Text, out num))
+            if (double.TryParse(TXT36_vaTaxOrImposeRid.Text, out num) && double.TryParse(TXT12_com2.Text, out num) && double.TryParse(TXT8_points.Text, out num))
             {
                 try
                 {
-                    double percent = double.Parse(THv9wo1l1pU.Text);
+                    double percent = double.Parse(TXT12_com2.Text);
                     // Tax is charged on the amount after discount. For example, 2 × 50 − 10 = 90,
                     // and at 9 percent that gives 8.1.
-                    double rest = double.Parse(oTL9lWlTkVB.Text) * double.Parse(gEL9lIiTNbd.Text) - double.Parse(y8Z9lCWsBAO.Text);
-                    eTr9w63vBsq.Text = (rest * percent / 100.0).ToString();
+                    double rest = double.Parse(TXT36_vaTaxOrImposeRid.Text) * double.Parse(TXT37_vaTaxOrImposePer.Text) - double.Parse(TXT8_points.Text);
+                    TXT4_taxRate.Text = (rest * percent / 100.0).ToString();
                 }
                 catch
                 {
@@ -210,14 +210,14 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void PriceTextBox_TextChanged(object sender, EventArgs e)
+        private void TXT37_vaTaxOrImposePer_TextChanged(object sender, EventArgs e)
         {
             double num = 0.0;
             try
             {
-                if (double.TryParse(oTL9lWlTkVB.Text, out num) && double.TryParse(gEL9lIiTNbd.Text, out num))
+                if (double.TryParse(TXT36_vaTaxOrImposeRid.Text, out num) && double.TryParse(TXT37_vaTaxOrImposePer.Text, out num))
                 {
-                    Tfg9lvrtROu.Text = (double.Parse(oTL9lWlTkVB.Text) * double.Parse(gEL9lIiTNbd.Text)).ToString();
+                    TXT92_paidTax93.Text = (double.Parse(TXT36_vaTaxOrImposeRid.Text) * double.Parse(TXT37_vaTaxOrImposePer.Text)).ToString();
                 }
             }
             catch
@@ -225,16 +225,16 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void CalAmountOfReturn_TextChanged(object sender, EventArgs e)
+        private void TXT8_points_TextChanged(object sender, EventArgs e)
         {
             double num = 0.0;
-            if (double.TryParse(Tfg9lvrtROu.Text, out num) && double.TryParse(y8Z9lCWsBAO.Text, out num) && double.TryParse(eTr9w63vBsq.Text, out num))
+            if (double.TryParse(TXT92_paidTax93.Text, out num) && double.TryParse(TXT8_points.Text, out num) && double.TryParse(TXT4_taxRate.Text, out num))
             {
                 try
                 {
                     // The line total is gross minus discount plus tax. For example, 100 − 10 + 8.1
                     // = 98.1.
-                    Ndb9lNOQEgR.Text = (double.Parse(Tfg9lvrtROu.Text) - double.Parse(y8Z9lCWsBAO.Text) + double.Parse(eTr9w63vBsq.Text)).ToString();
+                    TXT2_taxRateFixedDefault.Text = (double.Parse(TXT92_paidTax93.Text) - double.Parse(TXT8_points.Text) + double.Parse(TXT4_taxRate.Text)).ToString();
                 }
                 catch
                 {
@@ -242,89 +242,87 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void Percent_TextChanged(object sender, EventArgs e)
+        private void TXT6_year_TextChanged(object sender, EventArgs e)
         {
             double num = 0.0;
             double num2 = 0.0;
             try
             {
-                num = double.Parse(q6f9wQWu8aX.Text);
+                num = double.Parse(TXT6_year.Text);
                 // The percent is capped at 100, so the discount never exceeds the gross amount.
                 // Negative values are not clamped.
                 if (num > 100.0)
                 {
                     num = 100.0;
                 }
-                num2 = double.Parse(oTL9lWlTkVB.Text) * double.Parse(gEL9lIiTNbd.Text);
+                num2 = double.Parse(TXT36_vaTaxOrImposeRid.Text) * double.Parse(TXT37_vaTaxOrImposePer.Text);
             }
             catch
             {
             }
             // Runs even when parsing failed. A bad percent gives 0, and a bad amount gives 0 ×
             // percent. Either way the discount is written as 0.
-            y8Z9lCWsBAO.Text = (num2 * num / 100.0).ToString();
+            TXT8_points.Text = (num2 * num / 100.0).ToString();
         }
 
-        private void easyCompletionComboBoxFacors_SelectedIndexChanged(object sender, EventArgs e)
+        private void CMB3_codeTitle_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
         private void printerButton_Click(string inputText)
         {
-            FormHelper.ShowWarningTip(this, QYT9wTD3sD5, inputText, EGU9wkZMpWO);
-            FormHelper.MarkControl(EGU9wkZMpWO, true);
+            EP5_tooltip.Show(inputText, START3_return);
         }
 
-        private void listViewDatas_Resize(object sender, EventArgs e)
+        private void L_E_Click(object sender, EventArgs e)
         {
-            ControlTools.ListAutoSizeColumns(mBc9w5lbaX4);
+            ControlTools.ListAutoSizeColumns(LV_land);
         }
 
-        private void listViewDatas_SelectedIndexChanged(object sender, EventArgs e)
+        private void LV_land_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (mBc9w5lbaX4.SelectedItems.Count > 0)
+            if (LV_land.SelectedItems.Count > 0)
             {
-                U4v9wjkGFGu.Enabled = true;
+                L_R.Enabled = true;
                 return;
             }
-            U4v9wjkGFGu.Enabled = false;
+            L_R.Enabled = false;
         }
 
-        private void ComboBoxFacors_SelectedIndexChanged(object sender, EventArgs e)
+        private void CMB3_codeTitle2_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
-        private void easyCompletionComboBoxReturnReasons_SelectedIndexChanged(object sender, EventArgs e)
+        private void CMB2_payId_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
-        private void CalResidual_TextChanged(object sender, EventArgs e)
+        private void TXT9_12_TextChanged(object sender, EventArgs e)
         {
             double num = 0.0;
             double num2 = 0.0;
             try
             {
-                num = double.Parse(THv9wo1l1pU.Text);
-                num2 = double.Parse(oTL9lWlTkVB.Text) * double.Parse(gEL9lIiTNbd.Text) - double.Parse(y8Z9lCWsBAO.Text);
+                num = double.Parse(TXT12_com2.Text);
+                num2 = double.Parse(TXT36_vaTaxOrImposeRid.Text) * double.Parse(TXT37_vaTaxOrImposePer.Text) - double.Parse(TXT8_points.Text);
             }
             catch
             {
             }
             // As above, any parse failure writes 0 as the tax rather than leaving the old value.
-            eTr9w63vBsq.Text = (num2 * num / 100.0).ToString();
+            TXT4_taxRate.Text = (num2 * num / 100.0).ToString();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void START1_setA_Click(object sender, EventArgs e)
         {
         }
 
         private void pToolStripButton_Click(string inputText)
         {
-            FormHelper.ShowWarningTip(this, QYT9wTD3sD5, inputText, kgT9wPnLrM8);
-            FormHelper.MarkControl(kgT9wPnLrM8, true);
+            EP5_tooltip.Show(inputText, B1_ok);
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void L_R_Click(object sender, EventArgs e)
         {
         }
 
@@ -335,9 +333,9 @@ namespace EasyTaxpayer.Factor
         protected override void Dispose(bool disposing)
         {
             // IkS9M3ehX7w is released only on explicit disposal, never during finalization.
-            if (disposing && IkS9M3ehX7w != null)
+            if (disposing && components != null)
             {
-                IkS9M3ehX7w.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Commons;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ValdaLor.Win32;
 
 namespace EasyTaxpayer.Factor
 {
@@ -174,60 +172,78 @@ namespace EasyTaxpayer.Factor
         {
             // String == is ordinal and case-sensitive, so a code that differs only in case or
             // spacing does not match.
-            return item.Code == rMI9l69sXJ5.Text;
+            return item.Code == TXT7_serial.Text;
         }
 
         private bool MatchesCodeText2(ReturnItem item)
         {
-            return item.Code == rMI9l69sXJ5.Text;
+            return item.Code == TXT7_serial.Text;
         }
 
         private bool MatchesBarcodeText1(ReturnItem item)
         {
-            return item.Barcode == rMI9l69sXJ5.Text;
+            return item.Barcode == TXT7_serial.Text;
         }
 
         private bool MatchesBarcodeText2(ReturnItem item)
         {
-            return item.Barcode == rMI9l69sXJ5.Text;
+            return item.Barcode == TXT7_serial.Text;
         }
 
         private bool MatchesCodeText3(ReturnItem item)
         {
-            return item.Code == rMI9l69sXJ5.Text;
+            return item.Code == TXT7_serial.Text;
         }
 
         private bool MatchesCodeText4(ReturnItem item)
         {
-            return item.Code == rMI9l69sXJ5.Text;
+            return item.Code == TXT7_serial.Text;
         }
 
         private bool MatchesBarcodeText3(ReturnItem item)
         {
-            return item.Barcode == rMI9l69sXJ5.Text;
+            return item.Barcode == TXT7_serial.Text;
         }
 
         private bool MatchesBarcodeText4(ReturnItem item)
         {
-            return item.Barcode == rMI9l69sXJ5.Text;
+            return item.Barcode == TXT7_serial.Text;
         }
 
         private bool MatchesSelectedId1(ReturnItem item)
         {
             // This needs at least one selected row in kpR9lQeCffq, or SelectedItems[0] throws, and
             // the row's Tag text must parse as an int.
-            return item.Id == int.Parse(kpR9lQeCffq.SelectedItems[0].Tag.ToString());
+            return item.Id == int.Parse(LV1_returnPays.SelectedItems[0].Tag.ToString());
         }
 
         private bool MatchesSelectedId2(ReturnItem item)
         {
-            return item.Id == int.Parse(kpR9lQeCffq.SelectedItems[0].Tag.ToString());
+            return item.Id == int.Parse(LV1_returnPays.SelectedItems[0].Tag.ToString());
         }
 
         private bool MatchesProductName(ReturnItem item)
         {
             // The name must equal kTD9li1G0p3.Text exactly, including case.
-            return item.ProductName == kTD9li1G0p3.Text;
+            return item.ProductName == CMB3_codeTitle2.Text;
         }
-    }
+    
+        // Wired by the layout; their bodies stand only in ReturnAddForm.5, another version left out.
+        private void RDO1_2__t10N_CheckedChanged(object sender, EventArgs e) { }
+        private void MTXT5_tax_TextChanged(object sender, EventArgs e) { }
+        private void TXT13_surchargeR_TextChanged(object sender, EventArgs e) { }
+        private void T155_41_TextChanged(object sender, EventArgs e) { }
+        private void START3_return_Click(object sender, EventArgs e) { }
+        private void L_A_Click(object sender, EventArgs e) { }
+        private void CMB6_period_Click(object sender, EventArgs e) { }
+        private void B9_16_Click(object sender, EventArgs e) { }
+        private void B4_returnPayAdd_Click(object sender, EventArgs e) { }
+        private void B3_taxAdd_Click(object sender, EventArgs e) { }
+        private void B1_returnPayCopy_Click(object sender, EventArgs e) { }
+        private void B1_accountCopy_Click(object sender, EventArgs e) { }
+        private void B10_17_Click(object sender, EventArgs e) { }
+        private void B101_1_Click(object sender, EventArgs e) { }
+        private void V2_Form_KeyDown(object sender, KeyEventArgs e) { }
+        private void LV1_returnPays_ColumnClick(object sender, ColumnClickEventArgs e) { }
+}
 }

@@ -8,7 +8,6 @@ using ValdaLor.Controls;
 using ValdaLor.Forms;
 using EasyTaxpayer.Framework;
 using EasyTaxpayer.Products;
-using static EasyTaxpayer.Classes.Globals;
 using static EasyTaxpayer.Factor.FactorListForm;
 using static EasyTaxpayer.Factor.SellAddForm;
 using static ValdaLor.Classes.Constants;
@@ -269,7 +268,7 @@ namespace EasyTaxpayer.Factor
                 OleDbCommand Lets = new OleDbCommand(Queries[string.Empty], Connection);
                 OleDbDataReader sss = Lets.ExecuteReader();
                 sss.Read();
-                meNuMY9pulFfo8PNgF0X mInformation = new meNuMY9pulFfo8PNgF0X();
+                ProductItemClass mInformation = new ProductItemClass();
                 mInformation.Yfn9paoFLbe = (int)sss[Fields[string.Empty]];
                 mInformation.CQP9pU3Ji4T = sss[Fields[string.Empty]].ToString();
                 if (Utils.DisplayData.ShowMobile == State.TRUE && sss[Tables[string.Empty]].ToString() != string.Empty)
@@ -298,7 +297,7 @@ namespace EasyTaxpayer.Factor
                 OleDbCommand Lets = new OleDbCommand(Queries[string.Empty], Connection);
                 OleDbDataReader sss = Lets.ExecuteReader();
                 sss.Read();
-                meNuMY9pulFfo8PNgF0X mInformation = new meNuMY9pulFfo8PNgF0X();
+                ProductItemClass mInformation = new ProductItemClass();
                 mInformation.Yfn9paoFLbe = (int)sss[Fields[string.Empty]];
                 mInformation.CQP9pU3Ji4T = sss[Fields[string.Empty]].ToString();
                 if (Utils.DisplayData.FactorSelectSub == State.TRUE && sss[Conditions[string.Empty]].ToString() != string.Empty)

@@ -56,7 +56,7 @@ namespace EasyTaxpayer.Factor
                 // The list element is read out, changed and then written back at the same index.
                 // If the element type is a struct, changing the local copy alone would not update
                 // the list.
-                SellAddFastForm.meNuMY9pulFfo8PNgF0X item = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex];
+                SellAddFastForm.ProductItemClass item = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex];
 
                 item.Aol9pg5y3Um = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018240563)].ToString());
 
@@ -197,7 +197,7 @@ namespace EasyTaxpayer.Factor
 
                         finder.IOs98xfcc88 = int.Parse(YbS9Sfb3KV3.Items[index].Tag.ToString());
 
-                        if (dN29bAcDaUM.Find(new System.Predicate<SellAddFastForm.meNuMY9pulFfo8PNgF0X>(finder.fbx98jEKb0w)).mHj9pRc6wMT > 0)
+                        if (dN29bAcDaUM.Find(new System.Predicate<SellAddFastForm.ProductItemClass>(finder.fbx98jEKb0w)).mHj9pRc6wMT > 0)
                         {
                             noStoreItems = false;
 
@@ -292,7 +292,7 @@ namespace EasyTaxpayer.Factor
                         // This uses the same group id test as the earlier scan, so a row is
                         // written only for lines the earlier check counted. Each ListView item's
                         // Tag holds the product id used to find its entry in dN29bAcDaUM.
-                        if (dN29bAcDaUM.Find(new System.Predicate<SellAddFastForm.meNuMY9pulFfo8PNgF0X>(finder.Nrm98yZjksO)).mHj9pRc6wMT != 0)
+                        if (dN29bAcDaUM.Find(new System.Predicate<SellAddFastForm.ProductItemClass>(finder.Nrm98yZjksO)).mHj9pRc6wMT != 0)
                         {
                             rowNumber++;
 

@@ -7,9 +7,9 @@ namespace EasyTaxpayer.Factor
     public partial class SellAddFastForm : ValdaLor.Forms.LocalForm
     {
         private int currentId;
-        private System.Collections.Generic.List<SellAddFastForm.meNuMY9pulFfo8PNgF0X> persons = new System.Collections.Generic.List<SellAddFastForm.meNuMY9pulFfo8PNgF0X>();
-        private System.Collections.Generic.List<SellAddFastForm.meNuMY9pulFfo8PNgF0X> accounts = new System.Collections.Generic.List<SellAddFastForm.meNuMY9pulFfo8PNgF0X>();
-        private System.Collections.Generic.List<SellAddFastForm.meNuMY9pulFfo8PNgF0X> products = new System.Collections.Generic.List<SellAddFastForm.meNuMY9pulFfo8PNgF0X>();
+        private System.Collections.Generic.List<SellAddFastForm.ProductItemClass> persons = new System.Collections.Generic.List<SellAddFastForm.ProductItemClass>();
+        private System.Collections.Generic.List<SellAddFastForm.ProductItemClass> accounts = new System.Collections.Generic.List<SellAddFastForm.ProductItemClass>();
+        private System.Collections.Generic.List<SellAddFastForm.ProductItemClass> products = new System.Collections.Generic.List<SellAddFastForm.ProductItemClass>();
         private int rowCounter;
         private double totalAmount;
         private double totalDiscount;
@@ -263,7 +263,7 @@ namespace EasyTaxpayer.Factor
             System.Data.OleDb.OleDbCommand s = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(134044086 ^ 133504376), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2); System.Data.OleDb.OleDbDataReader f = s.ExecuteReader();
             while (f.Read())
             {
-                var h = new SellAddFastForm.meNuMY9pulFfo8PNgF0X();
+                var h = new SellAddFastForm.ProductItemClass();
                 // The direct (int) cast requires an integer column with no nulls; a DBNull value
                 // throws here and aborts the whole load.
                 h.Yfn9paoFLbe = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350870808)];
@@ -297,7 +297,7 @@ namespace EasyTaxpayer.Factor
             f = p.ExecuteReader();
             while (f.Read())
             {
-                var i = new SellAddFastForm.meNuMY9pulFfo8PNgF0X();
+                var i = new SellAddFastForm.ProductItemClass();
                 i.Yfn9paoFLbe = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(446740806 - -1340782928) ^ 1787471718)];
                 i.CQP9pU3Ji4T = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1950949108)].ToString();
                 // The mobile value is appended to the display text only when ShowMobile is 2 and
@@ -321,7 +321,7 @@ namespace EasyTaxpayer.Factor
                 System.Data.OleDb.OleDbCommand o = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736850005), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2); f = o.ExecuteReader();
                 while (f.Read())
                 {
-                    var m = new SellAddFastForm.meNuMY9pulFfo8PNgF0X();
+                    var m = new SellAddFastForm.ProductItemClass();
                     m.Yfn9paoFLbe = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1106006843)];
                     m.CQP9pU3Ji4T = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057682711)].ToString();
                     accounts.Add(m);

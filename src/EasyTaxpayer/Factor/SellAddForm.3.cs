@@ -132,10 +132,10 @@ namespace EasyTaxpayer.Factor
                 oleDbCommand.Parameters.AddWithValue("@TList1_FullName", PersonList[modelComboBox.SelectedIndex].ProductName);
                 oleDbCommand.Parameters.AddWithValue("@Date_", dateTimePicker.Value);
                 oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(quantityTextBox.Text));
-                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(unitPriceTextBox.Text));
+                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(weightTextBox.Text));
                 // The header Sum is pTax, not Amount multiplied by Price.
                 oleDbCommand.Parameters.AddWithValue("@Sum", this.sumFina);
-                oleDbCommand.Parameters.AddWithValue("@Description_", descriptionTextBox.Text);
+                oleDbCommand.Parameters.AddWithValue("@Description_", notesTextBox.Text);
                 if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                 {
                     oleDbCommand.Parameters.AddWithValue("@Type1", num2);
@@ -145,9 +145,9 @@ namespace EasyTaxpayer.Factor
 
                 oleDbCommand.Parameters.AddWithValue("@LogICode", User.CurrentUser.ID);
                 oleDbCommand.Parameters.AddWithValue("@LogIDate", num4);
+                oleDbCommand.Parameters.AddWithValue("@PatternCode", num5);
                 oleDbCommand.Parameters.AddWithValue("@MalyatBarArzeshAfzoode", num6);
                 oleDbCommand.Parameters.AddWithValue("@AvarezeHazineh", num7);
-                oleDbCommand.Parameters.AddWithValue("@PatternCode", num5);
                 oleDbCommand.ExecuteNonQuery();
                 // From here on pOrder holds the new OrderIndex. The item lines below use it as
                 // their FactorID, and a second save on the same form would take the update branch.
@@ -168,9 +168,9 @@ namespace EasyTaxpayer.Factor
                 oleDbCommand.Parameters.AddWithValue("@TList1_FullName", PersonList[modelComboBox.SelectedIndex].ProductName);
                 oleDbCommand.Parameters.AddWithValue("@Date_", dateTimePicker.Value);
                 oleDbCommand.Parameters.AddWithValue("@Amount", double.Parse(quantityTextBox.Text));
-                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(unitPriceTextBox.Text));
+                oleDbCommand.Parameters.AddWithValue("@Price", double.Parse(weightTextBox.Text));
                 oleDbCommand.Parameters.AddWithValue("@Sum", this.sumFina);
-                oleDbCommand.Parameters.AddWithValue("@Description_", descriptionTextBox.Text);
+                oleDbCommand.Parameters.AddWithValue("@Description_", notesTextBox.Text);
                 if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
                 {
                     oleDbCommand.Parameters.AddWithValue("@Type1", num2);
@@ -179,6 +179,7 @@ namespace EasyTaxpayer.Factor
                 }
 
                 oleDbCommand.Parameters.AddWithValue("@LogUCode", User.CurrentUser.ID);
+                oleDbCommand.Parameters.AddWithValue("@OnvaneForoosh", DBNull.Value);
                 oleDbCommand.Parameters.AddWithValue("@ID", id);
                 oleDbCommand.ExecuteNonQuery();
                 // Editing replaces the item list wholesale. Every old line for this invoice is
@@ -333,7 +334,7 @@ namespace EasyTaxpayer.Factor
             else if (e.Control.Name == "txtPrice")
             {
                 e.PerformDefault = false;
-                if (unitPriceTextBox.Text == "")
+                if (weightTextBox.Text == "")
                 {
                     e.ErrorString = "مبلغ خالی است";
                     e.ValidateOK = false;
@@ -341,7 +342,7 @@ namespace EasyTaxpayer.Factor
                 }
 
                 // Price only has to parse as a number. Zero and negative values pass this check.
-                if (!double.TryParse(unitPriceTextBox.Text, out _))
+                if (!double.TryParse(weightTextBox.Text, out _))
                 {
                     e.ErrorString = "مبلغ وارد شده صحیح نمی باشد";
                     e.ValidateOK = false;

@@ -69,14 +69,6 @@ public override string ToString() {
 		private class db { public int Qm59vGOhUsV; public bool OgT9vNUQTRI(ProductCombo p) { return p.idProduct == Qm59vGOhUsV; } }
 		private class dc { public int RP59vR4fb1V; public bool Xnn9vvxgaCI(ProductCombo p) { return p.idProduct == RP59vR4fb1V; } }
 
-		// A product's stock, read through the stored-amount query.
-		private static class ProductQuery
-		{
-			public static double Stock;
-			public static void GetProduct(int id, int unit, int store) { Stock = SalesData.SalesDataAccess.GetStoredAmount(id); }
-			public static double QueryStock(int id) { return SalesData.SalesDataAccess.GetStoredAmount(id); }
-		}
-
 		// The code without its last n characters, as a price barcode carries it.
 		private static string CutEnd(string code, int n) { return code.Length > n ? code.Substring(0, code.Length - n) : ""; }
 

@@ -1,7 +1,6 @@
 using ValdaLor.Code;
 using ValdaLor.Classes;
 using ValdaLor.Controls;
-using ValdaLor.Drawing;
 using ValdaLor.Forms;
 using EasyTaxpayer.Products;
 using System;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using ValdaLor.Code;
 using ValdaLor.Classes;
-using EasyTaxpayer.Factor.P_ProductSelect;
-using EasyTaxpayer.Class;
 
 namespace EasyTaxpayer.Factor
 {

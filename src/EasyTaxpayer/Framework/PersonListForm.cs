@@ -150,22 +150,22 @@ namespace EasyTaxpayer.Framework
                     = this.btnPrint.Visible = this.btnQuickPrint.Visible = false;
             }
 
-            if (Program.Software == Constants.Softwares.Guard)
+            if (Software.SoftSel == Constants.Softwares.Guard)
             {
                 this.btnQuickPrint.Visible = this.btnQuickPrint.Enabled = false;
             }
 
-            if (Program.Software == Constants.Softwares.Accounting || Program.Software == Constants.Softwares.AccountingPlus ||
-                Program.Software == Constants.Softwares.AS)
+            if (Software.SoftSel == Constants.Softwares.Accounting || Software.SoftSel == Constants.Softwares.AccountingPlus ||
+                Software.SoftSel == Constants.Softwares.AS)
             {
                 this.btnShowFrom.Visible = this.btnUpdateFrom.Visible = true;
             }
-            if (Program.Software == Constants.Softwares.Loan || Program.Software == Constants.Softwares.Finance)
+            if (Software.SoftSel == Constants.Softwares.Loan || Software.SoftSel == Constants.Softwares.Finance)
             {
                 this.btnShowFrom.Visible = true;
             }
 
-            if (Program.Software == Constants.Softwares.AS)
+            if (Software.SoftSel == Constants.Softwares.AS)
             {
                 this.btnExcelAs.Enabled = this.btnExcelAs.Visible = true;
                 this.btnExcel.ToolTipText = "导出到Excel";
@@ -451,9 +451,9 @@ namespace EasyTaxpayer.Framework
 
             int id = (int)this.listPeople.SelectedItems[0].Tag;
 
-            // Persons.CanDelete decides whether deletion may go ahead. When it returns false, this
+            // DeleteChecks.CanDeleteCommonRecord decides whether deletion may go ahead. When it returns false, this
             // method returns before any prompt is shown.
-            if (!Persons.CanDelete(id)) return;
+            if (!q743kdia3BXtItelWRF.DeleteChecks.CanDeleteCommonRecord(id)) return;
 
             if (MessageBoxFa.Show("确定要删除吗?", "请您确认", MessageBoxFaButtons.YesNo,
                 MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
@@ -462,8 +462,8 @@ namespace EasyTaxpayer.Framework
 
                 // In the salary editions and AS, the person's salary rows are removed before the
                 // person row itself.
-                if (Program.Software == Constants.Softwares.Salary || Program.Software == Constants.Softwares.SalaryPlus ||
-                    Program.Software == Constants.Softwares.AS)
+                if (Software.SoftSel == Constants.Softwares.Salary || Software.SoftSel == Constants.Softwares.SalaryPlus ||
+                    Software.SoftSel == Constants.Softwares.AS)
                 {
                     Database.Execute("DELETE FROM salary WHERE peoid=" + id.ToString());
                 }
@@ -498,7 +498,7 @@ namespace EasyTaxpayer.Framework
 
             // Editions that include the AS set, other than AS itself, import through this button;
             // every other edition exports. AS imports through btnExcelAs instead.
-            if (Software.HasAs() && Program.Software != Constants.Softwares.AS)
+            if (Software.HasAs() && Software.SoftSel != Constants.Softwares.AS)
             {
                 ExcelHelper.Import();
             }
@@ -530,7 +530,7 @@ namespace EasyTaxpayer.Framework
             }
             else if (e.Control && e.Alt && e.KeyCode == Keys.X)
             {
-                if (Program.Software == Constants.Softwares.AS)
+                if (Software.SoftSel == Constants.Softwares.AS)
                 {
                     this.btnExcelAs_Click(c, e);
                 }
@@ -598,7 +598,7 @@ namespace EasyTaxpayer.Framework
             // disabled.
             if (id == 1)
             {
-                if (Software.HasSalary() || Program.Software == Constants.Softwares.Guard)
+                if (Software.HasSalary() || Software.SoftSel == Constants.Softwares.Guard)
                 {
                     MessageBoxFa.Show("操作无效！", "操作结果", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;

@@ -58,9 +58,9 @@ namespace EasyTaxpayer.Framework
 
         private void UserAddForm_Load(object sender, EventArgs e)
         {
-            if (Program.Software == Constants.Softwares.Rollcall
-                || Program.Software == Constants.Softwares.SalaryPlus
-                || Program.Software == Constants.Softwares.AS)
+            if (Constants.CurrentSoftware == Constants.Softwares.Rollcall
+                || Constants.CurrentSoftware == Constants.Softwares.SalaryPlus
+                || Constants.CurrentSoftware == Constants.Softwares.AS)
             {
                 pLock.Visible = true;
             }
@@ -85,9 +85,9 @@ namespace EasyTaxpayer.Framework
             tPassword.Text = user.Password;
             chkName2.Checked = user.SaveName;
             chkPass2.Checked = user.SavePass;
-            if (Program.Software == Constants.Softwares.Rollcall
-                || Program.Software == Constants.Softwares.SalaryPlus
-                || Program.Software == Constants.Softwares.AS)
+            if (Constants.CurrentSoftware == Constants.Softwares.Rollcall
+                || Constants.CurrentSoftware == Constants.Softwares.SalaryPlus
+                || Constants.CurrentSoftware == Constants.Softwares.AS)
             {
                 if (user.LockDateTime == "0")
                     chkLockEdiit.Checked = true;
@@ -148,9 +148,9 @@ namespace EasyTaxpayer.Framework
             }
             string lockdate = "";
             string LockParam = "";
-            if (Program.Software == Constants.Softwares.Rollcall
-                || Program.Software == Constants.Softwares.SalaryPlus
-                || Program.Software == Constants.Softwares.AS)
+            if (Constants.CurrentSoftware == Constants.Softwares.Rollcall
+                || Constants.CurrentSoftware == Constants.Softwares.SalaryPlus
+                || Constants.CurrentSoftware == Constants.Softwares.AS)
             {
                 lockdate = "";
                 if (chkLockEdiit.Checked)

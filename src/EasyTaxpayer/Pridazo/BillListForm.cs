@@ -164,7 +164,7 @@ namespace EasyTaxpayer.Pridazo
                 items[i++] = dr["factorNo"].ToString();
                 items[i++] = dr["customerCode"].ToString();
                 items[i++] = dr["customerTitle"].ToString();
-                items[i++] = TextTools.DateToString(DateTime.Parse(dr["factorDate"].ToString()));
+                items[i++] = Utilities.PersianConvert.ToDisplayDate(DateTime.Parse(dr["factorDate"].ToString()));
                 items[i++] = Utils.ToNumberStringList(double.Parse(dr["discount"].ToString()), true);
                 items[i++] = Utils.ToNumberStringList(double.Parse(dr["vat"].ToString()), true) + selectDate;
                 items[i++] = Utils.ToNumberStringList(double.Parse(dr["pay"].ToString()), true) + selectDate2;
@@ -516,7 +516,7 @@ namespace EasyTaxpayer.Pridazo
             double total = 0;
             double itemAmount = 0;
             lvList.Items.Clear();
-            string st = TextTools.NormalizeSearchText(tbSearch.Text);
+            string st = Utilities.PersianConvert.NormalizeText(tbSearch.Text);
             // An empty search restores every row and the full total without parsing again.
             if (string.IsNullOrEmpty(st))
             {
@@ -528,7 +528,7 @@ namespace EasyTaxpayer.Pridazo
                 foreach (ListViewItem item in ListLastItems)
                     for (int i = 0; i < item.SubItems.Count; i++)
                     {
-                        if (TextTools.NormalizeSearchText(item.SubItems[i].Text).Contains(st))
+                        if (Utilities.PersianConvert.NormalizeText(item.SubItems[i].Text).Contains(st))
                         {
                             lvList.Items.Add(item);
                             // Rows whose amount cell cannot be parsed are still shown but add

@@ -80,10 +80,9 @@ namespace EasyTaxpayer.Pridazo
 			
 			Utils.OpenConnection();
 			// The table name comes only from the fixed switch above, never from user text; the two
-			// dates are passed separately for GetDateCmd to place into {0} and {1}, and the ORDER
-			// BY suffix is appended after them.
-			OleDbDataReader r = Utils.GetDateCmd("SELECT * FROM " + docTableName + " WHERE DocDate BETWEEN {0} AND {1}",
-			                                     " ORDER BY DocDate DESC",
+			// dates are the parameters GetDateCmd adds, in order (the end date one day on).
+			OleDbDataReader r = Utils.GetDateCmd("SELECT * FROM " + docTableName + " WHERE DocDate BETWEEN ? AND ? ORDER BY DocDate DESC",
+			                                     "",
 			                                     beginDate,
 			                                     endDate).ExecuteReader();
 			while (r.Read())

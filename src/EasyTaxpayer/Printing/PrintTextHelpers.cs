@@ -3,16 +3,16 @@ using System;
 namespace FormatHelpers;
 
 /// <summary>
-/// The text helpers of the invoice builders under the names FactorReportBuilder calls: digits in
-/// the display language (PersianConvert), today's date, and the empty-cell test that hides a column.
+/// ValdaLor.Code.StringHelper (text and values encoded for the printed HTML, the empty-cell test)
+/// and today's date under the names FactorReportBuilder calls.
 /// </summary>
 internal static class ReminderFormatting
 {
-    public static string EscapeText(string text) => EasyTaxpayer.Utilities.PersianConvert.ConvertDigits(text);
-    public static string FormatText(string text) => EasyTaxpayer.Utilities.PersianConvert.ConvertDigits(text);
-    public static string NormalizeText(string text) => EasyTaxpayer.Utilities.PersianConvert.ConvertDigits(text);
-    public static string FormatAmount(string text) => EasyTaxpayer.Utilities.PersianConvert.ConvertDigits(text);
-    public static string FormatDate(DateTime date) => EasyTaxpayer.Utilities.PersianConvert.ConvertDateDigits(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(date));
-    public static bool IsEmpty(string text) => string.IsNullOrWhiteSpace(text) || text.Trim() == "0";
-    public static bool IsBlank(string text) => IsEmpty(text);
+    public static string EscapeText(string text) => ValdaLor.Code.StringHelper.PrintText(text);
+    public static string FormatText(string text) => ValdaLor.Code.StringHelper.PrintText(text);
+    public static string NormalizeText(string text) => ValdaLor.Code.StringHelper.PrintValue(text);
+    public static string FormatAmount(string text) => ValdaLor.Code.StringHelper.PrintValue(text);
+    public static string FormatDate(DateTime date) => EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(date);
+    public static bool IsEmpty(string text) => ValdaLor.Code.StringHelper.IsEmpty(text);
+    public static bool IsBlank(string text) => ValdaLor.Code.StringHelper.IsEmpty(text);
 }

@@ -1138,7 +1138,7 @@ namespace EasyTaxpayer.Printing
             }
             if (contact != "")
             {
-                contact = contact.Substring(0, contact.Length - 3);
+                contact = contact.TrimEnd(' ', ';');
             }
             string result = "";
             // Thermal prints join the name and contacts with a space. Other print types separate

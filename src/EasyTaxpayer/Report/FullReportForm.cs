@@ -15,6 +15,7 @@ using Button = System.Windows.Forms.Button;
 using CheckBox = System.Windows.Forms.CheckBox;
 using ComboBox = System.Windows.Forms.ComboBox;
 using Constants = ValdaLor.Classes.Constants;
+using Settings = EasyTaxpayer.Properties.Settings;
 using ToolTip = System.Windows.Forms.ToolTip;
 using ToolStripItemImageScaling = System.Windows.Forms.ToolStripItemImageScaling;
 using ToolStripItemDisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle;

@@ -305,7 +305,7 @@ namespace EasyTaxpayer.Report
                 dataList.Add(row);
             }
             oleDbDataReader.Close();
-            Code.Database.Connection.Close();
+            Database.Connection.Close();
             wbReport.DocumentText = Printing.ReportHtml.BuildReport(text, listHeaderText, dataList, null, orientationLandscape, null);
         }
 

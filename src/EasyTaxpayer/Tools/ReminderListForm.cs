@@ -60,7 +60,7 @@ namespace EasyTaxpayer.Tools
 
             Utils.OpenConnection();
 
-            OleDbCommand cmd = Utils.GetDateCmd("reminder", "importantDate", fromDate, toDate);
+            OleDbCommand cmd = Utils.GetDateCmd("SELECT * FROM reminder WHERE 1=1 @FIELD", "importantDate", fromDate, toDate);
             OleDbDataReader rdr = cmd.ExecuteReader();
 
             while (rdr.Read())

@@ -40,7 +40,7 @@ namespace ValdaLor.Classes
             msg += msgWriteLine + "UserName: " + Code.Utils.DisplayData.LoginUser;
             msg += msgWriteLine + "Version: " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
             msg += msgWriteLine + "OS: " + WinHelper.GetWindowsVersion(false);
-            msg += msgWriteLine + "DateSolar: " + Code.WinHelpers.SolarConvertDateToString(DateTime.Now);
+            msg += msgWriteLine + "DateSolar: " + global::EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Now);
             // hh is the 12-hour clock, so morning and evening entries show the same hour.
             msg += msgWriteLine + "Date: " + DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss");
             msg += msgWriteLine + "Date: " + DateTime.Now.ToString("yyyyMMdd-hh:mm:ss");

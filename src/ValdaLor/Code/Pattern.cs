@@ -1,6 +1,7 @@
 using System.Data.OleDb;
 using System;
 using System.Globalization;
+using ValdaLor.Classes;
 using static ValdaLor.Classes.Constants;
 
 namespace ValdaLor.Code {
@@ -67,10 +68,10 @@ namespace ValdaLor.Code {
          dr.Close();
          EasyTaxPayerForm.AppConnection.Close();
 
-         char[] seps = Utils.SepRows;
+         string[] seps = Utils.SepRows;
          string[] ss = str.Split(seps, StringSplitOptions.RemoveEmptyEntries);
          for (int i = 0; i < ss.Length; i++) {
-            char[] cols = Utils.SepCols;
+            string[] cols = Utils.SepCols;
             string[] s = ss[i].Split(cols, StringSplitOptions.None);
             int number;
             // A non-numeric first field stops the whole load, leaving the remaining patterns at
@@ -102,15 +103,15 @@ namespace ValdaLor.Code {
       }
 
       /// <summary>
-      /// Writes six newline-separated fields per pattern. ReadDB splits on Utils.SepRows and
-      /// Utils.SepCols, so those must match this layout.
+      /// Writes six fields per pattern, separated by Utils.SepCol, and the patterns by
+      /// Utils.SepRow: the separators ReadDB splits on.
       /// </summary>
       public static void SaveDB() {
-         string sep = "\n";
+         string sep = Utils.SepCol;
          Utils.OpenConnection();
          string prms = "";
          foreach (Pattern p in Constants.Patterns) {
-            if (prms != "") prms += sep;
+            if (prms != "") prms += Utils.SepRow;
             prms += p.ID.ToString() + sep;
             prms += p.PatternCode + sep;
             prms += p.ResetCode + sep;

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Text.RegularExpressions;
+using EasyTaxpayer;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using System.Linq;
@@ -105,7 +106,7 @@ namespace ValdaLor.Code
                         return true;
                     }
                     DataAccess.myConnectionLocal.Open();
-                    DataAccess.SendLogInfo(ValdaLorEncryption.Dscrc("KMDPzkPqdt"));
+                    ValdaLor.Classes.LogHelper.SaveTextLog(ValdaLorEncryption.Dscrc("KMDPzkPqdt"));
                     DataAccess.myConnectionLocal.Close();
                 }
                 catch

@@ -87,3 +87,24 @@ public partial class Utils
         }
     }
 }
+
+/// <summary>
+/// Utils.InitValues reads the defaults and the filters through DB. Which rows they are is named
+/// nowhere in the source (no table, no caller of their values), so there is nothing to read.
+/// </summary>
+public static class DB
+{
+    public static void ReadDefaults()
+    {
+    }
+
+    public static void ReadFilters()
+    {
+    }
+}
+
+/// <summary>The person pictures are JPEG files (PersonAddForm's thumbnails).</summary>
+public static class Pics
+{
+    public const string Ext = ".jpg";
+}

@@ -1,5 +1,6 @@
 using ValdaLor.Classes;
 using ValdaLor.Controls;
+using EasyTaxpayer;
 using EasyTaxpayer.About;
 using Microsoft.Win32;
 using System;

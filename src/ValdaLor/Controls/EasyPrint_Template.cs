@@ -1,4 +1,3 @@
-using EasySignatureControl;
 using ValdaLor.Code;
 using System;
 using System.Collections.Generic;

@@ -17,6 +17,12 @@ namespace ValdaLor.Entities
         int id;
         string name;
 
+        public Entity(int id, string name)
+        {
+            this.id = id;
+            this.name = name;
+        }
+
         #region [IEntity Members]
 
         public int ID

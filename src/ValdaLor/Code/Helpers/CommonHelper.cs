@@ -25,7 +25,7 @@ namespace ValdaLor.Code.Helpers
             {
                 return c.ToString("BE yyyy/MM/dd");
             }
-            return c.ToString("yyyy/MM/dd") + " ق.ظ " + DateConverter.GetTimeText(c);
+            return c.ToString("yyyy/MM/dd") + " ق.ظ " + global::EasyTaxpayer.Utilities.PersianConvert.ToTimeString(c);
         }
 
         /// <summary>

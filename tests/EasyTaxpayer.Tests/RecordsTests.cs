@@ -1,0 +1,242 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+
+namespace EasyTaxpayer.Tests;
+
+/// <summary>
+/// Units, reminders, users, services and persons through the main window's items and the forms' own handlers,
+/// each test on a fresh data file made from the shipped schema.
+/// </summary>
+public class RecordsTests : IDisposable
+{
+    private readonly string name = "RecordsTests-" + Guid.NewGuid().ToString("N");
+    private readonly OleDbConnection connection = DataAccess.Connection, localConnection = DataAccess.LocalConnection;
+    private readonly User currentUser = User.CurrentUser;
+    private readonly MainForm main = TestApp.Main;
+
+    public RecordsTests()
+    {
+        DataAccess.Connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + name + ".mdb;Jet OLEDB:Database Password=");
+        DataAccess.LocalConnection = new OleDbConnection(DataAccess.Connection.ConnectionString);
+        TestApp.Messages.Clear();
+    }
+
+    public void Dispose()
+    {
+        TestApp.Ui(() => { foreach (Form f in main.MdiChildren) f.Close(); });
+        DataAccess.Connection.Close();
+        File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".mdb"));
+        DataAccess.Connection = connection;
+        DataAccess.LocalConnection = localConnection;
+        User.CurrentUser = currentUser;
+    }
+
+    private static T Field<T>(object form, string field) =>
+        (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+    /// <summary>Clicks a handler that opens a dialog, and gives back the dialog once it shows.</summary>
+    private static T ClickForDialog<T>(Control form, string handler) where T : Form
+    {
+        TestApp.Ui(() => form.BeginInvoke(new Action(() =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty }))));
+        for (int i = 0; i < 200; i++)
+        {
+            T dialog = TestApp.Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible));
+            if (dialog != null)
+                return dialog;
+            Thread.Sleep(50);
+        }
+        throw new TimeoutException(typeof(T).Name + " did not open");
+    }
+
+    /// <summary>Clicks the dialog's button and waits until the dialog is gone and its opener has gone on.</summary>
+    private static void ClickAndWaitClosed<T>(T dialog, string handler) where T : Form
+    {
+        TestApp.Click(dialog, handler);
+        for (int i = 0; i < 200 && TestApp.Ui(() => Application.OpenForms.OfType<T>().Any()); i++)
+            Thread.Sleep(50);
+    }
+
+    private static string[] Rows(ListView list, int column) =>
+        TestApp.Ui(() => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToArray());
+
+    private static object Scalar(string sql) => TestApp.Ui(() =>
+    {
+        Utils.OpenConnection();
+        object value = DataAccess.getCommandString(sql);
+        DataAccess.Connection.Close();
+        return value;
+    });
+
+    private Framework.UnitListForm AddUnit(string unitName)
+    {
+        Framework.UnitListForm list = TestApp.Open<Framework.UnitListForm>();
+        Framework.UnitAddForm form = ClickForDialog<Framework.UnitAddForm>(list, "tsbNew_Click");
+        TestApp.Ui(() => Field<TextBox>(form, "txtName").Text = unitName);
+        ClickAndWaitClosed(form, "btnOK_Click");
+        return list;
+    }
+
+    [Fact]
+    public void AUnitIsAddedAndAUsedUnitCannotBeDeleted()
+    {
+        TestApp.Click(main, "companyMenuItem_Click");
+        AddUnit("عدد");
+        Framework.UnitListForm list = AddUnit("کیلوگرم");
+        ListView units = Field<ListView>(list, "lvMain");
+        Assert.Equal(new[] { "عدد", "کیلوگرم" }, Rows(units, 0));
+
+        int id = Convert.ToInt32(Scalar("SELECT UnitID FROM tblUnits WHERE UnitName = 'کیلوگرم'"));
+        TestApp.Ui(() => { Utils.OpenConnection(); DataAccess.setCommand("INSERT INTO tblQuantities (UnitID) VALUES (" + id + ")"); DataAccess.Connection.Close(); });
+        TestApp.Ui(() => units.Items[1].Selected = true);
+        TestApp.Click(list, "tsbDelete_Click");
+
+        Assert.Contains("این رکورد در کالاها ثبت شده است و قابل حذف شدن نیست", TestApp.Messages);
+        Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblUnits")));
+    }
+
+    [Fact]
+    public void AnUnusedUnitIsDeleted()
+    {
+        TestApp.Click(main, "companyMenuItem_Click");
+        AddUnit("عدد");
+        Framework.UnitListForm list = AddUnit("متر");
+        TestApp.Ui(() => Field<ListView>(list, "lvMain").Items[1].Selected = true);
+        TestApp.Answer = DialogResult.Yes;
+        TestApp.Click(list, "tsbDelete_Click");
+
+        Assert.Equal(new[] { "عدد" }, Rows(Field<ListView>(list, "lvMain"), 0));
+        Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblUnits")));
+    }
+
+    [Fact]
+    public void AReminderIsAddedAndShowsInTheReminderList()
+    {
+        TestApp.Click(main, "remindMenu_Click");
+        Tools.ReminderListForm list = TestApp.Open<Tools.ReminderListForm>();
+        Tools.ReminderAddForm form = ClickForDialog<Tools.ReminderAddForm>(list, "tsBtnAdd_Click");
+        TestApp.Ui(() =>
+        {
+            Field<TextBox>(form, "txtID").Text = "12";
+            Field<TextBox>(form, "txtTitle").Text = "تماس با مشتری";
+        });
+        ClickAndWaitClosed(form, "btnSave_Click");
+
+        ListView reminders = Field<ListView>(list, "lstMain");
+        for (int i = 0; i < 100 && Rows(reminders, 2).Length == 0; i++) Thread.Sleep(50);
+        Assert.Equal(new[] { "تماس با مشتری" }, Rows(reminders, 2));
+    }
+
+    [Fact]
+    public void AReminderWithANonNumericIdIsRefused()
+    {
+        Tools.ReminderAddForm form = TestApp.Ui(() => new Tools.ReminderAddForm(0));
+        TestApp.Ui(() =>
+        {
+            Field<TextBox>(form, "txtID").Text = "دوازده";
+            Field<TextBox>(form, "txtTitle").Text = "تماس";
+        });
+        TestApp.Click(form, "btnSave_Click");
+
+        Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Reminder")));
+    }
+
+    [Fact]
+    public void AUserIsAddedWithAccessToOneScreenAndChangesThePassword()
+    {
+        TestApp.Click(main, "ChangeUsersMenuItem_Click");
+        Framework.UserListForm list = TestApp.Open<Framework.UserListForm>();
+        Framework.UserAddForm form = ClickForDialog<Framework.UserAddForm>(list, "tsbNew_Click");
+        string allowed = TestApp.Ui(() =>
+        {
+            Field<TextBox>(form, "tName").Text = "علی";
+            Field<TextBox>(form, "tUserName").Text = "ali";
+            Field<TextBox>(form, "tPassword").Text = "1";
+            TreeNode[] screens = Field<TreeView>(form, "fTreeView").Nodes.Cast<TreeNode>().SelectMany(p => p.Nodes.Cast<TreeNode>()).ToArray();
+            foreach (TreeNode screen in screens.Skip(1)) screen.Checked = false;
+            return screens[0].Tag.ToString();
+        });
+        ClickAndWaitClosed(form, "btnOK_Click");
+
+        User ali = User.GetList(true).Single(u => u.UserName == "ali");
+        Assert.DoesNotContain(UserAccess.GetList(ali.ID), a => a.FormTag == allowed);
+        Assert.NotEmpty(UserAccess.GetList(ali.ID));
+
+        User.CurrentUser = ali;
+        Framework.UserPassForm pass = ClickForDialog<Framework.UserPassForm>(main, "passwordMenu_Click");
+        TestApp.Ui(() =>
+        {
+            Field<TextBox>(pass, "txtPass").Text = "1";
+            Field<TextBox>(pass, "txtPass1").Text = "2";
+            Field<TextBox>(pass, "txtPass2").Text = "2";
+        });
+        ClickAndWaitClosed(pass, "BtnOK_Click");
+
+        Assert.Equal("2", User.Get(ali.ID).Password);
+    }
+
+    [Fact]
+    public void APasswordIsNotChangedWithAWrongOldPassword()
+    {
+        User.Insert(new User(0, "reza") { Password = "1", FirstName = "رضا" });
+        User reza = User.GetList(true).Single(u => u.UserName == "reza");
+        User.CurrentUser = reza;
+        Framework.UserPassForm pass = TestApp.Ui(() => new Framework.UserPassForm(reza.ID));
+        TestApp.Ui(() =>
+        {
+            pass.Show();
+            Field<TextBox>(pass, "txtPass").Text = "9";
+            Field<TextBox>(pass, "txtPass1").Text = "2";
+            Field<TextBox>(pass, "txtPass2").Text = "2";
+        });
+        TestApp.Click(pass, "BtnOK_Click");
+        TestApp.Ui(() => pass.Close());
+
+        Assert.Equal("1", User.Get(reza.ID).Password);
+    }
+
+    [Fact]
+    public void AServiceIsAddedAndListed()
+    {
+        TestApp.Ui(() => { Utils.OpenConnection(); DataAccess.setCommand("INSERT INTO fendenix_hizmet_ceza_orani_tablosu (kisa_aciklamasi) VALUES ('بدون جریمه')"); DataAccess.Connection.Close(); });
+        TestApp.Click(main, "serviceMenuItem_Click");
+        Products.ServiceListForm list = TestApp.Open<Products.ServiceListForm>();
+        Products.ServiceAddForm form = ClickForDialog<Products.ServiceAddForm>(list, "AddButton_Click");
+        TestApp.Ui(() =>
+        {
+            Field<TextBox>(form, "serviceNameTextBox").Text = "نصب";
+            Field<TextBox>(form, "invoiceAmountTextBox").Text = "1000";
+            Field<TextBox>(form, "vatAmountTextBox").Text = "90";
+            Field<TextBox>(form, "quantityTextBox").Text = "9";
+            Field<TextBox>(form, "delayRateTextBox").Text = "1";
+            Field<TextBox>(form, "lateFeeAmountTextBox").Text = "1";
+        });
+        ClickAndWaitClosed(form, "saveButton_Click");
+
+        ListView services = Field<ListView>(list, "List");
+        for (int i = 0; i < 100 && Rows(services, 0).Length == 0; i++) Thread.Sleep(50);
+        Assert.Contains("نصب", TestApp.Ui(() => services.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()));
+    }
+
+    [Fact]
+    public void AddingAPersonWithAnEmptyNameIsRefusedWithTheFormsMessage()
+    {
+        Framework.PersonAddForm form = TestApp.Ui(() => new Framework.PersonAddForm(0, -1));
+        TestApp.Click(form, "SaveButton_Click");
+
+        TestApp.Ui(() =>
+        {
+            ErrorProvider errors = Field<ErrorProvider>(Field<ValdaLor.Controls.ValidatorExtender>(form, "validatorExtender"), "errors");
+            Assert.Equal("لطفا نام خانوادگی را وارد نمائید", errors.GetError(Field<TextBox>(form, "certNumTextBox")));
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+        });
+    }
+}

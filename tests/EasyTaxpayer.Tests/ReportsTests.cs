@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OfficeOpenXml;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+
+namespace EasyTaxpayer.Tests;
+
+/// <summary>
+/// The reports through the main window's items and the report forms' own buttons. WebBrowser has no
+/// engine under Mono, so the HTML is read from the builder the forms render through.
+/// </summary>
+public class ReportsTests
+{
+    private static T Field<T>(object form, string name) =>
+        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+    private static Report.UserLogReportForm OpenAccessLog()
+    {
+        MainForm main = TestApp.Main;
+        TestApp.Click(main, "accessLogMenuItem_Click");
+        return TestApp.Open<Report.UserLogReportForm>();
+    }
+
+    /// <summary>Shows the access-log report and gives back its header and the rows of this test's logs.</summary>
+    private static (List<string> header, List<string[]> rows, string html) Show(Report.UserLogReportForm form, string mark)
+    {
+        TestApp.Click(form, "btnShow_Click");
+        return TestApp.Ui(() =>
+        {
+            List<string> header = Field<List<string>>(form, "tableHeader");
+            List<string[]> rows = Field<List<string[]>>(form, "tables").Where(r => r.Any(c => c != null && c.Contains(mark))).ToList();
+            return (header, rows, Printing.ReportHtml.BuildReport("", header, rows, null, true, null));
+        });
+    }
+
+    private static string AddLogs(params string[] names)
+    {
+        string mark = Guid.NewGuid().ToString("N").Substring(0, 8);
+        TestApp.Ui(() =>
+        {
+            foreach (string name in names)
+                Log.Insert(new Log { Name = name + mark, Type = 1, Desc = "desc" + mark, DateAndTime = DateTime.Now });
+        });
+        return mark;
+    }
+
+    [Fact]
+    public void AccessLogReportShowsTheLogRows()
+    {
+        _ = TestApp.Main;
+        string mark = AddLogs("a", "b");
+        Report.UserLogReportForm form = OpenAccessLog();
+
+        var (header, rows, html) = Show(form, mark);
+
+        Assert.Equal(5, header.Count);
+        Assert.Equal(2, rows.Count);
+        Assert.Contains("a" + mark, html);
+        Assert.Contains("b" + mark, html);
+        Assert.Contains("desc" + mark, html);
+        TestApp.Ui(() => form.Close());
+    }
+
+    [Fact]
+    public void HidingAColumnDropsItAndTheChoiceIsKeptWhenTheReportOpensAgain()
+    {
+        _ = TestApp.Main;
+        string mark = AddLogs("c");
+        Report.UserLogReportForm form = OpenAccessLog();
+        TestApp.Ui(() => Field<CheckedListBox>(form, "lsbColumns").SetItemChecked(4, false));
+
+        var (header, rows, html) = Show(form, mark);
+        Assert.Equal(4, header.Count);
+        Assert.DoesNotContain("desc" + mark, html);
+        Assert.Contains("c" + mark, html);
+
+        TestApp.Click(form, "tsbSaveSort_Click");
+        TestApp.Ui(() => form.Close());
+        Report.UserLogReportForm again = OpenAccessLog();
+        TestApp.Ui(() =>
+        {
+            CheckedListBox columns = Field<CheckedListBox>(again, "lsbColumns");
+            Assert.False(columns.GetItemChecked(4));
+            Assert.True(columns.GetItemChecked(2));
+            columns.SetItemChecked(4, true);
+        });
+        TestApp.Click(again, "tsbSaveSort_Click");
+        TestApp.Ui(() => again.Close());
+    }
+
+    [Fact]
+    public void SortingByTheNameColumnOrdersTheRowsBothWays()
+    {
+        _ = TestApp.Main;
+        string mark = AddLogs("b", "c", "a");
+        Report.UserLogReportForm form = OpenAccessLog();
+        TestApp.Ui(() => Field<ComboBox>(form, "cbxField1").SelectedIndex = 1);
+
+        var (_, rows, _) = Show(form, mark);
+        Assert.Equal(new[] { "a", "b", "c" }.Select(n => n + mark), rows.Select(r => r[2]));
+
+        TestApp.Click(form, "Level1Asc_Click");
+        (_, rows, _) = Show(form, mark);
+        Assert.Equal(new[] { "c", "b", "a" }.Select(n => n + mark), rows.Select(r => r[2]));
+        TestApp.Ui(() => form.Close());
+    }
+
+    [Fact]
+    public void ExcelExportWritesTheReportRows()
+    {
+        _ = TestApp.Main;
+        string mark = AddLogs("x", "y");
+        Report.UserLogReportForm form = OpenAccessLog();
+        var (header, rows, _) = Show(form, mark);
+        string path = Path.Combine(Path.GetTempPath(), "report-" + mark + ".xlsx");
+
+        Utils.ExportExcel(path, header, rows);
+
+        using (ExcelPackage package = new(new FileInfo(path)))
+        {
+            ExcelWorksheet sheet = package.Workbook.Worksheets[1];
+            Assert.Equal(header[2], sheet.Cells[1, 3].Text);
+            Assert.Equal("x" + mark, sheet.Cells[2, 3].Text);
+            Assert.Equal("y" + mark, sheet.Cells[3, 3].Text);
+            Assert.Equal("desc" + mark, sheet.Cells[3, 5].Text);
+        }
+        File.Delete(path);
+        TestApp.Ui(() => form.Close());
+    }
+
+    [Fact]
+    public void ReportTotalsRowAndCaptionsAreInTheHtml()
+    {
+        _ = TestApp.Main;
+        string html = TestApp.Ui(() => Printing.ReportHtml.BuildReport("عنوان", new List<string> { "ردیف", "مبلغ" },
+            new List<string[]> { new[] { "1", "100" }, new[] { "2", "250" } }, new[] { "جمع", "350" }, false, null));
+        Assert.Contains("مبلغ", html);
+        Assert.Contains("250", html);
+        Assert.Contains("350", html);
+    }
+
+    [Fact]
+    public void PersonInfoJoinsTheShownContactsByPrintType()
+    {
+        _ = TestApp.Main;
+        TestApp.Ui(() =>
+        {
+            DisplayInfo d = Utils.DisplayData;
+            int tel = d.FactorTel, mobile = d.FactorMobile, address = d.FactorAddress;
+            d.FactorTel = 2;
+            d.FactorMobile = 1;
+            d.FactorAddress = 2;
+            Assert.Equal("Ali 021; Tehran", Printing.ReportHtml.GetPersonInfo("Ali", "021", "0912", "Tehran", PrintTypes.Thermal));
+            Assert.Equal("Ali; 021; Tehran;", Printing.ReportHtml.GetPersonInfo("Ali", "021", "0912", "Tehran", PrintTypes.A5));
+            Assert.Equal("Ali", Printing.ReportHtml.GetPersonInfo("Ali", " ", "0912", "", PrintTypes.A5));
+            d.FactorTel = tel;
+            d.FactorMobile = mobile;
+            d.FactorAddress = address;
+        });
+    }
+}
