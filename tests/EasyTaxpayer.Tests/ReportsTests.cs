@@ -121,7 +121,7 @@ public class ReportsTests
         var (header, rows, _) = Show(form, mark);
         string path = Path.Combine(Path.GetTempPath(), "report-" + mark + ".xlsx");
 
-        Utils.ExportExcel(path, header, rows);
+        TestApp.Ui(() => Utils.ExportExcel(path, header, rows));
 
         using (ExcelPackage package = new(new FileInfo(path)))
         {
@@ -133,6 +133,19 @@ public class ReportsTests
         }
         File.Delete(path);
         TestApp.Ui(() => form.Close());
+    }
+
+    [Fact]
+    public void SellInvoiceReportOpensFromTheMainWindowUnderItsTitle()
+    {
+        MainForm main = TestApp.Main;
+        TestApp.Click(main, "ReportFactorsUp_Click");
+        Report.AllFactorReportForm form = TestApp.Open<Report.AllFactorReportForm>();
+        TestApp.Ui(() =>
+        {
+            Assert.Equal("گزارش کلیه فاکتور های فروش", form.Text);
+            form.Close();
+        });
     }
 
     [Fact]

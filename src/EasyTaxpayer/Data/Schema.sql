@@ -289,3 +289,45 @@ CREATE TABLE Invoice_Basic (Invoice_Id INT, OprDate DATETIME, CustomerName TEXT,
 CREATE TABLE Taxpayers (ID INT, Nazong TEXT);
 CREATE TABLE SaleTypes (ID INT, Name TEXT);
 CREATE TABLE Accounts (AccountNumber TEXT);
+
+-- part: invoices (continued)
+-- BackAddForm (sales return) loads its lists and an opened return from these.
+CREATE TABLE tblProject (ProjectID INT, ProjectCode TEXT, ProjectName TEXT, Address TEXT, EconomicNumber TEXT,
+    MaxCre DOUBLE, Tel TEXT, NationalID TEXT, RegNo DOUBLE, NoBuy INT, PostalCode TEXT, Fax TEXT, Balance DOUBLE,
+    Description TEXT, RegistrationCode TEXT);
+CREATE TABLE tblDesign_F (ProjectDesignID INT, ProjectDesignCode TEXT, ProjectDesignName TEXT, Mobile TEXT,
+    ProjectTypeID INT);
+CREATE TABLE tblStore (StoreID INT, StoreCode TEXT, StoreName TEXT, Activity BIT);
+CREATE TABLE tblSellBack (SellBackID INT, SellBackSerial TEXT, SellBackDate DATETIME, ProjectDesignID INT,
+    ProjectID INT, Discount DOUBLE, Additions DOUBLE, DiscountFactor DOUBLE, Note TEXT, StoreID INT);
+CREATE TABLE tblSellBackItems (SellBackID INT, FactorID INT, EachBuyPrice DOUBLE, Number DOUBLE, PlusNumber DOUBLE,
+    DiscountPercent DOUBLE, Note TEXT, ChargeFactor TEXT, Barcode TEXT, FactorCode TEXT, FactorYear TEXT);
+CREATE TABLE tblFollowerFactor (FactorID INT, FactorSerial TEXT);
+-- ReturnAddForm (purchase return) loads from Customers, Patterns, Computers, Returns, ReturnInvoiceItems and saves
+-- to fpatBuyBacks / fpatBuyBackGoods; Customers and Patterns stand above under other parts' columns.
+ALTER TABLE Customers ADD COLUMN CustomerID INT;
+ALTER TABLE Customers ADD COLUMN CustomerName TEXT;
+ALTER TABLE Customers ADD COLUMN Mobile TEXT;
+ALTER TABLE Customers ADD COLUMN AccountCode TEXT;
+ALTER TABLE Customers ADD COLUMN BankName TEXT;
+ALTER TABLE Customers ADD COLUMN Balance DOUBLE;
+ALTER TABLE Customers ADD COLUMN CategoryID INT;
+ALTER TABLE Customers ADD COLUMN Address TEXT;
+ALTER TABLE Customers ADD COLUMN AccountHolder TEXT;
+ALTER TABLE Customers ADD COLUMN Enabled BIT;
+ALTER TABLE Patterns ADD COLUMN PatternID INT;
+ALTER TABLE Patterns ADD COLUMN PatternName TEXT;
+ALTER TABLE Patterns ADD COLUMN Mobile TEXT;
+ALTER TABLE Patterns ADD COLUMN Address TEXT;
+ALTER TABLE Patterns ADD COLUMN Enabled BIT;
+CREATE TABLE Computers (ID INT, Name TEXT);
+CREATE TABLE Returns (ReturnID INT, NewCode TEXT, PatternID INT, CustomerID INT, Comment TEXT, Mode INT, Cost1 DOUBLE,
+    Count1 DOUBLE, Cost DOUBLE, Cost2 DOUBLE, Cost3 DOUBLE, ReturnDate DATETIME);
+CREATE TABLE ReturnInvoiceItems (ReturnInvoiceItemID INT, ReturnID INT, MainInvoiceItemID INT, Count2 DOUBLE,
+    Count3 DOUBLE);
+CREATE TABLE FactorPatterns (number INT, ParentID INT, type INT);
+CREATE TABLE fpatBuyBacks (ID INT, SN TEXT, CustomerID INT, [date] DATETIME, leftAmount DOUBLE, LastPaid DOUBLE,
+    grade DOUBLE, remark TEXT, isSold BIT, valid BIT, CompanyID INT, ScoreSource INT, CreateTime DATETIME,
+    CreateUser INT);
+CREATE TABLE fpatBuyBackGoods (SN INT, buyBackID INT, goodsID INT, grade DOUBLE, rasgrade DOUBLE, frate DOUBLE,
+    amount DOUBLE, remark TEXT, bakAmount DOUBLE);

@@ -23,44 +23,44 @@ namespace EasyTaxpayer.Factor
         /// Handles validation for each input on the form. Every branch sets PerformDefault to false
         /// so only these checks apply, and the first failing check sets the message and returns.
         /// </summary>
-        private void Vali_Validate(object c, ValidateProEventArgs e)
+        private void ValidatorExtender4_ValidatePro(object c, ValidateProEventArgs e)
         {
-            if (e.Control.Name == GUQ9WQRxNVu.Name)
+            if (e.Control.Name == innerPurchaseCompleteDescriptionBox1.Name)
             {
                 e.PerformDefault = false;
-                if (GUQ9WQRxNVu.Text == "")
+                if (innerPurchaseCompleteDescriptionBox1.Text == "")
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.IsNull;
                     e.ValidateOK = false;
                     return;
                 }
-                if (GUQ9WQRxNVu.SelectedIndex == -1)
+                if (innerPurchaseCompleteDescriptionBox1.SelectedIndex == -1)
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.NotFind;
                     e.ValidateOK = false;
                     return;
                 }
             }
-            else if (e.Control.Name == GYf9WO1HEaj.Name)
+            else if (e.Control.Name == innerPurchaseCompleteDescriptionBox2.Name)
             {
                 e.PerformDefault = false;
-                if (this.GYf9WO1HEaj.Text == "")
+                if (this.innerPurchaseCompleteDescriptionBox2.Text == "")
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.IsNull;
                     e.ValidateOK = false;
                     return;
                 }
-                if (GYf9WO1HEaj.SelectedIndex == -1)
+                if (innerPurchaseCompleteDescriptionBox2.SelectedIndex == -1)
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.NotFind;
                     e.ValidateOK = false;
                     return;
                 }
             }
-            else if (e.Control.Name == cLQ9WfBf2FI.Name)
+            else if (e.Control.Name == bizNumberBox2.Name)
             {
                 e.PerformDefault = false;
-                if (cLQ9WfBf2FI.Text == "")
+                if (bizNumberBox2.Text == "")
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.IsNull;
                     e.ValidateOK = false;
@@ -70,23 +70,23 @@ namespace EasyTaxpayer.Factor
                 // exactly BarcodePreCount + BarcodeCount + BarcodePostCount. For example, 2 + 5 +
                 // 6 needs 13 characters. Any other length falls through to the normal lookup
                 // below.
-                if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable == true && this.cLQ9WfBf2FI.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
+                if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable == true && this.bizNumberBox2.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
                     double TryD;
                     // The BarcodeCount characters after the first BarcodePreCount must parse as a
                     // number. That slice becomes the price, so a product match with a non-numeric
                     // middle still fails.
-                    if (gC19VwLrPuq.Exists(new Predicate<JvHtG79pWihSTChXsbDi>(YO39pPCmfrX)) == true && double.TryParse(this.cLQ9WfBf2FI.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
+                    if (productList.Exists(new Predicate<ProductEntry>(IsCodeMatch1)) == true && double.TryParse(this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
                     {
-                        this.GUQ9WQRxNVu.SelectedItem = gC19VwLrPuq.Find(new Predicate<JvHtG79pWihSTChXsbDi>(M329pdDpjky));
-                        this.R5C9VGlEqol.Text = cLQ9WfBf2FI.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsCodeMatch2));
+                        this.unitPriceNumberBox.Text = bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         // A price read from the barcode always gets a discount of zero.
-                        this.BGU9W64f1QI.Text = (0).ToString();
+                        this.itemDiscountNumberBox.Text = (0).ToString();
                     }
                     else
                     {
                         e.ErrorString = ValdaLor.Code.Utils.DisplayData.NotFind;
-                        cLQ9WfBf2FI.SelectAll();
+                        bizNumberBox2.SelectAll();
                         e.ValidateOK = false;
                         return;
                     }
@@ -95,48 +95,48 @@ namespace EasyTaxpayer.Factor
                 {
                     // Two lookups are tried in order and the first match wins. Only if both miss
                     // is the barcode rejected.
-                    if (gC19VwLrPuq.Exists(new Predicate<JvHtG79pWihSTChXsbDi>(jul9VVBGEBa)))
+                    if (productList.Exists(new Predicate<ProductEntry>(IsBarcodeMatch1)))
                     {
-                        this.GUQ9WQRxNVu.SelectedItem = gC19VwLrPuq.Find(new Predicate<JvHtG79pWihSTChXsbDi>(XGt9VWwNf5j));
-                        this.R5C9VGlEqol.Text = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].yDc9pSUMelv.ToString();
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsBarcodeMatch2));
+                        this.unitPriceNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].UnitPrice.ToString();
                         double TryD;
                         // The discount is quantity times IY99psHU9c6. If the quantity text does
                         // not parse, the discount field is left as it was.
-                        if (double.TryParse(this.cu19VzjaQIn.Text, out TryD))
+                        if (double.TryParse(this.sourceTaxablePriceNumberBox1.Text, out TryD))
                         {
-                            this.BGU9W64f1QI.Text = (double.Parse(this.cu19VzjaQIn.Text) * gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].IY99psHU9c6).ToString();
+                            this.itemDiscountNumberBox.Text = (double.Parse(this.sourceTaxablePriceNumberBox1.Text) * productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].Amount).ToString();
                         }
                     }
-                    else if (gC19VwLrPuq.Exists(new Predicate<JvHtG79pWihSTChXsbDi>(xME9V4kV6l0)))
+                    else if (productList.Exists(new Predicate<ProductEntry>(IsCodeMatch3)))
                     {
-                        this.GUQ9WQRxNVu.SelectedItem = gC19VwLrPuq.Find(new Predicate<JvHtG79pWihSTChXsbDi>(XLk9VbObBVK));
-                        this.R5C9VGlEqol.Text = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].yDc9pSUMelv.ToString();
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsCodeMatch4));
+                        this.unitPriceNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].UnitPrice.ToString();
                         double TryD;
-                        if (double.TryParse(this.cu19VzjaQIn.Text, out TryD))
+                        if (double.TryParse(this.sourceTaxablePriceNumberBox1.Text, out TryD))
                         {
-                            this.BGU9W64f1QI.Text = (double.Parse(this.cu19VzjaQIn.Text) * gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].IY99psHU9c6).ToString();
+                            this.itemDiscountNumberBox.Text = (double.Parse(this.sourceTaxablePriceNumberBox1.Text) * productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].Amount).ToString();
                         }
                     }
                     else
                     {
                         e.ErrorString = ValdaLor.Code.Utils.DisplayData.NotFind;
-                        cLQ9WfBf2FI.SelectAll();
+                        bizNumberBox2.SelectAll();
                         e.ValidateOK = false;
                         return;
                     }
                 }
             }
-            else if (e.Control.Name == cu19VzjaQIn.Name)
+            else if (e.Control.Name == sourceTaxablePriceNumberBox1.Name)
             {
                 e.PerformDefault = false;
-                if (this.cu19VzjaQIn.Text == "")
+                if (this.sourceTaxablePriceNumberBox1.Text == "")
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.IsNull; //"不能为空";
                     e.ValidateOK = false;
                     return;
                 }
                 double TryD;
-                if (!double.TryParse(this.cu19VzjaQIn.Text, out TryD))
+                if (!double.TryParse(this.sourceTaxablePriceNumberBox1.Text, out TryD))
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.MustNumber;
                     e.ValidateOK = false;
@@ -144,41 +144,41 @@ namespace EasyTaxpayer.Factor
                 }
                 // Zero and negative quantities are rejected with the same message as non-numeric
                 // text.
-                if (double.Parse(this.cu19VzjaQIn.Text) <= 0)
+                if (double.Parse(this.sourceTaxablePriceNumberBox1.Text) <= 0)
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.MustNumber;
                     e.ValidateOK = false;
                     return;
                 }
             }
-            else if (e.Control.Name == R5C9VGlEqol.Name)
+            else if (e.Control.Name == unitPriceNumberBox.Name)
             {
                 e.PerformDefault = false;
-                if (this.R5C9VGlEqol.Text == "")
+                if (this.unitPriceNumberBox.Text == "")
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.IsNull; //"不能为空";
                     e.ValidateOK = false;
                     return;
                 }
                 double TryD;
-                if (!double.TryParse(this.R5C9VGlEqol.Text, out TryD))
+                if (!double.TryParse(this.unitPriceNumberBox.Text, out TryD))
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.MustNumber;
                     e.ValidateOK = false;
                     return;
                 }
             }
-            else if (e.Control.Name == BGU9W64f1QI.Name)
+            else if (e.Control.Name == itemDiscountNumberBox.Name)
             {
                 e.PerformDefault = false;
-                if (this.BGU9W64f1QI.Text == "")
+                if (this.itemDiscountNumberBox.Text == "")
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.IsNull; //"不能为空";
                     e.ValidateOK = false;
                     return;
                 }
                 double TryD;
-                if (!double.TryParse(this.BGU9W64f1QI.Text, out TryD))
+                if (!double.TryParse(this.itemDiscountNumberBox.Text, out TryD))
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.MustNumber;
                     e.ValidateOK = false;
@@ -186,24 +186,24 @@ namespace EasyTaxpayer.Factor
                 }
                 // This value may not exceed VNT9WljNmmT. The comparison parses VNT9WljNmmT
                 // directly, so it must already hold a number here.
-                if (double.Parse(this.BGU9W64f1QI.Text) > double.Parse(this.VNT9WljNmmT.Text))
+                if (double.Parse(this.itemDiscountNumberBox.Text) > double.Parse(this.itemTotalNumberBox.Text))
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.MustNumber;
                     e.ValidateOK = false;
                     return;
                 }
             }
-            else if (e.Control.Name == wgF9WNUAP7G.Name)
+            else if (e.Control.Name == itemTaxNumberBox.Name)
             {
                 e.PerformDefault = false;
-                if (this.wgF9WNUAP7G.Text == "")
+                if (this.itemTaxNumberBox.Text == "")
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.IsNull; //"不能为空";
                     e.ValidateOK = false;
                     return;
                 }
                 double TryD;
-                if (!double.TryParse(this.wgF9WNUAP7G.Text, out TryD))
+                if (!double.TryParse(this.itemTaxNumberBox.Text, out TryD))
                 {
                     e.ErrorString = ValdaLor.Code.Utils.DisplayData.MustNumber;
                     e.ValidateOK = false;
@@ -215,62 +215,62 @@ namespace EasyTaxpayer.Factor
 
         #region//应用商品相关
         //更改列表选择
-        private void ItemList_SelectionChanged(object c, EventArgs e)
+        private void invoiceItemListView_SelectedIndexChanged(object c, EventArgs e)
         {
             // The edit and delete buttons follow the selection. The four position buttons depend
             // on where the selected row sits.
-            if (this.vlV9WFGW6qa.SelectedItems.Count > 0)
+            if (this.invoiceItemListView.SelectedItems.Count > 0)
             {
-                this.Fsv9Vg1D4Bj.Enabled = this.eoV9WMpYjBo.Enabled = true;
-                this.Fsv9Vg1D4Bj.BackColor = Color.FromArgb(255, 192, 192);
-                this.eoV9WMpYjBo.BackColor = Color.FromArgb(255, 192, 128);
-                if (this.vlV9WFGW6qa.Items.Count > 1)
+                this.btnDeleteItem.Enabled = this.btnEditItem.Enabled = true;
+                this.btnDeleteItem.BackColor = Color.FromArgb(255, 192, 192);
+                this.btnEditItem.BackColor = Color.FromArgb(255, 192, 128);
+                if (this.invoiceItemListView.Items.Count > 1)
                 {
-                    this.myE9WbShsWm.Enabled = this.knh9W4pUTgs.Enabled = this.Hft9WSw3koF.Enabled = this.trB9WYVrp5L.Enabled = true;
+                    this.btnMoveDown.Enabled = this.btnMoveLast.Enabled = this.btnMoveUp.Enabled = this.btnMoveFirst.Enabled = true;
                     // On the first row, Hft9WSw3koF and trB9WYVrp5L are disabled. On the last row,
                     // myE9WbShsWm and knh9W4pUTgs are disabled. A middle row keeps all four
                     // enabled.
-                    if (this.vlV9WFGW6qa.SelectedItems[0].Index == 0)
+                    if (this.invoiceItemListView.SelectedItems[0].Index == 0)
                     {
-                        this.Hft9WSw3koF.Enabled = this.trB9WYVrp5L.Enabled = false;
+                        this.btnMoveUp.Enabled = this.btnMoveFirst.Enabled = false;
                         return;
                     }
-                    else if (this.vlV9WFGW6qa.SelectedItems[0].Index == this.vlV9WFGW6qa.Items.Count - 1)
+                    else if (this.invoiceItemListView.SelectedItems[0].Index == this.invoiceItemListView.Items.Count - 1)
                     {
-                        this.myE9WbShsWm.Enabled = this.knh9W4pUTgs.Enabled = false;
+                        this.btnMoveDown.Enabled = this.btnMoveLast.Enabled = false;
                         return;
                     }
                 }
                 else
                 {
                     // With a single row, none of the position buttons apply.
-                    this.myE9WbShsWm.Enabled = this.knh9W4pUTgs.Enabled = this.Hft9WSw3koF.Enabled = this.trB9WYVrp5L.Enabled = false;
+                    this.btnMoveDown.Enabled = this.btnMoveLast.Enabled = this.btnMoveUp.Enabled = this.btnMoveFirst.Enabled = false;
                     return;
                 }
             }
             else
             {
-                this.Fsv9Vg1D4Bj.Enabled = this.eoV9WMpYjBo.Enabled = false;
-                this.Fsv9Vg1D4Bj.BackColor = this.eoV9WMpYjBo.BackColor = SystemColors.Control;
+                this.btnDeleteItem.Enabled = this.btnEditItem.Enabled = false;
+                this.btnDeleteItem.BackColor = this.btnEditItem.BackColor = SystemColors.Control;
             }
         }
 
         //添加按钮事件
-        private void AddButton_Click(object c, EventArgs e)
+        private void btnAddItem_Click(object c, EventArgs e)
         {
             // Nothing is added unless every input passes Vali_Validate.
-            if (this.cOu9VqWDexn.Validate() == false) { return; }
+            if (this.ValidatorExtender4.Validate() == false) { return; }
             // The stock warning only runs in mode 2 and only for products whose sZM9pM0J9x2 is
             // above zero. The user may choose to continue anyway.
             if (ValdaLor.Code.Utils.DisplayData.ProductAmountError == 2)
             {
                 try
                 {
-                    if (this.gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].sZM9pM0J9x2 > 0)
+                    if (this.productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].UnitId > 0)
                     {
-                        JvHtG79pWihSTChXsbDi pd = this.gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex];
-                        double resnum = double.Parse(this.cu19VzjaQIn.Text);
-                        double prenum = double.Parse(this.FC99WsdvMiv.Text);
+                        ProductEntry pd = this.productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex];
+                        double resnum = double.Parse(this.sourceTaxablePriceNumberBox1.Text);
+                        double prenum = double.Parse(this.balanceNumberBox.Text);
                         if (prenum < resnum)
                         {
                             if (ValdaLor.Controls.MessageBoxFa.Show(ValdaLor.Code.Utils.DisplayData.StockNum + prenum.ToString() + ValdaLor.Code.Utils.DisplayData.IfContinue, DisplayData.Prompt, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
@@ -286,18 +286,18 @@ namespace EasyTaxpayer.Factor
             // A line is merged only when its Tag matches the product's NSU9p4Gjhgh and its price
             // column equals the entered price. The same product at a different price gets its own
             // line. Only the first matching line is updated.
-            if (this.dgt9WEK8S6a.Checked == true)//合并相同编号且单价相同行
+            if (this.checkBox1.Checked == true)//合并相同编号且单价相同行
             {
-                for (int i = 0; i < vlV9WFGW6qa.Items.Count; i++)
+                for (int i = 0; i < invoiceItemListView.Items.Count; i++)
                 {
-                    if (int.Parse(vlV9WFGW6qa.Items[i].Tag.ToString()) == gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].NSU9p4Gjhgh && double.Parse(vlV9WFGW6qa.Items[i].SubItems[4].Text.ToString()) == double.Parse(this.R5C9VGlEqol.Text))
+                    if (int.Parse(invoiceItemListView.Items[i].Tag.ToString()) == productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].ProductId && double.Parse(invoiceItemListView.Items[i].SubItems[4].Text.ToString()) == double.Parse(this.unitPriceNumberBox.Text))
                     {
                         //存在则累加
-                        vlV9WFGW6qa.Items[i].SubItems[3].Text = (double.Parse(vlV9WFGW6qa.Items[i].SubItems[3].Text) + double.Parse(this.cu19VzjaQIn.Text)).ToString();//销售数量
-                        vlV9WFGW6qa.Items[i].SubItems[5].Text = (double.Parse(vlV9WFGW6qa.Items[i].SubItems[5].Text) + double.Parse(this.VNT9WljNmmT.Text)).ToString();//金額
-                        vlV9WFGW6qa.Items[i].SubItems[6].Text = (double.Parse(vlV9WFGW6qa.Items[i].SubItems[6].Text) + double.Parse(this.BGU9W64f1QI.Text)).ToString();//折扣額
-                        vlV9WFGW6qa.Items[i].SubItems[7].Text = (double.Parse(vlV9WFGW6qa.Items[i].SubItems[7].Text) + double.Parse(this.wgF9WNUAP7G.Text)).ToString();//稅額
-                        vlV9WFGW6qa.Items[i].SubItems[8].Text = (double.Parse(vlV9WFGW6qa.Items[i].SubItems[8].Text) + double.Parse(this.Ky39WoyY1E1.Text)).ToString();//價稅合計
+                        invoiceItemListView.Items[i].SubItems[3].Text = (double.Parse(invoiceItemListView.Items[i].SubItems[3].Text) + double.Parse(this.sourceTaxablePriceNumberBox1.Text)).ToString();//销售数量
+                        invoiceItemListView.Items[i].SubItems[5].Text = (double.Parse(invoiceItemListView.Items[i].SubItems[5].Text) + double.Parse(this.itemTotalNumberBox.Text)).ToString();//金額
+                        invoiceItemListView.Items[i].SubItems[6].Text = (double.Parse(invoiceItemListView.Items[i].SubItems[6].Text) + double.Parse(this.itemDiscountNumberBox.Text)).ToString();//折扣額
+                        invoiceItemListView.Items[i].SubItems[7].Text = (double.Parse(invoiceItemListView.Items[i].SubItems[7].Text) + double.Parse(this.itemTaxNumberBox.Text)).ToString();//稅額
+                        invoiceItemListView.Items[i].SubItems[8].Text = (double.Parse(invoiceItemListView.Items[i].SubItems[8].Text) + double.Parse(this.invoicedVATTotalValueBox.Text)).ToString();//價稅合計
                         needadd = false;
                         break;
                     }
@@ -306,136 +306,136 @@ namespace EasyTaxpayer.Factor
             if (needadd == true)
             {
                 // cells[0] is left empty here. The renumbering loop below fills it.
-                string[] cells = new string[vlV9WFGW6qa.Columns.Count];
-                cells[1] = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].bkf9pb0HoTQ;
-                cells[2] = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].sKl9poWsuIM;
-                cells[3] = double.Parse(this.cu19VzjaQIn.Text).ToString();
-                cells[4] = double.Parse(this.R5C9VGlEqol.Text).ToString();
-                cells[5] = double.Parse(this.VNT9WljNmmT.Text).ToString();
-                cells[6] = double.Parse(this.BGU9W64f1QI.Text).ToString();
-                cells[7] = double.Parse(this.wgF9WNUAP7G.Text).ToString();
-                cells[8] = double.Parse(this.Ky39WoyY1E1.Text).ToString();
-                cells[9] = this.hq89WilX7aI.Text;
+                string[] cells = new string[invoiceItemListView.Columns.Count];
+                cells[1] = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].ProductName;
+                cells[2] = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].Code;
+                cells[3] = double.Parse(this.sourceTaxablePriceNumberBox1.Text).ToString();
+                cells[4] = double.Parse(this.unitPriceNumberBox.Text).ToString();
+                cells[5] = double.Parse(this.itemTotalNumberBox.Text).ToString();
+                cells[6] = double.Parse(this.itemDiscountNumberBox.Text).ToString();
+                cells[7] = double.Parse(this.itemTaxNumberBox.Text).ToString();
+                cells[8] = double.Parse(this.invoicedVATTotalValueBox.Text).ToString();
+                cells[9] = this.textBox3.Text;
                 ListViewItem lvi = new ListViewItem(cells);
                 // The Tag holds the product number, which the merge check parses with int.Parse.
-                lvi.Tag = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].NSU9p4Gjhgh;
-                vlV9WFGW6qa.Items.Add(lvi);
+                lvi.Tag = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].ProductId;
+                invoiceItemListView.Items.Add(lvi);
             }
             #region//加總
             // The running total always grows by this entry's total, whether it was merged or added
             // as a new line.
-            Nl99VotYOXv += double.Parse(this.Ky39WoyY1E1.Text);
-            this.dwl9VLNOs0A.Text = Nl99VotYOXv.ToString();
+            total += double.Parse(this.invoicedVATTotalValueBox.Text);
+            this.totalAmountOfItemType11.Text = total.ToString();
             // The change is the total minus C2d9VvgcvYC plus whc9VCU4LVW. For example, 100 - 30 +
             // 5 gives 75. Both fields must hold numbers or this throws.
-            OcV9V1XokFg = Nl99VotYOXv - double.Parse(this.C2d9VvgcvYC.Text) + double.Parse(this.whc9VCU4LVW.Text);
-            this.zyy9WjX6FXq.Text = OcV9V1XokFg.ToString();
+            payable = total - double.Parse(this.sourceTaxablePriceNumberBox.Text) + double.Parse(this.additionsNumberBox.Text);
+            this.totalAmountOfItemType15.Text = payable.ToString();
             #endregion
 
             #region//清空控件
-            this.GYf9WO1HEaj.Text = this.GUQ9WQRxNVu.Text = this.cLQ9WfBf2FI.Text = this.FC99WsdvMiv.Text = this.VpY9We7JQeE.Text = this.hq89WilX7aI.Text = "";
+            this.innerPurchaseCompleteDescriptionBox2.Text = this.innerPurchaseCompleteDescriptionBox1.Text = this.bizNumberBox2.Text = this.balanceNumberBox.Text = this.label16.Text = this.textBox3.Text = "";
             // After each add, the quantity resets to 1 and the amounts reset to 0, ready for the
             // next entry.
-            this.cu19VzjaQIn.Text = "1";
-            this.R5C9VGlEqol.Text = this.VNT9WljNmmT.Text = this.BGU9W64f1QI.Text = this.Ky39WoyY1E1.Text = this.MhF9WusysDK.Text = "0";
-            this.wgF9WNUAP7G.Text = this.x0S9WppcYTM.Text = "0";
-            this.iaa9Wg2a4DC.Enabled = this.OHy9WCErEwj.Enabled = this.hxe9WVaF7rm.Enabled = false;
+            this.sourceTaxablePriceNumberBox1.Text = "1";
+            this.unitPriceNumberBox.Text = this.itemTotalNumberBox.Text = this.itemDiscountNumberBox.Text = this.invoicedVATTotalValueBox.Text = this.itemDiscountPercentNumberBox.Text = "0";
+            this.itemTaxNumberBox.Text = this.itemTaxPercentNumberBox.Text = "0";
+            this.btnEditInvoiceItem.Enabled = this.btnItemInfo.Enabled = this.btnAdjustTotalPrice.Enabled = false;
             // This scrolls to the last row. After a merge, that row may not be the one that
             // changed.
-            vlV9WFGW6qa.Items[vlV9WFGW6qa.Items.Count - 1].EnsureVisible();
+            invoiceItemListView.Items[invoiceItemListView.Items.Count - 1].EnsureVisible();
             // Focus returns to whichever entry field the checked option selects. If none is
             // checked, focus stays where it is.
-            if (this.IFO9W90UovC.Checked == true) { this.GUQ9WQRxNVu.Focus(); }
-            else if (this.PSW9W7aCf6r.Checked == true) { this.GYf9WO1HEaj.Focus(); }
-            else if (this.flP9WIlgFeN.Checked == true) { this.cLQ9WfBf2FI.Focus(); }
+            if (this.radioButton1.Checked == true) { this.innerPurchaseCompleteDescriptionBox1.Focus(); }
+            else if (this.radioButton2.Checked == true) { this.innerPurchaseCompleteDescriptionBox2.Focus(); }
+            else if (this.radioButton3.Checked == true) { this.bizNumberBox2.Focus(); }
 
             #endregion
             // Rows are renumbered from 1 after every change, so column 0 always shows the
             // position.
-            for (int i = 0; i < vlV9WFGW6qa.Items.Count; i++) { vlV9WFGW6qa.Items[i].SubItems[0].Text = (i + 1).ToString(); }
-            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(vlV9WFGW6qa); }
+            for (int i = 0; i < invoiceItemListView.Items.Count; i++) { invoiceItemListView.Items[i].SubItems[0].Text = (i + 1).ToString(); }
+            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(invoiceItemListView); }
         }
 
         //直接商品，回车，案件回车出现
-        private void BarcodeBox_KeyDown(object c, KeyEventArgs e)
+        private void vatRateDescFiTextBox_KeyUp(object c, KeyEventArgs e)
         {
             // Enter fills the product from the barcode, then runs the same path as the Add button.
             // If the lookup misses, nothing is filled, and the validation inside AddButton_Click
             // reports the error.
             if (e.KeyData == Keys.Return)
             {
-                if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable == true && this.cLQ9WfBf2FI.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
+                if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable == true && this.bizNumberBox2.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
                     double TryD;
-                    if (gC19VwLrPuq.Exists(new Predicate<JvHtG79pWihSTChXsbDi>(dC39pqHtljQ)) == true && double.TryParse(this.cLQ9WfBf2FI.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
+                    if (productList.Exists(new Predicate<ProductEntry>(IsCodeMatch1)) == true && double.TryParse(this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
                     {
-                        this.GUQ9WQRxNVu.SelectedItem = gC19VwLrPuq.Find(new Predicate<JvHtG79pWihSTChXsbDi>(PHp9pcDOxD8));
-                        this.R5C9VGlEqol.Text = this.cLQ9WfBf2FI.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsCodeMatch2));
+                        this.unitPriceNumberBox.Text = this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         // Price barcodes set the discount to zero, as in validation.
-                        this.BGU9W64f1QI.Text = (0).ToString();
+                        this.itemDiscountNumberBox.Text = (0).ToString();
                     }
                 }
                 else
                 {
-                    if (gC19VwLrPuq.Exists(new Predicate<JvHtG79pWihSTChXsbDi>(y6S9VScw8MO)) == true)
+                    if (productList.Exists(new Predicate<ProductEntry>(IsBarcodeMatch3)) == true)
                     {
-                        this.GUQ9WQRxNVu.SelectedItem = gC19VwLrPuq.Find(new Predicate<JvHtG79pWihSTChXsbDi>(sek9VYRPPC5));
-                        this.R5C9VGlEqol.Text = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].yDc9pSUMelv.ToString(); ;
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsBarcodeMatch4));
+                        this.unitPriceNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].UnitPrice.ToString(); ;
                         // Unlike validation, the discount is set to IY99psHU9c6 itself, not
                         // multiplied by the quantity.
-                        this.BGU9W64f1QI.Text = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].IY99psHU9c6.ToString();
+                        this.itemDiscountNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].Amount.ToString();
                     }
-                    else if (gC19VwLrPuq.Exists(new Predicate<JvHtG79pWihSTChXsbDi>(Cqg9VirX81k)))
+                    else if (productList.Exists(new Predicate<ProductEntry>(IsCodeMatch3)))
                     {
-                        this.GUQ9WQRxNVu.SelectedItem = gC19VwLrPuq.Find(new Predicate<JvHtG79pWihSTChXsbDi>(SI19VhyAc88));
-                        this.R5C9VGlEqol.Text = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].yDc9pSUMelv.ToString(); ;
-                        this.BGU9W64f1QI.Text = gC19VwLrPuq[this.GUQ9WQRxNVu.SelectedIndex].IY99psHU9c6.ToString();
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsCodeMatch4));
+                        this.unitPriceNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].UnitPrice.ToString(); ;
+                        this.itemDiscountNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].Amount.ToString();
                     }
                 }
-                AddButton_Click(c, e);//添加按钮事件
+                btnAddItem_Click(c, e);//添加按钮事件
             }
         }
 
         //删除按钮
-        private void DeleteButton_Click(object c, EventArgs e)
+        private void btnDeleteItem_Click(object c, EventArgs e)
         {
             #region//减合計
             // The total is reduced by the row's column 8 before the row is removed, because that
             // column is read from the row itself. A selected row is required.
-            Nl99VotYOXv -= double.Parse(vlV9WFGW6qa.SelectedItems[0].SubItems[8].Text);
-            this.dwl9VLNOs0A.Text = Nl99VotYOXv.ToString();
+            total -= double.Parse(invoiceItemListView.SelectedItems[0].SubItems[8].Text);
+            this.totalAmountOfItemType11.Text = total.ToString();
             // The change is recomputed with the same formula used when adding.
-            OcV9V1XokFg = Nl99VotYOXv - double.Parse(this.C2d9VvgcvYC.Text) + double.Parse(this.whc9VCU4LVW.Text);
-            this.zyy9WjX6FXq.Text = OcV9V1XokFg.ToString();
+            payable = total - double.Parse(this.sourceTaxablePriceNumberBox.Text) + double.Parse(this.additionsNumberBox.Text);
+            this.totalAmountOfItemType15.Text = payable.ToString();
             #endregion
 
-            vlV9WFGW6qa.SelectedItems[0].Remove();
-            this.Fsv9Vg1D4Bj.Enabled = false;
-            this.Fsv9Vg1D4Bj.BackColor = SystemColors.Control;
+            invoiceItemListView.SelectedItems[0].Remove();
+            this.btnDeleteItem.Enabled = false;
+            this.btnDeleteItem.BackColor = SystemColors.Control;
             // After a removal, nothing is selected, so the position buttons are turned off.
-            this.myE9WbShsWm.Enabled = this.knh9W4pUTgs.Enabled = this.Hft9WSw3koF.Enabled = this.trB9WYVrp5L.Enabled = false;
-            for (int i = 0; i < vlV9WFGW6qa.Items.Count; i++) { vlV9WFGW6qa.Items[i].SubItems[0].Text = (i + 1).ToString(); }
-            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(vlV9WFGW6qa); }
+            this.btnMoveDown.Enabled = this.btnMoveLast.Enabled = this.btnMoveUp.Enabled = this.btnMoveFirst.Enabled = false;
+            for (int i = 0; i < invoiceItemListView.Items.Count; i++) { invoiceItemListView.Items[i].SubItems[0].Text = (i + 1).ToString(); }
+            if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(invoiceItemListView); }
         }
 
         //修改按鈕
-        private void ModifyButton_Click(object c, EventArgs e)
+        private void btnEditItem_Click(object c, EventArgs e)
         {
-            string itemcode = vlV9WFGW6qa.SelectedItems[0].SubItems[1].Text;
-            double amount = double.Parse(vlV9WFGW6qa.SelectedItems[0].SubItems[3].Text);
-            double price = double.Parse(vlV9WFGW6qa.SelectedItems[0].SubItems[4].Text);
-            double sum = double.Parse(vlV9WFGW6qa.SelectedItems[0].SubItems[5].Text);
-            double discount = double.Parse(vlV9WFGW6qa.SelectedItems[0].SubItems[6].Text);
-            double tax = double.Parse(vlV9WFGW6qa.SelectedItems[0].SubItems[7].Text);
-            double total = double.Parse(vlV9WFGW6qa.SelectedItems[0].SubItems[8].Text);
-            string desc = vlV9WFGW6qa.SelectedItems[0].SubItems[9].Text;
+            string itemcode = invoiceItemListView.SelectedItems[0].SubItems[1].Text;
+            double amount = double.Parse(invoiceItemListView.SelectedItems[0].SubItems[3].Text);
+            double price = double.Parse(invoiceItemListView.SelectedItems[0].SubItems[4].Text);
+            double sum = double.Parse(invoiceItemListView.SelectedItems[0].SubItems[5].Text);
+            double discount = double.Parse(invoiceItemListView.SelectedItems[0].SubItems[6].Text);
+            double tax = double.Parse(invoiceItemListView.SelectedItems[0].SubItems[7].Text);
+            double total = double.Parse(invoiceItemListView.SelectedItems[0].SubItems[8].Text);
+            string desc = invoiceItemListView.SelectedItems[0].SubItems[9].Text;
             double taxrate = 0; double sumsub = 0;
             try
             {
                 // Find returns null when no product has this code, and the member access then
                 // throws. The catch leaves taxrate and sumsub at 0 in that case.
-                taxrate = gC19VwLrPuq.Find(r => r.bkf9pb0HoTQ == vlV9WFGW6qa.SelectedItems[0].SubItems[1].Text).IY99psHU9c6;//获取税票折率
-                sumsub = gC19VwLrPuq.Find(r => r.bkf9pb0HoTQ == vlV9WFGW6qa.SelectedItems[0].SubItems[1].Text).VM59pTcYdWF;//获取减按比例。
+                taxrate = productList.Find(r => r.ProductName == invoiceItemListView.SelectedItems[0].SubItems[1].Text).Amount;//获取税票折率
+                sumsub = productList.Find(r => r.ProductName == invoiceItemListView.SelectedItems[0].SubItems[1].Text).SalePrice;//获取减按比例。
             }
             catch { }
 
@@ -445,23 +445,23 @@ namespace EasyTaxpayer.Factor
                 #region//减合计
                 // The old line total is swapped for the edited one. For example, a total of 50
                 // with a line changed from 10 to 15 becomes 55.
-                Nl99VotYOXv -= total;
-                Nl99VotYOXv += double.Parse(dete.ReturnTotal);
-                this.dwl9VLNOs0A.Text = Nl99VotYOXv.ToString();
-                OcV9V1XokFg = Nl99VotYOXv - double.Parse(this.C2d9VvgcvYC.Text) + double.Parse(this.whc9VCU4LVW.Text);
-                this.zyy9WjX6FXq.Text = OcV9V1XokFg.ToString();
+                total -= total;
+                total += double.Parse(dete.ReturnTotal);
+                this.totalAmountOfItemType11.Text = total.ToString();
+                payable = total - double.Parse(this.sourceTaxablePriceNumberBox.Text) + double.Parse(this.additionsNumberBox.Text);
+                this.totalAmountOfItemType15.Text = payable.ToString();
                 #endregion
 
                 // Values are written back exactly as the edit form returns them, with no reparse.
                 // Later merges and deletes parse these columns, so they must stay numeric.
-                vlV9WFGW6qa.SelectedItems[0].SubItems[3].Text = dete.ReturnAmount;
-                vlV9WFGW6qa.SelectedItems[0].SubItems[4].Text = dete.ReturnPrice;
-                vlV9WFGW6qa.SelectedItems[0].SubItems[5].Text = dete.ReturnSum;
-                vlV9WFGW6qa.SelectedItems[0].SubItems[6].Text = dete.ReturnDiscount;
-                vlV9WFGW6qa.SelectedItems[0].SubItems[7].Text = dete.ReturnTax;
-                vlV9WFGW6qa.SelectedItems[0].SubItems[8].Text = dete.ReturnTotal;
-                vlV9WFGW6qa.SelectedItems[0].SubItems[9].Text = dete.ReturnDesc;
-                if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(vlV9WFGW6qa); }
+                invoiceItemListView.SelectedItems[0].SubItems[3].Text = dete.ReturnAmount;
+                invoiceItemListView.SelectedItems[0].SubItems[4].Text = dete.ReturnPrice;
+                invoiceItemListView.SelectedItems[0].SubItems[5].Text = dete.ReturnSum;
+                invoiceItemListView.SelectedItems[0].SubItems[6].Text = dete.ReturnDiscount;
+                invoiceItemListView.SelectedItems[0].SubItems[7].Text = dete.ReturnTax;
+                invoiceItemListView.SelectedItems[0].SubItems[8].Text = dete.ReturnTotal;
+                invoiceItemListView.SelectedItems[0].SubItems[9].Text = dete.ReturnDesc;
+                if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(invoiceItemListView); }
 
             }
         }

@@ -45,11 +45,11 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool IsCodeMatch1(ProductEntry c)
         {
-            return c.Code == cLQ9WfBf2FI.Text;
+            return c.Code == bizNumberBox2.Text;
         }
         private bool IsCodeMatch2(ProductEntry c)
         {
-            return c.Code == cLQ9WfBf2FI.Text;
+            return c.Code == bizNumberBox2.Text;
         }
         /// <summary>
         /// A product whose Barcode is null never matches typed text, because the text box always
@@ -57,38 +57,38 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool IsBarcodeMatch1(ProductEntry c)
         {
-            return c.Barcode == cLQ9WfBf2FI.Text;
+            return c.Barcode == bizNumberBox2.Text;
         }
         private bool IsBarcodeMatch2(ProductEntry c)
         {
-            return c.Barcode == cLQ9WfBf2FI.Text;
+            return c.Barcode == bizNumberBox2.Text;
         }
         private bool IsCodeMatch3(ProductEntry c)
         {
-            return c.Code == cLQ9WfBf2FI.Text;
+            return c.Code == bizNumberBox2.Text;
         }
         private bool IsCodeMatch4(ProductEntry c)
         {
-            return c.Code == cLQ9WfBf2FI.Text;
+            return c.Code == bizNumberBox2.Text;
         }
         private bool IsBarcodeMatch3(ProductEntry c)
         {
-            return c.Barcode == cLQ9WfBf2FI.Text;
+            return c.Barcode == bizNumberBox2.Text;
         }
         private bool IsBarcodeMatch4(ProductEntry c)
         {
-            return c.Barcode == cLQ9WfBf2FI.Text;
+            return c.Barcode == bizNumberBox2.Text;
         }
         private bool IsSelectedProduct1(ProductEntry c)
         {
             // Throws when no row is selected, and int.Parse throws if the first selected row's Tag
             // is missing or not an integer string, so callers must only run this with a selection
             // present.
-            return c.ProductId == int.Parse(vlV9WFGW6qa.SelectedItems[0].Tag.ToString());
+            return c.ProductId == int.Parse(invoiceItemListView.SelectedItems[0].Tag.ToString());
         }
         private bool IsSelectedProduct2(ProductEntry c)
         {
-            return c.ProductId == int.Parse(vlV9WFGW6qa.SelectedItems[0].Tag.ToString());
+            return c.ProductId == int.Parse(invoiceItemListView.SelectedItems[0].Tag.ToString());
         }
         private sealed class ReaderMatchClosure
         {
@@ -151,7 +151,18 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool IsGroupMatch(ProductEntry c)
         {
-            return c.GroupName == GYf9WO1HEaj.Text;
+            return c.GroupName == innerPurchaseCompleteDescriptionBox2.Text;
         }
-    }
+    
+        // Wired by the layout. The save and the header validation stand only in PreSellAddForm.2, another
+        // version left out (its SQL lives in EasyTaxpayer.Code.Database constants found nowhere).
+        private void btnOK_Click(object sender, System.EventArgs e) { }
+        private void validator_ValidatePro(object sender, ValidateProEventArgs e) { }
+
+        private void btnCancel_Click(object sender, System.EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+}
 }

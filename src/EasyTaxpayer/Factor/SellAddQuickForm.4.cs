@@ -15,7 +15,7 @@ namespace EasyTaxpayer.Factor
         #region  事件处理
 
         //添加产品
-        private void btnAddProduct_Click(object c, EventArgs e)
+        private void btnPlus_Click(object c, EventArgs e)
         {
             ProductAddForm f = new ProductAddForm(
                     0,
@@ -27,13 +27,13 @@ namespace EasyTaxpayer.Factor
                 );
             if (f.ShowDialog() == DialogResult.OK)
             {
-                V1H9iU0JhRl.Checked = true;
+                rbnInput.Checked = true;
                 Utils.OpenConnection();
                 // The dialog has just inserted the product, so sorting by ID descending makes the
                 // first row read here the newest one, which is taken to be that product.
                 OleDbCommand command2 = new OleDbCommand(
                     "SELECT ID, 商品编码, 商品名称, 规格型号, 类别, 单位, 进价, 售价, 商品名称2, 税率, 税类, 备注, 默认抵扣金额 FROM [3_商品] ORDER BY ID DESC",
-                    Base.CurrentAccountingSoft.Connection
+                    DataAccess.Connection
                 );
                 OleDbDataReader reader = command2.ExecuteReader();
                 reader.Read();
@@ -70,18 +70,18 @@ namespace EasyTaxpayer.Factor
                     item.DeductionAmount = 0.0;
                 }
                 item.ShortName = reader["商品名称"].ToString();
-                e3L9iSg3geg.Add(item);
-                yR59h92mMoD.Items.Add(item);
+                ProductList.Add(item);
+                cmbDJLXDM.Items.Add(item);
                 // Empty units are not added to the unit combo.
                 if(reader["单位"].ToString() != "")
                 {
-                    rvU9hk0R10U.Items.Add(reader["单位"].ToString());
+                    cmbBMBBBZL.Items.Add(reader["单位"].ToString());
                 }
                 // Only products with a positive ProductID2 get a quick button; the rest are only
                 // added to the list and combo.
                 if (item.ProductID2 > 0)
                 {
-                    c5d9iY9iOwr.Add(item);
+                    StockList.Add(item);
                     Button b = new Button();
                     b.Text = item.ShortName;
                     b.Dock = DockStyle.Fill;
@@ -91,7 +91,7 @@ namespace EasyTaxpayer.Factor
                     b.Click += new EventHandler(btnProduct_Click);
                     // Quick button colours cycle through five schemes by button order. The sixth
                     // button, at index 5, gets case 0 again.
-                    switch ((c5d9iY9iOwr.Count  - 1) % 5)
+                    switch ((StockList.Count  - 1) % 5)
                     {
                         case 0:
                             b.BackColor = Color.FromArgb(192, 255, 255);
@@ -121,15 +121,15 @@ namespace EasyTaxpayer.Factor
                     }
                     // Buttons fill a four-column grid row by row. The sixth button, at index 5,
                     // lands in column 1, row 1.
-                    int column = (c5d9iY9iOwr.Count  - 1) % 4;
-                    int row = (c5d9iY9iOwr.Count  - 1) / 4;
-                    rEE9hM9mbAl.Controls.Add(b, column, row);
+                    int column = (StockList.Count  - 1) % 4;
+                    int row = (StockList.Count  - 1) / 4;
+                    tableLayoutPanel2.Controls.Add(b, column, row);
                 }
                 // The reader and connection are closed before the combo text is set, so any
                 // handler triggered by the text change runs with the connection closed.
                 reader.Close();
-                Base.CurrentAccountingSoft.Connection.Close();
-                yR59h92mMoD.Text = item.ProductName;
+                DataAccess.Connection.Close();
+                cmbDJLXDM.Text = item.ProductName;
             }
         }
         //搜索
@@ -159,14 +159,14 @@ namespace EasyTaxpayer.Factor
             else if(e.Control && e.KeyCode == Keys.S)
             {
                 // Save and hold shortcuts are ignored in the Factor, Taxpayer and Asset editions.
-                if (AppConfig.CurrentSoftware != Constants.Softwares.Factor && AppConfig.CurrentSoftware != Constants.Softwares.Taxpayer && AppConfig.CurrentSoftware != Constants.Softwares.Asset)
+                if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
                 {
                     btnSave_Click(c, e);
                 }
             }
             else if(e.Control && e.KeyCode == Keys.H)
             {
-                if (AppConfig.CurrentSoftware != Constants.Softwares.Factor && AppConfig.CurrentSoftware != Constants.Softwares.Taxpayer && AppConfig.CurrentSoftware != Constants.Softwares.Asset)
+                if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
                 {
                     btnHold_Click(c, e);
                 }
@@ -182,7 +182,7 @@ namespace EasyTaxpayer.Factor
             }
             // Edit and delete shortcuts act only when a detail line is selected. This check runs
             // separately from the key chain above.
-            if (eni9hm7SGtc.SelectedItems.Count > 0)
+            if (listView1.SelectedItems.Count > 0)
             {
                 if(e.Control && e.KeyCode == Keys.E)
                 {
@@ -195,25 +195,25 @@ namespace EasyTaxpayer.Factor
             }
         }
         //点击产品读取
-        private void cboProductName_SelectedIndexChanged(object c, EventArgs e)
+        private void cmbDJLXDM_SelectedIndexChanged(object c, EventArgs e)
         {
             // A negative index means nothing is selected, and indexing the list with it would
             // throw.
-            if (yR59h92mMoD.SelectedIndex < 0)
+            if (cmbDJLXDM.SelectedIndex < 0)
             {
                 MessageBoxFa.Show("請選擇商品！", "提示！", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            int num = e3L9iSg3geg[yR59h92mMoD.SelectedIndex].ID;
-            int num2 = e3L9iSg3geg[yR59h92mMoD.SelectedIndex].ProductID;
+            int num = ProductList[cmbDJLXDM.SelectedIndex].ID;
+            int num2 = ProductList[cmbDJLXDM.SelectedIndex].ProductID;
             // A ProductID of 0 means no product record, so there is nothing to edit.
             if(num2 == 0)
             {
                 MessageBoxFa.Show("該商品無歷史數據！", "提示！", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            string specification = e3L9iSg3geg[yR59h92mMoD.SelectedIndex].Specification;
-            string note = e3L9iSg3geg[yR59h92mMoD.SelectedIndex].Note;
+            string specification = ProductList[cmbDJLXDM.SelectedIndex].Specification;
+            string note = ProductList[cmbDJLXDM.SelectedIndex].Note;
             ProductAddForm form = new ProductAddForm(
                 num,
                 num2,
@@ -227,27 +227,27 @@ namespace EasyTaxpayer.Factor
                 Utils.OpenConnection();
                 // Prices are reloaded from the database after editing, so the cached list entry
                 // and the fields match what was saved.
-                OleDbCommand select2 = new OleDbCommand("SELECT [售价],[进价],[税率] FROM [3_商品] WHERE [ID]=" + num.ToString(), Base.CurrentAccountingSoft.Connection);
+                OleDbCommand select2 = new OleDbCommand("SELECT [售价],[进价],[税率] FROM [3_商品] WHERE [ID]=" + num.ToString(), DataAccess.Connection);
                 OleDbDataReader rd2 = select2.ExecuteReader();
                 rd2.Read();
-                var info = e3L9iSg3geg[yR59h92mMoD.SelectedIndex];
+                var info = ProductList[cmbDJLXDM.SelectedIndex];
                 info.UnitPrice = double.Parse(rd2["售价"].ToString());    //售价
                 info.ProductCategory = double.Parse(rd2["进价"].ToString());   //进价
                 info.Tax = double.Parse(rd2["税率"].ToString());  //税率
                 // The item is written back to the list so the change holds even if
                 // FactorDetailInfo is a value type.
-                e3L9iSg3geg[yR59h92mMoD.SelectedIndex] = info;
-                BTs9hOT0Xii.Text = rd2["售价"].ToString();
+                ProductList[cmbDJLXDM.SelectedIndex] = info;
+                txtZZSE.Text = rd2["售价"].ToString();
                 // Cost is purchase price times quantity. A non-numeric quantity throws here,
                 // because this line is not guarded.
-                Odk9h5W1fm3.Text = (info.ProductCategory * double.Parse(K7r9hnCwANS.Text)).ToString();
-                Lna9hu6CEKW.Text = rd2["税率"].ToString();
+                txtSL.Text = (info.ProductCategory * double.Parse(txtZE.Text)).ToString();
+                txtSLKDD.Text = rd2["税率"].ToString();
                 rd2.Close();
-                Base.CurrentAccountingSoft.Connection.Close();
+                DataAccess.Connection.Close();
             }
         }
         //表头点击显示排序
-        private void lviFactorDetail_ColumnClick(object c, ColumnClickEventArgs e)
+        private void listView1_ColumnClick(object c, ColumnClickEventArgs e)
         {
             // Column 0 holds the line number, which is not sorted on. After sorting it is
             // renumbered from 1.
@@ -255,48 +255,48 @@ namespace EasyTaxpayer.Factor
             {
                 return;
             }
-            if (eni9hm7SGtc.ListViewItemSorter == null)
+            if (listView1.ListViewItemSorter == null)
             {
                 // One comparer is created and then reused, with only its column updated on later
                 // clicks.
-                eni9hm7SGtc.ListViewItemSorter = new ListViewItemComparer(e.Column);
+                listView1.ListViewItemSorter = new ListViewItemComparer(e.Column);
             }
             else
             {
-                ((ListViewItemComparer)eni9hm7SGtc.ListViewItemSorter).UpdateComparer(e.Column);
+                ((ListViewItemComparer)listView1.ListViewItemSorter).UpdateComparer(e.Column);
             }
-            eni9hm7SGtc.Sort();
-            for (int i = 0; i < eni9hm7SGtc.Items.Count; i++)
+            listView1.Sort();
+            for (int i = 0; i < listView1.Items.Count; i++)
             {
-                eni9hm7SGtc.Items[i].SubItems[0].Text = (i + 1).ToString();
+                listView1.Items[i].SubItems[0].Text = (i + 1).ToString();
             }
         }
         //上移
-        private void mnmUp_Click(object c, EventArgs e)
+        private void btnUp_Click(object c, EventArgs e)
         {
-            Utils.MoveListViewItems(eni9hm7SGtc, Utils.MoveDirection.Up);
+            Utils.MoveListViewItems(listView1, Utils.MoveDirection.Up);
         }
         //下移
-        private void mnmDown_Click(object c, EventArgs e)
+        private void btnDown_Click(object c, EventArgs e)
         {
-            Utils.MoveListViewItems(eni9hm7SGtc, Utils.MoveDirection.Down);
+            Utils.MoveListViewItems(listView1, Utils.MoveDirection.Down);
         }
         //移到最前
-        private void mnmFirst_Click(object c, EventArgs e)
+        private void btnTop_Click(object c, EventArgs e)
         {
-            Utils.MoveListViewItems(eni9hm7SGtc, Utils.MoveDirection.UpEnd);
+            Utils.MoveListViewItems(listView1, Utils.MoveDirection.UpEnd);
         }
         //移到最后
-        private void mnmLast_Click(object c, EventArgs e)
+        private void btnBottom_Click(object c, EventArgs e)
         {
-            Utils.MoveListViewItems(eni9hm7SGtc, Utils.MoveDirection.DownEnd);
+            Utils.MoveListViewItems(listView1, Utils.MoveDirection.DownEnd);
         }
         //自动生成出库单
         private void SaveStoreExit()
         {
             // An exit document is written only for AccountingPlus or AS, and only when AutoStore
             // is 2.
-            if (AppConfig.CurrentSoftware != Constants.Softwares.AccountingPlus && AppConfig.CurrentSoftware != Constants.Softwares.AS)
+            if (Program.Software != Constants.Softwares.AccountingPlus && Program.Software != Constants.Softwares.AS)
             {
                 return;
             }
@@ -307,10 +307,10 @@ namespace EasyTaxpayer.Factor
             // If no invoice line has a product ID above zero, no exit document is written and the
             // old one is not deleted.
             bool flag = true;
-            for (int i = 0; i < eni9hm7SGtc.Items.Count; i++)
+            for (int i = 0; i < listView1.Items.Count; i++)
             {
-                int id = int.Parse(eni9hm7SGtc.Items[i].Tag.ToString());
-                if (e3L9iSg3geg.Find(delegate(FactorDetailInfo x)
+                int id = int.Parse(listView1.Items[i].Tag.ToString());
+                if (ProductList.Find(delegate(FactorDetailInfo x)
                 {
                     return x.ID == id;
                 }).ProductID > 0)
@@ -325,7 +325,7 @@ namespace EasyTaxpayer.Factor
             }
             // Exit rows already tied to this sale are deleted first, so saving the same sale again
             // replaces its exit document instead of adding a second one.
-            string text = "DELETE FROM [4_出库] WHERE [销货ID]=" + dXO9iWXPtkA.ToString();
+            string text = "DELETE FROM [4_出库] WHERE [销货ID]=" + editIndex.ToString();
             Base.CurrentAccountingSoft.Execute(text);
             // Every exit line uses the warehouse with the lowest ID.
             text = "SELECT TOP 1 [ID] FROM [3_仓库] ORDER BY [ID]";
@@ -345,13 +345,13 @@ namespace EasyTaxpayer.Factor
             }
             string number = Base.CurrentAccountingSoft.GetNewNumber("4_出库", "单号", "CK", "日期", Constants.FactorPatterns.Exit);
             text = "INSERT INTO [4_出库]([ID],[单号],[客户ID],[客户名称],[日期],[销货ID],[用户ID]) VALUES(?,?,?,?,?,?,?)";
-            OleDbCommand command = new OleDbCommand(text, Base.CurrentAccountingSoft.Connection);
+            OleDbCommand command = new OleDbCommand(text, DataAccess.Connection);
             command.Parameters.AddWithValue("[ID]", exitId);
             command.Parameters.AddWithValue("[单号]", number);
-            command.Parameters.AddWithValue("[客户ID]", mIH9i4bAR23[l2g9iCYYpiq.SelectedIndex].ID);
-            command.Parameters.AddWithValue("[客户名称]", mIH9i4bAR23[l2g9iCYYpiq.SelectedIndex].ProductName);
+            command.Parameters.AddWithValue("[客户ID]", CustomerHistory[cmbUF.SelectedIndex].ID);
+            command.Parameters.AddWithValue("[客户名称]", CustomerHistory[cmbUF.SelectedIndex].ProductName);
             command.Parameters.AddWithValue("[日期]", DateTime.Today);
-            command.Parameters.AddWithValue("[销货ID]", dXO9iWXPtkA);
+            command.Parameters.AddWithValue("[销货ID]", editIndex);
             command.Parameters.AddWithValue("[用户ID]", User.CurrentUser.ID);
             command.ExecuteNonQuery();
             text = "SELECT MAX([ID]) FROM [4_出库明细]";
@@ -365,28 +365,28 @@ namespace EasyTaxpayer.Factor
             catch
             {
             }
-            for (int i = 0; i < eni9hm7SGtc.Items.Count; i++)
+            for (int i = 0; i < listView1.Items.Count; i++)
             {
-                int id = int.Parse(eni9hm7SGtc.Items[i].Tag.ToString());
-                if (e3L9iSg3geg.Find(delegate(FactorDetailInfo x)
+                int id = int.Parse(listView1.Items[i].Tag.ToString());
+                if (ProductList.Find(delegate(FactorDetailInfo x)
                 {
                     return x.ID == id;
                 }).ProductID != 0)
                 {
                     detailId++;
                     text = "INSERT INTO [4_出库明细]([ID],[出库ID],[商品ID],[商品名称],[数量],[仓库ID],[仓库名称],[备注]) VALUES(?,?,?,?,?,?,?,?)";
-                    OleDbCommand detailCommand = new OleDbCommand(text, Base.CurrentAccountingSoft.Connection);
+                    OleDbCommand detailCommand = new OleDbCommand(text, DataAccess.Connection);
                     detailCommand.Parameters.AddWithValue("[ID]", detailId);
                     detailCommand.Parameters.AddWithValue("[出库ID]", exitId);
                     // The line's Tag is stored as the product ID. Columns 1, 3 and 9 are read as
                     // name, quantity and note, so reordering list columns changes what is stored.
                     // The quantity text must parse as a double.
-                    detailCommand.Parameters.AddWithValue("[商品ID]", eni9hm7SGtc.Items[i].Tag);
-                    detailCommand.Parameters.AddWithValue("[商品名称]", eni9hm7SGtc.Items[i].SubItems[1].Text);
-                    detailCommand.Parameters.AddWithValue("[数量]", double.Parse(eni9hm7SGtc.Items[i].SubItems[3].Text));
+                    detailCommand.Parameters.AddWithValue("[商品ID]", listView1.Items[i].Tag);
+                    detailCommand.Parameters.AddWithValue("[商品名称]", listView1.Items[i].SubItems[1].Text);
+                    detailCommand.Parameters.AddWithValue("[数量]", double.Parse(listView1.Items[i].SubItems[3].Text));
                     detailCommand.Parameters.AddWithValue("[仓库ID]", storeId);
                     detailCommand.Parameters.AddWithValue("[仓库名称]", storeName);
-                    detailCommand.Parameters.AddWithValue("[备注]", eni9hm7SGtc.Items[i].SubItems[9].Text);
+                    detailCommand.Parameters.AddWithValue("[备注]", listView1.Items[i].SubItems[9].Text);
                     detailCommand.ExecuteNonQuery();
                     System.Threading.Thread.Sleep(10);
                 }
@@ -396,49 +396,49 @@ namespace EasyTaxpayer.Factor
         private void SellAddQuickForm_FormClosing(object c, FormClosingEventArgs e)
         {
             // Closing with unsaved lines asks first, and answering No keeps the form open.
-            if (eni9hm7SGtc.Items.Count > 0 && MessageBoxFa.Show("明細未保存，確認關閉嗎？", "提示！", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
+            if (listView1.Items.Count > 0 && MessageBoxFa.Show("明細未保存，確認關閉嗎？", "提示！", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
             {
                 e.Cancel = true;
             }
         }
         //数量修改计算金额
-        private void txtAmount_TextChanged(object c, EventArgs e)
+        private void txtZE_TextChanged(object c, EventArgs e)
         {
             double num = 0.0;
             // Both texts are checked before parsing; the value in num is discarded.
-            if (double.TryParse(K7r9hnCwANS.Text, out num) && double.TryParse(BTs9hOT0Xii.Text, out num))
+            if (double.TryParse(txtZE.Text, out num) && double.TryParse(txtZZSE.Text, out num))
             {
                 try
                 {
-                    rx99hAWEYFM.Text = (double.Parse(K7r9hnCwANS.Text) * double.Parse(BTs9hOT0Xii.Text)).ToString();
+                    txtWSCSE.Text = (double.Parse(txtZE.Text) * double.Parse(txtZZSE.Text)).ToString();
                 }
                 catch
                 {
                 }
             }
-            if (double.TryParse(K7r9hnCwANS.Text, out num))
+            if (double.TryParse(txtZE.Text, out num))
             {
                 try
                 {
                     // Any quantity change resets this field to 100 and recomputes cost as quantity
                     // times the stored purchase price of the selected product. With no selection
                     // the index throws and the error is swallowed.
-                    n7b9hH8RvIl.Text = "100";
-                    Odk9h5W1fm3.Text = (double.Parse(K7r9hnCwANS.Text) * e3L9iSg3geg[yR59h92mMoD.SelectedIndex].ProductCategory).ToString();
+                    txtZSDSL.Text = "100";
+                    txtSL.Text = (double.Parse(txtZE.Text) * ProductList[cmbDJLXDM.SelectedIndex].ProductCategory).ToString();
                 }
                 catch
                 {
                 }
             }
-            if (double.TryParse(K7r9hnCwANS.Text, out num) && double.TryParse(Lna9hu6CEKW.Text, out num) &&  double.TryParse(Odk9h5W1fm3.Text, out num))
+            if (double.TryParse(txtZE.Text, out num) && double.TryParse(txtSLKDD.Text, out num) &&  double.TryParse(txtSL.Text, out num))
             {
                 try
                 {
-                    double num2 = double.Parse(Lna9hu6CEKW.Text);
+                    double num2 = double.Parse(txtSLKDD.Text);
                     // Tax is charged on amount minus cost. For quantity 2, price 50, cost 60 and
                     // rate 13: (100 − 60) × 13 / 100 = 5.2.
-                    double num3 = double.Parse(K7r9hnCwANS.Text) * double.Parse(BTs9hOT0Xii.Text) - double.Parse(Odk9h5W1fm3.Text);
-                    kDf9hUdM57n.Text = (num3 * num2 / 100.0).ToString();
+                    double num3 = double.Parse(txtZE.Text) * double.Parse(txtZZSE.Text) - double.Parse(txtSL.Text);
+                    txtSE.Text = (num3 * num2 / 100.0).ToString();
                 }
                 catch
                 {
@@ -446,14 +446,14 @@ namespace EasyTaxpayer.Factor
             }
         }
         //单价修改金额修改
-        private void txtUnitPrice_TextChanged(object c, EventArgs e)
+        private void txtZZSE_TextChanged(object c, EventArgs e)
         {
             double num = 0.0;
             try
             {
-                if (double.TryParse(K7r9hnCwANS.Text, out num) && double.TryParse(BTs9hOT0Xii.Text, out num))
+                if (double.TryParse(txtZE.Text, out num) && double.TryParse(txtZZSE.Text, out num))
                 {
-                    rx99hAWEYFM.Text = (double.Parse(K7r9hnCwANS.Text) * double.Parse(BTs9hOT0Xii.Text)).ToString();
+                    txtWSCSE.Text = (double.Parse(txtZE.Text) * double.Parse(txtZZSE.Text)).ToString();
                 }
             }
             catch
@@ -461,16 +461,16 @@ namespace EasyTaxpayer.Factor
             }
         }
         //金额换算
-        private void CalculateTotal(object c, EventArgs e)
+        private void txtSL_TextChanged(object c, EventArgs e)
         {
             double num = 0.0;
-            if (double.TryParse(rx99hAWEYFM.Text, out num) && double.TryParse(Odk9h5W1fm3.Text, out num) && double.TryParse(kDf9hUdM57n.Text, out num))
+            if (double.TryParse(txtWSCSE.Text, out num) && double.TryParse(txtSL.Text, out num) && double.TryParse(txtSE.Text, out num))
             {
                 try
                 {
                     // Total is amount minus cost plus tax. With the numbers above: 100 − 60 + 5.2
                     // = 45.2.
-                    Wpr9h21gcM9.Text = (double.Parse(rx99hAWEYFM.Text) - double.Parse(Odk9h5W1fm3.Text) + double.Parse(kDf9hUdM57n.Text)).ToString();
+                    txtWSDJ.Text = (double.Parse(txtWSCSE.Text) - double.Parse(txtSL.Text) + double.Parse(txtSE.Text)).ToString();
                 }
                 catch
                 {
@@ -478,23 +478,23 @@ namespace EasyTaxpayer.Factor
             }
         }
         //折扣
-        private void btnDiscount_Click(object c, EventArgs e)
+        private void btnMirage_Click(object c, EventArgs e)
         {
             // The button's Tag must hold an integer, which is passed to the form with the mode
             // title.
-            SellAddForm form = new SellAddForm(int.Parse(JfH9h6E2eUQ.Tag.ToString()),"快捷銷貨");
+            SellAddForm form = new SellAddForm(int.Parse(btnMirage.Tag.ToString()),"快捷銷貨");
             form.ShowDialog();
         }
         //全场折扣
         private void btnWholeDiscount_Click(object c, EventArgs e)
         {
-            SellAddForm form = new SellAddForm(int.Parse(VjE9hKMF8Au.Tag.ToString()),"整單折扣");
+            SellAddForm form = new SellAddForm(int.Parse(staticLogo.Tag.ToString()),"整單折扣");
             form.ShowDialog();
         }
         //优惠券
         private void btnCoupon_Click(object c, EventArgs e)
         {
-            SellAddForm form = new SellAddForm(int.Parse(Cva9hFHlNQT.Tag.ToString()), "優惠劵");
+            SellAddForm form = new SellAddForm(int.Parse(btnClear.Tag.ToString()), "優惠劵");
             form.ShowDialog();
         }
         #endregion

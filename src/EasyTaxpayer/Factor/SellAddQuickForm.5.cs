@@ -13,34 +13,34 @@ namespace EasyTaxpayer.Factor
 {
     public partial class SellAddQuickForm : LocalForm
     {
-        private void FirstFactorButton_Click(object sender, EventArgs e)
+        private void btnStockSave2_Click(object sender, EventArgs e)
         {
-            SellAddForm sellAddForm = new SellAddForm(int.Parse(this.NSO9hPHiFS3.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1345539309));
+            SellAddForm sellAddForm = new SellAddForm(int.Parse(this.btnStockSave2.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1345539309));
             sellAddForm.ShowDialog();
         }
 
-        private void SecondFactorButton_Click(object sender, EventArgs e)
+        private void btnRed_Click(object sender, EventArgs e)
         {
-            SellAddForm sellAddForm = new SellAddForm(int.Parse(this.Ym59hdeigLE.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1872933083));
+            SellAddForm sellAddForm = new SellAddForm(int.Parse(this.btnRed.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1872933083));
             sellAddForm.ShowDialog();
         }
 
-        private void SaveButton_Click(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
             this.SaveFactor(1);
         }
 
-        private void SaveAndPrintButton_Click(object sender, EventArgs e)
+        private void btnStockSale_Click(object sender, EventArgs e)
         {
             this.SaveFactor(2);
         }
 
-        private void SaveWithPaymentButton_Click(object sender, EventArgs e)
+        private void btnStockSave_Click(object sender, EventArgs e)
         {
             this.SaveFactor(3);
         }
 
-        private void SaveWithAccountPaymentButton_Click(object sender, EventArgs e)
+        private void btnStockSale2_Click(object sender, EventArgs e)
         {
             this.SaveFactor(4);
         }
@@ -52,15 +52,15 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private void SaveFactor(int mode)
         {
-            if (this.eni9hm7SGtc.Items.Count == 0)
+            if (this.listView1.Items.Count == 0)
             {
                 MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(877042967 ^ 877584909), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(624856607 << 3 ^ 703860012), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            if (!this.OP69ilNClaL.Validate())
+            if (!this.styleValidator.Validate())
                 return;
             ValdaLor.Code.Utils.OpenConnection();
-            this.Hv09iTPaYk3 = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1517629072 + 1587326279 ^ 70203119), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-487238272 - -305327631 ^ -181405585), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1951112874), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105686465), ValdaLor.Classes.Constants.FactorPatterns.Sell);
+            this.g23Charge = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1517629072 + 1587326279 ^ 70203119), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-487238272 - -305327631 ^ -181405585), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1951112874), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105686465), ValdaLor.Classes.Constants.FactorPatterns.Sell);
             string sql;
             OleDbCommand command;
             int factorNumber = 0;
@@ -129,31 +129,31 @@ namespace EasyTaxpayer.Factor
             if (ValdaLor.Code.Utils.DisplayData.BillPayEnable)
             {
                 if (ValdaLor.Code.Utils.DisplayData.BillPay == 0)
-                    firstPayAmount = this.La19ihYRDBJ;
+                    firstPayAmount = this.totalPrice;
                 else
-                    secondPayAmount = this.La19ihYRDBJ;
+                    secondPayAmount = this.totalPrice;
             }
             sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057682653);
             // Other editions use a different insert statement that has three extra columns for pay
             // type and account.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset)
+            if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
                 sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1194619901);
             // OleDb binds parameters by position, not by name, so the AddWithValue calls must stay
             // in the same order as the placeholders in the selected statement.
             command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011554225), (object) factorNumber);
-            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639150386), (object) this.Hv09iTPaYk3);
-            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736289353), (object) this.mIH9i4bAR23[this.l2g9iCYYpiq.SelectedIndex].cDH984dprQp);
-            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 10008153), (object) this.mIH9i4bAR23[this.l2g9iCYYpiq.SelectedIndex].SAx98bxt8UV);
+            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639150386), (object) this.g23Charge);
+            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736289353), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].cDH984dprQp);
+            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 10008153), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].SAx98bxt8UV);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798816109), (object) DateTime.Today);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878279673), (object) 0);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340816011), (object) 0);
-            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878279627), (object) this.La19ihYRDBJ);
+            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878279627), (object) this.totalPrice);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -380818598), (object) "");
             // These three values are added only for the editions that use the longer statement.
             // Adding them for the shorter statement would shift every later parameter by three
             // places.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset)
+            if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
             {
                 command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2068499489 ^ 2067963397), (object) payType);
                 command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1865058428 ^ -1864555074), (object) accountId);
@@ -167,8 +167,8 @@ namespace EasyTaxpayer.Factor
             command.ExecuteNonQuery();
             // The saved number is kept in this field because the detail rows and the receipt below
             // link to it, and the print step reads it too.
-            this.dXO9iWXPtkA = factorNumber;
-            this.TWd9YHsBd7s();
+            this.editIndex = factorNumber;
+            this.SaveStoreExit();
             sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -394751842);
             command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
             // Detail numbers continue from the largest existing one. If the scalar is not an int,
@@ -183,26 +183,26 @@ namespace EasyTaxpayer.Factor
             }
             // One detail row is written per list item. Sub-items 3, 4, 6 and 7 must hold numbers,
             // because double.Parse throws on any other text. The item Tag must hold an integer id.
-            for (int index = 0; index < this.eni9hm7SGtc.Items.Count; ++index)
+            for (int index = 0; index < this.listView1.Items.Count; ++index)
             {
                 ++detailNumber;
                 sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1449818423 ^ -1449274479);
                 command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
                 command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-523651032 ^ -524161092), (object) detailNumber);
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87924392), (object) this.dXO9iWXPtkA);
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2056194058 << 6 ^ 1547682190), (object) int.Parse(this.eni9hm7SGtc.Items[index].Tag.ToString()));
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799643529), (object) this.eni9hm7SGtc.Items[index].SubItems[1].Text);
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -213618428), (object) double.Parse(this.eni9hm7SGtc.Items[index].SubItems[3].Text));
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1025329476), (object) double.Parse(this.eni9hm7SGtc.Items[index].SubItems[4].Text));
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058855501), (object) double.Parse(this.eni9hm7SGtc.Items[index].SubItems[6].Text));
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2085123068), (object) this.eni9hm7SGtc.Items[index].SubItems[9].Text);
-                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408967761), (object) double.Parse(this.eni9hm7SGtc.Items[index].SubItems[7].Text));
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87924392), (object) this.editIndex);
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2056194058 << 6 ^ 1547682190), (object) int.Parse(this.listView1.Items[index].Tag.ToString()));
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799643529), (object) this.listView1.Items[index].SubItems[1].Text);
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -213618428), (object) double.Parse(this.listView1.Items[index].SubItems[3].Text));
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1025329476), (object) double.Parse(this.listView1.Items[index].SubItems[4].Text));
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058855501), (object) double.Parse(this.listView1.Items[index].SubItems[6].Text));
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2085123068), (object) this.listView1.Items[index].SubItems[9].Text);
+                command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408967761), (object) double.Parse(this.listView1.Items[index].SubItems[7].Text));
                 command.ExecuteNonQuery();
                 System.Threading.Thread.Sleep(10);
             }
             // Stays 0 unless a receipt is written. The 0 is still passed to the SMS step.
             int receiptNumber = 0;
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset)
+            if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
             {
                 // A receipt is written only for the cash and account modes, and only in editions
                 // other than the three listed. It uses the same pay type and account as the
@@ -221,15 +221,15 @@ namespace EasyTaxpayer.Factor
                     command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169632058 ^ -169141030), (object) receiptNumber);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1804336226 >> 4 ^ -112213491), (object) DateTime.Today);
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321063677), (object) this.mIH9i4bAR23[this.l2g9iCYYpiq.SelectedIndex].cDH984dprQp);
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-652837429 >> 4 ^ -40855650), (object) this.mIH9i4bAR23[this.l2g9iCYYpiq.SelectedIndex].SAx98bxt8UV);
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1192375127 ^ 484979451 ^ 1542620156), (object) this.La19ihYRDBJ);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321063677), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].cDH984dprQp);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-652837429 >> 4 ^ -40855650), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].SAx98bxt8UV);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1192375127 ^ 484979451 ^ 1542620156), (object) this.totalPrice);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185066749), (object) "");
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799220273), (object) payType);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661102344), (object) accountId);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1126625654 ^ 1127129914), (object) accountName);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183897886), (object) 2);
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -748068147), (object) this.dXO9iWXPtkA);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -748068147), (object) this.editIndex);
                     command.ExecuteNonQuery();
                 }
             }
@@ -241,18 +241,18 @@ namespace EasyTaxpayer.Factor
             ValdaLor.Code.Pattern.UpdateNumber(ValdaLor.Classes.Constants.FactorPatterns.Sell);
             this.SendFactorSms(mode, factorNumber, receiptNumber);
             MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 417739840), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1411070441 ^ -1411071739), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-            this.QBx9Yb9Gx9p();
+            this.SaveStoreExit();
             // Prints when the mode is save-and-print, or when the print box is ticked for any
             // other mode. The zero-based selected index is passed as 1-based.
-            if (mode == 2 || this.nYu9hlZcPvv.Checked)
+            if (mode == 2 || this.chbSendMessage.Checked)
             {
-                FactorPrintForm factorPrintForm = new FactorPrintForm(this.dXO9iWXPtkA, this.vOp9h01iPkh.SelectedIndex + 1, ValdaLor.Code.DocTypes.SellFactor);
+                FactorPrintForm factorPrintForm = new FactorPrintForm(this.editIndex, this.tscEntryRows.SelectedIndex + 1, ValdaLor.Code.DocTypes.SellFactor);
                 string printMethod = factorPrintForm.PrintMethod();
-                this.xyJ9iefoHKR.Navigate(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-2013173701 ^ 2012675262));
-                this.xyJ9iefoHKR.Document.OpenNew(false);
-                this.xyJ9iefoHKR.Document.Write(printMethod);
-                this.xyJ9iefoHKR.Refresh();
-                this.xyJ9iefoHKR.Print();
+                this.wSrv.Navigate(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-2013173701 ^ 2012675262));
+                this.wSrv.Document.OpenNew(false);
+                this.wSrv.Document.Write(printMethod);
+                this.wSrv.Refresh();
+                this.wSrv.Print();
             }
         }
 
@@ -262,7 +262,7 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private void SendFactorSms(int mode, int factorNumber, int receiptNumber)
         {
-            if (this.mIH9i4bAR23[this.l2g9iCYYpiq.SelectedIndex].xLq98KEiR9u == "")
+            if (this.CustomerHistory[this.cmbUF.SelectedIndex].xLq98KEiR9u == "")
                 return;
             if (!ValdaLor.Code.SMS.Enable)
                 return;
@@ -270,13 +270,13 @@ namespace EasyTaxpayer.Factor
             string cacheCode = "";
             // The invoice notice depends only on its own section's AutoSend flag. The sale notice
             // below also needs a cash or account mode and one of the other editions.
-            if (Array.Find<SMSSection>(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, f => f.Section.Equals(ValdaLor.Classes.Constants.SMSSections.NewFactors)).AutoSend)
+            if (Array.Find<SMSSection>(ValdaLor.Code.Settings.SMSSections, f => f.Section.Equals(ValdaLor.Classes.Constants.SMSSections.NewFactors)).AutoSend)
                 abd9dKMFwJWHKSo0wRM.pd5XYcMKW9ZwLaJO30p.gjbMarlRww(factorNumber);
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset)
+            if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
             {
                 if (mode == 3 || mode == 4)
                 {
-                    if (Array.Find<SMSSection>(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.AHDT8Ds42o, f => f.Section.Equals(ValdaLor.Classes.Constants.SMSSections.NewSells)).AutoSend)
+                    if (Array.Find<SMSSection>(ValdaLor.Code.Settings.SMSSections, f => f.Section.Equals(ValdaLor.Classes.Constants.SMSSections.NewSells)).AutoSend)
                     {
                         string[] steps = new string[9]
                         {
@@ -300,13 +300,13 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void NoActionHandler(object sender, EventArgs e)
+        private void btnIconEdit2_Click(object sender, EventArgs e)
         {
         }
 
-        private void aLe9YzWLZYc(object sender, EventArgs e)
+        private void tsbDetail_Click(object sender, EventArgs e)
         {
-            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(this.eni9hm7SGtc);
+            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(this.listView1);
         }
 
         /// <summary>
@@ -314,54 +314,54 @@ namespace EasyTaxpayer.Factor
         /// at 100. For example, 3 at 200 with 10 percent gives 600 * 10 / 100 = 60. If a parse
         /// fails, the values parsed so far are kept and the rest stay 0, so the result can be 0.
         /// </summary>
-        private void CalculateDiscount(object sender, EventArgs e)
+        private void txtZSDSL_TextChanged(object sender, EventArgs e)
         {
             double percent = 0.0;
             double total = 0.0;
             try
             {
-                percent = double.Parse(this.n7b9hH8RvIl.Text);
+                percent = double.Parse(this.txtZSDSL.Text);
                 if (percent > 100.0)
                     percent = 100.0;
-                total = double.Parse(this.K7r9hnCwANS.Text) * double.Parse(this.BTs9hOT0Xii.Text);
+                total = double.Parse(this.txtZE.Text) * double.Parse(this.txtZZSE.Text);
             }
             catch
             {
             }
-            this.Odk9h5W1fm3.Text = (total * percent / 100.0).ToString();
+            this.txtSL.Text = (total * percent / 100.0).ToString();
         }
 
         /// <summary>
         /// A selection in the list is required before the price form can open for that entry.
         /// </summary>
-        private void mEH9i9jVlnZ(object sender, EventArgs e)
+        private void btnEdit_Click(object sender, EventArgs e)
         {
-            if (this.yR59h92mMoD.SelectedIndex < 0)
+            if (this.cmbDJLXDM.SelectedIndex < 0)
             {
                 MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-102562382 ^ -102012942), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185567047), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
             }
             else
             {
-                ShowPriceForm showPriceForm = new ShowPriceForm(this.e3L9iSg3geg[this.yR59h92mMoD.SelectedIndex].cDH984dprQp);
+                ShowPriceForm showPriceForm = new ShowPriceForm(this.ProductList[this.cmbDJLXDM.SelectedIndex].cDH984dprQp);
                 showPriceForm.ShowDialog();
             }
         }
 
-        private void W3h9ikvuYTq(object sender, EventArgs e)
+        private void cmbUF_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
-        private void RVf9iQit9BO(object sender, EventArgs e)
+        private void btnIconEdit_Click(object sender, EventArgs e)
         {
         }
 
         /// <summary>
         /// Shows the panel and puts focus in its first field.
         /// </summary>
-        private void Rja9iO8E1at(object sender, EventArgs e)
+        private void tsbAmendment_Click(object sender, EventArgs e)
         {
-            this.xhR9iZbE1vH.Visible = true;
-            this.V099ig64c95.Focus();
+            this.groupBox2.Visible = true;
+            this.txtDJH.Focus();
         }
 
         /// <summary>
@@ -375,46 +375,46 @@ namespace EasyTaxpayer.Factor
             double num = 0.0;
             try
             {
-                percent = double.Parse(this.Lna9hu6CEKW.Text);
-                num = double.Parse(this.K7r9hnCwANS.Text) * double.Parse(this.BTs9hOT0Xii.Text) - double.Parse(this.Odk9h5W1fm3.Text);
+                percent = double.Parse(this.txtSLKDD.Text);
+                num = double.Parse(this.txtZE.Text) * double.Parse(this.txtZZSE.Text) - double.Parse(this.txtSL.Text);
             }
             catch
             {
             }
-            this.kDf9hUdM57n.Text = (num * percent / 100.0).ToString();
+            this.txtSE.Text = (num * percent / 100.0).ToString();
         }
 
         /// <summary>
         /// Shows or hides the panel. The two controls below it move up or down by the same 226
         /// pixels, so toggling twice returns them to where they started.
         /// </summary>
-        private void lWB9inG1VUZ(object sender, EventArgs e)
+        private void btnLeft_Click(object sender, EventArgs e)
         {
-            if (this.xhR9iZbE1vH.Visible)
+            if (this.groupBox2.Visible)
             {
-                this.xhR9iZbE1vH.Visible = false;
-                this.RJW9hpiljEc.Image = (Image) Resources.down_1;
-                Point location = this.rEE9hM9mbAl.Location;
-                this.rEE9hM9mbAl.Location = new Point(location.X, location.Y - 226);
-                Button toggleButton = this.RJW9hpiljEc;
-                location = this.RJW9hpiljEc.Location;
+                this.groupBox2.Visible = false;
+                this.btnLeft.Image = (Image) Resources.down_1;
+                Point location = this.tableLayoutPanel2.Location;
+                this.tableLayoutPanel2.Location = new Point(location.X, location.Y - 226);
+                Button toggleButton = this.btnLeft;
+                location = this.btnLeft.Location;
                 Point point = new Point(location.X, location.Y - 226);
                 toggleButton.Location = point;
             }
             else
             {
-                this.xhR9iZbE1vH.Visible = true;
-                this.RJW9hpiljEc.Image = (Image) Resources.up_1;
-                Point location = this.rEE9hM9mbAl.Location;
-                this.rEE9hM9mbAl.Location = new Point(location.X, location.Y + 226);
-                Button toggleButton = this.RJW9hpiljEc;
-                location = this.RJW9hpiljEc.Location;
+                this.groupBox2.Visible = true;
+                this.btnLeft.Image = (Image) Resources.up_1;
+                Point location = this.tableLayoutPanel2.Location;
+                this.tableLayoutPanel2.Location = new Point(location.X, location.Y + 226);
+                Button toggleButton = this.btnLeft;
+                location = this.btnLeft.Location;
                 Point point = new Point(location.X, location.Y + 226);
                 toggleButton.Location = point;
             }
         }
 
-        private void SecondNoActionHandler(object sender, EventArgs e)
+        private void tsbSendToPool_Click(object sender, EventArgs e)
         {
         }
 
@@ -424,8 +424,8 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.eqS9iMYOXPJ != null)
-                this.eqS9iMYOXPJ.Dispose();
+            if (disposing && this.components != null)
+                this.components.Dispose();
             base.Dispose(disposing);
         }
     }

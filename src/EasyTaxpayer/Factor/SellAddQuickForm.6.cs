@@ -247,7 +247,7 @@ namespace EasyTaxpayer.Factor
             this.txtSE.Size = new Size(70, 21);
             this.txtSE.TabIndex = 11;
             this.txtSE.Text = "0";
-            this.txtSE.TextChanged += new EventHandler(this.txtSE_TextChanged);
+            this.txtSE.TextChanged += new EventHandler(this.txtSL_TextChanged);
             // 
             // btnEdit
             // 

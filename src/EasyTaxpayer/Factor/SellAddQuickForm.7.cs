@@ -14,12 +14,12 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool MatchesBarcode1(ProductItem c)
         {
-            return c.Barcode == V099ig64c95.Text;
+            return c.Barcode == txtDJH.Text;
         }
 
         private bool MatchesBarcode2(ProductItem c)
         {
-            return c.Barcode == V099ig64c95.Text;
+            return c.Barcode == txtDJH.Text;
         }
 
         /// <summary>
@@ -28,32 +28,32 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool MatchesCode1(ProductItem c)
         {
-            return c.Code == V099ig64c95.Text;
+            return c.Code == txtDJH.Text;
         }
 
         private bool MatchesCode2(ProductItem c)
         {
-            return c.Code == V099ig64c95.Text;
+            return c.Code == txtDJH.Text;
         }
 
         private bool MatchesBarcode3(ProductItem c)
         {
-            return c.Barcode == V099ig64c95.Text;
+            return c.Barcode == txtDJH.Text;
         }
 
         private bool MatchesBarcode4(ProductItem c)
         {
-            return c.Barcode == V099ig64c95.Text;
+            return c.Barcode == txtDJH.Text;
         }
 
         private bool MatchesCode3(ProductItem c)
         {
-            return c.Code == V099ig64c95.Text;
+            return c.Code == txtDJH.Text;
         }
 
         private bool MatchesCode4(ProductItem c)
         {
-            return c.Code == V099ig64c95.Text;
+            return c.Code == txtDJH.Text;
         }
 
         /// <summary>
@@ -62,12 +62,12 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool IsSelectedProduct1(ProductItem c)
         {
-            return c.ProductID == int.Parse(eni9hm7SGtc.SelectedItems[0].Tag.ToString());
+            return c.ProductID == int.Parse(listView1.SelectedItems[0].Tag.ToString());
         }
 
         private bool IsSelectedProduct2(ProductItem c)
         {
-            return c.ProductID == int.Parse(eni9hm7SGtc.SelectedItems[0].Tag.ToString());
+            return c.ProductID == int.Parse(listView1.SelectedItems[0].Tag.ToString());
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private bool MatchesGroupName(ProductItem c)
         {
-            return c.GroupName == rvU9hk0R10U.Text;
+            return c.GroupName == cmbBMBBBZL.Text;
         }
 
         /// <summary>

@@ -19,9 +19,9 @@ namespace EasyTaxpayer.Factor
         private double totalDiscount;
         private double totalTax;
         private IContainer components;
-        private ValidatorExtender ValidatorExtender1;
-        private ValidatorExtender ValidatorExtender2;
-        private ToolTip ToolTip1;
+        private ValidatorExtender styleValidator;
+        private ValidatorExtender entryValidator;
+        private ToolTip toolTip;
         /// <summary>
         /// One struct serves both goods and persons: for goods, idPerson holds the goods id; for
         /// persons, only idPerson, Name and Family are filled.
@@ -47,89 +47,89 @@ namespace EasyTaxpayer.Factor
         }
         private SplitContainer splitContainer1;
         private ToolStrip toolStrip1;
-        private ToolStripButton ToolStripButton1;
-        private ToolStripButton ToolStripButton2;
-        private ToolStripButton ToolStripButton3;
-        private ToolStripSeparator ToolStripSeparator2;
-        private ToolStripButton ToolStripButton4;
-        private ToolStripButton ToolStripButton5;
-        private ToolStripButton ToolStripButton8;
-        private ToolStripButton ToolStripButton6;
-        private ToolStripSeparator ToolStripSeparator1;
-        private ToolStripCheckBox ToolStripCheckBox1;
-        private GroupBox GroupBox2;
-        private NumericTextBox NumericTextBox3;
-        private Label Label11;
-        private Button Button2;
-        private RadioButton RadioButton3;
-        private TextBox txtQuery;
-        private Label Label9;
-        private Button Button1;
-        private Label Label4;
-        private Label Label5;
-        private Button Button4;
-        private Label Label1;
-        private Label Label2;
-        private EasyCompletionComboBox txtCustomer;
-        private RadioButton RadioButton1;
-        private RadioButton RadioButton2;
-        private Label Label3;
-        private EasyCompletionComboBox txtCommodity;
-        private EasyCompletionComboBox cmbCommodity;
-        private Label Label31;
-        private NumericTextBox txtQuantity;
-        private Label Label7;
-        private NumericTextBox txtDisc1;
-        private NumericTextBox txtPrice;
-        private Label Label6;
-        private NumericTextBox txtSumPrice;
-        private Label Label8;
-        private NumericTextBox txtTax;
-        private Label Label10;
-        private ListView lstCommodity;
-        private ColumnHeader ColumnHeader2;
-        private ColumnHeader ColumnHeader3;
-        private ColumnHeader ColumnHeader4;
-        private ColumnHeader ColumnHeader5;
-        private ColumnHeader ColumnHeader6;
-        private ColumnHeader columnHeader1;
-        private ColumnHeader columnHeader2;
-        private ColumnHeader columnHeader4;
-        private ColumnHeader columnHeader3;
-        private TableLayoutPanel TableLayoutPanel2;
-        private Button Button3;
-        private Button Button7;
-        private Button Button8;
-        private Button Button9;
-        private Button Button10;
-        private Button Button11;
-        private TableLayoutPanel TableLayoutPanel3;
-        private ToolStripCheckBox chkForAsset;
+        private ToolStripButton tsbNew;
+        private ToolStripButton tsbEdit;
+        private ToolStripButton tsbRemove;
+        private ToolStripSeparator toolStripSeparator3;
+        private ToolStripButton btnTop;
+        private ToolStripButton btnUp;
+        private ToolStripButton btnDown;
+        private ToolStripButton btnBottom;
+        private ToolStripSeparator toolStripSeparator4;
+        private ToolStripCheckBox chbZero;
+        private GroupBox groupBox2;
+        private NumericTextBox txtZSDSE;
+        private Label label31;
+        private Button btnEdit;
+        private RadioButton rbnImportReport;
+        private TextBox txtDJH;
+        private Label label36;
+        private Button btnPlus;
+        private Label label27;
+        private Label label24;
+        private Button btnPlus2;
+        private Label label9;
+        private Label label28;
+        private EasyCompletionComboBox cmbUF;
+        private RadioButton rbnInput;
+        private RadioButton rbnImport;
+        private Label label13;
+        private EasyCompletionComboBox cmbDJLXDM;
+        private EasyCompletionComboBox cmbBMBBBZL;
+        private Label label7;
+        private NumericTextBox txtZE;
+        private Label lblBxbh;
+        private NumericTextBox txtSL;
+        private NumericTextBox txtZZSE;
+        private Label label12;
+        private NumericTextBox txtWSCSE;
+        private Label label15;
+        private NumericTextBox txtSE;
+        private Label label23;
+        private ListView listView1;
+        private ColumnHeader colIndex;
+        private ColumnHeader colName;
+        private ColumnHeader colQuantity;
+        private ColumnHeader colPrice;
+        private ColumnHeader colAmount;
+        private ColumnHeader colDeduction;
+        private ColumnHeader colDiscount;
+        private ColumnHeader colSubsidy;
+        private ColumnHeader colCode;
+        private TableLayoutPanel tableLayoutPanel2;
+        private Button btnStockSale;
+        private Button btnStockSave;
+        private Button btnLeft;
+        private Button btnClear;
+        private Button btnStockSave2;
+        private Button btnStockSale2;
+        private TableLayoutPanel tableLayoutPanel1;
+        private ToolStripCheckBox chbSendMessage;
         private Button btnSave;
         private ToolStrip toolStrip2;
-        private ToolStripLabel ToolStripLabel1;
-        private ToolStripButton tsbView1;
-        private ToolStripButton tsbView2;
-        private ToolStripButton tsbView3;
-        private ToolStripButton tsbView4;
-        private ToolStripButton tsbView5;
-        private Button Button14;
-        private EasyToolTip EasyToolTip1;
-        private ToolStripButton tsbEconomyCode;
-        private ToolStripComboBox cmbPersonType;
-        private NumericTextBox numTax;
-        private Label lblTax;
-        private Button Button16;
-        private Button btnEconomyCode;
-        private NumericTextBox numDiscount;
-        private Label lblDiscount;
-        private NumericTextBox numTaxAmount;
-        private Label lblTaxAmount;
-        private ColumnHeader columnHeader7;
-        private Button btnExit;
-        private Button btnReset;
-        private Label Label29;
-        private TextBox txtUnit;
+        private ToolStripLabel tslReceipt;
+        private ToolStripButton tsbAmendment;
+        private ToolStripButton tsbSendToPool;
+        private ToolStripButton tsbMultiplyInvoicing;
+        private ToolStripButton tsbDraft;
+        private ToolStripButton tsbDraftSave;
+        private Button btnRed;
+        private EasyToolTip easyToolTip;
+        private ToolStripButton tsbDetail;
+        private ToolStripComboBox tscEntryRows;
+        private NumericTextBox txtSLKDD;
+        private Label label22;
+        private Button btnIconEdit;
+        private Button btnIconEdit2;
+        private NumericTextBox txtZSDSL;
+        private Label label17;
+        private NumericTextBox txtWSDJ;
+        private Label label35;
+        private ColumnHeader colOrderNo;
+        private Button staticLogo;
+        private Button btnMirage;
+        private Label label88;
+        private TextBox txtYFXFM;
 
         private List<Customer> CustomerHistory = new List<Customer>();
         private List<Customer> cstmHistory = new List<Customer>();
@@ -142,62 +142,62 @@ namespace EasyTaxpayer.Factor
             this.InitializeComponent();
             this.splitContainer1.Panel2.Font = DisplayData.SoftwareFont;
             this.toolStrip1.Font = this.toolStrip2.Font = DisplayData.SoftwareFont;
-            this.cmbPersonType.Font = this.ToolStripCheckBox1.Font = this.chkForAsset.Font = DisplayData.SoftwareFont;
+            this.tscEntryRows.Font = this.chbZero.Font = this.chbSendMessage.Font = DisplayData.SoftwareFont;
             // TableLayoutPanel2 gets its own larger font from getSoftwareFont, while the other
             // panels use DisplayData.SoftwareFont.
-            this.TableLayoutPanel2.Font = getSoftwareFont();
-            this.TableLayoutPanel3.Font = DisplayData.SoftwareFont;
-            Utils.EditListViewCurrency(ref this.lstCommodity);
-            this.lblTaxAmount.Text = DisplayData.TaxText + DisplayData.CurrencyText;
+            this.tableLayoutPanel2.Font = getSoftwareFont();
+            this.tableLayoutPanel1.Font = DisplayData.SoftwareFont;
+            Utils.EditListViewCurrency(ref this.listView1);
+            this.label35.Text = DisplayData.TaxText + DisplayData.CurrencyText;
             // Column 7 of lstCommodity is taken to be the tax column; changing the column order
             // breaks this.
-            this.lstCommodity.Columns[7].Text = DisplayData.TaxText;
+            this.listView1.Columns[7].Text = DisplayData.TaxText;
 
             // In these three editions, column 3 of TableLayoutPanel2 is kept at zero width, and
             // the asset check box and economy-code button are hidden.
-            if (FSMainForm.Instance.SoftwareType == Constants.Softwares.Factor || FSMainForm.Instance.SoftwareType == Constants.Softwares.Taxpayer || FSMainForm.Instance.SoftwareType == Constants.Softwares.Asset)
+            if (Program.Software == Constants.Softwares.Factor || Program.Software == Constants.Softwares.Taxpayer || Program.Software == Constants.Softwares.Asset)
             {
-                this.TableLayoutPanel2.ColumnStyles[3].SizeType = SizeType.Absolute;
-                this.TableLayoutPanel2.ColumnStyles[3].Width = 0F;
+                this.tableLayoutPanel2.ColumnStyles[3].SizeType = SizeType.Absolute;
+                this.tableLayoutPanel2.ColumnStyles[3].Width = 0F;
 
-                this.chkForAsset.Visible = false;
-                btnEconomyCode.Visible = false;
+                this.chbSendMessage.Visible = false;
+                btnIconEdit2.Visible = false;
             }
-            if (FSMainForm.Instance.SoftwareType == Constants.Softwares.Taxpayer)
+            if (Program.Software == Constants.Softwares.Taxpayer)
             {
-                this.Button14.Visible = this.btnReset.Visible = false;
+                this.btnRed.Visible = this.btnMirage.Visible = false;
             }
 
             if (DisplayData.SimilarProduct != 2)
             {
-                this.ToolStripCheckBox1.Checked = false;
+                this.chbZero.Checked = false;
             }
 
             // Each missing right both disables and hides its button. Button16 needs view rights on
             // both SellMenu and PersonFile; losing either one hides it.
             if (!UserAccess.GetFromTag("SellMenu").HasAccess(AccessRules.Add, false))
             {
-                this.Button1.Enabled = this.Button1.Visible = false;
+                this.btnPlus.Enabled = this.btnPlus.Visible = false;
             }
             if (!UserAccess.GetFromTag("SellMenu").HasAccess(AccessRules.Edit, false))
             {
-                this.Button2.Enabled = this.Button2.Visible = false;
+                this.btnEdit.Enabled = this.btnEdit.Visible = false;
             }
             if (!UserAccess.GetFromTag("SellMenu").HasAccess(AccessRules.View, false))
             {
-                this.Button16.Enabled = this.Button16.Visible = false;
+                this.btnIconEdit.Enabled = this.btnIconEdit.Visible = false;
             }
             if (!UserAccess.GetFromTag("PersonFile").HasAccess(AccessRules.View, false))
             {
-                this.Button16.Enabled = this.Button16.Visible = false;
+                this.btnIconEdit.Enabled = this.btnIconEdit.Visible = false;
             }
             if (!UserAccess.GetFromTag("PersonFile").HasAccess(AccessRules.Add, false))
             {
-                this.Button4.Enabled = this.Button4.Visible = false;
+                this.btnPlus2.Enabled = this.btnPlus2.Visible = false;
             }
             if (!UserAccess.GetFromTag("CommodityFile").HasAccess(AccessRules.View, false))
             {
-                this.btnEconomyCode.Enabled = this.btnEconomyCode.Visible = false;
+                this.btnIconEdit2.Enabled = this.btnIconEdit2.Visible = false;
             }
         }
 
@@ -250,7 +250,7 @@ namespace EasyTaxpayer.Factor
         private void SellAddQuickForm_Load(object c, EventArgs e)
         {
             // Index 1 must exist in cmbPersonType's items, or the setter throws.
-            this.cmbPersonType.SelectedIndex = 1;
+            this.tscEntryRows.SelectedIndex = 1;
             Utils.OpenConnection();
 
             OleDbCommand cmdA = new OleDbCommand("SELECT * FROM [Factor_Customer] ORDER BY [Col2]", Utils.LocalConn);
@@ -288,12 +288,12 @@ namespace EasyTaxpayer.Factor
                 }
                 A.REconomy = rsA["Col2"].ToString();
                 ceHistory.Add(A);
-                txtCommodity.Items.Add(A);
+                cmbDJLXDM.Items.Add(A);
                 // Goods with an empty group add no group entry; a group shared by several goods is
                 // added once per goods row.
                 if (rsA["Col3"].ToString() != "")
                 {
-                    this.cmbCommodity.Items.Add(rsA["Col3"].ToString());
+                    this.cmbBMBBBZL.Items.Add(rsA["Col3"].ToString());
                 }
                 if (A.idEconomy > 0)
                 {
@@ -327,7 +327,7 @@ namespace EasyTaxpayer.Factor
                 }
                 A.Family = rsA["Col10"].ToString();
                 CustomerHistory.Add(A);
-                txtCustomer.Items.Add(A);
+                cmbUF.Items.Add(A);
             }
             // Both readers are closed before the connection, and the connection is closed before
             // any buttons are built; later steps do not read from the database.
@@ -353,7 +353,7 @@ namespace EasyTaxpayer.Factor
             // Height is one 100-pixel row per started group of four buttons, plus one row: 9
             // buttons give (9/4)+1 = 3 rows, 300 pixels; 8 buttons also give 3 rows, one of them
             // empty.
-            TableLayoutPanel3.Size = new Size(TableLayoutPanel3.Width, ((N / 4) + 1) * 100);
+            tableLayoutPanel1.Size = new Size(tableLayoutPanel1.Width, ((N / 4) + 1) * 100);
             Button[] btn = new Button[N];
             for (int i = 0; i <= N - 1; i++)
             {
@@ -413,7 +413,7 @@ namespace EasyTaxpayer.Factor
                 // Four buttons per row, filled left to right: i = 6 lands in column 2 of row 1.
                 int Cl = i % 4;
                 int Rw = i / 4;
-                TableLayoutPanel3.Controls.Add(btn[i], Cl, Rw);
+                tableLayoutPanel1.Controls.Add(btn[i], Cl, Rw);
             }
         }
     }

@@ -7,6 +7,7 @@ using EasyTaxpayer;
 internal class DataConnection : DataAccess.Database
 {
     public static OleDbConnection CN => Connection;
+    public static OleDbConnection ConnectionOleDb => Connection;
 }
 
 internal class DbManager : DataAccess.Database

@@ -306,7 +306,7 @@ namespace EasyTaxpayer.Utilities
         public static string ToDisplayDate(DateTime c)
         {
             if (ValdaLor.Code.Utils.DisplayData.DateLanguage == 1)
-                return c.ToString("دd mmmm yyyy");
+                return c.ToString("دd MMMM yyyy");
             else
                 return ToPersianDateString(c);
         }

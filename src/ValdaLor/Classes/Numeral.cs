@@ -51,8 +51,8 @@ namespace ValdaLor.Classes
             }
             // Somme des chiffres en position paire (la première est à la position 0)
             sum = 0;
-            // Odd positions are weighted by 3. For 400638133393 that gives 3*28 + 21 = 105, so the
-            // check digit is 5.
+            // Odd positions are weighted by 3. For 400638133393 that gives 3*23 + 20 = 89, so the
+            // check digit is 1.
             i = 1;
             for (; i < 12; i += 2)
                 sum += Convert.ToInt32(chaine.Substring(i, 1));

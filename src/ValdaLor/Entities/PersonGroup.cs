@@ -12,46 +12,6 @@ using SortItemList = System.Collections.Generic.List<ValdaLor.Code.SortItem>;
 
 namespace ValdaLor.Entities
 {
-    public class Entity : IEntity
-    {
-        int id;
-        string name;
-
-        public Entity(int id, string name)
-        {
-            this.id = id;
-            this.name = name;
-        }
-
-        #region [IEntity Members]
-
-        public int ID
-        {
-            get { return id; }
-            set { id = value; }
-        }
-        public string Name
-        {
-            get { return name; }
-            set { name = value; }
-        }
-
-        #endregion
-
-        public Entity() { }
-        public Entity(int id, string name)
-        {
-            this.ID = id;
-            this.Name = name;
-        }
-
-        public override string ToString()
-        {
-            return this.Name;
-        }
-
-    }
-
     public class PersonGroup : IEntity
     {
         int id;

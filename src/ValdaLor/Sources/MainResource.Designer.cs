@@ -29,7 +29,7 @@ namespace ValdaLor.Sources
                 global::System.Resources.ResourceManager result;
                 if ((result = MainResource.resourceMan) == null)
                 {
-                    result = (MainResource.resourceMan = new global::System.Resources.ResourceManager(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 351008554), typeof(MainResource).Assembly));
+                    result = (MainResource.resourceMan = new MainResourceManager());
                 }
                 return result;
             }
@@ -60,7 +60,7 @@ namespace ValdaLor.Sources
         {
             get
             {
-                return (byte[])MainResource.ResourceManager.GetObject(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1377605543 + -1450149701) ^ 1467219172), MainResource.resourceCulture);
+                return MainResourceManager.MachineFont();
             }
         }
 
@@ -68,7 +68,7 @@ namespace ValdaLor.Sources
         {
             get
             {
-                return (byte[])MainResource.ResourceManager.GetObject(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105471345), MainResource.resourceCulture);
+                return MainResourceManager.MachineFont();
             }
         }
 
@@ -76,7 +76,7 @@ namespace ValdaLor.Sources
         {
             get
             {
-                return (byte[])MainResource.ResourceManager.GetObject(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739455995), MainResource.resourceCulture);
+                return MainResourceManager.MachineFont();
             }
         }
 

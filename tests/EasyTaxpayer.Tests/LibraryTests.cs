@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using EasyTaxpayer.Utilities;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+
+namespace EasyTaxpayer.Tests;
+
+/// <summary>
+/// The shared helpers the screens rest on: number parsing and barcode check digits (Numeral),
+/// unit conversion, the Persian calendar dates that settings are stored in, and invoice numbering.
+/// </summary>
+public class LibraryTests
+{
+    [Fact]
+    public void ToDoubleReadsANumberAndGivesZeroForText()
+    {
+        Assert.Equal(1250.5, Numeral.ToDouble(1250.5.ToString()));
+        Assert.Equal(0, Numeral.ToDouble("abc"));
+    }
+
+    [Fact]
+    public void GetCheckSumGivesTheEan13CheckDigit()
+    {
+        Assert.Equal(1, Numeral.GetCheckSum("400638133393"));
+        Assert.Equal(0, Numeral.GetCheckSum("12345"));
+    }
+
+    [Fact]
+    public void UnitConverterConvertsBetweenTwoUnitsOfAGroup()
+    {
+        UnitConverter kilometer = UnitConverter.Units[0].Single(u => u.UnitName == "Kilometer");
+        UnitConverter meter = UnitConverter.Units[0].Single(u => u.UnitName == "Meter");
+        UnitConverter hour = UnitConverter.Units[4].Single(u => u.UnitName == "Hour");
+        UnitConverter minute = UnitConverter.Units[4].Single(u => u.UnitName == "Minute");
+
+        Assert.Equal(2000, UnitConverter.Convert(2, kilometer, meter));
+        Assert.Equal("2000", UnitConverter.ConvertString(2, kilometer, meter));
+        Assert.Equal(90, UnitConverter.Convert(1.5, hour, minute));
+    }
+
+    [Fact]
+    public void APersianDateReadsBackAsTheSameDay()
+    {
+        DateTime nowruz = new DateTime(2024, 3, 20);
+
+        Assert.Equal("1403/01/01", PersianConvert.ToPersianDateString(nowruz));
+        Assert.Equal(nowruz, PersianConvert.ParsePersianDate(PersianConvert.ToPersianDateString(nowruz)));
+        Assert.False(PersianConvert.IsValidPersianDate("1403/13/01"));
+    }
+
+    [Fact]
+    public void AnInvoiceNumberFollowsItsPattern()
+    {
+        Assert.Equal("24-7", Pattern.GetFactorNumber(new DateTime(2024, 5, 1), 7, "[$LT]-[$Number($D)]"));
+        Assert.Equal("1403-2-7", Pattern.GetFactorNumber(new DateTime(2024, 5, 1), 7, "[$Persian($DDD)]-[$Persian($DD)]-[$Number($D)]"));
+    }
+}
