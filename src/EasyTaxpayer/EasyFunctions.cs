@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ValdaLor.Classes;
+using ValdaLor.Controls;
 
 /// <summary>The screens whose opening is checked against the user's access.</summary>
 public enum UserPermission

@@ -98,7 +98,7 @@ namespace OvxVOkTn19lP6SIOlkw
 				item.KEm9axAwUbH = reader[Str.kgV9RaqNnpX(1498465706 ^ 1498551058)].ToString().Trim();
 				// The display name is composed from the raw description and four other fields read
 				// above. It must be built after all of them are assigned.
-				item.VCN9ayg1wHd = abd9dKMFwJWHKSo0wRM.pd5XYcMKW9ZwLaJO30p.ab1MddpYRi(item.oyD9aI6qhjB, item.eVw9af0WEmb, item.roQ9amwYR99, item.aOv9ajDWpJe, item.KEm9axAwUbH);
+				item.VCN9ayg1wHd = SalesData.SalesDataAccess.BuildFullItemName(item.oyD9aI6qhjB, item.eVw9af0WEmb, item.roQ9amwYR99, item.aOv9ajDWpJe, item.KEm9axAwUbH);
 				item.Esb9aVcR4ta = reader[Str.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267760693)].ToString();
 				// The double.Parse calls use the current culture and throw on an empty or
 				// non-numeric field.

@@ -63,4 +63,63 @@ public class InvoicesTests
                 Field<ListView>(form, "lvResults").Columns[3].Text);
         });
     }
+
+    private static object Item(System.Type form, string type, params (string Field, object Value)[] values)
+    {
+        System.Type t = form.GetNestedType(type, BindingFlags.NonPublic);
+        object item = System.Activator.CreateInstance(t);
+        foreach ((string field, object value) in values) t.GetField(field).SetValue(item, value);
+        return item;
+    }
+
+    [Fact]
+    public void AQuickButtonAddsItsGoodsAndASecondClickMergesIntoTheSameLine()
+    {
+        _ = TestApp.Main;
+        Factor.SellAddQuickForm form = TestApp.Ui(() => new Factor.SellAddQuickForm());
+        object goods = Item(typeof(Factor.SellAddQuickForm), "Customer", ("idPerson", 7), ("Name", "کالا"), ("Unit", "عدد"),
+            ("Price", 100d), ("Price2", 10d), ("Tax", 9d), ("EconomyValue", 2d));
+        TestApp.Ui(() =>
+        {
+            ((System.Collections.IList)Field<object>(form, "cdHistory")).Add(goods);
+            Field<ValdaLor.Controls.ToolStripCheckBox>(form, "chbZero").Checked = true;
+        });
+        Button button = new() { Tag = 7 };
+        for (int i = 0; i < 2; i++)
+            TestApp.Ui(() => form.GetType().GetMethod("HistoryPerson_Click", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { button, System.EventArgs.Empty }));
+        TestApp.Ui(() =>
+        {
+            ListView lines = Field<ListView>(form, "listView1");
+            Assert.Single(lines.Items);
+            Assert.Equal("4", lines.Items[0].SubItems[3].Text);
+            Assert.Equal(392.4, double.Parse(lines.Items[0].SubItems[8].Text), 6);
+        });
+    }
+
+    [Fact]
+    public void TheFastFormAddsALineWithItsDiscountTaxAndTotal()
+    {
+        _ = TestApp.Main;
+        Factor.SellAddFastForm form = TestApp.Ui(() => new Factor.SellAddFastForm());
+        object product = Item(typeof(Factor.SellAddFastForm), "ProductItemClass", ("ID", 7), ("Name", "کالا"), ("Unit", "عدد"),
+            ("PriceOne", 100d), ("BuyDiscountRate", 10d), ("Count", 9d));
+        TestApp.Ui(() =>
+        {
+            ((System.Collections.IList)Field<object>(form, "products")).Add(product);
+            ComboBox products = Field<ComboBox>(form, "productComboBox");
+            products.Items.Add(product);
+            products.SelectedIndex = 0;
+            Field<TextBox>(form, "numericTextBox11").Text = Field<TextBox>(form, "numericTextBox12").Text = "0";
+            Field<TextBox>(form, "numericTextBox2").Text = "2";
+        });
+        TestApp.Click(form, "btnInsert_Click");
+        TestApp.Ui(() =>
+        {
+            ListView lines = Field<ListView>(form, "itemsListView");
+            Assert.Single(lines.Items);
+            Assert.Equal("20", lines.Items[0].SubItems[6].Text);
+            Assert.Equal(196.2, double.Parse(lines.Items[0].SubItems[8].Text), 6);
+        });
+    }
 }

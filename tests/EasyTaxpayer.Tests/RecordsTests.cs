@@ -118,6 +118,45 @@ public class RecordsTests : IDisposable
     }
 
     [Fact]
+    public void TwoProductsWithUnitsAndPricesAreAddedToTheirGroup()
+    {
+        TestApp.Click(main, "companyMenuItem_Click");
+        AddUnit("عدد");
+        TestApp.Ui(() =>
+        {
+            Products.GroupAddForm group = new(0);
+            group.Show();
+            Field<TextBox>(group, "txtName").Text = "ابزار";
+            group.GetType().GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(group, new object[] { group, EventArgs.Empty });
+            Products.SubAddForm section = new(0, 0, "");
+            section.Show();
+            Field<TextBox>(section, "txtName").Text = "دستی";
+            section.GetType().GetMethod("BtnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(section, new object[] { section, EventArgs.Empty });
+        });
+        foreach ((string code, string title, string price) in new[] { ("1", "چکش", "1000"), ("2", "اره", "2000") })
+        {
+            Products.ProductAddForm form = TestApp.Ui(() => new Products.ProductAddForm(0, 0, "", "", false, ""));
+            TestApp.Ui(() =>
+            {
+                form.Show();
+                Field<TextBox>(form, "codeTextBox").Text = code;
+                Field<TextBox>(form, "nameTextBox").Text = title;
+                Field<TextBox>(form, "fileCodeTextBox").Text = "F" + code;
+                Field<TextBox>(form, "purchasePriceTextBox").Text = price;
+                Field<TextBox>(form, "salePriceTextBox").Text = price;
+                Field<TextBox>(form, "packWeightTextBox").Text = "1";
+                foreach (string box in new[] { "taxTextBox", "purchaseTaxTextBox", "saleTaxTextBox", "consumptionTaxTextBox" })
+                    if (Field<TextBox>(form, box).Text == "") Field<TextBox>(form, box).Text = "0";
+            });
+            TestApp.Click(form, "saveButton_Click");
+            TestApp.Ui(() => Assert.Equal(DialogResult.OK, form.DialogResult));
+        }
+
+        Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Prods WHERE WareId = 1 AND SubId = 1 AND Type = 1")));
+        Assert.Equal(2000d, Convert.ToDouble(Scalar("SELECT GPriceSale FROM Prods WHERE Name = 'اره'")));
+    }
+
+    [Fact]
     public void AReminderIsAddedAndShowsInTheReminderList()
     {
         TestApp.Click(main, "remindMenu_Click");

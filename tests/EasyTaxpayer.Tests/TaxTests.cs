@@ -1,5 +1,4 @@
 using System;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -25,9 +24,8 @@ public class TaxTests
     public void TaxpayerIsListedAndItsTaxIdentitySaved()
     {
         MainForm main = TestApp.Main;
-        Db("INSERT INTO tblSellFact (id, DocCode, DocNo, InOut, DocDate, CustName, CustCode) VALUES (?, ?, ?, ?, ?, ?, ?)",
-            7, "D7", "77", "فروش", DateTime.Today, "مودی نمونه", "C7");
-        Db("INSERT INTO TAX (ID, TAX_TYPE) VALUES (?, ?)", 7, 1);
+        Db("INSERT INTO tblSellFact (id, DocCode, DocNo, InOut, DocDate, CustName, CustCode) VALUES (7, 'D7', '77', 'فروش', '" + Today + "', 'مودی نمونه', 'C7')");
+        Db("INSERT INTO TAX (ID, TAX_TYPE) VALUES (7, 1)");
 
         TestApp.Click(main, "Taxpayers_Click");
         TpListForm list = TestApp.Open<TpListForm>();
@@ -65,10 +63,8 @@ public class TaxTests
             Utils.DisplayData.FormatMoney = 0;
         });
         DateTime date = DateTime.Today;
-        Db("INSERT INTO SellDocs (id, factorNo, customerCode, customerTitle, factorDate, vat, amount, sumPayment, taxBillType, taxBillNo) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)",
-            11, "1011", "C11", "خریدار", date, 100.0, 1100.0, 1100.0, 1, 1);
-        Db("INSERT INTO Invoice_Item_Table_Name (id_Invoice_Header_Table_Name, Invoice_Item_Tax_Code_Field_Name, Invoice_Item_Name_Field_Name, Invoice_Item_Unit_Field_Name, Invoice_Item_Count_Field_Name, Invoice_Item_Total_Field_Name, Invoice_Item_Vat_Per_Field_Name, Invoice_Item_Vat_Field_Name) VALUES (?, ?, ?, ?, ?, ?, ?, ?)",
-            11, "2720000114542", "کالا", "164", 1.0, 1000.0, 10.0, 100.0);
+        Db("INSERT INTO SellDocs (id, factorNo, customerCode, customerTitle, factorDate, vat, amount, sumPayment, taxBillType, taxBillNo) VALUES (11, '1011', 'C11', 'خریدار', '" + Today + "', 100, 1100, 1100, 1, 1)");
+        Db("INSERT INTO Invoice_Item_Table_Name (id_Invoice_Header_Table_Name, Invoice_Item_Tax_Code_Field_Name, Invoice_Item_Name_Field_Name, Invoice_Item_Unit_Field_Name, Invoice_Item_Count_Field_Name, Invoice_Item_Total_Field_Name, Invoice_Item_Vat_Per_Field_Name, Invoice_Item_Vat_Field_Name) VALUES (11, '2720000114542', 'کالا', '164', 1, 1000, 10, 100)");
 
         TestApp.Click(main, "Payments_Click");
         BillListForm list = TestApp.Open<BillListForm>();
@@ -92,7 +88,7 @@ public class TaxTests
     public void BillAlreadySentIsNotSentAgain()
     {
         _ = TestApp.Main;
-        Db("INSERT INTO SellDocs (id, factorNo, factorDate, factorStatus) VALUES (?, ?, ?, ?)", 12, "1012", DateTime.Today, "SENT");
+        Db("INSERT INTO SellDocs (id, factorNo, factorDate, factorStatus) VALUES (12, '1012', '" + Today + "', 'SENT')");
 
         string message = TaxProgram.DoAction("getTaxStat", 12).Result;
 
@@ -207,22 +203,10 @@ public class TaxTests
         (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
     /// <summary>Runs one statement on the program's data file; a SELECT gives its first value.</summary>
-    private static object Db(string sql, params object[] values) => TestApp.Ui(() =>
-    {
-        OleDbConnection connection = DataAccess.Connection;
-        connection.Open();
-        try
-        {
-            OleDbCommand command = new OleDbCommand(sql, connection);
-            foreach (object value in values)
-                command.Parameters.AddWithValue("?", value);
-            return sql.StartsWith("SELECT") ? command.ExecuteScalar() : command.ExecuteNonQuery();
-        }
-        finally
-        {
-            connection.Close();
-        }
-    });
+    private static object Db(string sql) => TestApp.Ui(() =>
+        sql.StartsWith("SELECT") ? Utils.ExecuteScalar(sql) : Utils.ExecuteNonQuery(sql));
+
+    private static string Today => DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss");
 
     private static string Xlsx(params string[][] rows)
     {

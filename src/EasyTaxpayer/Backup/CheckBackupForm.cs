@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using ValdaLor.Controls;
 using ValdaLor.Forms;
 
 namespace EasyTaxpayer.Backup;

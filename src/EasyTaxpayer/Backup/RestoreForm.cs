@@ -2,6 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using ValdaLor.Controls;
 
 namespace EasyTaxpayer.Backup;
 

@@ -147,14 +147,15 @@ CREATE VIEW PackUnits AS SELECT UnitID AS Id, UnitName AS Name FROM tblUnits;
 
 -- Products (ProductAddForm; GroupAddForm writes Warehouses, the product groups).
 CREATE TABLE Warehouses (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT);
-CREATE TABLE Subs (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name TEXT, WareId INT, IsReturnable BIT DEFAULT 1);
 CREATE TABLE Prods (Id INT PRIMARY KEY, Code TEXT, Name TEXT, Stax DOUBLE, GPrice DOUBLE, GTax DOUBLE, Descr TEXT,
     WareId INT, SubId INT, Type INT, PackId INT, FileCode TEXT, GPriceSale DOUBLE, GTaxSale DOUBLE, ParFileCode TEXT,
     CountInPack INT, ConsumsTaxFileCode TEXT, ConsumsTax DOUBLE, UserId INT, PackWeight DOUBLE, WareName TEXT,
     SubName TEXT);
--- SubAddForm's groups and names.
-CREATE TABLE 钢材种类 (ID INTEGER PRIMARY KEY AUTOINCREMENT, 名称 TEXT, 钢材名称Id INT);
+-- SubAddForm adds the sections (Subs) of a group under the names 钢材名称 and 钢材种类 (the groups, Warehouses):
+-- ProductAddForm opens it and GroupAddForm and reads back Subs and Warehouses.
 CREATE TABLE 钢材名称 (Id INT, 钢材名称ID INT, 名称 TEXT, 钢材种类ID INT);
+CREATE VIEW Subs AS SELECT ifnull(钢材名称ID, Id) AS Id, 名称 AS Name, 钢材种类ID AS WareId, 1 AS IsReturnable FROM 钢材名称;
+CREATE VIEW 钢材种类 AS SELECT Id AS ID, Name AS 名称, NULL AS 钢材名称Id FROM Warehouses;
 
 -- Services: ServiceAddForm writes fendenix_hizmetler_tablosu; ServiceListForm lists, deletes and switches
 -- on and off the same rows as Item.
@@ -331,3 +332,21 @@ CREATE TABLE fpatBuyBacks (ID INT, SN TEXT, CustomerID INT, [date] DATETIME, lef
     CreateUser INT);
 CREATE TABLE fpatBuyBackGoods (SN INT, buyBackID INT, goodsID INT, grade DOUBLE, rasgrade DOUBLE, frate DOUBLE,
     amount DOUBLE, remark TEXT, bakAmount DOUBLE);
+-- SellAddQuickForm loads goods (Factor_Customer, the name kept encrypted with the row's own key and IV in
+-- Col10/Col11), persons (Factor_KindPerson) and the five payment-type buttons (Buy_Type rows of type 20); its
+-- .4 piece reads a product just added and writes the store exit in the AccountingPlus and AS editions.
+CREATE TABLE Factor_Customer (Col1 INT, Col2 TEXT, Col3 TEXT, Col4 DOUBLE, Col5 TEXT, Col6 TEXT, Col7 DOUBLE,
+    Col8 INT, Col10 TEXT, Col11 TEXT, Col12 DOUBLE, Col13 TEXT, Col14 TEXT, Col15 DOUBLE);
+CREATE TABLE Factor_KindPerson (Col1 INT, Col2 TEXT, Col5 TEXT, Col10 TEXT);
+CREATE TABLE Buy_Type (Id INT, Name TEXT, type INT, Type_Id INT);
+CREATE TABLE [3_商品] (ID INT, 商品编码 TEXT, 商品名称 TEXT, 规格型号 TEXT, 类别 TEXT, 单位 TEXT, 进价 DOUBLE, 售价 DOUBLE,
+    商品名称2 TEXT, 税率 DOUBLE, 税类 TEXT, 备注 TEXT, 默认抵扣金额 DOUBLE);
+CREATE TABLE [3_仓库] (ID INT, 仓库名称 TEXT);
+CREATE TABLE [4_出库] (ID INT, 单号 TEXT, 客户ID INT, 客户名称 TEXT, 日期 DATETIME, 销货ID INT, 用户ID INT);
+CREATE TABLE [4_出库明细] (ID INT, 出库ID INT, 商品ID INT, 商品名称 TEXT, 数量 DOUBLE, 仓库ID INT, 仓库名称 TEXT, 备注 TEXT);
+
+-- part: main window (MainForm_Load's reminder and month-end reads, the hash check, the version report)
+CREATE TABLE FTReminder (ID INTEGER PRIMARY KEY AUTOINCREMENT, IsRead BIT DEFAULT 0);
+CREATE TABLE RPSetting ([Key] DATETIME, [Value] TEXT);
+CREATE TABLE Controls (ID INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE tfaVersion (FaVersionDate TEXT);

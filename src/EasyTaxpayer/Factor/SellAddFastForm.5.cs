@@ -4,7 +4,7 @@ namespace EasyTaxpayer.Factor
     {
         private void EditProduct_Click(object sender, System.EventArgs e)
         {
-            if (GWq9b8xdUlm.SelectedIndex < 0)
+            if (productComboBox.SelectedIndex < 0)
             {
                 ValdaLor.Controls.MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661098366), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(589613812 ^ 589608736), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
                 return;
@@ -13,10 +13,10 @@ namespace EasyTaxpayer.Factor
             // The product id, group id, code and name all come from the entry in dN29bAcDaUM at
             // the combo's selected index. The combo order and the list order must therefore stay
             // the same.
-            int productId = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex].Yfn9paoFLbe;
+            int productId = products[productComboBox.SelectedIndex].ID;
 
 
-            int groupId = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex].mHj9pRc6wMT;
+            int groupId = products[productComboBox.SelectedIndex].TaxKind;
 
 
             // A group id of 0 stops the edit with a message. CreateStoreExit also treats group id
@@ -27,10 +27,10 @@ namespace EasyTaxpayer.Factor
                 return;
             }
 
-            string code = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex].scm9pC9seP2;
+            string code = products[productComboBox.SelectedIndex].CalculateTaxValue;
 
 
-            string name = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex].Udv9pL4c6Np;
+            string name = products[productComboBox.SelectedIndex].ExtraInfo1;
 
             EasyTaxpayer.Products.ProductAddForm form = new EasyTaxpayer.Products.ProductAddForm(productId, groupId, code, name, true, mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2068499489 ^ 2068677389));
 
@@ -56,24 +56,24 @@ namespace EasyTaxpayer.Factor
                 // The list element is read out, changed and then written back at the same index.
                 // If the element type is a struct, changing the local copy alone would not update
                 // the list.
-                SellAddFastForm.ProductItemClass item = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex];
+                SellAddFastForm.ProductItemClass item = products[productComboBox.SelectedIndex];
 
-                item.Aol9pg5y3Um = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018240563)].ToString());
+                item.PriceOne = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018240563)].ToString());
 
-                item.oCk9pNMSB5I = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661778696)].ToString());
+                item.BuyDiscountRate = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661778696)].ToString());
 
-                item.vqF9pGa3m1l = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997509261)].ToString());
+                item.Count = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997509261)].ToString());
 
                 // The discount amount is recalculated from the quantity box, so an empty or
                 // non-numeric quantity throws at this point, after the list entry has already been
                 // updated.
-                dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex] = item;
+                products[productComboBox.SelectedIndex] = item;
 
-                ((System.Windows.Forms.Control)Emm9bC3crYn).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-831125425 ^ -831490119)].ToString();
+                ((System.Windows.Forms.Control)numericTextBox3).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-831125425 ^ -831490119)].ToString();
 
-                ((System.Windows.Forms.Control)hPt9SnbKCeM).Text = (item.oCk9pNMSB5I * double.Parse(((System.Windows.Forms.Control)vHs9S7Frn71).Text)).ToString();
+                ((System.Windows.Forms.Control)numericTextBox5).Text = (item.BuyDiscountRate * double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text)).ToString();
 
-                ((System.Windows.Forms.Control)Kue9YAK3VZO).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31395761)].ToString();
+                ((System.Windows.Forms.Control)numericTextBox9).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31395761)].ToString();
 
                 reader.Close();
 
@@ -83,9 +83,9 @@ namespace EasyTaxpayer.Factor
 
         private void PaymentType_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Panel panel = Qu09SHbGX51;
+            System.Windows.Forms.Panel panel = panel1;
 
-            System.Windows.Forms.TextBox textBox = oka9SzZNlUx;
+            System.Windows.Forms.TextBox textBox = textBox4;
 
             bool enabled, state;
 
@@ -93,19 +93,19 @@ namespace EasyTaxpayer.Factor
             // the chosen index are enabled again. Index 1 enables w5E9Y9LGEi5, oka9SzZNlUx and
             // qmk9Y7SpuKj; index 2 enables oka9SzZNlUx and qmk9Y7SpuKj; index 3 enables the panel
             // only.
-            qmk9Y7SpuKj.Enabled = state = w5E9Y9LGEi5.Enabled = false;
+            label22.Enabled = state = accountComboBox.Enabled = false;
 
             textBox.Enabled = enabled = state;
 
             panel.Enabled = enabled;
 
-            if (j5n9YkVkEjh.SelectedIndex == 1)
+            if (typeComboBox.SelectedIndex == 1)
             {
-                System.Windows.Forms.Label label = qmk9Y7SpuKj;
+                System.Windows.Forms.Label label = label22;
 
-                System.Windows.Forms.TextBox numberBox = oka9SzZNlUx;
+                System.Windows.Forms.TextBox numberBox = textBox4;
 
-                w5E9Y9LGEi5.Enabled = state = true;
+                accountComboBox.Enabled = state = true;
 
                 numberBox.Enabled = enabled = state;
 
@@ -113,19 +113,19 @@ namespace EasyTaxpayer.Factor
             }
             else
             {
-                if (j5n9YkVkEjh.SelectedIndex == 2)
+                if (typeComboBox.SelectedIndex == 2)
                 {
-                    System.Windows.Forms.Label numberLabel = qmk9Y7SpuKj;
+                    System.Windows.Forms.Label numberLabel = label22;
 
-                    oka9SzZNlUx.Enabled = enabled = true;
+                    textBox4.Enabled = enabled = true;
 
                     numberLabel.Enabled = enabled;
                 }
                 else
                 {
-                    if (j5n9YkVkEjh.SelectedIndex == 3)
+                    if (typeComboBox.SelectedIndex == 3)
                     {
-                        Qu09SHbGX51.Enabled = true;
+                        panel1.Enabled = true;
                     }
                 }
             }
@@ -136,46 +136,46 @@ namespace EasyTaxpayer.Factor
             // Column 0 holds the row number, so clicking it does not sort.
             if (e.Column != 0)
             {
-                if (YbS9Sfb3KV3.ListViewItemSorter == null)
+                if (itemsListView.ListViewItemSorter == null)
                 {
                     // One comparer is created on the first click and is then only re-targeted to
                     // the clicked column, so sort settings kept inside it last across clicks.
-                    YbS9Sfb3KV3.ListViewItemSorter = (System.Collections.IComparer)new ValdaLor.Code.ListViewItemComparer(e.Column);
+                    itemsListView.ListViewItemSorter = (System.Collections.IComparer)new ValdaLor.Code.ListViewItemComparer(e.Column);
                 }
                 else
                 {
-                    ((ValdaLor.Code.ListViewItemComparer)(object)YbS9Sfb3KV3.ListViewItemSorter).UpdateComparer(e.Column);
+                    ((ValdaLor.Code.ListViewItemComparer)(object)itemsListView.ListViewItemSorter).UpdateComparer(e.Column);
                 }
 
-                YbS9Sfb3KV3.Sort();
+                itemsListView.Sort();
 
                 // After sorting, column 0 is renumbered from 1 so the row numbers follow the new
                 // order.
-                for (int index = 0; index < YbS9Sfb3KV3.Items.Count; index++)
+                for (int index = 0; index < itemsListView.Items.Count; index++)
                 {
-                    YbS9Sfb3KV3.Items[index].SubItems[0].Text = (index + 1).ToString();
+                    itemsListView.Items[index].SubItems[0].Text = (index + 1).ToString();
                 }
             }
         }
 
         private void MoveUp_Click(object sender, System.EventArgs e)
         {
-            ValdaLor.Code.Utils.MoveListViewItems(YbS9Sfb3KV3, ValdaLor.Code.Utils.MoveDirection.Up);
+            ValdaLor.Code.Utils.MoveListViewItems(itemsListView, ValdaLor.Code.Utils.MoveDirection.Up);
         }
 
         private void MoveDown_Click(object sender, System.EventArgs e)
         {
-            ValdaLor.Code.Utils.MoveListViewItems(YbS9Sfb3KV3, ValdaLor.Code.Utils.MoveDirection.Down);
+            ValdaLor.Code.Utils.MoveListViewItems(itemsListView, ValdaLor.Code.Utils.MoveDirection.Down);
         }
 
         private void MoveTop_Click(object sender, System.EventArgs e)
         {
-            ValdaLor.Code.Utils.MoveListViewItems(YbS9Sfb3KV3, ValdaLor.Code.Utils.MoveDirection.UpEnd);
+            ValdaLor.Code.Utils.MoveListViewItems(itemsListView, ValdaLor.Code.Utils.MoveDirection.UpEnd);
         }
 
         private void MoveBottom_Click(object sender, System.EventArgs e)
         {
-            ValdaLor.Code.Utils.MoveListViewItems(YbS9Sfb3KV3, ValdaLor.Code.Utils.MoveDirection.DownEnd);
+            ValdaLor.Code.Utils.MoveListViewItems(itemsListView, ValdaLor.Code.Utils.MoveDirection.DownEnd);
         }
 
         /// <summary>
@@ -185,19 +185,18 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private void CreateStoreExit()
         {
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AS)
+            if (Program.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus || Program.Software == ValdaLor.Classes.Constants.Softwares.AS)
             {
                 if (ValdaLor.Code.Utils.DisplayData.AutoStore == 2)
                 {
                     bool noStoreItems = true;
 
-                    for (int index = 0; index < YbS9Sfb3KV3.Items.Count; index++)
+                    for (int index = 0; index < itemsListView.Items.Count; index++)
                     {
-                        SellAddFastForm.bv finder = new SellAddFastForm.bv();
 
-                        finder.IOs98xfcc88 = int.Parse(YbS9Sfb3KV3.Items[index].Tag.ToString());
+                        int productId = int.Parse(itemsListView.Items[index].Tag.ToString());
 
-                        if (dN29bAcDaUM.Find(new System.Predicate<SellAddFastForm.ProductItemClass>(finder.fbx98jEKb0w)).mHj9pRc6wMT > 0)
+                        if (products.Find(x => x.ID == productId).TaxKind > 0)
                         {
                             noStoreItems = false;
 
@@ -213,7 +212,7 @@ namespace EasyTaxpayer.Factor
                     // The SQL text returned here is run with UPf9bJs08Mv appended, before any new
                     // exit rows are written. The insert below also passes UPf9bJs08Mv, so this
                     // runs first and the new rows are not touched by it.
-                    string sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 114135283) + UPf9bJs08Mv.ToString();
+                    string sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 114135283) + currentId.ToString();
 
                     fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(sql);
 
@@ -255,13 +254,13 @@ namespace EasyTaxpayer.Factor
                     // These two values come from the entry at iih9bZtdBsu.SelectedIndex in
                     // qkh9b5gUbUA. Nothing here checks that index, so a value of -1 throws before
                     // the header is inserted.
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381386000), (object)qkh9b5gUbUA[iih9bZtdBsu.SelectedIndex].Yfn9paoFLbe);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381386000), (object)persons[personComboBox.SelectedIndex].ID);
 
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2068499489 ^ 2068528227), (object)qkh9b5gUbUA[iih9bZtdBsu.SelectedIndex].CQP9pU3Ji4T);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2068499489 ^ 2068528227), (object)persons[personComboBox.SelectedIndex].Name);
 
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1873644189), (object)H7M9b1DU7wk.Value);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1873644189), (object)dateTimeBox.Value);
 
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011565541), (object)UPf9bJs08Mv);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011565541), (object)currentId);
 
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -958508), (object)ValdaLor.Classes.User.CurrentUser.ID);
 
@@ -283,16 +282,15 @@ namespace EasyTaxpayer.Factor
                     {
                     }
 
-                    for (int index = 0; index < YbS9Sfb3KV3.Items.Count; index++)
+                    for (int index = 0; index < itemsListView.Items.Count; index++)
                     {
-                        SellAddFastForm.bw finder = new SellAddFastForm.bw();
 
-                        finder.ENs98VmDBo0 = int.Parse(YbS9Sfb3KV3.Items[index].Tag.ToString());
+                        int productId = int.Parse(itemsListView.Items[index].Tag.ToString());
 
                         // This uses the same group id test as the earlier scan, so a row is
                         // written only for lines the earlier check counted. Each ListView item's
                         // Tag holds the product id used to find its entry in dN29bAcDaUM.
-                        if (dN29bAcDaUM.Find(new System.Predicate<SellAddFastForm.ProductItemClass>(finder.Nrm98yZjksO)).mHj9pRc6wMT != 0)
+                        if (products.Find(x => x.ID == productId).TaxKind != 0)
                         {
                             rowNumber++;
 
@@ -305,14 +303,14 @@ namespace EasyTaxpayer.Factor
 
                             rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057679991), (object)exitNumber);
 
-                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661470516), YbS9Sfb3KV3.Items[index].Tag);
+                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661470516), itemsListView.Items[index].Tag);
 
-                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185422241), (object)YbS9Sfb3KV3.Items[index].SubItems[1].Text);
+                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185422241), (object)itemsListView.Items[index].SubItems[1].Text);
 
                             // Sub-item 3 is parsed with double.Parse, so text that is not numeric
                             // throws partway through the loop. Any rows already inserted for this
                             // slip are kept.
-                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1498465706 ^ 1498976792), (object)double.Parse(YbS9Sfb3KV3.Items[index].SubItems[3].Text));
+                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1498465706 ^ 1498976792), (object)double.Parse(itemsListView.Items[index].SubItems[3].Text));
 
 
                             rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434053007), (object)storeId);
@@ -320,7 +318,7 @@ namespace EasyTaxpayer.Factor
                             rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914041752), (object)storeName);
 
 
-                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387727598), (object)YbS9Sfb3KV3.Items[index].SubItems[9].Text);
+                            rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387727598), (object)itemsListView.Items[index].SubItems[9].Text);
 
                             rowCommand.ExecuteNonQuery();
 
@@ -336,7 +334,7 @@ namespace EasyTaxpayer.Factor
         {
             // Closing asks for confirmation only while the item list has lines. Answering No
             // cancels the close.
-            if (YbS9Sfb3KV3.Items.Count > 0 && ValdaLor.Controls.MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -291391764), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997342299), ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Information) == ValdaLor.Controls.MBFDialogResult.No)
+            if (itemsListView.Items.Count > 0 && ValdaLor.Controls.MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -291391764), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997342299), ValdaLor.Controls.MessageBoxFaButtons.YesNo, ValdaLor.Controls.MessageBoxFaIcon.Information) == ValdaLor.Controls.MBFDialogResult.No)
             {
                 e.Cancel = true;
             }
@@ -348,41 +346,41 @@ namespace EasyTaxpayer.Factor
 
             // The same out variable is reused in these checks; they only test whether the text can
             // be parsed, and the values are parsed again below.
-            if (double.TryParse(((System.Windows.Forms.Control)vHs9S7Frn71).Text, out value) && double.TryParse(((System.Windows.Forms.Control)Emm9bC3crYn).Text, out value))
+            if (double.TryParse(((System.Windows.Forms.Control)numericTextBox2).Text, out value) && double.TryParse(((System.Windows.Forms.Control)numericTextBox3).Text, out value))
             {
                 try
                 {
-                    ((System.Windows.Forms.Control)XjQ9SE1Qa5G).Text = (double.Parse(((System.Windows.Forms.Control)vHs9S7Frn71).Text) * double.Parse(((System.Windows.Forms.Control)Emm9bC3crYn).Text)).ToString();
+                    ((System.Windows.Forms.Control)numericTextBox4).Text = (double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text) * double.Parse(((System.Windows.Forms.Control)numericTextBox3).Text)).ToString();
                 }
                 catch
                 {
                 }
             }
 
-            if (double.TryParse(((System.Windows.Forms.Control)vHs9S7Frn71).Text, out value))
+            if (double.TryParse(((System.Windows.Forms.Control)numericTextBox2).Text, out value))
             {
                 try
                 {
-                    ((System.Windows.Forms.Control)nJB9Scra7UA).Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878791111);
+                    ((System.Windows.Forms.Control)numericTextBox8).Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878791111);
 
-                    ((System.Windows.Forms.Control)hPt9SnbKCeM).Text = (double.Parse(((System.Windows.Forms.Control)vHs9S7Frn71).Text) * dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex].oCk9pNMSB5I).ToString();
+                    ((System.Windows.Forms.Control)numericTextBox5).Text = (double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text) * products[productComboBox.SelectedIndex].BuyDiscountRate).ToString();
                 }
                 catch
                 {
                 }
             }
 
-            if (double.TryParse(((System.Windows.Forms.Control)vHs9S7Frn71).Text, out value) && double.TryParse(((System.Windows.Forms.Control)Kue9YAK3VZO).Text, out value) && double.TryParse(((System.Windows.Forms.Control)hPt9SnbKCeM).Text, out value))
+            if (double.TryParse(((System.Windows.Forms.Control)numericTextBox2).Text, out value) && double.TryParse(((System.Windows.Forms.Control)numericTextBox9).Text, out value) && double.TryParse(((System.Windows.Forms.Control)numericTextBox5).Text, out value))
             {
                 try
                 {
-                    double taxPercent = double.Parse(((System.Windows.Forms.Control)Kue9YAK3VZO).Text);
+                    double taxPercent = double.Parse(((System.Windows.Forms.Control)numericTextBox9).Text);
 
                     // The taxable amount is quantity times unit price minus the discount amount.
                     // For example, 3 × 1000 − 1500 = 1500, and with tax at 9 this gives 135.
-                    double taxable = double.Parse(((System.Windows.Forms.Control)vHs9S7Frn71).Text) * double.Parse(((System.Windows.Forms.Control)Emm9bC3crYn).Text) - double.Parse(((System.Windows.Forms.Control)hPt9SnbKCeM).Text);
+                    double taxable = double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text) * double.Parse(((System.Windows.Forms.Control)numericTextBox3).Text) - double.Parse(((System.Windows.Forms.Control)numericTextBox5).Text);
 
-                    ((System.Windows.Forms.Control)A6q9Y2w9Du0).Text = (taxable * taxPercent / 100d).ToString();
+                    ((System.Windows.Forms.Control)numericTextBox6).Text = (taxable * taxPercent / 100d).ToString();
                 }
                 catch
                 {
@@ -396,9 +394,9 @@ namespace EasyTaxpayer.Factor
 
             try
             {
-                if (double.TryParse(((System.Windows.Forms.Control)vHs9S7Frn71).Text, out value) && double.TryParse(((System.Windows.Forms.Control)Emm9bC3crYn).Text, out value))
+                if (double.TryParse(((System.Windows.Forms.Control)numericTextBox2).Text, out value) && double.TryParse(((System.Windows.Forms.Control)numericTextBox3).Text, out value))
                 {
-                    ((System.Windows.Forms.Control)XjQ9SE1Qa5G).Text = (double.Parse(((System.Windows.Forms.Control)vHs9S7Frn71).Text) * double.Parse(((System.Windows.Forms.Control)Emm9bC3crYn).Text)).ToString();
+                    ((System.Windows.Forms.Control)numericTextBox4).Text = (double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text) * double.Parse(((System.Windows.Forms.Control)numericTextBox3).Text)).ToString();
                 }
             }
             catch
@@ -410,11 +408,11 @@ namespace EasyTaxpayer.Factor
         {
             double value = 0d;
 
-            if (double.TryParse(((System.Windows.Forms.Control)XjQ9SE1Qa5G).Text, out value) && double.TryParse(((System.Windows.Forms.Control)hPt9SnbKCeM).Text, out value) && double.TryParse(((System.Windows.Forms.Control)A6q9Y2w9Du0).Text, out value))
+            if (double.TryParse(((System.Windows.Forms.Control)numericTextBox4).Text, out value) && double.TryParse(((System.Windows.Forms.Control)numericTextBox5).Text, out value) && double.TryParse(((System.Windows.Forms.Control)numericTextBox6).Text, out value))
             {
                 try
                 {
-                    ((System.Windows.Forms.Control)iNw9SrJKRJ4).Text = (double.Parse(((System.Windows.Forms.Control)XjQ9SE1Qa5G).Text) - double.Parse(((System.Windows.Forms.Control)hPt9SnbKCeM).Text) + double.Parse(((System.Windows.Forms.Control)A6q9Y2w9Du0).Text)).ToString();
+                    ((System.Windows.Forms.Control)numericTextBox7).Text = (double.Parse(((System.Windows.Forms.Control)numericTextBox4).Text) - double.Parse(((System.Windows.Forms.Control)numericTextBox5).Text) + double.Parse(((System.Windows.Forms.Control)numericTextBox6).Text)).ToString();
                 }
                 catch
                 {
@@ -424,35 +422,35 @@ namespace EasyTaxpayer.Factor
 
         private void RecentFactor1_Click(object sender, System.EventArgs e)
         {
-            SellAddForm form = new SellAddForm(int.Parse(e9N9SlU5LkS.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1345539309));
+            SellAddForm form = new SellAddForm(int.Parse(button8.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1345539309));
 
             form.ShowDialog();
         }
 
         private void RecentFactor2_Click(object sender, System.EventArgs e)
         {
-            SellAddForm form = new SellAddForm(int.Parse(N439Swkgf16.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943681907 ^ 1943893086));
+            SellAddForm form = new SellAddForm(int.Parse(button5.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943681907 ^ 1943893086));
 
             form.ShowDialog();
         }
 
         private void RecentFactor3_Click(object sender, System.EventArgs e)
         {
-            SellAddForm form = new SellAddForm(int.Parse(TTo9So57a65.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(624856607 << 3 ^ 703807444));
+            SellAddForm form = new SellAddForm(int.Parse(button4.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(624856607 << 3 ^ 703807444));
 
             form.ShowDialog();
         }
 
         private void RecentFactor4_Click(object sender, System.EventArgs e)
         {
-            SellAddForm form = new SellAddForm(int.Parse(SYR9S1qHOTe.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -394818738));
+            SellAddForm form = new SellAddForm(int.Parse(button7.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -394818738));
 
             form.ShowDialog();
         }
 
         private void RecentFactor5_Click(object sender, System.EventArgs e)
         {
-            SellAddForm form = new SellAddForm(int.Parse(P0k9S6BUTnk.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169427773 ^ -169741329));
+            SellAddForm form = new SellAddForm(int.Parse(button6.Tag.ToString()), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169427773 ^ -169741329));
 
             form.ShowDialog();
         }
@@ -463,7 +461,7 @@ namespace EasyTaxpayer.Factor
 
         private void AutoSizeItemsColumns(object sender, System.EventArgs e)
         {
-            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(YbS9Sfb3KV3);
+            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(itemsListView);
         }
 
         private void DiscountPercent_TextChanged(object sender, System.EventArgs e)
@@ -474,7 +472,7 @@ namespace EasyTaxpayer.Factor
 
             try
             {
-                percent = double.Parse(((System.Windows.Forms.Control)nJB9Scra7UA).Text);
+                percent = double.Parse(((System.Windows.Forms.Control)numericTextBox8).Text);
 
                 // The percent is capped at 100 so the discount is never more than the gross
                 // amount. If parsing fails, the values parsed so far are kept and the rest stay 0,
@@ -484,31 +482,31 @@ namespace EasyTaxpayer.Factor
                     percent = 100d;
                 }
 
-                total = double.Parse(((System.Windows.Forms.Control)vHs9S7Frn71).Text) * double.Parse(((System.Windows.Forms.Control)Emm9bC3crYn).Text);
+                total = double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text) * double.Parse(((System.Windows.Forms.Control)numericTextBox3).Text);
             }
             catch
             {
             }
 
-            ((System.Windows.Forms.Control)hPt9SnbKCeM).Text = (total * percent / 100d).ToString();
+            ((System.Windows.Forms.Control)numericTextBox5).Text = (total * percent / 100d).ToString();
         }
 
         private void PaymentsList_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             // The button stays enabled only while a payment row is selected.
-            if (VKR9StC0ht9.SelectedItems.Count > 0)
+            if (extraListView.SelectedItems.Count > 0)
             {
-                umN9S8H8dDG.Enabled = true;
+                toolStripButton15.Enabled = true;
             }
             else
             {
-                umN9S8H8dDG.Enabled = false;
+                toolStripButton15.Enabled = false;
             }
         }
 
         private void AutoSizePaymentsColumns(object sender, System.EventArgs e)
         {
-            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(VKR9StC0ht9);
+            ValdaLor.Classes.ControlTools.ListAutoSizeColumns(extraListView);
         }
 
         private void EmptyHandler2(object sender, System.EventArgs e)
@@ -521,12 +519,12 @@ namespace EasyTaxpayer.Factor
 
         private void ShowPrices_Click(object sender, System.EventArgs e)
         {
-            if (GWq9b8xdUlm.SelectedIndex < 0)
+            if (productComboBox.SelectedIndex < 0)
             {
                 ValdaLor.Controls.MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(925067954 ^ 925567218), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779470056), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
                 return;
             }
-            ShowPriceForm form = new ShowPriceForm(dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex].Yfn9paoFLbe);
+            ShowPriceForm form = new ShowPriceForm(products[productComboBox.SelectedIndex].ID);
 
             form.ShowDialog();
         }
@@ -541,9 +539,9 @@ namespace EasyTaxpayer.Factor
 
         private void ShowQuickPanel_Click(object sender, System.EventArgs e)
         {
-            pKQ9bM6Nx9y.Visible = true;
+            groupBox1.Visible = true;
 
-            Qg09Y5i6txS.Focus();
+            textBox1.Focus();
         }
 
         private void TaxPercent_TextChanged(object sender, System.EventArgs e)
@@ -554,17 +552,17 @@ namespace EasyTaxpayer.Factor
 
             try
             {
-                percent = double.Parse(((System.Windows.Forms.Control)Kue9YAK3VZO).Text);
+                percent = double.Parse(((System.Windows.Forms.Control)numericTextBox9).Text);
 
                 // If the discount or any other input fails to parse, taxable stays 0 and the tax
                 // is written as 0.
-                taxable = double.Parse(((System.Windows.Forms.Control)vHs9S7Frn71).Text) * double.Parse(((System.Windows.Forms.Control)Emm9bC3crYn).Text) - double.Parse(((System.Windows.Forms.Control)hPt9SnbKCeM).Text);
+                taxable = double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text) * double.Parse(((System.Windows.Forms.Control)numericTextBox3).Text) - double.Parse(((System.Windows.Forms.Control)numericTextBox5).Text);
             }
             catch
             {
             }
 
-            ((System.Windows.Forms.Control)A6q9Y2w9Du0).Text = (taxable * percent / 100d).ToString();
+            ((System.Windows.Forms.Control)numericTextBox6).Text = (taxable * percent / 100d).ToString();
         }
 
         private void EmptyHandler6(object sender, System.EventArgs e)
@@ -573,21 +571,21 @@ namespace EasyTaxpayer.Factor
 
         private void ShowProductDescription_Click(object sender, System.EventArgs e)
         {
-            if (GWq9b8xdUlm.SelectedIndex < 0)
+            if (productComboBox.SelectedIndex < 0)
             {
                 ValdaLor.Controls.MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-487238272 - -305327631) ^ -182443569), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2036009444), ValdaLor.Controls.MessageBoxFaButtons.OK, ValdaLor.Controls.MessageBoxFaIcon.Information);
                 return;
             }
-            IBk9SDWgu2Z.Text = dN29bAcDaUM[GWq9b8xdUlm.SelectedIndex].ohg9pvOkmlb;
+            textBox3.Text = products[productComboBox.SelectedIndex].ExtraInfo2;
         }
 
         protected override void Dispose(bool disposing)
         {
             // Only trF9bfl1FbR is disposed here, and only on an explicit dispose rather than from
             // the finalizer.
-            if (disposing && trF9bfl1FbR != null)
+            if (disposing && components != null)
             {
-                trF9bfl1FbR.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

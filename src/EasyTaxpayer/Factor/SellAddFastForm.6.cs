@@ -80,43 +80,43 @@ namespace EasyTaxpayer.Factor
         {
             // Exact, case-sensitive string match against the barcode box text; a null
             // ProduceBarcode never equals the box text, so such products are never found.
-            return c.ProduceBarcode == Qg09Y5i6txS.Text;
+            return c.ProduceBarcode == textBox1.Text;
         }
 
         bool FindByProduceBarcode2(ProductItemClass c)
         {
-            return c.ProduceBarcode == Qg09Y5i6txS.Text;
+            return c.ProduceBarcode == textBox1.Text;
         }
 
         bool FindByInternalBarcode1(ProductItemClass c)
         {
             // Same exact match as the produce-barcode tests, but on the in-house barcode.
-            return c.InternalBarcode == Qg09Y5i6txS.Text;
+            return c.InternalBarcode == textBox1.Text;
         }
 
         bool FindByInternalBarcode2(ProductItemClass c)
         {
-            return c.InternalBarcode == Qg09Y5i6txS.Text;
+            return c.InternalBarcode == textBox1.Text;
         }
 
         bool FindByProduceBarcode3(ProductItemClass c)
         {
-            return c.ProduceBarcode == Qg09Y5i6txS.Text;
+            return c.ProduceBarcode == textBox1.Text;
         }
 
         bool FindByProduceBarcode4(ProductItemClass c)
         {
-            return c.ProduceBarcode == Qg09Y5i6txS.Text;
+            return c.ProduceBarcode == textBox1.Text;
         }
 
         bool FindByInternalBarcode3(ProductItemClass c)
         {
-            return c.InternalBarcode == Qg09Y5i6txS.Text;
+            return c.InternalBarcode == textBox1.Text;
         }
 
         bool FindByInternalBarcode4(ProductItemClass c)
         {
-            return c.InternalBarcode == Qg09Y5i6txS.Text;
+            return c.InternalBarcode == textBox1.Text;
         }
         
          /// <summary>
@@ -127,18 +127,18 @@ namespace EasyTaxpayer.Factor
         {
             // Reads the first selected receipt row and parses its Tag as the product ID; throws
             // when no row is selected, the Tag is null, or the Tag is not an integer.
-            return c.ID == int.Parse(YbS9Sfb3KV3.SelectedItems[0].Tag.ToString());
+            return c.ID == int.Parse(itemsListView.SelectedItems[0].Tag.ToString());
         }
 
         bool FindBySelectedReceipt2(ProductItemClass c)
         {
-            return c.ID == int.Parse(YbS9Sfb3KV3.SelectedItems[0].Tag.ToString());
+            return c.ID == int.Parse(itemsListView.SelectedItems[0].Tag.ToString());
         }
 
         bool FindByBrand(ProductItemClass c)
         {
             // Exact brand-name match against the brand box text; no trimming or case folding.
-            return c.BrandName == SyL9bGNjo91.Text;
+            return c.BrandName == productDetailComboBox.Text;
         }
 
     }

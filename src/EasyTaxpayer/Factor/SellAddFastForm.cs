@@ -146,7 +146,7 @@ namespace EasyTaxpayer.Factor
 
         public SellAddFastForm()
         {
-            jRW94N1VHQt();
+            InitializeComponent();
             splitContainer.Panel2.Font = ValdaLor.Code.Utils.DisplayData.SoftwareFont;
             toolStrip1.Font = toolStrip2.Font = ValdaLor.Code.Utils.DisplayData.SoftwareFont;
             toolStripComboBox1.Font = similarProductCheckBox.Font = ValdaLor.Code.Utils.DisplayData.SoftwareFont;
@@ -160,14 +160,14 @@ namespace EasyTaxpayer.Factor
             itemsListView.Columns[7].Text = ValdaLor.Code.Utils.DisplayData.TaxText;
             // The Factor, Taxpayer and Asset editions never show groupBox2 or button7;
             // SellAddFastForm_Load uses the same three editions to skip loading the account list.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Factor || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Taxpayer || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Asset)
+            if (Program.Software == ValdaLor.Classes.Constants.Softwares.Factor || Program.Software == ValdaLor.Classes.Constants.Softwares.Taxpayer || Program.Software == ValdaLor.Classes.Constants.Softwares.Asset)
             {
                 groupBox2.Visible = false;
                 button7.Visible = false;
             }
             // Taxpayer additionally hides button6 and button8, on top of what the check above
             // hides.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Taxpayer) { button6.Visible = button8.Visible = false; }
+            if (Program.Software == ValdaLor.Classes.Constants.Softwares.Taxpayer) { button6.Visible = button8.Visible = false; }
             // Only a SimilarProduct setting of exactly 2 leaves the checkbox in its designer
             // state; any other value forces it off.
             if (ValdaLor.Code.Utils.DisplayData.SimilarProduct != 2)
@@ -266,21 +266,21 @@ namespace EasyTaxpayer.Factor
                 var h = new SellAddFastForm.ProductItemClass();
                 // The direct (int) cast requires an integer column with no nulls; a DBNull value
                 // throws here and aborts the whole load.
-                h.Yfn9paoFLbe = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350870808)];
-                h.CQP9pU3Ji4T = abd9dKMFwJWHKSo0wRM.pd5XYcMKW9ZwLaJO30p.R0oMP95yra(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829498689)].ToString(),
+                h.ID = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350870808)];
+                h.Name = SalesData.SalesDataAccess.AppendSelectedFactors(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829498689)].ToString(),
                     f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799634979)].ToString(),
                     f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434016319)].ToString());
-                h.WJO9p35AXSF = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340169239)].ToString();
-                h.Aol9pg5y3Um = ValdaLor.Classes.Numeral.ToDouble(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867208447)].ToString());
-                h.Br09ppCVcEd = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867484821)].ToString();
-                h.I109p8IEV62 = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 113759957)].ToString();
-                h.oCk9pNMSB5I = ValdaLor.Classes.Numeral.ToDouble(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69336717)].ToString());
-                h.mHj9pRc6wMT = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-579709162 >> 2 ^ -144783779)];
-                h.scm9pC9seP2 = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1377605543 + -1450149701) ^ 1467037580)].ToString();
-                h.Udv9pL4c6Np = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578698476)].ToString();
-                h.vqF9pGa3m1l = ValdaLor.Classes.Numeral.ToDouble(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713966734)].ToString());
-                h.ohg9pvOkmlb = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105364089)].ToString();
-                h.no39pzVr7Gv = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1202682982 >> 1 ^ -601188577)].ToString();
+                h.ProduceBarcode = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340169239)].ToString();
+                h.PriceOne = ValdaLor.Classes.Numeral.ToDouble(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867208447)].ToString());
+                h.BrandName = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867484821)].ToString();
+                h.StructureTaxValue = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 113759957)].ToString();
+                h.BuyDiscountRate = ValdaLor.Classes.Numeral.ToDouble(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69336717)].ToString());
+                h.TaxKind = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-579709162 >> 2 ^ -144783779)];
+                h.CalculateTaxValue = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1377605543 + -1450149701) ^ 1467037580)].ToString();
+                h.ExtraInfo1 = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578698476)].ToString();
+                h.Count = ValdaLor.Classes.Numeral.ToDouble(f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713966734)].ToString());
+                h.ExtraInfo2 = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105364089)].ToString();
+                h.Unit = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1202682982 >> 1 ^ -601188577)].ToString();
                 // products and productComboBox receive the same object in the same order, so a
                 // combo index also indexes the list.
                 products.Add(h);
@@ -298,16 +298,16 @@ namespace EasyTaxpayer.Factor
             while (f.Read())
             {
                 var i = new SellAddFastForm.ProductItemClass();
-                i.Yfn9paoFLbe = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(446740806 - -1340782928) ^ 1787471718)];
-                i.CQP9pU3Ji4T = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1950949108)].ToString();
+                i.ID = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(446740806 - -1340782928) ^ 1787471718)];
+                i.Name = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1950949108)].ToString();
                 // The mobile value is appended to the display text only when ShowMobile is 2 and
                 // the mobile column is non-empty, so the text shown in the combo can differ from
                 // the stored name.
                 if (ValdaLor.Code.Utils.DisplayData.ShowMobile == 2 && f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1009884075 ^ -1009798543)].ToString() != "")
                 {
-                    i.CQP9pU3Ji4T += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301400630) + f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183521944)].ToString();
+                    i.Name += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301400630) + f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183521944)].ToString();
                 }
-                i.YtE987iJW1b = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1434760442 + 1317798448) ^ -1542364914)].ToString();
+                i.ExtraInfo1 = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1434760442 + 1317798448) ^ -1542364914)].ToString();
                 // persons and personComboBox stay parallel in the same way as products and
                 // productComboBox.
                 persons.Add(i);
@@ -316,14 +316,14 @@ namespace EasyTaxpayer.Factor
             f.Close();
             // Accounts are read only for editions other than Factor, Taxpayer and Asset; for those
             // three, accounts stays empty and accountComboBox is never filled.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset)
+            if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
             {
                 System.Data.OleDb.OleDbCommand o = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736850005), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2); f = o.ExecuteReader();
                 while (f.Read())
                 {
                     var m = new SellAddFastForm.ProductItemClass();
-                    m.Yfn9paoFLbe = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1106006843)];
-                    m.CQP9pU3Ji4T = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057682711)].ToString();
+                    m.ID = (int)f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1106006843)];
+                    m.Name = f[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057682711)].ToString();
                     accounts.Add(m);
                     accountComboBox.Items.Add(m);
                 }
@@ -331,20 +331,20 @@ namespace EasyTaxpayer.Factor
                 // row, otherwise it throws.
                 f.Close(); accountComboBox.SelectedIndex = 0;
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer && YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset)
+            if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
             {
                 // This block has the same edition condition as the loader above, so accounts[0]
                 // exists whenever the load above succeeded. A first account with a non-zero
                 // Yfn9paoFLbe moves the type to index 1 and shows that account's text; otherwise
                 // the first item stays selected.
-                if (accounts[0].Yfn9paoFLbe != 0) { typeComboBox.SelectedIndex = 1; accountComboBox.Text = accounts[0].CQP9pU3Ji4T; }
+                if (accounts[0].ID != 0) { typeComboBox.SelectedIndex = 1; accountComboBox.Text = accounts[0].Name; }
                 else if (accountComboBox.Items.Count > 0) { accountComboBox.SelectedIndex = 0; }
             }
             fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
             // Column auto-sizing runs only after the lists are filled, and it is skipped when
             // AutoSizeList is 2.
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(itemsListView); }
-            QVE9496KG6t();
+            ResetForm();
         }
     }
 }

@@ -75,10 +75,10 @@ namespace EasyTaxpayer.Factor
     /// Adds one line for the product whose id is in the clicked button's Tag. It then refreshes the
     /// running totals, the row numbers and the column widths.
     /// </summary>
-    private void btnPlus2_Click(object sender, EventArgs e)
+    private void HistoryPerson_Click(object sender, EventArgs e)
     {
       int productId = int.Parse(((Button)sender).Tag.ToString());
-      var s = StockList.Find(c => c.Id == productId);
+      var s = cdHistory.Find(c => c.idPerson == productId);
 
       // The stock warning runs only when ProductAmountError is 2. Any exception while reading
       // stock is swallowed, so a failed lookup never stops the item from being added.
@@ -86,9 +86,9 @@ namespace EasyTaxpayer.Factor
       {
         try
         {
-          if (s.CheckStock > 0)
+          if (s.idUnit > 0)
           {
-            double c = s.QuantityHave;
+            double c = s.EconomyValue;
             double a = 0;
             if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
             {
@@ -122,15 +122,15 @@ namespace EasyTaxpayer.Factor
         {
           // Columns are 3 count, 4 unit price, 5 gross, 6 discount, 7 tax and 8 line total. Tax is
           // charged on price minus discount.
-          if (int.Parse(listView1.Items[i].Tag.ToString()) == productId && double.Parse(listView1.Items[i].SubItems[4].Text.ToString()) == s.Quantity)
+          if (int.Parse(listView1.Items[i].Tag.ToString()) == productId && double.Parse(listView1.Items[i].SubItems[4].Text.ToString()) == s.Price)
           {
-            listView1.Items[i].SubItems[3].Text = (double.Parse(listView1.Items[i].SubItems[3].Text) + s.QuantityHave).ToString();
-            listView1.Items[i].SubItems[5].Text = (double.Parse(listView1.Items[i].SubItems[5].Text) + s.QuantityHave * s.Quantity).ToString();
-            listView1.Items[i].SubItems[6].Text = (double.Parse(listView1.Items[i].SubItems[6].Text) + s.QuantityHave * s.Cost).ToString();
-            listView1.Items[i].SubItems[7].Text = (double.Parse(listView1.Items[i].SubItems[7].Text) + s.QuantityHave * (s.Quantity - s.Cost) * s.Tax / 100).ToString();
+            listView1.Items[i].SubItems[3].Text = (double.Parse(listView1.Items[i].SubItems[3].Text) + s.EconomyValue).ToString();
+            listView1.Items[i].SubItems[5].Text = (double.Parse(listView1.Items[i].SubItems[5].Text) + s.EconomyValue * s.Price).ToString();
+            listView1.Items[i].SubItems[6].Text = (double.Parse(listView1.Items[i].SubItems[6].Text) + s.EconomyValue * s.Price2).ToString();
+            listView1.Items[i].SubItems[7].Text = (double.Parse(listView1.Items[i].SubItems[7].Text) + s.EconomyValue * (s.Price - s.Price2) * s.Tax / 100).ToString();
             // Example: count 2, price 100, discount per unit 10, tax 9. Gross is 200, discount 20,
             // tax 2*90*9/100 = 16.2, and the total is 2*(90+8.1) = 196.2.
-            listView1.Items[i].SubItems[8].Text = (double.Parse(listView1.Items[i].SubItems[8].Text) + s.QuantityHave * (s.Quantity - s.Cost + (s.Quantity - s.Cost) * s.Tax / 100)).ToString();
+            listView1.Items[i].SubItems[8].Text = (double.Parse(listView1.Items[i].SubItems[8].Text) + s.EconomyValue * (s.Price - s.Price2 + (s.Price - s.Price2) * s.Tax / 100)).ToString();
             b = false;
             break;
           }
@@ -143,12 +143,12 @@ namespace EasyTaxpayer.Factor
         string[] strarr = new string[listView1.Columns.Count];
         strarr[1] = s.Name;
         strarr[2] = s.Unit;
-        strarr[3] = s.QuantityHave.ToString();
-        strarr[4] = s.Quantity.ToString();
-        strarr[5] = (s.QuantityHave * s.Quantity).ToString();
-        strarr[6] = (s.QuantityHave * s.Cost).ToString();
-        strarr[7] = (s.QuantityHave * (s.Quantity - s.Cost) * s.Tax / 100).ToString();
-        strarr[8] = (s.QuantityHave * (s.Quantity - s.Cost + (s.Quantity - s.Cost) * s.Tax / 100)).ToString();
+        strarr[3] = s.EconomyValue.ToString();
+        strarr[4] = s.Price.ToString();
+        strarr[5] = (s.EconomyValue * s.Price).ToString();
+        strarr[6] = (s.EconomyValue * s.Price2).ToString();
+        strarr[7] = (s.EconomyValue * (s.Price - s.Price2) * s.Tax / 100).ToString();
+        strarr[8] = (s.EconomyValue * (s.Price - s.Price2 + (s.Price - s.Price2) * s.Tax / 100)).ToString();
         strarr[9] = "";
         ListViewItem lvi = new ListViewItem(strarr);
         lvi.Tag = productId;
@@ -157,8 +157,8 @@ namespace EasyTaxpayer.Factor
 
       // Running totals grow by this addition alone, whether it was merged into a line or added as
       // a new one. They are reset only in Control_Clear.
-      totalTax += s.QuantityHave * (s.Quantity - s.Cost + (s.Quantity - s.Cost) * s.Tax / 100);
-      totalDiscount += s.QuantityHave;
+      totalTax += s.EconomyValue * (s.Price - s.Price2 + (s.Price - s.Price2) * s.Tax / 100);
+      totalDiscount += s.EconomyValue;
       bool b1 = true;
       // The summed count is shown only when every line has the same unit in column 2. With mixed
       // units the count is left blank, because adding them together would mean nothing.
@@ -200,7 +200,7 @@ namespace EasyTaxpayer.Factor
     /// Resets the form for a new invoice. It zeroes all three running totals, so they start again
     /// from the next added item.
     /// </summary>
-    private void btnClear_Click()
+    private void btnClear_Click(object sender, EventArgs e)
     {
       txtZE.Text = "";
       cmbBMBBBZL.Text = txtZSDSE.Text = cmbDJLXDM.Text = txtDJH.Text = "";
@@ -209,7 +209,7 @@ namespace EasyTaxpayer.Factor
       listView1.Items.Clear();
       tslReceipt.Text = ValdaLor.Code.Utils.ToNumberStringList(0, true) + " " + ValdaLor.Controls.CurrencyLabel.Currency;
       Text = "افزودن فاکتور خرید فروشگاه ";
-      xsV9i81AqH4.Text = "";
+      label88.Text = "";
       totalPrice = totalTax = totalDiscount = 0;
 
       cmbUF.SelectedIndex = 0;
@@ -313,9 +313,9 @@ namespace EasyTaxpayer.Factor
           // code and suffix counts added together. The middle segment is read as a product Id.
           if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable && txtDJH.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
           {
-            if (ProductList.Exists(c => c.Id == int.Parse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount))) && double.TryParse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out f))
+            if (ceHistory.Exists(c => c.idPerson == int.Parse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount))) && double.TryParse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out f))
             {
-              cmbDJLXDM.SelectedItem = ProductList.Find(c => c.Id == int.Parse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
+              cmbDJLXDM.SelectedItem = ceHistory.Find(c => c.idPerson == int.Parse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
               // The price field takes the digits of the middle segment, and the discount is set to
               // 0.
               txtZZSE.Text = txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
@@ -332,24 +332,24 @@ namespace EasyTaxpayer.Factor
           {
             // Other codes are looked up as a barcode first and then as ProductCode1. The first
             // match in the list wins.
-            if (ProductList.Exists(barcode => barcode.Barcode == txtDJH.Text))
+            if (ceHistory.Exists(barcode => barcode.Serial == txtDJH.Text))
             {
-              cmbDJLXDM.SelectedItem = ProductList.Find(barcode => barcode.Barcode == txtDJH.Text);
-              txtZZSE.Text = ProductList[cmbDJLXDM.SelectedIndex].Quantity.ToString();
+              cmbDJLXDM.SelectedItem = ceHistory.Find(barcode => barcode.Serial == txtDJH.Text);
+              txtZZSE.Text = ceHistory[cmbDJLXDM.SelectedIndex].Price.ToString();
               if (double.TryParse(txtZE.Text, out f))
               {
                 // Discount equals count times the product's Cost, but only when the count already
                 // parses. Otherwise the discount is left as it was.
-                txtSL.Text = (double.Parse(txtZE.Text) * ProductList[cmbDJLXDM.SelectedIndex].Cost).ToString();
+                txtSL.Text = (double.Parse(txtZE.Text) * ceHistory[cmbDJLXDM.SelectedIndex].Price2).ToString();
               }
             }
-            else if (ProductList.Exists(productCode => productCode.ProductCode1 == txtDJH.Text))
+            else if (ceHistory.Exists(productCode => productCode.Code == txtDJH.Text))
             {
-              cmbDJLXDM.SelectedItem = ProductList.Find(productCode => productCode.ProductCode1 == txtDJH.Text);
-              txtZZSE.Text = ProductList[cmbDJLXDM.SelectedIndex].Quantity.ToString();
+              cmbDJLXDM.SelectedItem = ceHistory.Find(productCode => productCode.Code == txtDJH.Text);
+              txtZZSE.Text = ceHistory[cmbDJLXDM.SelectedIndex].Price.ToString();
               if (double.TryParse(txtZE.Text, out f))
               {
-                txtSL.Text = (double.Parse(txtZE.Text) * ProductList[cmbDJLXDM.SelectedIndex].Cost).ToString();
+                txtSL.Text = (double.Parse(txtZE.Text) * ceHistory[cmbDJLXDM.SelectedIndex].Price2).ToString();
               }
             }
             else

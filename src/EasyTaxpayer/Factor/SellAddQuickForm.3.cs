@@ -48,7 +48,7 @@ namespace EasyTaxpayer.Factor
                 tsbEdit.Enabled = tsbRemove.Enabled = false;
             }
         }
-        private void btnPay1_Click(object sender, EventArgs e)
+        private void tsbNew_Click(object sender, EventArgs e)
         {
             if (!entryValidator.Validate())
             {
@@ -61,7 +61,7 @@ namespace EasyTaxpayer.Factor
                     // The stock check runs only when that display setting is 2 and the product's
                     // field is positive. Any exception inside it, such as unparsable text, is
                     // swallowed and the line is added without the prompt.
-                    if (ProductList[cmbDJLXDM.SelectedIndex].l1398wmNUJn > 0)
+                    if (ceHistory[cmbDJLXDM.SelectedIndex].idUnit > 0)
                     {
                         double requested = double.Parse(((Control)txtZE).Text);
                         double available = double.Parse(((Control)txtZSDSE).Text);
@@ -87,7 +87,7 @@ namespace EasyTaxpayer.Factor
                     // match. The same product at a different price, for example from a price
                     // barcode, gets its own line. Amount, sum, discount, tax and total are each
                     // added column by column.
-                    if (int.Parse(listView1.Items[i].Tag.ToString()) == ProductList[cmbDJLXDM.SelectedIndex].cDH984dprQp && double.Parse(listView1.Items[i].SubItems[4].Text) == double.Parse(((Control)txtZZSE).Text))
+                    if (int.Parse(listView1.Items[i].Tag.ToString()) == ceHistory[cmbDJLXDM.SelectedIndex].idPerson && double.Parse(listView1.Items[i].SubItems[4].Text) == double.Parse(((Control)txtZZSE).Text))
                     {
                         ListViewItem.ListViewSubItem amountItem = listView1.Items[i].SubItems[3];
                         num = double.Parse(listView1.Items[i].SubItems[3].Text) + double.Parse(((Control)txtZE).Text);
@@ -112,8 +112,8 @@ namespace EasyTaxpayer.Factor
             if (flag)
             {
                 string[] items = new string[listView1.Columns.Count];
-                items[1] = ProductList[cmbDJLXDM.SelectedIndex].SAx98bxt8UV;
-                items[2] = ProductList[cmbDJLXDM.SelectedIndex].Vni986NjZ0I;
+                items[1] = ceHistory[cmbDJLXDM.SelectedIndex].Name;
+                items[2] = ceHistory[cmbDJLXDM.SelectedIndex].Unit;
                 items[3] = double.Parse(((Control)txtZE).Text).ToString();
                 items[4] = double.Parse(((Control)txtZZSE).Text).ToString();
                 items[5] = double.Parse(((Control)txtWSCSE).Text).ToString();
@@ -122,7 +122,7 @@ namespace EasyTaxpayer.Factor
                 items[8] = double.Parse(((Control)txtWSDJ).Text).ToString();
                 items[9] = "";
                 ListViewItem listViewItem = new ListViewItem(items);
-                listViewItem.Tag = ProductList[cmbDJLXDM.SelectedIndex].cDH984dprQp;
+                listViewItem.Tag = ceHistory[cmbDJLXDM.SelectedIndex].idPerson;
                 listView1.Items.Add(listViewItem);
             }
             // The running grand total and amount total grow by the entered values on both paths,
@@ -154,7 +154,7 @@ namespace EasyTaxpayer.Factor
             Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185040287) + global::ValdaLor.Code.Utils.ToNumberStringList(totalPrice, true) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1219332125 - -2030293457) ^ -1045335680) + CurrencyLabel.Currency;
             // The entry fields are reset for the next line. The product, code and barcode inputs
             // are cleared so the next Enter starts a fresh lookup.
-            cmbBMBBBZL.Text = cmbDJLXDM.Text = txtDJH.Text = ((Control)txtZSDSE).Text = xsV9i81AqH4.Text = "";
+            cmbBMBBBZL.Text = cmbDJLXDM.Text = txtDJH.Text = ((Control)txtZSDSE).Text = label88.Text = "";
             ((Control)txtZE).Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798274705);
             ((Control)txtZZSE).Text = ((Control)txtWSCSE).Text = ((Control)txtSL).Text = ((Control)txtWSDJ).Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -1005830);
             ((Control)txtSE).Text = ((Control)txtSLKDD).Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798269753);
@@ -209,34 +209,34 @@ namespace EasyTaxpayer.Factor
                 double num;
                 // The price part has to parse as a number. A matching-length code with non-numeric
                 // middle digits leaves the product and price fields as they were.
-                if (ProductList.Exists(new Predicate<FVcY6m98WdZCOwbSDvub>(bx.AwX98HCWF68.PUe98qgw57t)) && double.TryParse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount), out num))
+                if (ceHistory.Exists(c => c.idPerson == int.Parse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount))) && double.TryParse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount), out num))
                 {
-                    cmbDJLXDM.SelectedItem = ProductList.Find(new Predicate<FVcY6m98WdZCOwbSDvub>(bx.AwX98HCWF68.h5t98c5JSPN));
+                    cmbDJLXDM.SelectedItem = ceHistory.Find(c => c.idPerson == int.Parse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
                     ((Control)txtZZSE).Text = txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                     ((Control)txtSL).Text = 0.ToString();
                 }
             }
             else
             {
-                if (ProductList.Exists(new Predicate<FVcY6m98WdZCOwbSDvub>(r5b9imuR6vJ)))
+                if (ceHistory.Exists(new Predicate<Customer>(MatchesBarcode3)))
                 {
-                    cmbDJLXDM.SelectedItem = ProductList.Find(new Predicate<FVcY6m98WdZCOwbSDvub>(Rnm9ifxJ2E1));
-                    ((Control)txtZZSE).Text = ProductList[cmbDJLXDM.SelectedIndex].eyK98ST75rt.ToString();
-                    ((Control)txtSL).Text = ProductList[cmbDJLXDM.SelectedIndex].BgL98syGQom.ToString();
+                    cmbDJLXDM.SelectedItem = ceHistory.Find(new Predicate<Customer>(MatchesBarcode4));
+                    ((Control)txtZZSE).Text = ceHistory[cmbDJLXDM.SelectedIndex].Price.ToString();
+                    ((Control)txtSL).Text = ceHistory[cmbDJLXDM.SelectedIndex].Price2.ToString();
                 }
                 else
                 {
-                    if (ProductList.Exists(new Predicate<FVcY6m98WdZCOwbSDvub>(TvX9iIWh2sj)))
+                    if (ceHistory.Exists(new Predicate<Customer>(MatchesCode3)))
                     {
-                        cmbDJLXDM.SelectedItem = ProductList.Find(new Predicate<FVcY6m98WdZCOwbSDvub>(uT69ijPN5My));
-                        ((Control)txtZZSE).Text = ProductList[cmbDJLXDM.SelectedIndex].eyK98ST75rt.ToString();
-                        ((Control)txtSL).Text = ProductList[cmbDJLXDM.SelectedIndex].BgL98syGQom.ToString();
+                        cmbDJLXDM.SelectedItem = ceHistory.Find(new Predicate<Customer>(MatchesCode4));
+                        ((Control)txtZZSE).Text = ceHistory[cmbDJLXDM.SelectedIndex].Price.ToString();
+                        ((Control)txtSL).Text = ceHistory[cmbDJLXDM.SelectedIndex].Price2.ToString();
                     }
                 }
             }
             // Enter always goes on to the add routine, even when no product matched. That
             // routine's Validate call is then the only gate against an empty or stale entry.
-            btnPay1_Click(sender, e);
+            tsbNew_Click(sender, e);
         }
         /// <summary>
         /// This needs a selected row. The totals are reduced from that row's own cells before it is
@@ -300,8 +300,8 @@ namespace EasyTaxpayer.Factor
             double num6 = 0.0;
             try
             {
-                productDiscount = ProductList.Find(new Predicate<FVcY6m98WdZCOwbSDvub>(pfx9ix8sVZu)).BgL98syGQom;
-                num6 = ProductList.Find(new Predicate<FVcY6m98WdZCOwbSDvub>(MEB9iykNVLn)).TWt98Tftauy;
+                productDiscount = ceHistory.Find(new Predicate<Customer>(IsSelectedProduct1)).Price2;
+                num6 = ceHistory.Find(new Predicate<Customer>(IsSelectedProduct2)).Tax;
             }
             catch
             {
@@ -356,32 +356,32 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private void txtDJH_KeyUp(object sender, EventArgs e)
         {
-            cmbDJLXDM.SelectedItem = ProductList.Find(new Predicate<FVcY6m98WdZCOwbSDvub>(Fwb9iVbaKRx));
+            cmbDJLXDM.SelectedItem = ceHistory.Find(new Predicate<Customer>(MatchesGroupName));
         }
         /// <summary>
         /// After the add dialog succeeds, one row is read back and added both to the backing list
         /// and to the customer combo box. The combo text is set to the new entry. The result of
         /// Read is not checked before the columns are accessed.
         /// </summary>
-        private void tsbNew_Click(object sender, EventArgs e)
+        private void btnPlus2_Click(object sender, EventArgs e)
         {
             if (new PersonAddForm(0, 1).ShowDialog() == DialogResult.OK)
             {
                 global::ValdaLor.Code.Utils.OpenConnection();
                 OleDbDataReader oleDbDataReader = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739996035), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2).ExecuteReader();
                 oleDbDataReader.Read();
-                FVcY6m98WdZCOwbSDvub item = default(FVcY6m98WdZCOwbSDvub);
-                item.cDH984dprQp = (int)oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784371424)];
-                item.SAx98bxt8UV = oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340259693)].ToString();
+                Customer item = default(Customer);
+                item.idPerson = (int)oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784371424)];
+                item.Name = oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340259693)].ToString();
                 // The second column is appended to the display name only when that display setting
                 // is 2 and the value is non-empty.
                 if (2 == global::ValdaLor.Code.Utils.DisplayData.ShowMobile && "" != oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375588260)].ToString())
                 {
-                    item.SAx98bxt8UV += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1971775148 ^ 1971820854) + oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867640621)].ToString();
+                    item.Name += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1971775148 ^ 1971820854) + oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(867627785 ^ 867640621)].ToString();
                 }
                 CustomerHistory.Add(item);
                 cmbUF.Items.Add(item);
-                cmbUF.Text = item.SAx98bxt8UV;
+                cmbUF.Text = item.Name;
                 // The reader is closed before the shared connection it depends on.
                 oleDbDataReader.Close();
                 fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
@@ -428,9 +428,9 @@ namespace EasyTaxpayer.Factor
             {
                 return;
             }
-            double productPrice = ProductList[cmbDJLXDM.SelectedIndex].eyK98ST75rt;
-            double discount = ProductList[cmbDJLXDM.SelectedIndex].BgL98syGQom;
-            double productTax = ProductList[cmbDJLXDM.SelectedIndex].TWt98Tftauy;
+            double productPrice = ceHistory[cmbDJLXDM.SelectedIndex].Price;
+            double discount = ceHistory[cmbDJLXDM.SelectedIndex].Price2;
+            double productTax = ceHistory[cmbDJLXDM.SelectedIndex].Tax;
             ((Control)txtZSDSL).Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578882918);
             ((Control)txtZZSE).Text = productPrice.ToString();
             ((Control)txtSL).Text = discount.ToString();
@@ -447,20 +447,20 @@ namespace EasyTaxpayer.Factor
             {
                 ((Control)txtSE).Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-652837429 >> 4 ^ -40804314);
             }
-            xsV9i81AqH4.Text = ProductList[cmbDJLXDM.SelectedIndex].Vni986NjZ0I;
+            label88.Text = ceHistory[cmbDJLXDM.SelectedIndex].Unit;
             ((Control)txtZSDSE).Text = "";
             // The stock shown next to the product is filled only when that product field is
             // non-zero. Otherwise the available-stock text stays empty.
-            if (ProductList[cmbDJLXDM.SelectedIndex].l1398wmNUJn != 0)
+            if (ceHistory[cmbDJLXDM.SelectedIndex].idUnit != 0)
             {
                 if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
                 {
-                    ProductQuery.GetProduct(ProductList[cmbDJLXDM.SelectedIndex].cDH984dprQp, 0, 0.0);
+                    ProductQuery.GetProduct(ceHistory[cmbDJLXDM.SelectedIndex].idPerson, 0, 0.0);
                     ((Control)txtZSDSE).Text = global::ValdaLor.Code.Utils.ToNumberStringList(ProductQuery.Stock, false, true);
                 }
                 else
                 {
-                    ((Control)txtZSDSE).Text = global::ValdaLor.Code.Utils.ToNumberStringList(ProductQuery.QueryStock(ProductList[cmbDJLXDM.SelectedIndex].cDH984dprQp), false, true);
+                    ((Control)txtZSDSE).Text = global::ValdaLor.Code.Utils.ToNumberStringList(ProductQuery.QueryStock(ceHistory[cmbDJLXDM.SelectedIndex].idPerson), false, true);
                 }
             }
             btnIconEdit.Enabled = btnEdit.Enabled = false;

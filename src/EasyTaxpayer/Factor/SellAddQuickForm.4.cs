@@ -37,40 +37,40 @@ namespace EasyTaxpayer.Factor
                 );
                 OleDbDataReader reader = command2.ExecuteReader();
                 reader.Read();
-                FactorDetailInfo item = new FactorDetailInfo
+                Customer item = new Customer
                 {
-                    ID = (int)reader["ID"],
-                    ProductName = ProductHelper.GetProductFullName(
+                    idPerson = (int)reader["ID"],
+                    Name = SalesData.SalesDataAccess.AppendSelectedFactors(
                         reader["商品名称"].ToString(),
                         reader["规格型号"].ToString(),
                         reader["备注"].ToString()
                     ),
-                    Measurement = reader["单位"].ToString(),
-                    UnitPrice = double.Parse(reader["售价"].ToString()),
-                    BarCode = reader["商品编码"].ToString(),
-                    Type = reader["类别"].ToString(),
-                    ProductCategory = double.Parse(reader["进价"].ToString()),
+                    Unit = reader["单位"].ToString(),
+                    Price = double.Parse(reader["售价"].ToString()),
+                    Serial = reader["商品编码"].ToString(),
+                    Group = reader["类别"].ToString(),
+                    Price2 = double.Parse(reader["进价"].ToString()),
                     Tax = double.Parse(reader["税率"].ToString()),
-                    ProductID = (int)reader["ID"],
-                    Specification = reader["规格型号"].ToString(),
-                    Note = reader["备注"].ToString(),
-                    TaxType = reader["税类"].ToString()
+                    idUnit = (int)reader["ID"],
+                    Code = reader["规格型号"].ToString(),
+                    Family = reader["备注"].ToString(),
+                    Key = reader["税类"].ToString()
                 };
                 // An empty 商品名称2 means no linked product. Otherwise the value must parse as an
                 // int, and only then is the default deduction read; a non-numeric value throws
                 // here.
                 if(reader["商品名称2"].ToString() != "")
                 {
-                    item.ProductID2 = int.Parse(reader["商品名称2"].ToString());
-                    item.DeductionAmount = double.Parse(reader["默认抵扣金额"].ToString());
+                    item.idEconomy = int.Parse(reader["商品名称2"].ToString());
+                    item.EconomyValue = double.Parse(reader["默认抵扣金额"].ToString());
                 }
                 else
                 {
-                    item.ProductID2 = 0;
-                    item.DeductionAmount = 0.0;
+                    item.idEconomy = 0;
+                    item.EconomyValue = 0.0;
                 }
-                item.ShortName = reader["商品名称"].ToString();
-                ProductList.Add(item);
+                item.REconomy = reader["商品名称"].ToString();
+                ceHistory.Add(item);
                 cmbDJLXDM.Items.Add(item);
                 // Empty units are not added to the unit combo.
                 if(reader["单位"].ToString() != "")
@@ -79,19 +79,19 @@ namespace EasyTaxpayer.Factor
                 }
                 // Only products with a positive ProductID2 get a quick button; the rest are only
                 // added to the list and combo.
-                if (item.ProductID2 > 0)
+                if (item.idEconomy > 0)
                 {
-                    StockList.Add(item);
+                    cdHistory.Add(item);
                     Button b = new Button();
-                    b.Text = item.ShortName;
+                    b.Text = item.REconomy;
                     b.Dock = DockStyle.Fill;
                     b.FlatStyle = FlatStyle.Flat;
                     b.Cursor = Cursors.Hand;
-                    b.Tag = item.ID;
-                    b.Click += new EventHandler(btnProduct_Click);
+                    b.Tag = item.idPerson;
+                    b.Click += new EventHandler(HistoryPerson_Click);
                     // Quick button colours cycle through five schemes by button order. The sixth
                     // button, at index 5, gets case 0 again.
-                    switch ((StockList.Count  - 1) % 5)
+                    switch ((cdHistory.Count  - 1) % 5)
                     {
                         case 0:
                             b.BackColor = Color.FromArgb(192, 255, 255);
@@ -121,15 +121,15 @@ namespace EasyTaxpayer.Factor
                     }
                     // Buttons fill a four-column grid row by row. The sixth button, at index 5,
                     // lands in column 1, row 1.
-                    int column = (StockList.Count  - 1) % 4;
-                    int row = (StockList.Count  - 1) / 4;
+                    int column = (cdHistory.Count  - 1) % 4;
+                    int row = (cdHistory.Count  - 1) / 4;
                     tableLayoutPanel2.Controls.Add(b, column, row);
                 }
                 // The reader and connection are closed before the combo text is set, so any
                 // handler triggered by the text change runs with the connection closed.
                 reader.Close();
                 DataAccess.Connection.Close();
-                cmbDJLXDM.Text = item.ProductName;
+                cmbDJLXDM.Text = item.Name;
             }
         }
         //搜索
@@ -142,11 +142,11 @@ namespace EasyTaxpayer.Factor
         {
             if(e.KeyCode == Keys.F9)
             {
-                fbtnAdd_Click(c, e);
+                btnPlus_Click(c, e);
             }
             else if(e.KeyCode == Keys.F10)
             {
-                btnAddFactorDetail_Click(c, e);
+                tsbNew_Click(c, e);
             }
             else if(e.KeyCode == Keys.F11)
             {
@@ -168,7 +168,7 @@ namespace EasyTaxpayer.Factor
             {
                 if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
                 {
-                    btnHold_Click(c, e);
+                    tsbDraftSave_Click(c, e);
                 }
             }
             else if(e.Control && e.KeyCode == Keys.N)
@@ -178,7 +178,7 @@ namespace EasyTaxpayer.Factor
             }
             else if(e.KeyCode == Keys.Escape)
             {
-                btnCancel_Click(c, e);
+                cancelToolButton_Click(c, e);
             }
             // Edit and delete shortcuts act only when a detail line is selected. This check runs
             // separately from the key chain above.
@@ -186,11 +186,11 @@ namespace EasyTaxpayer.Factor
             {
                 if(e.Control && e.KeyCode == Keys.E)
                 {
-                    mnmEdit_Click(c, e);
+                    tsbEdit_Click(c, e);
                 }
                 else if(e.Control && e.KeyCode == Keys.D)
                 {
-                    mnmDelete_Click(c, e);
+                    tsbRemove_Click(c, e);
                 }
             }
         }
@@ -204,16 +204,16 @@ namespace EasyTaxpayer.Factor
                 MessageBoxFa.Show("請選擇商品！", "提示！", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            int num = ProductList[cmbDJLXDM.SelectedIndex].ID;
-            int num2 = ProductList[cmbDJLXDM.SelectedIndex].ProductID;
+            int num = ceHistory[cmbDJLXDM.SelectedIndex].idPerson;
+            int num2 = ceHistory[cmbDJLXDM.SelectedIndex].idUnit;
             // A ProductID of 0 means no product record, so there is nothing to edit.
             if(num2 == 0)
             {
                 MessageBoxFa.Show("該商品無歷史數據！", "提示！", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return;
             }
-            string specification = ProductList[cmbDJLXDM.SelectedIndex].Specification;
-            string note = ProductList[cmbDJLXDM.SelectedIndex].Note;
+            string specification = ceHistory[cmbDJLXDM.SelectedIndex].Code;
+            string note = ceHistory[cmbDJLXDM.SelectedIndex].Family;
             ProductAddForm form = new ProductAddForm(
                 num,
                 num2,
@@ -230,17 +230,17 @@ namespace EasyTaxpayer.Factor
                 OleDbCommand select2 = new OleDbCommand("SELECT [售价],[进价],[税率] FROM [3_商品] WHERE [ID]=" + num.ToString(), DataAccess.Connection);
                 OleDbDataReader rd2 = select2.ExecuteReader();
                 rd2.Read();
-                var info = ProductList[cmbDJLXDM.SelectedIndex];
-                info.UnitPrice = double.Parse(rd2["售价"].ToString());    //售价
-                info.ProductCategory = double.Parse(rd2["进价"].ToString());   //进价
+                var info = ceHistory[cmbDJLXDM.SelectedIndex];
+                info.Price = double.Parse(rd2["售价"].ToString());    //售价
+                info.Price2 = double.Parse(rd2["进价"].ToString());   //进价
                 info.Tax = double.Parse(rd2["税率"].ToString());  //税率
                 // The item is written back to the list so the change holds even if
                 // FactorDetailInfo is a value type.
-                ProductList[cmbDJLXDM.SelectedIndex] = info;
+                ceHistory[cmbDJLXDM.SelectedIndex] = info;
                 txtZZSE.Text = rd2["售价"].ToString();
                 // Cost is purchase price times quantity. A non-numeric quantity throws here,
                 // because this line is not guarded.
-                txtSL.Text = (info.ProductCategory * double.Parse(txtZE.Text)).ToString();
+                txtSL.Text = (info.Price2 * double.Parse(txtZE.Text)).ToString();
                 txtSLKDD.Text = rd2["税率"].ToString();
                 rd2.Close();
                 DataAccess.Connection.Close();
@@ -310,10 +310,10 @@ namespace EasyTaxpayer.Factor
             for (int i = 0; i < listView1.Items.Count; i++)
             {
                 int id = int.Parse(listView1.Items[i].Tag.ToString());
-                if (ProductList.Find(delegate(FactorDetailInfo x)
+                if (ceHistory.Find(delegate(Customer x)
                 {
-                    return x.ID == id;
-                }).ProductID > 0)
+                    return x.idPerson == id;
+                }).idUnit > 0)
                 {
                     flag = false;
                     break;
@@ -326,30 +326,30 @@ namespace EasyTaxpayer.Factor
             // Exit rows already tied to this sale are deleted first, so saving the same sale again
             // replaces its exit document instead of adding a second one.
             string text = "DELETE FROM [4_出库] WHERE [销货ID]=" + editIndex.ToString();
-            Base.CurrentAccountingSoft.Execute(text);
+            DataAccess.setCommand(text);
             // Every exit line uses the warehouse with the lowest ID.
             text = "SELECT TOP 1 [ID] FROM [3_仓库] ORDER BY [ID]";
-            int storeId = (int)Base.CurrentAccountingSoft.GetValue(text);
+            int storeId = (int)DataAccess.getCommandString(text);
             text = "SELECT TOP 1 [仓库名称] FROM [3_仓库] ORDER BY [ID]";
-            string storeName = (string)Base.CurrentAccountingSoft.GetValue(text);
+            string storeName = (string)DataAccess.getCommandString(text);
             text = "SELECT MAX([ID]) FROM [4_出库]";
             // If MAX returns no value, as on an empty table, the cast throws, the error is
             // swallowed and the new ID stays 1. With 41 as the current maximum, the new ID is 42.
             int exitId = 1;
             try
             {
-                exitId = (int)Base.CurrentAccountingSoft.GetValue(text) + 1;
+                exitId = (int)DataAccess.getCommandString(text) + 1;
             }
             catch
             {
             }
-            string number = Base.CurrentAccountingSoft.GetNewNumber("4_出库", "单号", "CK", "日期", Constants.FactorPatterns.Exit);
+            string number = DataAccess.GetFactorNumber("4_出库", "单号", "CK", "日期", Constants.FactorPatterns.Exit);
             text = "INSERT INTO [4_出库]([ID],[单号],[客户ID],[客户名称],[日期],[销货ID],[用户ID]) VALUES(?,?,?,?,?,?,?)";
             OleDbCommand command = new OleDbCommand(text, DataAccess.Connection);
             command.Parameters.AddWithValue("[ID]", exitId);
             command.Parameters.AddWithValue("[单号]", number);
-            command.Parameters.AddWithValue("[客户ID]", CustomerHistory[cmbUF.SelectedIndex].ID);
-            command.Parameters.AddWithValue("[客户名称]", CustomerHistory[cmbUF.SelectedIndex].ProductName);
+            command.Parameters.AddWithValue("[客户ID]", CustomerHistory[cmbUF.SelectedIndex].idPerson);
+            command.Parameters.AddWithValue("[客户名称]", CustomerHistory[cmbUF.SelectedIndex].Name);
             command.Parameters.AddWithValue("[日期]", DateTime.Today);
             command.Parameters.AddWithValue("[销货ID]", editIndex);
             command.Parameters.AddWithValue("[用户ID]", User.CurrentUser.ID);
@@ -360,7 +360,7 @@ namespace EasyTaxpayer.Factor
             int detailId = 0;
             try
             {
-                detailId = (int)Base.CurrentAccountingSoft.GetValue(text);
+                detailId = (int)DataAccess.getCommandString(text);
             }
             catch
             {
@@ -368,10 +368,10 @@ namespace EasyTaxpayer.Factor
             for (int i = 0; i < listView1.Items.Count; i++)
             {
                 int id = int.Parse(listView1.Items[i].Tag.ToString());
-                if (ProductList.Find(delegate(FactorDetailInfo x)
+                if (ceHistory.Find(delegate(Customer x)
                 {
-                    return x.ID == id;
-                }).ProductID != 0)
+                    return x.idPerson == id;
+                }).idUnit != 0)
                 {
                     detailId++;
                     text = "INSERT INTO [4_出库明细]([ID],[出库ID],[商品ID],[商品名称],[数量],[仓库ID],[仓库名称],[备注]) VALUES(?,?,?,?,?,?,?,?)";
@@ -424,7 +424,7 @@ namespace EasyTaxpayer.Factor
                     // times the stored purchase price of the selected product. With no selection
                     // the index throws and the error is swallowed.
                     txtZSDSL.Text = "100";
-                    txtSL.Text = (double.Parse(txtZE.Text) * ProductList[cmbDJLXDM.SelectedIndex].ProductCategory).ToString();
+                    txtSL.Text = (double.Parse(txtZE.Text) * ceHistory[cmbDJLXDM.SelectedIndex].Price2).ToString();
                 }
                 catch
                 {

@@ -143,8 +143,8 @@ namespace EasyTaxpayer.Factor
             command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011554225), (object) factorNumber);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639150386), (object) this.g23Charge);
-            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736289353), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].cDH984dprQp);
-            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 10008153), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].SAx98bxt8UV);
+            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736289353), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].idPerson);
+            command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 10008153), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].Name);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798816109), (object) DateTime.Today);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878279673), (object) 0);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340816011), (object) 0);
@@ -221,8 +221,8 @@ namespace EasyTaxpayer.Factor
                     command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169632058 ^ -169141030), (object) receiptNumber);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1804336226 >> 4 ^ -112213491), (object) DateTime.Today);
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321063677), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].cDH984dprQp);
-                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-652837429 >> 4 ^ -40855650), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].SAx98bxt8UV);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321063677), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].idPerson);
+                    command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-652837429 >> 4 ^ -40855650), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].Name);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1192375127 ^ 484979451 ^ 1542620156), (object) this.totalPrice);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185066749), (object) "");
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799220273), (object) payType);
@@ -262,7 +262,7 @@ namespace EasyTaxpayer.Factor
         /// </summary>
         private void SendFactorSms(int mode, int factorNumber, int receiptNumber)
         {
-            if (this.CustomerHistory[this.cmbUF.SelectedIndex].xLq98KEiR9u == "")
+            if (this.CustomerHistory[this.cmbUF.SelectedIndex].Family == "")
                 return;
             if (!ValdaLor.Code.SMS.Enable)
                 return;
@@ -270,13 +270,13 @@ namespace EasyTaxpayer.Factor
             string cacheCode = "";
             // The invoice notice depends only on its own section's AutoSend flag. The sale notice
             // below also needs a cash or account mode and one of the other editions.
-            if (Array.Find<SMSSection>(ValdaLor.Code.Settings.SMSSections, f => f.Section.Equals(ValdaLor.Classes.Constants.SMSSections.NewFactors)).AutoSend)
-                abd9dKMFwJWHKSo0wRM.pd5XYcMKW9ZwLaJO30p.gjbMarlRww(factorNumber);
+            if (Array.Find<SMSSection>(ValdaLor.Code.Settings.SMSSections, f => f.ID.Equals(ValdaLor.Classes.Constants.SMSSections.NewFactors)).AutoSend)
+                SalesData.SalesDataAccess.SendSmsNotification(factorNumber);
             if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
             {
                 if (mode == 3 || mode == 4)
                 {
-                    if (Array.Find<SMSSection>(ValdaLor.Code.Settings.SMSSections, f => f.Section.Equals(ValdaLor.Classes.Constants.SMSSections.NewSells)).AutoSend)
+                    if (Array.Find<SMSSection>(ValdaLor.Code.Settings.SMSSections, f => f.ID.Equals(ValdaLor.Classes.Constants.SMSSections.NewSells)).AutoSend)
                     {
                         string[] steps = new string[9]
                         {
@@ -342,7 +342,7 @@ namespace EasyTaxpayer.Factor
             }
             else
             {
-                ShowPriceForm showPriceForm = new ShowPriceForm(this.ProductList[this.cmbDJLXDM.SelectedIndex].cDH984dprQp);
+                ShowPriceForm showPriceForm = new ShowPriceForm(this.ceHistory[this.cmbDJLXDM.SelectedIndex].idPerson);
                 showPriceForm.ShowDialog();
             }
         }

@@ -12,46 +12,46 @@ namespace EasyTaxpayer.Factor
         /// Compares the record's barcode with the search box text using ordinary string equality,
         /// so matching is exact and case-sensitive and a null barcode never equals the box text.
         /// </summary>
-        private bool MatchesBarcode1(ProductItem c)
+        private bool MatchesBarcode1(Customer c)
         {
-            return c.Barcode == txtDJH.Text;
+            return c.Serial == txtDJH.Text;
         }
 
-        private bool MatchesBarcode2(ProductItem c)
+        private bool MatchesBarcode2(Customer c)
         {
-            return c.Barcode == txtDJH.Text;
+            return c.Serial == txtDJH.Text;
         }
 
         /// <summary>
         /// Compares the record's code with the same search box as the barcode helpers, so one typed
         /// value can be tried as either a barcode or a code.
         /// </summary>
-        private bool MatchesCode1(ProductItem c)
+        private bool MatchesCode1(Customer c)
         {
             return c.Code == txtDJH.Text;
         }
 
-        private bool MatchesCode2(ProductItem c)
+        private bool MatchesCode2(Customer c)
         {
             return c.Code == txtDJH.Text;
         }
 
-        private bool MatchesBarcode3(ProductItem c)
+        private bool MatchesBarcode3(Customer c)
         {
-            return c.Barcode == txtDJH.Text;
+            return c.Serial == txtDJH.Text;
         }
 
-        private bool MatchesBarcode4(ProductItem c)
+        private bool MatchesBarcode4(Customer c)
         {
-            return c.Barcode == txtDJH.Text;
+            return c.Serial == txtDJH.Text;
         }
 
-        private bool MatchesCode3(ProductItem c)
+        private bool MatchesCode3(Customer c)
         {
             return c.Code == txtDJH.Text;
         }
 
-        private bool MatchesCode4(ProductItem c)
+        private bool MatchesCode4(Customer c)
         {
             return c.Code == txtDJH.Text;
         }
@@ -60,23 +60,23 @@ namespace EasyTaxpayer.Factor
         /// Uses the first selected row of eni9hm7SGtc, so it throws when nothing is selected or
         /// when that row's Tag is null or not an integer.
         /// </summary>
-        private bool IsSelectedProduct1(ProductItem c)
+        private bool IsSelectedProduct1(Customer c)
         {
-            return c.ProductID == int.Parse(listView1.SelectedItems[0].Tag.ToString());
+            return c.idPerson == int.Parse(listView1.SelectedItems[0].Tag.ToString());
         }
 
-        private bool IsSelectedProduct2(ProductItem c)
+        private bool IsSelectedProduct2(Customer c)
         {
-            return c.ProductID == int.Parse(listView1.SelectedItems[0].Tag.ToString());
+            return c.idPerson == int.Parse(listView1.SelectedItems[0].Tag.ToString());
         }
 
         /// <summary>
         /// Exact string equality against rvU9hk0R10U's text; an empty box matches only records
         /// whose group name is also empty.
         /// </summary>
-        private bool MatchesGroupName(ProductItem c)
+        private bool MatchesGroupName(Customer c)
         {
-            return c.GroupName == cmbBMBBBZL.Text;
+            return c.Group == cmbBMBBBZL.Text;
         }
 
         /// <summary>

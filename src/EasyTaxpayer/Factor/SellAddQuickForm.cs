@@ -253,7 +253,7 @@ namespace EasyTaxpayer.Factor
             this.tscEntryRows.SelectedIndex = 1;
             Utils.OpenConnection();
 
-            OleDbCommand cmdA = new OleDbCommand("SELECT * FROM [Factor_Customer] ORDER BY [Col2]", Utils.LocalConn);
+            OleDbCommand cmdA = new OleDbCommand("SELECT * FROM [Factor_Customer] ORDER BY [Col2]", DataAccess.Connection);
             OleDbDataReader rsA = cmdA.ExecuteReader();
             while (rsA.Read())
             {
@@ -309,7 +309,7 @@ namespace EasyTaxpayer.Factor
             }
             // The filter text starts with a space and must stay between the table name and ORDER
             // BY.
-            OleDbCommand cmd = new OleDbCommand("SELECT * FROM [Factor_KindPerson]" + FilterForUsers + " ORDER BY [Col2] DESC, [Col1] DESC", Utils.LocalConn);
+            OleDbCommand cmd = new OleDbCommand("SELECT * FROM [Factor_KindPerson]" + FilterForUsers + " ORDER BY [Col2] DESC, [Col1] DESC", DataAccess.Connection);
             rsA = cmd.ExecuteReader();
             while (rsA.Read())
             {
@@ -332,10 +332,10 @@ namespace EasyTaxpayer.Factor
             // Both readers are closed before the connection, and the connection is closed before
             // any buttons are built; later steps do not read from the database.
             rsA.Close();
-            Utils.LocalConn.Close();
+            DataAccess.Connection.Close();
             // Called only after both lists are filled, because it works on the goods that were
             // just loaded.
-            this.cmbCommodity_SelectedIndexChanged();
+            this.btnClear_Click(null, null);
             // At most 99 quick buttons are built; the rest of cdHistory stays in the list but gets
             // no button.
             int N = cdHistory.Count;

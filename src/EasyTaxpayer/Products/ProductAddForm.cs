@@ -220,10 +220,10 @@ namespace EasyTaxpayer.Products
         {
             ValdaLor.Code.Utils.OpenConnection();
 
-            string sql = "SELECT * FROM PackUnits";
+            string sql = "SELECT * FROM Warehouses";
             if (Program.Software == Constants.Softwares.Order)
             {
-                sql = "SELECT * FROM Order_PackUnits";
+                sql = "SELECT * FROM Order_Warehouses";
             }
 
             OleDbCommand command = new OleDbCommand(sql, Database.Connection);
@@ -243,7 +243,7 @@ namespace EasyTaxpayer.Products
             }
             reader.Close();
 
-            sql = "SELECT * FROM Subs WHERE IsReturnable=True";
+            sql = "SELECT * FROM PackUnits";
             command = new OleDbCommand(sql, Database.Connection);
             reader = command.ExecuteReader();
 
@@ -492,7 +492,7 @@ namespace EasyTaxpayer.Products
                 }
                 if (Program.Software != Constants.Softwares.Inventory)
                 {
-                    command.Parameters.AddWithValue("@GTax", double.Parse(salePriceTextBox.Text));
+                    command.Parameters.AddWithValue("@GTax", double.Parse(purchaseTaxTextBox.Text));
                 }
 
                 command.Parameters.AddWithValue("@Descr", descriptionTextBox.Text.Trim());
@@ -503,10 +503,13 @@ namespace EasyTaxpayer.Products
                 }
                 else
                 {
-                    command.Parameters.AddWithValue("@WareId", sections[sectionComboBox.SelectedIndex].Id);
+                    command.Parameters.AddWithValue("@WareId", warehouses[warehouseComboBox.SelectedIndex].Id);
                 }
+                command.Parameters.AddWithValue("@SubId", sections[sectionComboBox.SelectedIndex].Id);
 
                 command.Parameters.AddWithValue("@Type", packUnitId);
+                // Nothing in the form gives PackId; it is stored empty.
+                command.Parameters.AddWithValue("@PackId", DBNull.Value);
 
                 if (Program.Software == Constants.Softwares.Order)
                 {
@@ -517,11 +520,10 @@ namespace EasyTaxpayer.Products
                     command.Parameters.AddWithValue("@FileCode", fileCodeTextBox.Text.Trim());
                 }
 
-                command.Parameters.AddWithValue("@ParFileCode", parentFileCodeTextBox.Text.Trim());
 
                 if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
-                    command.Parameters.AddWithValue("@GPriceSale", double.Parse(purchaseTaxTextBox.Text));
+                    command.Parameters.AddWithValue("@GPriceSale", double.Parse(salePriceTextBox.Text));
                 }
 
                 if (Program.Software != Constants.Softwares.Inventory)
@@ -529,26 +531,27 @@ namespace EasyTaxpayer.Products
                     command.Parameters.AddWithValue("@GTaxSale", double.Parse(saleTaxTextBox.Text));
                 }
 
+                command.Parameters.AddWithValue("@ParFileCode", parentFileCodeTextBox.Text.Trim());
+
                 // With packing off, 0 is stored for both count and weight. Load reads a zero count
                 // as packing off.
                 if (packingCheckBox.Checked)
                 {
                     command.Parameters.AddWithValue("@CountInPack", int.Parse(countInPackTextBox.Text));
-                    command.Parameters.AddWithValue("@PackWeight", double.Parse(packWeightTextBox.Text));
                 }
                 else
                 {
                     command.Parameters.AddWithValue("@CountInPack", 0);
-                    command.Parameters.AddWithValue("@PackWeight", 0);
                 }
-
-                command.Parameters.AddWithValue("@UserId", ValdaLor.Classes.User.CurrentUser.ID);
 
                 if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@ConsumsTaxFileCode", consumptionTaxFileCodeTextBox.Text.Trim());
                     command.Parameters.AddWithValue("@ConsumsTax", double.Parse(consumptionTaxTextBox.Text));
                 }
+                command.Parameters.AddWithValue("@UserId", ValdaLor.Classes.User.CurrentUser.ID);
+                command.Parameters.AddWithValue("@PackWeight", packingCheckBox.Checked ? double.Parse(packWeightTextBox.Text) : 0);
+
 
                 command.ExecuteNonQuery();
             }
@@ -589,7 +592,7 @@ namespace EasyTaxpayer.Products
                 }
                 if (Program.Software != Constants.Softwares.Inventory)
                 {
-                    command.Parameters.AddWithValue("@GTax", double.Parse(salePriceTextBox.Text));
+                    command.Parameters.AddWithValue("@GTax", double.Parse(purchaseTaxTextBox.Text));
                 }
 
                 command.Parameters.AddWithValue("@Descr", descriptionTextBox.Text.Trim());
@@ -600,10 +603,13 @@ namespace EasyTaxpayer.Products
                 }
                 else
                 {
-                    command.Parameters.AddWithValue("@WareId", sections[sectionComboBox.SelectedIndex].Id);
+                    command.Parameters.AddWithValue("@WareId", warehouses[warehouseComboBox.SelectedIndex].Id);
                 }
+                command.Parameters.AddWithValue("@SubId", sections[sectionComboBox.SelectedIndex].Id);
 
                 command.Parameters.AddWithValue("@Type", packUnitId);
+                // Nothing in the form gives PackId; it is stored empty.
+                command.Parameters.AddWithValue("@PackId", DBNull.Value);
 
                 if (Program.Software == Constants.Softwares.Order)
                 {
@@ -614,11 +620,10 @@ namespace EasyTaxpayer.Products
                     command.Parameters.AddWithValue("@FileCode", fileCodeTextBox.Text.Trim());
                 }
 
-                command.Parameters.AddWithValue("@ParFileCode", parentFileCodeTextBox.Text.Trim());
 
                 if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
-                    command.Parameters.AddWithValue("@GPriceSale", double.Parse(purchaseTaxTextBox.Text));
+                    command.Parameters.AddWithValue("@GPriceSale", double.Parse(salePriceTextBox.Text));
                 }
 
                 if (Program.Software != Constants.Softwares.Inventory)
@@ -626,23 +631,24 @@ namespace EasyTaxpayer.Products
                     command.Parameters.AddWithValue("@GTaxSale", double.Parse(saleTaxTextBox.Text));
                 }
 
+                command.Parameters.AddWithValue("@ParFileCode", parentFileCodeTextBox.Text.Trim());
+
                 if (packingCheckBox.Checked)
                 {
                     command.Parameters.AddWithValue("@CountInPack", int.Parse(countInPackTextBox.Text));
-                    command.Parameters.AddWithValue("@PackWeight", double.Parse(packWeightTextBox.Text));
                 }
                 else
                 {
                     command.Parameters.AddWithValue("@CountInPack", 0);
-                    command.Parameters.AddWithValue("@PackWeight", 0);
                 }
 
-                command.Parameters.AddWithValue("@UserId", ValdaLor.Classes.User.CurrentUser.ID);
                 if (Program.Software != Constants.Softwares.Inventory && Program.Software != Constants.Softwares.Order)
                 {
                     command.Parameters.AddWithValue("@ConsumsTaxFileCode", consumptionTaxFileCodeTextBox.Text.Trim());
                     command.Parameters.AddWithValue("@ConsumsTax", double.Parse(consumptionTaxTextBox.Text));
                 }
+                command.Parameters.AddWithValue("@UserId", ValdaLor.Classes.User.CurrentUser.ID);
+                command.Parameters.AddWithValue("@PackWeight", packingCheckBox.Checked ? double.Parse(packWeightTextBox.Text) : 0);
 
                 // Must stay the last parameter added, to match the trailing WHERE Id=?.
                 command.Parameters.AddWithValue("@Id", productId);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
+using ValdaLor.Controls;
 using ValdaLor.Forms;
 
 namespace EasyTaxpayer.Tools;

@@ -30,6 +30,10 @@ namespace ValdaLor.Code
                 new System.Threading.ThreadStart(
                     delegate
                     {
+                        // The caller swallows the check's failures; on this thread they are caught
+                        // here, or they would end the program.
+                        try
+                        {
                         // For this one ApiCode, a matching license state ends the check before any
                         // database, WMI or activation work is done.
                         if (ValdaLorEncryption.ApiCode == "mCQE7Q0sIlQdCc8hpdI4")
@@ -76,6 +80,11 @@ namespace ValdaLor.Code
                         string NewHash = GetDiskDriveInfo(Hash);
                         NewHashTest(Hash, NewHash, Error, SendData);
                         ReactivationCheck(Hash, API_CODE);
+                        }
+                        catch
+                        {
+                            DataAccess.myConnectionLocal.Close();
+                        }
                     }));
             thread.Start();
         }
