@@ -205,7 +205,7 @@ public partial class MainForm : LocalForm
 
         // This appends to the designer text with +=, so calling Load twice would duplicate the
         // date; ChangeDate assigns the date instead.
-        timeLabel.Text += PersianDateHelper.StringDate(DateTime.Today) + "    " + PersianDateHelper.DayOfWeek(DateTime.Today);
+        timeLabel.Text += Utilities.PersianConvert.ToPersianDateString(DateTime.Today) + "    " + Utilities.PersianConvert.GetDayOfWeekName(DateTime.Today);
         RefreshUserLabel();
         RefreshNameLabel();
 
@@ -353,7 +353,7 @@ public partial class MainForm : LocalForm
     }
     public void ChangeDate()
     {
-        timeLabel.Text = PersianDateHelper.StringDate(DateTime.Today) + "    " + PersianDateHelper.DayOfWeek(DateTime.Today);
+        timeLabel.Text = Utilities.PersianConvert.ToPersianDateString(DateTime.Today) + "    " + Utilities.PersianConvert.GetDayOfWeekName(DateTime.Today);
     }
 
     /// <summary>Set the font for all software.</summary>

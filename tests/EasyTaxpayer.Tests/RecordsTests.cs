@@ -17,10 +17,10 @@ namespace EasyTaxpayer.Tests;
 /// </summary>
 public class RecordsTests : IDisposable
 {
+    private readonly MainForm main = TestApp.Main;
     private readonly string name = "RecordsTests-" + Guid.NewGuid().ToString("N");
     private readonly OleDbConnection connection = DataAccess.Connection, localConnection = DataAccess.LocalConnection;
     private readonly User currentUser = User.CurrentUser;
-    private readonly MainForm main = TestApp.Main;
 
     public RecordsTests()
     {
@@ -54,7 +54,7 @@ public class RecordsTests : IDisposable
                 return dialog;
             Thread.Sleep(50);
         }
-        throw new TimeoutException(typeof(T).Name + " did not open");
+        throw new TimeoutException(typeof(T).Name + " did not open; open: " + TestApp.Ui(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name))) + "; messages: " + string.Join(" | ", TestApp.Messages));
     }
 
     /// <summary>Clicks the dialog's button and waits until the dialog is gone and its opener has gone on.</summary>
@@ -82,6 +82,7 @@ public class RecordsTests : IDisposable
         Framework.UnitAddForm form = ClickForDialog<Framework.UnitAddForm>(list, "tsbNew_Click");
         TestApp.Ui(() => Field<TextBox>(form, "txtName").Text = unitName);
         ClickAndWaitClosed(form, "btnOK_Click");
+        for (int i = 0; i < 100 && !Rows(Field<ListView>(list, "lvMain"), 0).Contains(unitName); i++) Thread.Sleep(50);
         return list;
     }
 
@@ -225,7 +226,7 @@ public class RecordsTests : IDisposable
     [Fact]
     public void APasswordIsNotChangedWithAWrongOldPassword()
     {
-        User.Insert(new User(0, "reza") { Password = "1", FirstName = "رضا" });
+        User.Insert(new User(0, "reza") { Password = "1", FirstName = "رضا", LastName = "", LockDateTime = "", IncDec = "" });
         User reza = User.GetList(true).Single(u => u.UserName == "reza");
         User.CurrentUser = reza;
         Framework.UserPassForm pass = TestApp.Ui(() => new Framework.UserPassForm(reza.ID));

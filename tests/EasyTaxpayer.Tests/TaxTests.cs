@@ -26,9 +26,10 @@ public class TaxTests
         MainForm main = TestApp.Main;
         Db("INSERT INTO tblSellFact (id, DocCode, DocNo, InOut, DocDate, CustName, CustCode) VALUES (7, 'D7', '77', 'فروش', '" + Today + "', 'مودی نمونه', 'C7')");
         Db("INSERT INTO TAX (ID, TAX_TYPE) VALUES (7, 1)");
+        Grant(901, "TpListForm");
 
         TestApp.Click(main, "Taxpayers_Click");
-        TpListForm list = TestApp.Open<TpListForm>();
+        TpListForm list = TestApp.Ui(() => main.MdiChildren.OfType<TpListForm>().Last());
         ListView rows = Field<ListView>(list, "lviList");
         StrongBox<Exception> failure = WhenOpen<TpAddForm>(form =>
         {
@@ -66,8 +67,9 @@ public class TaxTests
         Db("INSERT INTO SellDocs (id, factorNo, customerCode, customerTitle, factorDate, vat, amount, sumPayment, taxBillType, taxBillNo) VALUES (11, '1011', 'C11', 'خریدار', '" + Today + "', 100, 1100, 1100, 1, 1)");
         Db("INSERT INTO Invoice_Item_Table_Name (id_Invoice_Header_Table_Name, Invoice_Item_Tax_Code_Field_Name, Invoice_Item_Name_Field_Name, Invoice_Item_Unit_Field_Name, Invoice_Item_Count_Field_Name, Invoice_Item_Total_Field_Name, Invoice_Item_Vat_Per_Field_Name, Invoice_Item_Vat_Field_Name) VALUES (11, '2720000114542', 'کالا', '164', 1, 1000, 10, 100)");
 
+        Grant(902, "BillListForm");
         TestApp.Click(main, "Payments_Click");
-        BillListForm list = TestApp.Open<BillListForm>();
+        BillListForm list = TestApp.Ui(() => main.MdiChildren.OfType<BillListForm>().Last());
         ListView rows = Field<ListView>(list, "lvList");
         TestApp.Ui(() =>
         {
@@ -205,6 +207,13 @@ public class TaxTests
     /// <summary>Runs one statement on the program's data file; a SELECT gives its first value.</summary>
     private static object Db(string sql) => TestApp.Ui(() =>
         sql.StartsWith("SELECT") ? Utils.ExecuteScalar(sql) : Utils.ExecuteNonQuery(sql));
+
+    /// <summary>Gives the current user every right on a screen (its access row), as the user form does.</summary>
+    private static void Grant(int id, string formTag)
+    {
+        Db("INSERT INTO UserAccess (ID, UserID, FormID, FormTag, Value) VALUES (" + id + ", 1, 0, '" + formTag + "', 15)");
+        TestApp.Ui(() => ValdaLor.Classes.User.CurrentUser.AccessList = ValdaLor.Classes.UserAccess.GetList(1));
+    }
 
     private static string Today => DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss");
 
