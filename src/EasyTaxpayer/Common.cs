@@ -1,10 +1,12 @@
 namespace EasyTaxpayer;
 
 using System.Data.OleDb;
+using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
 
 using ValdaLor.Classes;
+using ValdaLor.Code;
 
 /// <summary>What the main window asks of the program: its connection, its checks at start and its notices.</summary>
 public static class Common
@@ -30,5 +32,19 @@ public static class Common
         NotifyIcon notice = new() { Icon = SystemIcons.Information, Visible = true };
         notice.BalloonTipClosed += (s, e) => notice.Dispose();
         notice.ShowBalloonTip(5000, "", text, isError ? ToolTipIcon.Error : ToolTipIcon.Info);
+    }
+
+    /// <summary>The backup and connection names that the year-end transfer calls.</summary>
+    public static class Globals
+    {
+        public enum BackupKind { NewYear }
+
+        public static OleDbConnection Connection => DataAccess.Connection;
+
+        /// <summary>Copies the data file into the backup folder before the year's balances change.</summary>
+        public static string MakeBackup(BackupKind kind, bool log) => DataAccess.BackupData(BackupTypes.Manual, log);
+
+        /// <summary>Makes the data folder's backup folder again if it is missing.</summary>
+        public static void RebuildBackupFolder() => Directory.CreateDirectory(Path.Combine(Config.DataPath, "Backup"));
     }
 }

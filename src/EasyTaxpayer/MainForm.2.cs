@@ -21,7 +21,7 @@ namespace EasyTaxpayer
             // forms opened below are not checked here.
             if (EasyFunctions.IsPermitForm(UserPermission.GroupListForm))
             {
-                Products.SubListForm f = new()
+                Products.GroupListForm f = new()
                 {
                     MdiParent = this
                 };

@@ -12,8 +12,9 @@ namespace EasyTaxpayer.Pridazo;
 /// Runs one tax-system action for a bill's send record (SaaserHistory.saaserNo) behind a progress
 /// bar: "SEND" sends the bill, "RESEND_VERIFY" asks the system again for its state, both through
 /// TaxProgram.DoAction. The answer is written on the bill (factorStatus, errorStatus, reference) and
-/// on the send record. It closes with OK when the system accepted the bill, No when it did not, and
-/// Cancel when there is no such record or action.
+/// on the send record: an answer still pending leaves the record waiting for RESEND_VERIFY (code
+/// negative, no packetSender), as BillListForm looks for it. It closes with OK when the system
+/// accepted the bill, No when it did not, and Cancel when there is no such record or action.
 /// </summary>
 public class BillProgressForm : LocalForm
 {
@@ -43,16 +44,17 @@ public class BillProgressForm : LocalForm
     public async Task<DialogResult> RunAsync()
     {
         string taxAction = action == "SEND" ? "getTaxStat" : action == "RESEND_VERIFY" ? "inqByReferenceNumber" : "";
-        int billId = 0;
+        int billId = 0, code = 0;
         string docTable = "";
         Utils.OpenConnection();
-        OleDbCommand cmd = new OleDbCommand("select billId, docType from SaaserHistory where saaserNo=?", Utils.myConnection);
+        OleDbCommand cmd = new OleDbCommand("select billId, docType, code from SaaserHistory where saaserNo=?", Utils.myConnection);
         cmd.Parameters.AddWithValue("@saaserNo", saaserNo);
         OleDbDataReader dr = cmd.ExecuteReader();
         if (dr.Read())
         {
             billId = (int)dr["billId"];
             docTable = dr["docType"].ToString();
+            code = (int)dr["code"];
         }
         dr.Close();
         Utils.myConnection.Close();
@@ -84,8 +86,10 @@ public class BillProgressForm : LocalForm
         cmd.Parameters.AddWithValue("@reference", reference);
         cmd.Parameters.AddWithValue("@id", billId);
         cmd.ExecuteNonQuery();
-        cmd = new OleDbCommand("update SaaserHistory set packetSender=?, packetReceiver=?, factorStatus=? where saaserNo=?", Utils.myConnection);
-        cmd.Parameters.AddWithValue("@packetSender", action);
+        bool pending = factorStatus == "ERROR";
+        cmd = new OleDbCommand("update SaaserHistory set code=?, packetSender=?, packetReceiver=?, factorStatus=? where saaserNo=?", Utils.myConnection);
+        cmd.Parameters.AddWithValue("@code", pending ? -Math.Abs(code) : Math.Abs(code));
+        cmd.Parameters.AddWithValue("@packetSender", pending ? (object)DBNull.Value : action);
         cmd.Parameters.AddWithValue("@packetReceiver", factorStatus);
         cmd.Parameters.AddWithValue("@factorStatus", factorStatus);
         cmd.Parameters.AddWithValue("@saaserNo", saaserNo);
