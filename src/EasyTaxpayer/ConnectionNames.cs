@@ -59,6 +59,18 @@ internal class DBConn : DataAccess.Database
 internal class SPublic : DataAccess.Database
 {
     public static OleDbConnection CnnV3 => Connection;
+
+    // ProductPriceForm shows the product prices as a tab of the main window: the product list, an MDI child of it
+    // (the one already open, else a new one), brought to the front when activate is set.
+    public enum PageIndexes { ProductPrices }
+
+    public static void ShowMDITab(PageIndexes page, bool activate)
+    {
+        System.Windows.Forms.Form f = System.Linq.Enumerable.FirstOrDefault(Program.MainForm.MdiChildren, c => c is EasyTaxpayer.Products.ProductListForm)
+            ?? new EasyTaxpayer.Products.ProductListForm { MdiParent = Program.MainForm };
+        f.Show();
+        if (activate) f.Activate();
+    }
 }
 
 internal class FormVariables : DataAccess.Database

@@ -102,6 +102,11 @@ public class OleDbCommand
             parts[i] = Regex.Replace(parts[i], @"\bnow\b(\s*\(\s*\))?", "datetime('now','localtime')", RegexOptions.IgnoreCase);
             // Parameters by position: "where formName=?" (CustomShow), "= @where" (DataAccess.RecordExists).
             parts[i] = Regex.Replace(parts[i], @"\?|@\w+", "?");
+            // If(...): BillListForm "select If(count(ErrorList.id)>0,true,false)", "SELECT if(max(saaserNo)>0,...)".
+            parts[i] = Regex.Replace(parts[i], @"\bif\s*\(", "iif(", RegexOptions.IgnoreCase);
+            // Table.column in SET: BillEditForm "UPDATE t SET t.AccDesc = ?", BillListForm "update t set ..., t.taxBillType=?".
+            parts[i] = Regex.Replace(parts[i], @"\bset\b.*?(?=\bwhere\b|$)", m => Regex.Replace(m.Value, @"\b\w+\.(\w+\s*=)", "$1"),
+                RegexOptions.IgnoreCase | RegexOptions.Singleline);
         }
         sql = string.Concat(parts);
         // TOP n: User.GetDefaultFirst "select top 1 * from T_User ...", "SELECT TOP 1 Price FROM ... WHERE ..." inside a query.

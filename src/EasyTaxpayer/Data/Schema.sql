@@ -172,8 +172,8 @@ CREATE TRIGGER ItemUpdate INSTEAD OF UPDATE ON Item BEGIN
     UPDATE fendenix_hizmetler_tablosu SET IsActive = NEW.IsActive WHERE id = OLD.Id; END;
 -- ServiceListForm and PersonListForm read their saved sort (CustomSort.Get by title) as soon as they open.
 INSERT INTO customSort (id, formName, level1Name, level1Asc, level2Name, level2Asc, useCustomShow, editTime, userId)
-    VALUES (201, 'لیست خدمات', '', 1, '', 1, 0, datetime('now','localtime'), 1),
-    (202, '纳税人信息', '', 1, '', 1, 0, datetime('now','localtime'), 1);
+    VALUES (201, 'لیست خدمات', 'ردیف', 1, '', 1, 0, datetime('now','localtime'), 1),
+    (202, '纳税人信息', '序号', 1, '纳税人编号', 1, 0, datetime('now','localtime'), 1);
 
 -- Reminders: ReminderAddForm writes Reminder; ReminderListForm reads the same rows under its own column names.
 CREATE TABLE Reminder (ID INTEGER PRIMARY KEY AUTOINCREMENT, ReminderID INT, DueDate DATETIME, Title TEXT,
@@ -213,8 +213,16 @@ CREATE TABLE GENERALSELLS (ID INT, Refrence TEXT, Cellphone TEXT, SaleDate DATET
 
 -- Persons: PersonAddForm's duplicate checks (its other SQL is hidden) and PersonListForm (people, gaing, salary).
 CREATE TABLE People (ID INTEGER PRIMARY KEY AUTOINCREMENT, Code TEXT, LastName TEXT, FatherName TEXT, CaseNumber TEXT,
-    CellPhone TEXT, Email TEXT, selectgzb INT, isenable BIT DEFAULT 1, tianbrq DATETIME, signdate DATETIME,
-    keepdate DATETIME);
+    CellPhone TEXT, Email TEXT, selectgzb INT, isenable BIT DEFAULT 1, tianbrq DATETIME DEFAULT '1900-01-01 00:00:00',
+    signdate DATETIME DEFAULT '1900-01-01 00:00:00', keepdate DATETIME DEFAULT '1900-01-01 00:00:00',
+    -- PersonListForm's headings name their columns (ColumnFields); its dates (1900-01-01 shows blank) have their own.
+    [序号] TEXT, [纳税人编号] TEXT, [纳税人姓名] TEXT, [证件类型] TEXT, [证件号] TEXT, [手机号] TEXT, [固定电话] TEXT, [性别] TEXT, [民族] TEXT,
+    [出生日期] TEXT, [文化程度] TEXT, [学历] TEXT, [职业类别] TEXT, [职业代码] TEXT, [职业名称] TEXT, [国籍] TEXT, [地区] TEXT, [居民类型] TEXT,
+    [纳税人类别] TEXT, [户籍所在乡镇] TEXT, [座落位置] TEXT, [实际居住地] TEXT, [是否有韩侨属性] TEXT, [人员标签] TEXT, [常驻地址] TEXT,
+    [常驻地址国标编码] TEXT, [人员状态] TEXT, [投资者类型] TEXT, [法定代表人] TEXT, [职工编号] TEXT, [联系人姓名] TEXT, [电子邮箱] TEXT, [是否残疾] TEXT,
+    [残疾证件号] TEXT, [残疾情况] TEXT, [是否烈属] TEXT, [是否孤老] TEXT, [是否独生子女] TEXT, [是否从事井下、高温、高空、特鉏工种] TEXT, [所属街道] TEXT,
+    [行业] TEXT, [职务] TEXT, [涉税专业类别] TEXT, [上级报税人纳税人编码] TEXT, [个人扣除类型] TEXT, [资料来源] TEXT, [失效日期] TEXT, [固话区号] TEXT,
+    [证件有效期] TEXT);
 CREATE TABLE gaing (selectgzb INTEGER PRIMARY KEY AUTOINCREMENT, mingc TEXT);
 CREATE TABLE salary (peoid INT);
 

@@ -695,7 +695,7 @@ namespace EasyTaxpayer.Products
                 return;
             }
             int id = (int)ProductListView.SelectedItems[0].Tag;
-            if (Controls.ManageCommodity.DeleteAllow(id) == false)
+            if (q743kdia3BXtItelWRF.DeleteChecks.CanDeleteSharedRecord(id) == false)
             {
                 return;
             }
@@ -797,7 +797,7 @@ namespace EasyTaxpayer.Products
             {
                 return;
             }
-            ConversionVariables.Conversion();
+            l36nlXsJaviQptS9aYI.Ug4BU0sObJjHTjqHrHq.HqQsn8sQ3e();
             LoadData();
         }
         /// <summary>
