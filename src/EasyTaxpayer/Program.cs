@@ -6,6 +6,7 @@ namespace EasyTaxpayer;
 
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 using ValdaLor.Classes;
@@ -63,6 +64,10 @@ internal static class Program
         Licensing.LicenseManager licence = new("");
         if (!licence.ValidateLicense(DataAccess.LocalConnection))
             return;
+        // The SMS panel and the tax authority's API cannot be had here: their stand-ins (stubs/)
+        // answer on this machine, at the addresses the settings hold.
+        SmsPanel.SmsPanelServer.Start();
+        ValdaLor.Code.TaxApiServer.Start(Properties.Settings.Default.TaxApiAddress);
         Application.Run(OpenMainWindow(licence));
     }
 
@@ -87,6 +92,11 @@ internal static class Program
         User.CurrentUser.AccessList = UserAccess.GetList(User.CurrentUser.ID);
         SplashForm.CloseSplash();
         MainForm = new MainForm();
+        // The forms a user's rights name (UserAddForm's tree, UserAccess.GetTag): the main window's menu items that
+        // carry a tag, each with every right (view, add, edit, delete).
+        UserAccess.AccessForms = MainForm.menuStrip1.Items.OfType<ToolStripMenuItem>()
+            .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Where(t => !string.IsNullOrEmpty(t.Tag as string))
+            .GroupBy(t => (string)t.Tag).Select((g, i) => new AccessForm(i, g.First().Name, g.Key, g.First().Text, 15)).ToArray();
         return MainForm;
     }
 }

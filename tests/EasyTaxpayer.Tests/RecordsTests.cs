@@ -279,4 +279,57 @@ public class RecordsTests : IDisposable
             Assert.NotEqual(DialogResult.OK, form.DialogResult);
         });
     }
+
+    private static void AddPerson(string number, string code, string name) => TestApp.Ui(() =>
+    {
+        Utils.OpenConnection();
+        OleDbCommand command = new("INSERT INTO people ([序号], [纳税人编号], [纳税人姓名]) VALUES (?, ?, ?)", DataAccess.Connection);
+        command.Parameters.AddWithValue("?", number);
+        command.Parameters.AddWithValue("?", code);
+        command.Parameters.AddWithValue("?", name);
+        command.ExecuteNonQuery();
+        DataAccess.Connection.Close();
+    });
+
+    [Fact]
+    public void PersonsAreListedInTheirSavedOrderFoundByNameAndDisabled()
+    {
+        AddPerson("2", "P2", "张伟");
+        AddPerson("1", "P1", "李娜");
+        TestApp.Click(main, "Customers_Click");
+        Framework.PersonListForm list = TestApp.Open<Framework.PersonListForm>();
+        ListView people = Field<ListView>(list, "listPeople");
+        Assert.Equal(new[] { "李娜", "张伟" }, Rows(people, 2));
+
+        TestApp.Ui(() => Field<ToolStripTextBox>(list, "txtSearch").Text = "张");
+        Assert.Equal(new[] { "张伟" }, Rows(people, 2));
+
+        TestApp.Ui(() => people.Items[0].Selected = true);
+        TestApp.Click(list, "btnToggleEnable_Click");
+        Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM people WHERE isenable AND [纳税人姓名] = '张伟'")));
+    }
+
+    [Fact]
+    public void AUserWhoseEditRightIsTakenAwayIsRefusedAndTheFirstUserIsNot()
+    {
+        AddPerson("1", "P1", "李娜");
+        User.Insert(new User(0, "sara") { Password = "", FirstName = "سارا", LastName = "", LockDateTime = "", IncDec = "" });
+        User sara = User.GetList(true).Single(u => u.UserName == "sara"), admin = User.Get(1);
+        foreach (User user in new[] { sara, admin })
+        {
+            UserAccess.InsertGroup(new() { new UserAccess { FormTag = "PersonListForm", Value = 4 } }, user.ID);
+            user.AccessList = UserAccess.GetList(user.ID);
+        }
+
+        foreach (User user in new[] { sara, admin })
+        {
+            User.CurrentUser = user;
+            Framework.PersonListForm list = TestApp.Ui(() => { Framework.PersonListForm f = new() { MdiParent = main }; f.Show(); return f; });
+            TestApp.Ui(() => Field<ListView>(list, "listPeople").Items[0].Selected = true);
+            TestApp.Click(list, "btnToggleEnable_Click");
+        }
+
+        Assert.Equal(new[] { UserAccess.AccessErrorText }, TestApp.Messages);
+        Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM people WHERE isenable")));
+    }
 }

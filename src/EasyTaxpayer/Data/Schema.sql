@@ -170,10 +170,12 @@ CREATE VIEW Item AS SELECT id AS Id, kod AS Code1, stok_kodu AS Code2, butce AS 
 CREATE TRIGGER ItemDelete INSTEAD OF DELETE ON Item BEGIN DELETE FROM fendenix_hizmetler_tablosu WHERE id = OLD.Id; END;
 CREATE TRIGGER ItemUpdate INSTEAD OF UPDATE ON Item BEGIN
     UPDATE fendenix_hizmetler_tablosu SET IsActive = NEW.IsActive WHERE id = OLD.Id; END;
--- ServiceListForm and PersonListForm read their saved sort (CustomSort.Get by title) as soon as they open.
+-- ServiceListForm, PersonListForm and ProductListForm (its title is hidden: '') read their saved sort (CustomSort.Get
+-- by title, null when none is saved) as soon as they open.
 INSERT INTO customSort (id, formName, level1Name, level1Asc, level2Name, level2Asc, useCustomShow, editTime, userId)
     VALUES (201, 'لیست خدمات', 'ردیف', 1, '', 1, 0, datetime('now','localtime'), 1),
-    (202, '纳税人信息', '序号', 1, '纳税人编号', 1, 0, datetime('now','localtime'), 1);
+    (202, '纳税人信息', '序号', 1, '纳税人编号', 1, 0, datetime('now','localtime'), 1),
+    (203, '', '', 1, '', 1, 0, datetime('now','localtime'), 1);
 
 -- Reminders: ReminderAddForm writes Reminder; ReminderListForm reads the same rows under its own column names.
 CREATE TABLE Reminder (ID INTEGER PRIMARY KEY AUTOINCREMENT, ReminderID INT, DueDate DATETIME, Title TEXT,

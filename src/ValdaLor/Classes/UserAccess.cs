@@ -41,7 +41,7 @@ namespace ValdaLor.Classes
         private bool[] typesEnable;
 
         /// <summary>
-        /// Returns 0 for an unknown name, which grants no right when tested.
+        /// Returns 0 for an unknown name, which takes no right away when stored.
         /// </summary>
         public static int GetAccessTypeValue(string name)
         {
@@ -321,7 +321,7 @@ namespace ValdaLor.Classes
 
         /// <summary>
         /// Never returns null: a missing tag or no matching row gives an empty entry whose Value 0
-        /// denies every right. Requires User.CurrentUser to be set.
+        /// takes no right away. Requires User.CurrentUser to be set.
         /// </summary>
         public static UserAccess GetFromTag(object tag)
         {
@@ -334,7 +334,7 @@ namespace ValdaLor.Classes
 
         /// <summary>
         /// Matching ignores case under the current culture; an unknown form name yields an empty
-        /// tag, which GetFromTag treats as no access.
+        /// tag, for which GetFromTag gives an empty entry.
         /// </summary>
         public static string GetTag(string formName)
         {
@@ -348,9 +348,10 @@ namespace ValdaLor.Classes
 
         public bool HasAccess(AccessRules rule, bool displayError)
         {
-            // Any overlapping bit passes, so a rule combining several bits succeeds if just one is
-            // granted.
-            if ((Value & (int)rule) != 0)
+            // Value holds the rights taken away (UserAddForm stores the unchecked ones; the main
+            // window hides an item whose view bit is stored), and the user with ID 1 is never
+            // filtered. A rule combining several bits succeeds if just one is not taken away.
+            if (User.CurrentUser?.ID == 1 || ((int)rule & ~Value) != 0)
             {
                 return true;
             }

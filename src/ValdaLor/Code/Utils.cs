@@ -305,7 +305,7 @@ namespace ValdaLor.Code
             }
             if (date1 != null && date2 != null)
             {
-                co = " AND #date# < @date2 AND #date#>= @date1";
+                co = " AND #date#>= @date1 AND #date# < @date2";
 
             }
             else if (date1 == null && date2 != null)

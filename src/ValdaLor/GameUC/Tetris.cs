@@ -30,19 +30,22 @@ public class TetrisGame
     }
 }
 
-/// <summary>A piece: its cells (X column, Y row) and its tile.</summary>
+/// <summary>
+/// A piece: its cells (X column, Y row) and its tile. The cells lie round the second one, at (0, 0), in
+/// columns -1 to 2 and rows 0 and 1, so MoveTo(1, 1) puts a piece inside the 4x4 preview.
+/// </summary>
 public class Figure
 {
     static readonly Random random = new Random();
     static readonly int[][] shapes =
     {
-        new[] { 0, 0, 1, 0, 2, 0, 3, 0 }, // I
-        new[] { 0, 0, 1, 0, 0, 1, 1, 1 }, // O
-        new[] { 0, 0, 1, 0, 2, 0, 1, 1 }, // T
-        new[] { 0, 0, 1, 0, 2, 0, 0, 1 }, // L
-        new[] { 0, 0, 1, 0, 2, 0, 2, 1 }, // J
-        new[] { 1, 0, 2, 0, 0, 1, 1, 1 }, // S
-        new[] { 0, 0, 1, 0, 1, 1, 2, 1 }, // Z
+        new[] { -1, 0, 0, 0, 1, 0, 2, 0 }, // I
+        new[] { 1, 0, 0, 0, 0, 1, 1, 1 }, // O
+        new[] { -1, 0, 0, 0, 1, 0, 0, 1 }, // T
+        new[] { -1, 0, 0, 0, 1, 0, -1, 1 }, // L
+        new[] { -1, 0, 0, 0, 1, 0, 1, 1 }, // J
+        new[] { 1, 0, 0, 0, -1, 1, 0, 1 }, // S
+        new[] { -1, 0, 0, 0, 0, 1, 1, 1 }, // Z
     };
 
     public readonly Point[] Cells;
@@ -64,7 +67,7 @@ public class Figure
     /// <summary>The same figure moved by the given rows and columns.</summary>
     public Figure MoveTo(int rows, int cols) => new Figure(Cells.Select(p => new Point(p.X + cols, p.Y + rows)).ToArray(), Type);
 
-    /// <summary>Turned a quarter round its second cell; the square stays as it is.</summary>
+    /// <summary>Turned a quarter round its second cell, (0, 0) before it moves; the square stays as it is.</summary>
     public Figure Rotate()
     {
         if (Type == TileType.Red) // the square (O)
