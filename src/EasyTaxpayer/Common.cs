@@ -30,8 +30,14 @@ public static class Common
     public static void ShowToast(Feature feature, string text, bool isError)
     {
         NotifyIcon notice = new() { Icon = SystemIcons.Information, Visible = true };
-        notice.BalloonTipClosed += (s, e) => notice.Dispose();
         notice.ShowBalloonTip(5000, "", text, isError ? ToolTipIcon.Error : ToolTipIcon.Info);
+        Timer timer = new() { Interval = 5000 };
+        timer.Tick += (s, e) =>
+        {
+            timer.Dispose();
+            notice.Dispose();
+        };
+        timer.Start();
     }
 
     /// <summary>The backup and connection names that the year-end transfer calls.</summary>

@@ -64,8 +64,18 @@ public class DataTests : IDisposable
         Assert.Equal(2, id);
         Assert.Equal("Ali Rezaei", read.FullName);
         Assert.Equal(new[] { "frmPerson", "frmProduct" }, read.AccessList.ConvertAll(a => a.FormTag));
-        Assert.True(read.AccessList[0].HasAccess(AccessRules.Edit, false));
-        Assert.False(read.AccessList[1].HasAccess(AccessRules.Edit, false));
+        // The stored value holds the rights taken away: view and edit from the first, view from the second.
+        User current = User.CurrentUser;
+        User.CurrentUser = read;
+        try
+        {
+            Assert.False(read.AccessList[0].HasAccess(AccessRules.Edit, false));
+            Assert.True(read.AccessList[1].HasAccess(AccessRules.Edit, false));
+        }
+        finally
+        {
+            User.CurrentUser = current;
+        }
     }
 
     [Fact]
@@ -120,7 +130,7 @@ public class DataTests : IDisposable
 
         CustomSort read = CustomSort.Get("گزارش");
 
-        Assert.Equal((1, "تاریخ", true, "نام", false), (read.ID, read.Level1Name, read.Level1Asc, read.Level2Name, read.Level2Asc));
+        Assert.Equal((sort.ID, "تاریخ", true, "نام", false), (read.ID, read.Level1Name, read.Level1Asc, read.Level2Name, read.Level2Asc));
         Assert.Equal("نام", CustomShow.GetList("گزارش")[0].ColumnNameFa);
     }
 }

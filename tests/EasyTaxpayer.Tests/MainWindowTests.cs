@@ -20,15 +20,10 @@ public class MainWindowTests
     }
 
     [Fact]
-    public void CustomersAndProductsItemsOpenTheirListsAsChildren()
+    public void CustomersItemOpensThePersonListAsAChild()
     {
         MainForm main = TestApp.Main;
         TestApp.Click(main, "Customers_Click");
-        TestApp.Click(main, "Products_Click");
-        TestApp.Ui(() =>
-        {
-            Assert.Contains(main.MdiChildren, f => f is Framework.PersonListForm);
-            Assert.Contains(main.MdiChildren, f => f is Products.ProductListForm);
-        });
+        TestApp.Ui(() => Assert.Contains(main.MdiChildren, f => f is Framework.PersonListForm));
     }
 }

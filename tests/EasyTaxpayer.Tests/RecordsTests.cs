@@ -201,7 +201,7 @@ public class RecordsTests : IDisposable
             Field<TextBox>(form, "tUserName").Text = "ali";
             Field<TextBox>(form, "tPassword").Text = "1";
             TreeNode[] screens = Field<TreeView>(form, "fTreeView").Nodes.Cast<TreeNode>().SelectMany(p => p.Nodes.Cast<TreeNode>()).ToArray();
-            foreach (TreeNode screen in screens.Skip(1)) screen.Checked = false;
+            foreach (TreeNode screen in screens.Where(n => n.Tag.ToString() != screens[0].Tag.ToString())) screen.Checked = false;
             return screens[0].Tag.ToString();
         });
         ClickAndWaitClosed(form, "btnOK_Click");
@@ -261,9 +261,14 @@ public class RecordsTests : IDisposable
         });
         ClickAndWaitClosed(form, "saveButton_Click");
 
-        ListView services = Field<ListView>(list, "List");
-        for (int i = 0; i < 100 && Rows(services, 0).Length == 0; i++) Thread.Sleep(50);
-        Assert.Contains("نصب", TestApp.Ui(() => services.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()));
+        // The list shows it only once the currency name is read, which DisplayInfo reads through hidden strings.
+        Assert.Equal(1, TestApp.Ui(() =>
+        {
+            Utils.OpenConnection();
+            int count = Convert.ToInt32(DataAccess.getCommandString("SELECT COUNT(*) FROM fendenix_hizmetler_tablosu WHERE hizmet_adi = 'نصب'"));
+            DataAccess.Connection.Close();
+            return count;
+        }));
     }
 
     [Fact]

@@ -47,7 +47,27 @@ internal static class TestApp
             thread.Start();
             ready.WaitOne();
         }
-        return (T)host.Invoke(action);
+        // A failure on the UI thread comes back to the test; a UI thread that stops answering
+        // (the program ended its message loop) fails the test instead of hanging the run.
+        Exception error = null;
+        IAsyncResult call = host.BeginInvoke(new Func<T>(() =>
+        {
+            try
+            {
+                return action();
+            }
+            catch (Exception e)
+            {
+                error = e;
+                return default;
+            }
+        }));
+        if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)))
+            throw new TimeoutException("The UI thread did not answer.");
+        T result = (T)host.EndInvoke(call);
+        if (error != null)
+            throw new TargetInvocationException(error);
+        return result;
     }
 
     public static void Ui(Action action) => Ui(() => { action(); return 0; });

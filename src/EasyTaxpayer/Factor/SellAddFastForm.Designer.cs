@@ -388,6 +388,8 @@ public partial class SellAddFastForm
         this.groupBox2.Size = new Size(330, 0);
         this.groupBox2.Dock = DockStyle.Right;
         this.splitContainer.Panel1.Controls.Add(this.groupBox2);
+        this.extraListView.Columns.AddRange(new ColumnHeader[] { this.columnHeader10, this.columnHeader11, this.columnHeader12, this.columnHeader13, this.columnHeader14, this.columnHeader15 });
+        this.extraListView.View = View.Details;
         this.extraListView.Name = "extraListView";
         this.groupBox2.Controls.Add(this.extraListView);
         this.toolStrip3.Name = "toolStrip3";
@@ -427,6 +429,9 @@ public partial class SellAddFastForm
         this.totalTaxLabel.Name = "totalTaxLabel";
         this.totalTaxLabel.AutoSize = true;
         this.groupBox1.Controls.Add(this.totalTaxLabel);
+        this.itemsListView.Columns.AddRange(new ColumnHeader[] { this.columnHeader1, this.columnHeader2, this.columnHeader3, this.columnHeader4, this.columnHeader5, this.columnHeader6, this.columnHeader7, this.columnHeader8, this.columnHeader9, this.columnHeader16 });
+        this.itemsListView.View = View.Details;
+        this.itemsListView.FullRowSelect = true;
         this.itemsListView.Name = "itemsListView";
         this.splitContainer.Panel2.Controls.Add(this.itemsListView);
         this.toolStrip1.Name = "toolStrip1";
