@@ -264,6 +264,8 @@ public class RecordsTests : IDisposable
         // The list shows it only once the currency name is read, which DisplayInfo reads through hidden strings.
         Assert.Equal(1, TestApp.Ui(() =>
         {
+            // The list's failed load leaves the connection open.
+            DataAccess.Connection.Close();
             Utils.OpenConnection();
             int count = Convert.ToInt32(DataAccess.getCommandString("SELECT COUNT(*) FROM fendenix_hizmetler_tablosu WHERE hizmet_adi = 'نصب'"));
             DataAccess.Connection.Close();
