@@ -13,7 +13,8 @@ public class MainWindowTests
         TestApp.Ui(() =>
         {
             Assert.True(main.Visible);
-            Assert.Equal(15, main.menuStrip1.Items.Count);
+            // A maximized child adds its own buttons to the menu strip: count the window's own items.
+            Assert.Equal(15, main.menuStrip1.Items.Cast<ToolStripItem>().Count(i => i.Name.StartsWith("_")));
             Assert.Contains(main.Controls.OfType<ToolStrip>(), s => s.Items.Count == 10);
             Assert.Single(main.Controls.OfType<StatusStrip>());
         });
