@@ -63,29 +63,11 @@ public partial class Utils
 
     /// <summary>Whether another row of table (idField not id) holds value in field.</summary>
     public static bool ExistsInOtherRow(string table, string field, string value, string idField, int id, bool isText)
-        => CountOtherRows("SELECT COUNT(*) FROM [" + table + "] WHERE [" + field + "] = ? AND [" + idField + "] <> ?", value, id) > 0;
+        => global::EasyTaxpayer.DataAccess.Exists(table, field, value, idField, id);
 
     /// <summary>Whether another row of table (idField not id) holds value1 in field1 or value2 in field2.</summary>
     public static bool ExistsInOtherRowAny(string table, string field1, string value1, string field2, string value2, string idField, int id, bool isText)
-        => CountOtherRows("SELECT COUNT(*) FROM [" + table + "] WHERE ([" + field1 + "] = ? OR [" + field2 + "] = ?) AND [" + idField + "] <> ?", value1, value2, id) > 0;
-
-    private static int CountOtherRows(string sql, params object[] values)
-    {
-        bool opened = global::EasyTaxpayer.DataAccess.selfConnOpen();
-        try
-        {
-            OleDbCommand command = new OleDbCommand(sql, Connections.Local);
-            foreach (object value in values)
-            {
-                command.Parameters.AddWithValue("?", value);
-            }
-            return Convert.ToInt32(command.ExecuteScalar());
-        }
-        finally
-        {
-            global::EasyTaxpayer.DataAccess.checkClose(opened);
-        }
-    }
+        => global::EasyTaxpayer.DataAccess.ExistsInColumns(table, field1, value1, field2, value2, idField, id);
 }
 
 /// <summary>
