@@ -2,14 +2,12 @@ using System.Reflection;
 using System.Windows.Forms;
 using ValdaLor.Code;
 using Xunit;
+using static EasyTaxpayer.Tests.TestApp;
 
 namespace EasyTaxpayer.Tests;
 
 public class InvoicesTests
 {
-    private static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
     [Fact]
     public void SavingASellInvoiceWithNoLineIsRefusedWithTheFormsMessage()
     {

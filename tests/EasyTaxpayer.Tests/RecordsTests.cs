@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
+using static EasyTaxpayer.Tests.TestApp;
 
 namespace EasyTaxpayer.Tests;
 
@@ -38,9 +39,6 @@ public class RecordsTests : IDisposable
         DataAccess.LocalConnection = localConnection;
         User.CurrentUser = currentUser;
     }
-
-    private static T Field<T>(object form, string field) =>
-        (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
     /// <summary>Clicks a handler that opens a dialog, and gives back the dialog once it shows.</summary>
     private static T ClickForDialog<T>(Control form, string handler) where T : Form

@@ -8,6 +8,7 @@ using OfficeOpenXml;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
+using static EasyTaxpayer.Tests.TestApp;
 
 namespace EasyTaxpayer.Tests;
 
@@ -19,9 +20,6 @@ namespace EasyTaxpayer.Tests;
 /// </summary>
 public class ReportsTests
 {
-    private static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
     private static Report.UserLogReportForm OpenAccessLog()
     {
         MainForm main = TestApp.Main;

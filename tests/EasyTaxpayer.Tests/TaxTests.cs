@@ -11,6 +11,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Xunit;
+using static EasyTaxpayer.Tests.TestApp;
 
 namespace EasyTaxpayer.Tests;
 
@@ -200,9 +201,6 @@ public class TaxTests
 
     private static void Invoke(object form, string handler) =>
         form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-
-    private static T Field<T>(object form, string name) =>
-        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
     /// <summary>Runs one statement on the program's data file; a SELECT gives its first value.</summary>
     private static object Db(string sql) => TestApp.Ui(() =>

@@ -90,6 +90,10 @@ internal static class TestApp
         form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
             .Invoke(form, new object[] { form, EventArgs.Empty }));
 
+    /// <summary>A form's field by name (its controls are private).</summary>
+    public static T Field<T>(object form, string name) =>
+        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
     /// <summary>The open form of this type, the last one opened.</summary>
     public static T Open<T>() where T : Form => Ui(() => Application.OpenForms.OfType<T>().LastOrDefault());
 
