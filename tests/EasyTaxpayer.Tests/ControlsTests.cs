@@ -13,6 +13,12 @@ namespace EasyTaxpayer.Tests;
 /// </summary>
 public class ControlsTests
 {
+    /// <summary>
+    /// The program's UI thread is started before these controls are made on the test's thread: Mono's
+    /// WinForms sends every await's continuation to the thread that made the first control.
+    /// </summary>
+    public ControlsTests() => TestApp.Ui(() => { });
+
     /// <summary>Types keys the way the keyboard does: a key the box does not handle lands in the text.</summary>
     private class TypedNumericTextBox : NumericTextBox
     {

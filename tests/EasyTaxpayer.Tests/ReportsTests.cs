@@ -18,14 +18,31 @@ namespace EasyTaxpayer.Tests;
 /// settings (DisplayInfo.Read); that SQL is hidden, so the rendering stops there and the rows are read
 /// from the form (the fonts it reads stay unset for the same reason).
 /// </summary>
-public class ReportsTests
+public class ReportsTests : IDisposable
 {
+    /// <summary>
+    /// Opens the access-log report. Mono has no browser engine here: its WebBrowser fails when a message
+    /// box disables the form, so the preview (blank under Mono anyway) is taken off the form.
+    /// </summary>
     private static Report.UserLogReportForm OpenAccessLog()
     {
         MainForm main = TestApp.Main;
         TestApp.Click(main, "accessLogMenuItem_Click");
-        return TestApp.Open<Report.UserLogReportForm>();
+        Report.UserLogReportForm form = TestApp.Open<Report.UserLogReportForm>();
+        TestApp.Ui(() =>
+        {
+            WebBrowser preview = Field<WebBrowser>(form, "wbrPreView");
+            preview.Parent.Controls.Remove(preview);
+        });
+        return form;
     }
+
+    /// <summary>A report a failed test left open is closed, so the next tests do not meet it.</summary>
+    public void Dispose() => TestApp.Ui(() =>
+    {
+        foreach (Form f in Application.OpenForms.OfType<Report.UserLogReportForm>().ToList())
+            f.Close();
+    });
 
     /// <summary>
     /// Shows the access-log report and gives back its header and the rows of this test's logs. A stop may

@@ -20,6 +20,7 @@ internal static class TestApp
 {
     private static Form host;
     private static MainForm main;
+    private static SynchronizationContext uiContext;
 
     /// <summary>The text of every message box shown so far.</summary>
     public static readonly List<string> Messages = new();
@@ -37,6 +38,7 @@ internal static class TestApp
             {
                 host = new Form();
                 _ = host.Handle;
+                uiContext = SynchronizationContext.Current;
                 System.Windows.Forms.Timer closer = new() { Interval = 50 };
                 closer.Tick += (s, e) => CloseMessageBoxes();
                 closer.Start();
@@ -52,6 +54,9 @@ internal static class TestApp
         Exception error = null;
         IAsyncResult call = host.BeginInvoke(new Func<T>(() =>
         {
+            // Mono runs the call in the test thread's context, which has no synchronization context:
+            // the UI thread's own is set, so an await in the program comes back to the UI thread as in a click.
+            SynchronizationContext.SetSynchronizationContext(uiContext);
             try
             {
                 return action();
@@ -63,7 +68,8 @@ internal static class TestApp
             }
         }));
         if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromMinutes(2)))
-            throw new TimeoutException("The UI thread did not answer.");
+            throw new TimeoutException("The UI thread did not answer; open: " + string.Join(", ",
+                Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "" : "(hidden)"))));
         T result = (T)host.EndInvoke(call);
         if (error != null)
             throw new TargetInvocationException(error);
