@@ -32,7 +32,7 @@ public class RecordsTests : IDisposable
 
     public void Dispose()
     {
-        TestApp.Ui(() => { foreach (Form f in main.MdiChildren) f.Close(); });
+        TestApp.CloseChildren();
         DataAccess.Connection.Close();
         File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name + ".mdb"));
         DataAccess.Connection = connection;

@@ -37,12 +37,7 @@ public class ReportsTests : IDisposable
         return form;
     }
 
-    /// <summary>A report a failed test left open is closed, so the next tests do not meet it.</summary>
-    public void Dispose() => TestApp.Ui(() =>
-    {
-        foreach (Form f in Application.OpenForms.OfType<Report.UserLogReportForm>().ToList())
-            f.Close();
-    });
+    public void Dispose() => TestApp.CloseChildren();
 
     /// <summary>
     /// Shows the access-log report and gives back its header and the rows of this test's logs. A stop may
@@ -82,7 +77,6 @@ public class ReportsTests : IDisposable
         Assert.Equal(2, rows.Count);
         Assert.Contains(rows, r => r[2] == "a" + mark && r[4] == "desc" + mark);
         Assert.Contains(rows, r => r[2] == "b" + mark);
-        TestApp.Ui(() => form.Close());
     }
 
     [Fact]
@@ -109,7 +103,6 @@ public class ReportsTests : IDisposable
             columns.SetItemChecked(4, true);
         });
         TestApp.Click(again, "tsbSaveSort_Click");
-        TestApp.Ui(() => again.Close());
     }
 
     [Fact]
@@ -126,7 +119,6 @@ public class ReportsTests : IDisposable
         TestApp.Click(form, "Level1Asc_Click");
         (_, rows) = Show(form, mark);
         Assert.Equal(new[] { "c", "b", "a" }.Select(n => n + mark), rows.Select(r => r[2]));
-        TestApp.Ui(() => form.Close());
     }
 
     [Fact]
@@ -150,7 +142,6 @@ public class ReportsTests : IDisposable
             Assert.Equal("desc" + mark, sheet.Cells[3, 5].Text);
         }
         File.Delete(path);
-        TestApp.Ui(() => form.Close());
     }
 
     [Fact]
@@ -159,11 +150,7 @@ public class ReportsTests : IDisposable
         MainForm main = TestApp.Main;
         TestApp.Click(main, "ReportFactorsUp_Click");
         Report.AllFactorReportForm form = TestApp.Open<Report.AllFactorReportForm>();
-        TestApp.Ui(() =>
-        {
-            Assert.Equal("گزارش کلیه فاکتور های فروش", form.Text);
-            form.Close();
-        });
+        TestApp.Ui(() => Assert.Equal("گزارش کلیه فاکتور های فروش", form.Text));
     }
 
     [Fact]

@@ -91,6 +91,9 @@ internal static class TestApp
         return main;
     });
 
+    /// <summary>Closes the windows open in the main window, so the next test does not meet them.</summary>
+    public static void CloseChildren() => Ui(() => { foreach (Form f in main.MdiChildren) f.Close(); });
+
     /// <summary>Invokes a form's private handler (a button's Click, a menu item's handler) as a click does.</summary>
     public static void Click(object form, string handler) => Ui(() =>
         form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
