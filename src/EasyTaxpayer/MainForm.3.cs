@@ -637,7 +637,7 @@ namespace EasyTaxpayer
 			this.reportFactorDownMenuItem.Size = new Size(248, 22);
 			this.reportFactorDownMenuItem.Tag = "7";
 			this.reportFactorDownMenuItem.Text = "گزارش فاکتوردریافتی مودیان";
-			this.reportFactorDownMenuItem.Click += this.ReportFactorsUp_Click;
+			this.reportFactorDownMenuItem.Click += this.ReportFactorsDown_Click;
 			this.reportFactorUpMenuItem.Name = "_ReportFactorUpTrialMenuItem";
 			this.reportFactorUpMenuItem.Size = new Size(248, 22);
 			this.reportFactorUpMenuItem.Tag = "9";

@@ -17,6 +17,10 @@ public class MainWindowTests
             Assert.Equal(15, main.menuStrip1.Items.Cast<ToolStripItem>().Count(i => i.Name.StartsWith("_")));
             Assert.Contains(main.Controls.OfType<ToolStrip>(), s => s.Items.Count == 10);
             Assert.Single(main.Controls.OfType<StatusStrip>());
+            // A fresh data file carries its making as the last backup check: no notice and no prompt.
+            ValdaLor.Code.Utils.OpenConnection();
+            Assert.Equal(0, Common.BackupState());
+            DataAccess.Connection.Close();
         });
     }
 

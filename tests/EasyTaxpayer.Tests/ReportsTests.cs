@@ -145,12 +145,17 @@ public class ReportsTests : IDisposable
     }
 
     [Fact]
-    public void SellInvoiceReportOpensFromTheMainWindowUnderItsTitle()
+    public void SellAndBuyInvoiceReportsOpenFromTheMainWindowUnderTheirTitles()
     {
         MainForm main = TestApp.Main;
         TestApp.Click(main, "ReportFactorsUp_Click");
         Report.AllFactorReportForm form = TestApp.Open<Report.AllFactorReportForm>();
         TestApp.Ui(() => Assert.Equal("گزارش کلیه فاکتور های فروش", form.Text));
+
+        // F8, the received-invoices item, opens the buy invoice report.
+        TestApp.Ui(() => TestApp.Field<ToolStripMenuItem>(main, "reportFactorDownMenuItem").PerformClick());
+        form = TestApp.Open<Report.AllFactorReportForm>();
+        TestApp.Ui(() => Assert.Equal("گزارش کلیه فاکتور های خرید", form.Text));
     }
 
     [Fact]

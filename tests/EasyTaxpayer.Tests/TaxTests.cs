@@ -36,7 +36,14 @@ public class TaxTests
         {
             Field<ComboBox>(form, "cmbTaxType").SelectedIndex = 1;
             Field<TextBox>(form, "txtNin").Text = new string('1', 22);
-            Field<TextBox>(form, "txtCreditNin").Text = new string('2', 22);
+            TextBox credit = Field<TextBox>(form, "txtCreditNin");
+            // The credit number may stay empty, and when given it must be 22 characters.
+            Assert.True(Field<ValidatorExtender>(form, "validator").Validate());
+            credit.Text = new string('2', 21);
+            Invoke(form, "btnSave_Click");
+            Assert.True(form.Visible);
+            Assert.Equal("شماره مشتری تکراری می باشد", Field<ErrorProvider>(Field<ValidatorExtender>(form, "validator"), "errors").GetError(credit));
+            credit.Text = new string('2', 22);
             Invoke(form, "btnSave_Click");
         });
         TestApp.Ui(() =>
@@ -49,6 +56,7 @@ public class TaxTests
 
         Assert.Null(failure.Value);
         Assert.Equal(new string('1', 22), Db("SELECT NIN FROM TAX WHERE ID = 7"));
+        Assert.Equal(new string('2', 22), Db("SELECT CREDIT_NIN FROM TAX WHERE ID = 7"));
         Assert.Equal(2, Convert.ToInt32(Db("SELECT TAX_TYPE FROM TAX WHERE ID = 7")));
     }
 

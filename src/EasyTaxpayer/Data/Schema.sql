@@ -11,8 +11,8 @@
 CREATE TABLE Operation (OperationID INT PRIMARY KEY, CurrentVersion TEXT, TCurrentVersion TEXT, PassOp TEXT,
     IsChecked BIT, LastCheck DATETIME, DefaultPath TEXT, ExportPathAuto BIT, SecondarySoftPath TEXT,
     LastBackup DATETIME, LastBackupWeb DATETIME);
-INSERT INTO Operation (OperationID, CurrentVersion, TCurrentVersion, PassOp, IsChecked, DefaultPath, ExportPathAuto, SecondarySoftPath)
-    VALUES (1, '0.0.0.0', '1.0.0.0', '', 0, '', 0, '');
+INSERT INTO Operation (OperationID, CurrentVersion, TCurrentVersion, PassOp, IsChecked, LastCheck, DefaultPath, ExportPathAuto, SecondarySoftPath)
+    VALUES (1, '0.0.0.0', '1.0.0.0', '', 0, datetime('now', 'localtime'), '', 0, '');
 
 -- Utils.CorrectItemValues: the first row is r_setting with at least 13 '#' fields; it adds the other keys
 -- itself. r_Print_shopinfo is there, so it does not move print options from TableShopInfo.

@@ -249,7 +249,7 @@ namespace EasyTaxpayer.Pridazo
 			lblTaxType.Text = "نوع مشتری";
 			txtCreditNin.AccessibleName = "CREDIT_NIN";
 			txtCreditNin.Location = new System.Drawing.Point(22, 117);
-			txtCreditNin.Name = "jjltxtCreditNin";
+			txtCreditNin.Name = "txtCrNin";
 			validator.SetRequired(txtCreditNin, true);
 			txtCreditNin.Size = new System.Drawing.Size(280, 21);
 			txtCreditNin.TabIndex = 3;
