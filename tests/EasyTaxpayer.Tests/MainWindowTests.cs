@@ -18,9 +18,7 @@ public class MainWindowTests
             Assert.Contains(main.Controls.OfType<ToolStrip>(), s => s.Items.Count == 10);
             Assert.Single(main.Controls.OfType<StatusStrip>());
             // A fresh data file carries its making as the last backup check: no notice and no prompt.
-            ValdaLor.Code.Utils.OpenConnection();
-            Assert.Equal(0, Common.BackupState());
-            DataAccess.Connection.Close();
+            Assert.Equal(0, TestApp.BackupState());
         });
     }
 

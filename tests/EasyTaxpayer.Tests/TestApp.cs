@@ -94,6 +94,15 @@ internal static class TestApp
     /// <summary>Closes the windows open in the main window, so the next test does not meet them.</summary>
     public static void CloseChildren() => Ui(() => { foreach (Form f in main.MdiChildren) f.Close(); });
 
+    /// <summary>The start's backup state, read as the start reads it, the connection closed again.</summary>
+    public static int BackupState()
+    {
+        ValdaLor.Code.Utils.OpenConnection();
+        int state = Common.BackupState();
+        DataAccess.Connection.Close();
+        return state;
+    }
+
     /// <summary>Invokes a form's private handler (a button's Click, a menu item's handler) as a click does.</summary>
     public static void Click(object form, string handler) => Ui(() =>
         form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
