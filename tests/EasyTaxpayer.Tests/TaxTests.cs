@@ -37,12 +37,13 @@ public class TaxTests
             Field<ComboBox>(form, "cmbTaxType").SelectedIndex = 1;
             Field<TextBox>(form, "txtNin").Text = new string('1', 22);
             TextBox credit = Field<TextBox>(form, "txtCreditNin");
+            ValidatorExtender validator = Field<ValidatorExtender>(form, "validator");
             // The credit number may stay empty, and when given it must be 22 characters.
-            Assert.True(Field<ValidatorExtender>(form, "validator").Validate());
+            Assert.True(validator.Validate());
             credit.Text = new string('2', 21);
             Invoke(form, "btnSave_Click");
             Assert.True(form.Visible);
-            Assert.Equal("شماره مشتری تکراری می باشد", Field<ErrorProvider>(Field<ValidatorExtender>(form, "validator"), "errors").GetError(credit));
+            Assert.Equal("شماره مشتری تکراری می باشد", Field<ErrorProvider>(validator, "errors").GetError(credit));
             credit.Text = new string('2', 22);
             Invoke(form, "btnSave_Click");
         });

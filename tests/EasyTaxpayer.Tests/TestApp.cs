@@ -97,9 +97,9 @@ internal static class TestApp
     /// <summary>The start's backup state, read as the start reads it, the connection closed again.</summary>
     public static int BackupState()
     {
-        ValdaLor.Code.Utils.OpenConnection();
+        bool opened = DataAccess.selfConnOpen();
         int state = Common.BackupState();
-        DataAccess.Connection.Close();
+        DataAccess.checkClose(opened);
         return state;
     }
 
