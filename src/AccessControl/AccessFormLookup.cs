@@ -306,7 +306,7 @@ namespace AccessControl
         }
         /// <summary>
         /// Runs the first upgrade batch while a status form is shown. Any exception ends the batch
-        /// quietly, and the caller gets no signal of success or failure.
+        /// and is passed on to the caller.
         /// </summary>
         private static void UpgradeBatchOne()
         {
@@ -325,17 +325,11 @@ namespace AccessControl
                 DatabaseAccess.Execute(StringTable.Get(unchecked(37272560 + 636417719) ^ 673579455));
                 DatabaseAccess.Execute(StringTable.Get(-735261332 ^ -735216790));
                 // Runs only if all five statements above succeeded. Exceptions from it are
-                // swallowed by the catch below as well.
+                // passed on as well.
                 UpgradeBatchOneFollowUp();
                 // Runs after the follow-up step and under the same rule: it is skipped if anything
                 // earlier threw.
                 UpgradeBatchOneFinal();
-                return;
-            }
-            catch (Exception)
-            {
-                // The finally block still runs after this return, so the status form closes on
-                // failure too.
                 return;
             }
             finally
@@ -347,7 +341,7 @@ namespace AccessControl
         }
         /// <summary>
         /// Second upgrade batch. It has no follow-up step, and a failure at any statement skips the
-        /// rest with no report.
+        /// rest and is passed on to the caller.
         /// </summary>
         private static void UpgradeBatchTwo()
         {
@@ -372,9 +366,6 @@ namespace AccessControl
                 DatabaseAccess.Execute(StringTable.Get(800672461 ^ 800622731));
                 DatabaseAccess.Execute(StringTable.Get(1956822186 << 1 ^ -381371500));
             }
-            catch (Exception)
-            {
-            }
             finally
             {
                 DatabaseAccess.StatusForm.Close();
@@ -382,7 +373,7 @@ namespace AccessControl
         }
         /// <summary>
         /// Third upgrade batch. It follows the same pattern of show status, open connection,
-        /// execute in order, swallow errors and always close the status form.
+        /// execute in order, pass errors on and always close the status form.
         /// </summary>
         private static void UpgradeBatchThree()
         {
@@ -396,9 +387,6 @@ namespace AccessControl
                 // Called only after all three statements have succeeded. If any of them threw,
                 // this step does not run.
                 UpgradeBatchThreeFollowUp();
-            }
-            catch (Exception)
-            {
             }
             finally
             {
