@@ -860,7 +860,10 @@ namespace App.Printing
                 // letter layout instead.
                 if (info.FactorDebtor == 2 && info.FactorDebtorLetter == 2)
                 {
-                    newsData.Append(StringTable.GetString(-525134180 << 5 ^ 375418326) + FormatText(WK_Font[3], ReminderFormatting.EscapeText(SaleAelectScoreList[17])) + StringTable.GetString(-1018651077 ^ -1018644907) + ReminderFormatting.EscapeText(tag[17]) + StringTable.GetString(unchecked(1196461108 + 1591928269) ^ -1506550645));
+                    if (SaleAelectScoreList.Count > 17 && tag.Count > 17)
+                    {
+                        newsData.Append(StringTable.GetString(-525134180 << 5 ^ 375418326) + FormatText(WK_Font[3], ReminderFormatting.EscapeText(SaleAelectScoreList[17])) + StringTable.GetString(-1018651077 ^ -1018644907) + ReminderFormatting.EscapeText(tag[17]) + StringTable.GetString(unchecked(1196461108 + 1591928269) ^ -1506550645));
+                    }
                 }
                 else if (info.FactorDebtorLetter == 2)
                 {
