@@ -889,11 +889,11 @@ namespace App.Printing
                     paramsTemp.Append(TextLookup.StringTable.Get(unchecked(1219332125 - -2030293457) ^ -1045170040) + ReportPrinterBase.StyledText(fonts[3], FormatHelpers.ReminderFormatting.FormatText(lableList[22])) + TextLookup.StringTable.Get(-1009884075 ^ -1009990145) + ReportPrinterBase.StyledText(fonts[3], FormatHelpers.ReminderFormatting.FormatText(valueList[22])) + TextLookup.StringTable.Get(-1155296156 >> 2 ^ -288863341));
                 }
             
-                if (dispInfo.FactorDebtor == 2 && dispInfo.FactorDebtorLetter == 2)
+                if (dispInfo.FactorDebtor == 2 && dispInfo.FactorDebtorLetter == 2 && lableList.Count > 23)
                 {
                     paramsTemp.Append(TextLookup.StringTable.Get(-1024794260 ^ -1024966470) + ReportPrinterBase.StyledText(fonts[3], FormatHelpers.ReminderFormatting.FormatText(lableList[23])) + TextLookup.StringTable.Get(1345586113 ^ 1345596335) + FormatHelpers.ReminderFormatting.FormatText(valueList[23]) + TextLookup.StringTable.Get(-1449818423 ^ -1449842621));
                 }
-                else if (dispInfo.FactorDebtorLetter == 2)
+                else if (dispInfo.FactorDebtor != 2 && dispInfo.FactorDebtorLetter == 2)
                 {
                     paramsTemp.Append(TextLookup.StringTable.Get(-2106906013 ^ -2107012171) + ReportPrinterBase.StyledText(fonts[3], FormatHelpers.ReminderFormatting.FormatText(lableList[22])) + TextLookup.StringTable.Get(unchecked(-(-519227530)) ^ 519233764) + FormatHelpers.ReminderFormatting.FormatText(valueList[22]) + TextLookup.StringTable.Get(unchecked(1219332125 - -2030293457) ^ -1045301404));
                 }
