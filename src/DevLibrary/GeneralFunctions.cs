@@ -7,8 +7,8 @@ namespace DevLibrary
     {
         /// <summary>
         /// These totals are static and shared by every caller. IsBudgetExceeded overwrites them
-        /// only when its query returns a row. When no row comes back, the comparison uses whatever
-        /// an earlier call left here, or 0 before any call.
+        /// when its query returns a row. When no row comes back, both are reset to 0 before the
+        /// comparison.
         /// </summary>
         public static double BudgetTotal, UsedTotal;
         /// <summary>
@@ -254,15 +254,16 @@ namespace DevLibrary
             // The connection is opened just above and closed below without try/finally. An
             // exception from the query or the parse leaves it open for the next caller.
             System.Data.OleDb.OleDbDataReader dr1 = cmd1.ExecuteReader();
+            BudgetTotal = 0;
+            UsedTotal = 0;
 
             if (dr1.HasRows)
             {
                 dr1.Read();
-                // double.Parse uses the current culture and throws on an empty string. A database
-                // null turns into an empty string through ToString, so a null column fails here
-                // instead of counting as zero. The reader and the connection are then left open.
-                BudgetTotal = double.Parse(dr1[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018624845)].ToString());
-                UsedTotal = double.Parse(dr1[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306278536)].ToString());
+                // double.Parse uses the current culture. A database null column counts as zero.
+                // Any other parse failure leaves the reader and the connection open.
+                BudgetTotal = dr1[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018624845)] is DBNull ? 0 : double.Parse(dr1[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018624845)].ToString());
+                UsedTotal = dr1[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306278536)] is DBNull ? 0 : double.Parse(dr1[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306278536)].ToString());
             }
             dr1.Close();
             A0nMluQHi2.Close();
