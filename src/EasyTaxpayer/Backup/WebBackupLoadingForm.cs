@@ -101,7 +101,7 @@ namespace EasyTaxpayer.Backup
         {
             zipFile = CreateZipFile();
 
-            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(url + zipFile);
+            FtpWebRequest request = (FtpWebRequest)WebRequest.Create(url + Path.GetFileName(zipFile));
             request.Credentials = new NetworkCredential(user, password);
             request.Method = "STOR";
             request.KeepAlive = true;
@@ -162,6 +162,11 @@ namespace EasyTaxpayer.Backup
             smtpClient.EnableSsl = ssl;
 
             smtpClient.SendCompleted += SmtpClient_SendCompleted;
+            smtpClient.SendCompleted += (s, args) =>
+            {
+                mailMessage.Dispose();
+                smtpClient.Dispose();
+            };
 
             // This returns at once, so the form stays open until SmtpClient_SendCompleted closes
             // it. Errors thrown before sending starts reach the catch in timer_Tick; send errors
