@@ -268,12 +268,12 @@ namespace EasyTaxpayer
                 {
                     // The date is written inline as a Jet literal in the form #yyyy/MM/dd HH:mm#,
                     // so seconds are dropped.
-                    if (item.Value != System.DBNull.Value && item.DataType == DBDataType.DateTime)
+                    if (item.Value != System.DBNull.Value && item.Value != null && item.DataType == DBDataType.DateTime)
                     {
                         strFields += ", " + item.Name;
                         strParams += ", #" + ((DateTime)item.Value).ToString("yyyy/MM/dd HH:mm") + "#";
                     }
-                    else if (item.Value != System.DBNull.Value && item.DataType == DBDataType.Now)
+                    else if (item.Value != System.DBNull.Value && item.Value != null && item.DataType == DBDataType.Now)
                     {
                         strFields += ", " + item.Name;
                         strParams += ", Now";
@@ -321,12 +321,12 @@ namespace EasyTaxpayer
             {
                 if (fields[i].DataType != DBDataType.Ignore)
                 {
-                    if (fields[i].Value != System.DBNull.Value && fields[i].DataType == DBDataType.DateTime)
+                    if (fields[i].Value != System.DBNull.Value && fields[i].Value != null && fields[i].DataType == DBDataType.DateTime)
                     {
                         string strDate = ((DateTime)fields[i].Value).ToString("yyyy/MM/dd HH:mm");
                         strFields += ", " + fields[i].Name + " = #" + strDate + "#";
                     }
-                    else if (fields[i].Value != System.DBNull.Value && fields[i].DataType == DBDataType.Now)
+                    else if (fields[i].Value != System.DBNull.Value && fields[i].Value != null && fields[i].DataType == DBDataType.Now)
                     {
                         strFields += ", " + fields[i].Name + " = Now";
                     }
@@ -357,7 +357,7 @@ namespace EasyTaxpayer
             }
 
             string strCommand = "UPDATE " + table +
-                " SET " + strFields.Substring(4);
+                " SET " + strFields.Substring(2);
             Utils.OpenConnection();
             OleDbCommand cmd = new OleDbCommand(strCommand, Connection);
             foreach (DBQueryField field in fields)
