@@ -312,6 +312,7 @@ namespace EasyTaxpayer.Factor
                 // 76. Flooring always goes down, so the total can never include a fractional tax
                 // here.
                 this.txtTax.Text = Math.Floor(val).ToString();
+                this.txtTax_TextChanged(this.txtTax, System.EventArgs.Empty);
                 return;
             }
             {
@@ -648,6 +649,7 @@ namespace EasyTaxpayer.Factor
             this.txtDiscount.MaxLength = 17;
             this.txtDiscount.Name = "txtDiscount";
             this.Validator.SetRequired(this.txtDiscount, true);
+            this.Validator.SetRequired(this.txtTax, true);
             this.txtDiscount.RightToLeft = RightToLeft.No;
             this.txtDiscount.Size = new Size(70, 21);
             this.txtDiscount.TabIndex = 5;
