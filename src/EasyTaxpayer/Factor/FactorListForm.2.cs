@@ -166,11 +166,15 @@ namespace EasyTaxpayer.Factor
 					}
 					else if (columnText == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1831816236))
 					{
-						// When the condition fails, no value is added, so the following columns
-						// move left, as described at the top of the loop.
+						// When the condition fails, an empty value is added so the following
+						// columns keep their places.
 						if ((Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS) && dateCmd[fieldNameByText].ToString() == mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381326586))
 						{
 							values[index++] = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -522768);
+						}
+						else
+						{
+							values[index++] = "";
 						}
 					}
 					else
