@@ -46,6 +46,7 @@ namespace EasyTaxpayer.Factor
             ValdaLor.Code.Utils.OpenConnection();
 
             OleDbCommand cmd;
+            OleDbTransaction trans = null;
             int nMainID = 0;
             bool bNew = false;
             bool needUpdateNumber = false;
@@ -135,7 +136,9 @@ namespace EasyTaxpayer.Factor
 
                 // Editing replaces the bill's lines rather than merging them. Every existing line
                 // for this ID is deleted here and the current list is inserted again below.
+                trans = EasyTaxpayer.Code.Database.EasyTaxpayerConnection.BeginTransaction();
                 cmd = new OleDbCommand(EasyTaxpayer.Code.Database.FactorPreSell_SQL_DeleteAssistant + ID.ToString(), EasyTaxpayer.Code.Database.EasyTaxpayerConnection);
+                cmd.Transaction = trans;
                 cmd.ExecuteNonQuery();
             }
 
@@ -143,6 +146,7 @@ namespace EasyTaxpayer.Factor
             // For example, if the max is 57 and the list has three rows, they get 58, 59 and 60.
             // If the query fails or returns no value, numbering starts at 1.
             cmd = new OleDbCommand(EasyTaxpayer.Code.Database.FactorPreSell_SQL_SelectMaxNumber, EasyTaxpayer.Code.Database.EasyTaxpayerConnection);
+            cmd.Transaction = trans;
 
             int nNumber = 0;
             try
@@ -151,27 +155,40 @@ namespace EasyTaxpayer.Factor
             }
             catch {}
 
-            for (int i = 0; i < listView1.Items.Count; i++)
+            try
             {
-                nNumber++;
-                cmd = new OleDbCommand(EasyTaxpayer.Code.Database.FactorPreSell_SQL_InsertAssistant, EasyTaxpayer.Code.Database.EasyTaxpayerConnection);
-                cmd.Parameters.AddWithValue("@Number", nNumber);
-                cmd.Parameters.AddWithValue("@FactorPreSellID", ID);
-                // The item Tag holds the class ID. The subitem indexes fix the column layout: 1
-                // name, 3 quantity, 4 price, 6 tax rate, 7 amount, 9 unit. Reordering the list
-                // columns means changing these indexes.
-                cmd.Parameters.AddWithValue("@ClassID", int.Parse(listView1.Items[i].Tag.ToString()));
-                cmd.Parameters.AddWithValue("@ClassName", listView1.Items[i].SubItems[1].Text);
-                cmd.Parameters.AddWithValue("@Num", double.Parse(listView1.Items[i].SubItems[3].Text));
-                cmd.Parameters.AddWithValue("@Price", double.Parse(listView1.Items[i].SubItems[4].Text));
-                cmd.Parameters.AddWithValue("@TaxRate", double.Parse(listView1.Items[i].SubItems[6].Text));
-                cmd.Parameters.AddWithValue("@Unit", listView1.Items[i].SubItems[9].Text);
-                cmd.Parameters.AddWithValue("@Amount", double.Parse(listView1.Items[i].SubItems[7].Text));
+                for (int i = 0; i < listView1.Items.Count; i++)
+                {
+                    nNumber++;
+                    cmd = new OleDbCommand(EasyTaxpayer.Code.Database.FactorPreSell_SQL_InsertAssistant, EasyTaxpayer.Code.Database.EasyTaxpayerConnection);
+                    cmd.Transaction = trans;
+                    cmd.Parameters.AddWithValue("@Number", nNumber);
+                    cmd.Parameters.AddWithValue("@FactorPreSellID", ID);
+                    // The item Tag holds the class ID. The subitem indexes fix the column layout: 1
+                    // name, 3 quantity, 4 price, 6 tax rate, 7 amount, 9 unit. Reordering the list
+                    // columns means changing these indexes.
+                    cmd.Parameters.AddWithValue("@ClassID", int.Parse(listView1.Items[i].Tag.ToString()));
+                    cmd.Parameters.AddWithValue("@ClassName", listView1.Items[i].SubItems[1].Text);
+                    cmd.Parameters.AddWithValue("@Num", double.Parse(listView1.Items[i].SubItems[3].Text));
+                    cmd.Parameters.AddWithValue("@Price", double.Parse(listView1.Items[i].SubItems[4].Text));
+                    cmd.Parameters.AddWithValue("@TaxRate", double.Parse(listView1.Items[i].SubItems[6].Text));
+                    cmd.Parameters.AddWithValue("@Unit", listView1.Items[i].SubItems[9].Text);
+                    cmd.Parameters.AddWithValue("@Amount", double.Parse(listView1.Items[i].SubItems[7].Text));
 
-                cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
 
-                System.Threading.Thread.Sleep(10);
+                    System.Threading.Thread.Sleep(10);
+                }
             }
+            catch
+            {
+                if (trans != null)
+                    trans.Rollback();
+                throw;
+            }
+
+            if (trans != null)
+                trans.Commit();
 
             EasyTaxpayer.Code.Database.EasyTaxpayerConnection.Close();
 
