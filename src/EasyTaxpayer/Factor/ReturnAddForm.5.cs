@@ -589,14 +589,15 @@ namespace EasyTaxpayer.Factor
                         "SELECT Max(Goods_Flow_Number) AS Max FROM Goods";
 
                     // The flow number and machine code are taken as-is from the current maximums
-                    // over all goods, and they are not incremented. A cast on a DBNull result
-                    // throws when Goods is empty.
-                    int iFlowNumber = (int)DbHelper.ExecuteScalar(strSqlFa);
+                    // over all goods, and they are not incremented. When Goods is empty they
+                    // default to 0 and an empty string.
+                    object oFlowNumber = DbHelper.ExecuteScalar(strSqlFa);
+                    int iFlowNumber = oFlowNumber is int ? (int)oFlowNumber : 0;
 
                     strSqlFa =
                         "SELECT Max(Goods_Machine_code) AS Max FROM Goods";
 
-                    string sMachineCode = (string)DbHelper.ExecuteScalar(strSqlFa);
+                    string sMachineCode = Convert.ToString(DbHelper.ExecuteScalar(strSqlFa));
 
                     strSqlFa =
                         "SELECT Max(Orders_Number) AS Max FROM Orders";
