@@ -49,35 +49,40 @@ namespace EasyTaxpayer.Factor
 
                 System.Data.OleDb.OleDbDataReader reader = command.ExecuteReader();
 
-                // The Read result is not checked. If the product row is missing, the column reads
-                // below throw.
-                reader.Read();
+                try
+                {
+                    // The Read result is not checked. If the product row is missing, the column reads
+                    // below throw.
+                    reader.Read();
 
-                // The list element is read out, changed and then written back at the same index.
-                // If the element type is a struct, changing the local copy alone would not update
-                // the list.
-                SellAddFastForm.ProductItemClass item = products[productComboBox.SelectedIndex];
+                    // The list element is read out, changed and then written back at the same index.
+                    // If the element type is a struct, changing the local copy alone would not update
+                    // the list.
+                    SellAddFastForm.ProductItemClass item = products[productComboBox.SelectedIndex];
 
-                item.PriceOne = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018240563)].ToString());
+                    item.PriceOne = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1018651077 ^ -1018240563)].ToString());
 
-                item.BuyDiscountRate = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661778696)].ToString());
+                    item.BuyDiscountRate = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661778696)].ToString());
 
-                item.Count = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997509261)].ToString());
+                    item.Count = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997509261)].ToString());
 
-                // The discount amount is recalculated from the quantity box, so an empty or
-                // non-numeric quantity throws at this point, after the list entry has already been
-                // updated.
-                products[productComboBox.SelectedIndex] = item;
+                    // The discount amount is recalculated from the quantity box, so an empty or
+                    // non-numeric quantity throws at this point, after the list entry has already been
+                    // updated.
+                    products[productComboBox.SelectedIndex] = item;
 
-                ((System.Windows.Forms.Control)numericTextBox3).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-831125425 ^ -831490119)].ToString();
+                    ((System.Windows.Forms.Control)numericTextBox3).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-831125425 ^ -831490119)].ToString();
 
-                ((System.Windows.Forms.Control)numericTextBox5).Text = (item.BuyDiscountRate * double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text)).ToString();
+                    ((System.Windows.Forms.Control)numericTextBox5).Text = (item.BuyDiscountRate * double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text)).ToString();
 
-                ((System.Windows.Forms.Control)numericTextBox9).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31395761)].ToString();
+                    ((System.Windows.Forms.Control)numericTextBox9).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31395761)].ToString();
+                }
+                finally
+                {
+                    reader.Close();
 
-                reader.Close();
-
-                fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                    fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                }
             }
         }
 
