@@ -286,7 +286,7 @@ namespace EasyTaxpayer.Factor
                     A.idEconomy = 0;
                     A.EconomyValue = 0d;
                 }
-                A.REconomy = rsA["Col2"].ToString();
+                A.REconomy = A.Name;
                 ceHistory.Add(A);
                 cmbDJLXDM.Items.Add(A);
                 // Goods with an empty group add no group entry; a group shared by several goods is
@@ -358,8 +358,8 @@ namespace EasyTaxpayer.Factor
             for (int i = 0; i <= N - 1; i++)
             {
                 btn[i] = new Button();
-                // REconomy holds the stored Col2 text as read, without decryption, unlike Name,
-                // which is decrypted with the row's own Col10 and Col11 values.
+                // REconomy holds the same text as Name, the Col2 value decrypted with the row's own
+                // Col10 and Col11 values.
                 btn[i].Text = cdHistory[i].REconomy + " -";
                 btn[i].Dock = DockStyle.Fill;
                 btn[i].FlatStyle = FlatStyle.Flat;
