@@ -472,7 +472,11 @@ namespace EasyTaxpayer.Framework
 
                 Database.Connection.Close();
 
-                this.listPeople.SelectedItems[0].Remove();
+                ListViewItem removed = this.listPeople.SelectedItems[0];
+                this.allItems.Remove(removed);
+                removed.Remove();
+
+                this.lblCount.Text = this.listPeople.Items.Count.ToString();
             }
         }
 

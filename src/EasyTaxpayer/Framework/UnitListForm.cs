@@ -194,9 +194,11 @@ namespace EasyTaxpayer.Framework
                 deleteCommand.Parameters.AddWithValue("@UnitID", unitId);
                 deleteCommand.ExecuteNonQuery();
                 Database.Connection.Close();
-                // Removes the row only from the ListView, not from _items, so it can reappear on
-                // the next filter until the data is reloaded.
-                this.lvMain.SelectedItems[0].Remove();
+                ListViewItem removed = this.lvMain.SelectedItems[0];
+                this._items.Remove(removed);
+                removed.Remove();
+
+                this.lblTotalCount.Text = this.lvMain.Items.Count.ToString();
             }
         }
 

@@ -714,6 +714,7 @@ namespace EasyTaxpayer.Products
                 // it.
                 ListItems.Remove(ProductListView.SelectedItems[0]);
                 ProductListView.SelectedItems[0].Remove();
+                productCountToolStripStatusLabel.Text = ProductListView.Items.Count.ToString();
             }
         }
         private void newButton_Click(object sender, EventArgs e)
