@@ -124,6 +124,7 @@ namespace EasyTaxpayer.Framework
             this.passwordTextBox.BackColor = Color.White;
             this.passwordTextBox.Location = new Point(22, 83);
             this.passwordTextBox.Name = Constant.Users.Passwd;
+            this.passwordTextBox.UseSystemPasswordChar = true;
             this.validator.SetRequired(this.passwordTextBox, true);
             this.passwordTextBox.Size = new Size(165, 21);
             this.passwordTextBox.TabIndex = 3;
