@@ -330,6 +330,7 @@ namespace EasyTaxpayer.Framework
             this.txtCurrentPass.Location = new Point(66, 85);
             this.txtCurrentPass.Name = "txtCurrentPass";
             this.txtCurrentPass.ReadOnly = true;
+            this.txtCurrentPass.PasswordChar = '*';
             this.txtCurrentPass.Size = new Size(165, 21);
             this.txtCurrentPass.TabIndex = 3;
             // 
