@@ -15,6 +15,7 @@ namespace EasyTaxpayer.Pridazo
     {
         int factorId;
         int pendingCount;
+        bool skipActivatedReload;
 
         private System.ComponentModel.IContainer components;
         private StatusStrip statusStrip1;
@@ -106,7 +107,12 @@ namespace EasyTaxpayer.Pridazo
         private void BillDetailListForm_Activated(object sender, EventArgs e)
         {
             // This reloads every time the form regains focus, including after each modal dialog
-            // opened from it closes.
+            // opened from it closes, except the pending warning box.
+            if (skipActivatedReload)
+            {
+                skipActivatedReload = false;
+                return;
+            }
             LoadDataToListView();
         }
         
@@ -500,6 +506,7 @@ namespace EasyTaxpayer.Pridazo
             // pendingCount is re-checked because a reload during the wait may have changed it.
             if (pendingCount > 1)
             {
+                skipActivatedReload = true;
                 MessageBoxFa.Show(MovFa[52], MovFa[35], MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
             }
         }
