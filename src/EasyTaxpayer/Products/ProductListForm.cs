@@ -231,12 +231,12 @@ namespace EasyTaxpayer.Products
             int x = myLevel1.IndexOf(" (");
             if (x > 0)
             {
-                myLevel1 = myLevel1.Substring(0, x - 1);
+                myLevel1 = myLevel1.Substring(0, x);
             }
             x = myLevel2.IndexOf(" (");
             if (x > 0)
             {
-                myLevel2 = myLevel2.Substring(0, x - 1);
+                myLevel2 = myLevel2.Substring(0, x);
             }
             string L1 = ConvertColumn(myLevel1);
             string L2 = ConvertColumn(myLevel2);
