@@ -123,11 +123,20 @@ namespace EasyTaxpayer.Products
                     on = string.Format(@"SELECT TOP 1 Price FROM [{0}{1}] WHERE ProductAutoID = ProductsTable.AutoID AND PriceKind = '{0}'",
                         applyto, from);
 
-                // A product with no history row starts from 0. For example, a last price of 1000
-                // with a value of 50 gives 1050, and no history row gives 50. The subquery is
-                // repeated so that IIF can test it and return it.
+                // A product with no history row starts from 0. For example, with a value increase
+                // a last price of 1000 with a value of 50 gives 1050, and no history row gives 50.
+                // The subquery is repeated so that IIF can test it and return it.
                 var pricestr = string.Format(@"IIF(({0}) IS NULL, 0, ({0})) + @discountvalue",
                     on);
+                if (cbDiscountKind.SelectedIndex == 1)
+                    pricestr = string.Format(@"IIF(({0}) IS NULL, 0, ({0})) - @discountvalue",
+                        on);
+                else if (cbDiscountKind.SelectedIndex == 2)
+                    pricestr = string.Format(@"IIF(({0}) IS NULL, 0, ({0})) * (1 + @discountvalue / 100)",
+                        on);
+                else if (cbDiscountKind.SelectedIndex == 3)
+                    pricestr = string.Format(@"IIF(({0}) IS NULL, 0, ({0})) * (1 - @discountvalue / 100)",
+                        on);
 
                 string inscmdstr = "";
 
