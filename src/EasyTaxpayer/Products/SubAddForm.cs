@@ -137,10 +137,8 @@ namespace EasyTaxpayer.Products
 					catch
 					{
 					}
-					// The category Id is chosen by a subquery keyed on the selected group's Id,
-					// not bound directly, so the stored value is the largest 钢材种类.ID whose 钢材名称Id
-					// matches.
-					oleDbCommand = new OleDbCommand("INSERT INTO 钢材名称(id, 名称, 钢材种类Id) VALUES(?, ?, (SELECT MAX(ID) FROM 钢材种类 WHERE 钢材种类.钢材名称Id=?))", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+					// The category Id is bound directly from the selected group's Id.
+					oleDbCommand = new OleDbCommand("INSERT INTO 钢材名称(id, 名称, 钢材种类Id) VALUES(?, ?, ?)", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
 					oleDbCommand.Parameters.AddWithValue("id", num);
 					oleDbCommand.Parameters.AddWithValue("@Name", txtName.Text.Trim());
 					// groups and cboGroup.Items are filled in the same order, so SelectedIndex
