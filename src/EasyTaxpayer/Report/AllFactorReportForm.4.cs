@@ -325,7 +325,7 @@ namespace EasyTaxpayer.Report
             accountComboBox.Items.Add("تمام اشخاص");
             OpenConnection();
             // The "0=0" lets each optional condition be appended with a leading AND.
-            OleDbCommand command = new OleDbCommand("select PersonCode,PersonName from Person where 0=0 " + Where3 + Where1 + " order by PersonCode", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand("select PersonCode,PersonName,Address from Person where 0=0 " + Where3 + Where1 + " order by PersonCode", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
             OleDbDataReader dr = command.ExecuteReader();
             while (dr.Read())
             {
