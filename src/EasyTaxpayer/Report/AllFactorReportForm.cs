@@ -418,12 +418,12 @@ namespace EasyTaxpayer.Report
             int f = ScText1.IndexOf(" (");
             if (f > 0)
             {
-                ScText1 = ScText1.Substring(0, f - 1);
+                ScText1 = ScText1.Substring(0, f);
             }
             f = ScText2.IndexOf(" (");
             if (f > 0)
             {
-                ScText2 = ScText2.Substring(0, f - 1);
+                ScText2 = ScText2.Substring(0, f);
             }
             string fld1 = GetSortField(ScText1);
             string fld2 = GetSortField(ScText2);
@@ -475,12 +475,12 @@ namespace EasyTaxpayer.Report
             int f = ScText1.IndexOf(" (");
             if (f > 0)
             {
-                ScText1 = ScText1.Substring(0, f - 1);
+                ScText1 = ScText1.Substring(0, f);
             }
             f = ScText2.IndexOf(" (");
             if (f > 0)
             {
-                ScText2 = ScText2.Substring(0, f - 1);
+                ScText2 = ScText2.Substring(0, f);
             }
             string fld1 = GetDetailSortField(ScText1);
             string fld2 = GetDetailSortField(ScText2);
