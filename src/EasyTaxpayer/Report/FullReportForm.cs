@@ -479,14 +479,16 @@ namespace EasyTaxpayer.Report {
                 rows.Add(row);
             }
             //-------------------------------
-            if (Program.Software == Constants.Softwares.AS) {
+            if (Program.Software == Constants.Softwares.Loan || Program.Software == Constants.Softwares.AS) {
                 string[] row = new string[0x3];
                 row[0x0] = (id++).ToString();
                 row[0x1] = Constants.txtTitleSumE;
                 row[0x2] = Utils.ToNumberString(sumE, true);
                 rows.Add(row);
-                // ----
-                row = new string[0x3];
+            }
+            //-------------------------------
+            if (Program.Software == Constants.Softwares.AS) {
+                string[] row = new string[0x3];
                 row[0x0] = (id++).ToString();
                 row[0x1] = Constants.txtTitleShippingTickets;
                 row[0x2] = Utils.ToNumberString(shippingTickets, true);
