@@ -169,7 +169,7 @@ namespace EasyTaxpayer.Report
                 Person2 p = new Person2();
                 p.Id = int.Parse(dr[ColumnNames.ColumnID].ToString());
                 p.Name = dr[ColumnNames.ColumnName].ToString();
-                p.Code = int.Parse(dr[ColumnNames.ColumnIsCompany].ToString());
+                p.Code = Convert.ToInt32(dr[ColumnNames.ColumnIsCompany]);
                 p.FormatName = dr[ColumnNames.ColumnAccNumber].ToString();
                 this.People.Add(p);
                 this.economicCodeComboBox.Items.Add(p);
@@ -465,12 +465,12 @@ namespace EasyTaxpayer.Report
                     cmd.Parameters.AddWithValue(ColumnNames.ColumnDate, d1.Value.Date);
 
                 OleDbDataReader rt1 = cmd.ExecuteReader();
-                // double.Parse on the string form throws if the sum comes back empty, for example
-                // when no rows match and the database returns a null sum.
+                // A null sum, for example when no rows match, leaves cr1 at 0.
                 if (rt1.HasRows)
                 {
                     rt1.Read();
-                    cr1 = double.Parse(rt1[ColumnNames.ColumnD2].ToString());
+                    if (rt1[ColumnNames.ColumnD2] != DBNull.Value)
+                        cr1 = double.Parse(rt1[ColumnNames.ColumnD2].ToString());
                 }
                 rt1.Close();
 
@@ -731,8 +731,7 @@ namespace EasyTaxpayer.Report
         }
 
         /// <summary>
-        /// Reloads the row list for the chosen person. Each row's Id is a ROW_NUMBER over names,
-        /// not a stored key.
+        /// Reloads the row list for the chosen person. Each row's Id is the person's stored Id.
         /// </summary>
         private void personComboBox_SelectedIndexChange(object sender, EventArgs e)
         {
@@ -745,22 +744,22 @@ namespace EasyTaxpayer.Report
                 try
                 {
                     Person2 p = (Person2)this.personComboBox.SelectedItem;
-                    q31 = " And " + ColumnNames.ColumnId_Person + "=" + p.Id.ToString();
+                    q31 = (q == "" ? " where " : " And ") + ColumnNames.ColumnId_Person + "=" + p.Id.ToString();
                 }
                 catch { }
             }
             rowComboBox.Items.Clear();
             rowComboBox.Items.Add("همه شماره ردیف");
             ValdaLor.Code.Utils.OpenConnection();
-            // q31 starts with " And " but is placed before any WHERE, and q adds its own " where
-            // ". The SQL text depends on both being put together in this order.
-            OleDbCommand cmd = new OleDbCommand("select ROW_NUMBER() OVER (ORDER BY " + ColumnNames.ColumnName + ") AS " + ColumnNames.ColumnRowsNumber + "," + ColumnNames.ColumnName + "," + ColumnNames.ColumnFamily + " + ' ' + "+ ColumnNames.ColumnNationalCode +
-                " + ' ' + '(' + " + ColumnNames.ColumnMobile + " + ')' AS " + ColumnNames.ColumnName + "," + ColumnNames.ColumnMobile + " from " + TableNames.TablePerson + q31 + q + " Order By " + ColumnNames.ColumnName, Globals.DataAccess.DatabaseConnection);
+            // q adds its own " where ", and q31 starts with " And " or " where " to follow it, so
+            // q has to come first.
+            OleDbCommand cmd = new OleDbCommand("select " + ColumnNames.ColumnID + ",ROW_NUMBER() OVER (ORDER BY " + ColumnNames.ColumnName + ") AS " + ColumnNames.ColumnRowsNumber + "," + ColumnNames.ColumnName + "," + ColumnNames.ColumnFamily + " + ' ' + "+ ColumnNames.ColumnNationalCode +
+                " + ' ' + '(' + " + ColumnNames.ColumnMobile + " + ')' AS " + ColumnNames.ColumnName + "," + ColumnNames.ColumnMobile + " from " + TableNames.TablePerson + q + q31 + " Order By " + ColumnNames.ColumnName, Globals.DataAccess.DatabaseConnection);
             OleDbDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
             {
                 Person2 p = new Person2();
-                p.Id = (int)dr[ColumnNames.ColumnRowsNumber];
+                p.Id = (int)dr[ColumnNames.ColumnID];
                 p.Name = dr[ColumnNames.ColumnName].ToString();
                 // With ShowMobile 2, the mobile number is added to the display name when it isn't
                 // empty.
@@ -970,13 +969,13 @@ namespace EasyTaxpayer.Report
                     column = "SCodeEghtesadi";
                     break;
                 case "شماره موبایل":
-                    column = "DmPrintLeftMargin";
+                    column = ColumnNames.ColumnMobile;
                     break;
                 case "نسبت به صاحب حساب":
-                    column = "DmPrintRightMargin";
+                    column = ColumnNames.ColumnRelationStatus;
                     break;
                 case "مانده قبلی":
-                    column = "DmPrintBottomMargin";
+                    column = ColumnNames.ColumnPreviousSal;
                     break;
                 default:
                     break;
