@@ -485,8 +485,8 @@ Union All
 Select 'سند حسابداری' As TheType,A.Kind As Deliver,-1 As ID,Factors.TradeDate,'' As CarNo,0 As Peeling,0 As Num,Factors.InvoiceNo,'' As SaleType,
  ResidualsCostAccount.ID As ProductAccount,'' As CommandatoryNo,'' As BankName,ResidualsCostAccount.AccountNo,ResidualsCostAccount.Nazong As AccountOwner,
  '' As SaleType,1 As PaymentType,A.Price As SubPrice,0 As SavePrice,
- 0 As DiscountPrice,0 As SumTaxPrice,0 As TaxPrice,0 As PricePlus,
- A.Price As SumPrice,
+ 0 As DiscountPrice,0 As TaxPrice,0 As PricePlus,
+ A.Price As SumPrice,0 As SumTaxPrice,
  
  NULL As FactorNo,0 As SmsFormat,-2 As SaleTypeID,-2 As SaleID,False As IsTaxAccountant,-1 As InvoiceID,0 As TaxPercent,0 As TaxType,
  IIf(A.Kind=1,True,False) As SaleIsDone,
