@@ -212,7 +212,7 @@ namespace EasyTaxpayer.Report
         /// </summary>
         private string GetPartialSql()
         {
-            string sortStr = "ORDER BY ";
+            string sortStr = " ORDER BY ";
             sortStr += ColumnNames.FaColumnToDb(sort1ComboBox.Text);
             if(!Asc1)
                 sortStr += " DESC";
@@ -264,15 +264,11 @@ namespace EasyTaxpayer.Report
             // columns.
             if(kindComboBox.SelectedIndex == 1)
             {
-                sql2 = " Last";
-                if (sql1 != "")
-                    sql2 = " AND Last";
+                sql2 = " AND Last";
             }
             else if(kindComboBox.SelectedIndex == 2)
             {
-                sql2 = " Legal";
-                if (sql1 != "")
-                    sql2 = " AND Legal";
+                sql2 = " AND Legal";
             }
 
             Utils.OpenConnection();
