@@ -143,6 +143,7 @@ public class OleDbDataReader
     public object this[int i] => Jet(reader.GetValue(i));
     public object this[string name] => Jet(reader.GetValue(reader.GetOrdinal(name)));
     public bool HasRows => reader.HasRows;
+    public int FieldCount => reader.FieldCount;
     public bool Read() => reader.Read();
     public void Close() => reader.Close();
 }

@@ -178,7 +178,7 @@ namespace EasyTaxpayer.Report
                 cur.Name = dr[1].ToString();
                 cur.ID = (int)dr[0];
                 cmbCurrencySearch.Items.Add(cur);
-                if (dr[2].ToString() != "")
+                if (dr.FieldCount > 2 && dr[2].ToString() != "")
                 {
                     cur = new CurrencyItem();
                     cur.Name = dr[2].ToString();
