@@ -199,15 +199,17 @@ namespace EasyTaxpayer.Report
         {
             string text = "select * from ع";
             text += FieldName(cmbLevel1.Text);
+            text += "]";
             if (!Asc1)
             {
-                text += "] DESC";
+                text += " DESC";
             }
             text += ", [";
             text += FieldName(cmbLevel2.Text);
+            text += "]";
             if (!Asc2)
             {
-                text += "] DESC";
+                text += " DESC";
             }
             return text;
         }
