@@ -546,7 +546,7 @@ namespace EasyTaxpayer.Report
                     FieldName = "UserName";
                     break;
                 case "شلشخ":
-                    FieldName = "Desc";
+                    FieldName = "[Desc]";
                     break;
             }
             return FieldName;
