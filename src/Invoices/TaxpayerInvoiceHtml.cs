@@ -575,8 +575,8 @@ namespace Invoices
             // hText is inserted as given, with no normalization or styling.
             st.Append(hText);
 
-            // Indexes 22 and 23 are read only when HText has more than 22 entries. HValue must
-            // then also reach index 23 whenever FactorDebtorLetter is on.
+            // Index 22 is read only when HText has more than 22 entries, and index 23 only when it
+            // has more than 23.
             if (HText.Count > 22)
             {
                 if (d.FactorDebtor == 2)
@@ -584,10 +584,10 @@ namespace Invoices
                            + StyledText(F[3], TextHelper.Normalize(HValue[22])) + StringPool.Get(389814765 ^ 389855079));
                 // With both debtor settings on, the letter row uses index 23. With only the letter
                 // setting on, it uses index 22 instead.
-                if (d.FactorDebtor == 2 && d.FactorDebtorLetter == 2)
+                if (d.FactorDebtor == 2 && d.FactorDebtorLetter == 2 && HText.Count > 23)
                     st.Append(StringPool.Get(792467349 ^ 792639043) + StyledText(F[3], TextHelper.Normalize(HText[23])) + StringPool.Get(1956822186 << 1 ^ -381333190)
                             + TextHelper.Normalize(HValue[23]) + StringPool.Get(799776955 ^ 799739441));
-                else if (d.FactorDebtorLetter == 2)
+                else if (d.FactorDebtorLetter == 2 && d.FactorDebtor != 2)
                     st.Append(StringPool.Get(1345586113 ^ 1345757719) + StyledText(F[3], TextHelper.Normalize(HText[22])) + StringPool.Get(~2117051303 ^ -2117045194)
                             + TextHelper.Normalize(HValue[22]) + StringPool.Get(87703860 ^ 87748542));
             }
