@@ -509,7 +509,7 @@ namespace OvxVOkTn19lP6SIOlkw
             // The note row is printed only when TpUID is 2 and values[15] is not empty. Its
             // caption is labels[15].
             if (displayData1.TpUID == 2 && values[15] != "")
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(labels[15])) + "                </td>                <td>" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("یادداشت") + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(labels[15])) + "                </td>                <td>" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[15]) + "                </td>            </tr>");
             if (displayData1.SignDescList[1].SignEnable)
             {
                 // The separator becomes the parenthesized LjsT4y8KqA text when digital signing is
