@@ -122,9 +122,9 @@ namespace PrintTemplates
                 str.Append(TextTable.Get(-1408466023 ^ -1408488157));
             }
             // From index 5, each row carries two consecutive pairs, stopping before the final two
-            // entries. For example, with Count = 9 this runs once for i = 5 and prints pairs 5 and
-            // 6, leaving 7 and 8 for the last loop.
-            for (int i = 5; i < leftList.Count - 2; i += 2)
+            // entries, or the final three when the count is even. For example, with Count = 9 this
+            // runs once for i = 5 and prints pairs 5 and 6, leaving 7 and 8 for the last loop.
+            for (int i = 5; i < leftList.Count - 3; i += 2)
             {
                 str.Append(TextTable.Get(1345586113 ^ 1345629539));
                 str.Append(TextTable.Get(-739454445 ^ -739476261) + GetFontText(fonts[3], TextCodec.DecodeText(leftList[i])) + TextTable.Get(-530486535 ^ -530462833));
@@ -143,9 +143,9 @@ namespace PrintTemplates
                 }
                 str.Append(TextTable.Get(-1202682982 >> 1 ^ -601297033));
             }
-            // The last two entries are always printed one pair per row. With fewer than two
-            // entries the start index is below zero and indexing throws.
-            for (int i = leftList.Count - 2; i < leftList.Count; i++)
+            // The last two entries, or three when the count is even, are printed one pair per row,
+            // never starting before index 5.
+            for (int i = Math.Max(5, leftList.Count - 2 - (leftList.Count - 5) % 2); i < leftList.Count; i++)
             {
                 str.Append(TextTable.Get(638049983 ^ 638021661));
                 str.Append(TextTable.Get(2036036656 ^ 2036062968) + GetFontText(fonts[3], TextCodec.DecodeText(leftList[i])) + TextTable.Get(-1427746452 >> 1 ^ -713849408));
