@@ -143,13 +143,14 @@ public class TaxTests
         Assert.Null(failure.Value);
         Assert.Equal(new[] { "A1", "A2" }, committed);
         Assert.Equal(2, Convert.ToInt32(Db("SELECT COUNT(*) FROM dt_OrderTypes WHERE id_Ordr IN ('A1', 'A2')")));
+        Assert.Equal("حسابرسی", Db("SELECT FieldName FROM dt_OrderTypes WHERE id_Ordr = 'A2'"));
     }
 
     [Fact]
     public void ExcelFileWithoutTheRequiredColumnIsRefused()
     {
         _ = TestApp.Main;
-        string file = Xlsx(new[] { "نام موضوع معامله", "واحد سنجش" }, new[] { "مشاوره", "عدد" }, new[] { "حسابرسی", "عدد" });
+        string file = Xlsx(new[] { "نام موضوع معامله", "واحد سنجش" }, new[] { "مشاوره", "عدد" }, new[] { "طراحی", "عدد" });
         TestApp.Messages.Clear();
         StrongBox<Exception> failure = WhenOpen<ExcelImportWizardForm>(wizard =>
         {
@@ -160,7 +161,7 @@ public class TaxTests
 
         Assert.Null(failure.Value);
         Assert.Contains("کد موضوع معامله", TestApp.Messages);
-        Assert.Equal(0, Convert.ToInt32(Db("SELECT COUNT(*) FROM dt_OrderTypes WHERE FieldName = 'حسابرسی' OR id_Ordr = 'حسابرسی'")));
+        Assert.Equal(0, Convert.ToInt32(Db("SELECT COUNT(*) FROM dt_OrderTypes WHERE FieldName = 'طراحی' OR id_Ordr = 'طراحی'")));
     }
 
     /// <summary>Goes through the wizard's pages with Next, the file picked on the second page.</summary>

@@ -105,7 +105,7 @@ namespace TaxpayerSoft.Tools {
 
 			// On an empty table Max returns DBNull. The cast then throws, the catch leaves the
 			// value at 0, and the first new row gets ID 1.
-			OleDbCommand cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_OrderRules", Utils.conn);
+			OleDbCommand cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_OrderTypes", Utils.conn);
 			try {
 				maxID = (int)cmd.ExecuteScalar();
 			} catch {
@@ -113,7 +113,7 @@ namespace TaxpayerSoft.Tools {
 
 			int maxIDOrd = 0;
 			// Same fallback as above: with no rows, maxIDOrd starts at 0.
-			cmd = new OleDbCommand("SELECT Max(id_Ordr) AS ID FROM dt_OrderTypes", Utils.conn);
+			cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_UnitKey", Utils.conn);
 			try {
 				maxIDOrd = (int)cmd.ExecuteScalar();
 			} catch {
@@ -189,19 +189,17 @@ namespace TaxpayerSoft.Tools {
 							// the AddWithValue calls is what places each value in a column.
 							cmd.Parameters.AddWithValue("?", maxID);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[0]);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[1]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[4]);
+							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[2]);
+							cmd.Parameters.AddWithValue("?", id_UnitKey);
 							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[4]);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[5]);
-							cmd.Parameters.AddWithValue("?", id_UnitKey);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[2]);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[6]);
 							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
-							// The current user's ID is saved with each inserted row.
-							cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[8]);
 							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[9]);
+							// The current user's ID is saved with each inserted row.
+							cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
+							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[1]);
 							cmd.ExecuteNonQuery();
 							listRow[i].AddResult = ValdaLor.Forms.AddDBResult.Insert;
 						} else if (updateExisted) {
@@ -210,18 +208,16 @@ namespace TaxpayerSoft.Tools {
 								"id_Ordr=?,FieldName=?,id_UnitKey=?,Activity_RateComMessageContractPercent=?,Activity_RateComMessageContractNonTaxPercent=?,Activity_RateComMessageContractMin=?,Activity_RateComMessageContractExtensionPercent=?,Activity_RateComMessageContractExtensionNonTaxPercent=?,Activity_RateComMessageContractExtensionMin=?,id_Orgn=?,NewOrdFild=?" +
 								" WHERE ID=?", Utils.conn);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[0]);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[1]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[4]);
+							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[2]);
+							cmd.Parameters.AddWithValue("?", id_UnitKey);
 							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[4]);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[5]);
-							cmd.Parameters.AddWithValue("?", id_UnitKey);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[2]);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[6]);
 							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
-							cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[8]);
 							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[9]);
+							cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
+							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[1]);
 							// The last parameter fills the WHERE clause, so it must stay after all
 							// the SET values.
 							cmd.Parameters.AddWithValue("?", id_OrderType);
@@ -256,14 +252,14 @@ namespace TaxpayerSoft.Tools {
 			int maxID = 0;
 
 			// Empty-table fallback to 0, as in the default routine.
-			OleDbCommand cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_OrderRules", Utils.conn);
+			OleDbCommand cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_OrderTypes", Utils.conn);
 			try {
 				maxID = (int)cmd.ExecuteScalar();
 			} catch {
 			}
 
 			int maxIDOrd = 0;
-			cmd = new OleDbCommand("SELECT Max(id_Ordr) AS ID FROM dt_OrderTypes", Utils.conn);
+			cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_UnitKey", Utils.conn);
 			try {
 				maxIDOrd = (int)cmd.ExecuteScalar();
 			} catch {
@@ -395,14 +391,14 @@ namespace TaxpayerSoft.Tools {
 			OleDbDataReader dr;
 			int maxID = 0;
 
-			OleDbCommand cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_OrderRules", Utils.conn);
+			OleDbCommand cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_OrderTypes", Utils.conn);
 			try {
 				maxID = (int)cmd.ExecuteScalar();
 			} catch {
 			}
 
 			int maxIDOrd = 0;
-			cmd = new OleDbCommand("SELECT Max(id_Ordr) AS ID FROM dt_OrderTypes", Utils.conn);
+			cmd = new OleDbCommand("SELECT Max(ID) AS ID FROM dt_UnitKey", Utils.conn);
 			try {
 				maxIDOrd = (int)cmd.ExecuteScalar();
 			} catch {
@@ -471,14 +467,13 @@ namespace TaxpayerSoft.Tools {
 								"(?,?,?,?,?,?,?,?,?)", Utils.conn);
 							cmd.Parameters.AddWithValue("?", maxID);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[0]);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[3]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[2]);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[5]);
 							cmd.Parameters.AddWithValue("?", id_UnitKey);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[4]);
+							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[2]);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[6]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
 							cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
+							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[3]);
+							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
 							cmd.ExecuteNonQuery();
 							listRow[i].AddResult = ValdaLor.Forms.AddDBResult.Insert;
 						} else if (updateExisted) {
@@ -487,14 +482,13 @@ namespace TaxpayerSoft.Tools {
 								"id_Ordr=?,id_UnitKey=?,Activity_NameOfERP=?,Activity_RateComMessagePercent=?,Activity_RateComMessageMin=?,id_Orgn=?,NewOrdFild=?,Activity_RateComMessageExtensionPercent=?" +
 								" WHERE ID=?", Utils.conn);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[0]);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[3]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[2]);
-							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[5]);
 							cmd.Parameters.AddWithValue("?", id_UnitKey);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[4]);
+							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[2]);
 							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[6]);
-							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
 							cmd.Parameters.AddWithValue("?", User.CurrentUser.ID);
+							cmd.Parameters.AddWithValue("?", (string)listRow[i].Values[3]);
+							cmd.Parameters.AddWithValue("?", (double)listRow[i].Values[7]);
 							// The ID of the matched row fills the WHERE clause.
 							cmd.Parameters.AddWithValue("?", id_OrderType);
 							cmd.ExecuteNonQuery();
