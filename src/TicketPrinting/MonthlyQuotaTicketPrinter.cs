@@ -646,8 +646,7 @@ namespace TicketPrinting
             html.Append(i);
 
             // Debtor lines read g[16] and h[16], and, when both debtor switches are on, g[17] and
-            // h[17]. In that case g and h need 18 entries, but this guard only checks for more
-            // than 16.
+            // h[17], which are read only when g has more than 17 entries.
             if (g.Count > 16)
             {
                 if (display.FactorDebtor == 2)
@@ -656,13 +655,13 @@ namespace TicketPrinting
                     html.Append("<td colspan=4 style='padding:0px;'>" + FontText(fonts[3], TextHelper.HtmlEncode(g[16])) + FontText(fonts[3], TextHelper.HtmlEncode(h[16])) + "</td>");
                     html.Append("</tr>");
                 }
-                if (display.FactorDebtor == 2 && display.FactorDebtorLetter == 2)
+                if (display.FactorDebtor == 2 && display.FactorDebtorLetter == 2 && g.Count > 17)
                 {
                     html.Append("<tr>");
                     html.Append("<td colspan=4 style='padding:0px;'>" + FontText(fonts[3], TextHelper.HtmlEncode(g[17])) + "<small>" + TextHelper.HtmlEncode(h[17]) + "</small></td>");
                     html.Append("</tr>");
                 }
-                else if (display.FactorDebtorLetter == 2)
+                else if (display.FactorDebtor != 2 && display.FactorDebtorLetter == 2)
                 {
                     html.Append("<tr>");
                     html.Append("<td colspan=4 style='padding:0px;'>" + FontText(fonts[3], TextHelper.HtmlEncode(g[16])) + "<small>" + TextHelper.HtmlEncode(h[16]) + "</small></td>");
@@ -671,11 +670,11 @@ namespace TicketPrinting
             }
 
             // The remarks line is skipped when h[8] is exactly empty. Line breaks in the text are
-            // turned into "<br>" before encoding.
+            // turned into "<br>" after encoding.
             if (display.FactorDesc == 2 && h[8] != "")
             {
                 html.Append("<tr>");
-                html.Append("<td colspan=4 style='padding:0px;'>" + FontText(fonts[3], TextHelper.HtmlEncode(g[8])) + TextHelper.HtmlEncode(h[8].Replace(Environment.NewLine, "<br>")) + "</td>");
+                html.Append("<td colspan=4 style='padding:0px;'>" + FontText(fonts[3], TextHelper.HtmlEncode(g[8])) + TextHelper.HtmlEncode(h[8]).Replace(Environment.NewLine, "<br>") + "</td>");
                 html.Append("</tr>");
             }
             // SignDescList must hold at least two entries, because entry 1 supplies the
@@ -683,7 +682,7 @@ namespace TicketPrinting
             if (display.SignDescList[1].DescEnable && display.SignDescList[1].Desc != "")
             {
                 html.Append("<tr>");
-                html.Append("<td colspan=4 style='padding:0px;'>" + TextHelper.HtmlEncode(display.SignDescList[1].Desc.Replace(Environment.NewLine, "-<br>")) + "</td>");
+                html.Append("<td colspan=4 style='padding:0px;'>" + TextHelper.HtmlEncode(display.SignDescList[1].Desc).Replace(Environment.NewLine, "-<br>") + "</td>");
                 html.Append("</tr>");
             }
 

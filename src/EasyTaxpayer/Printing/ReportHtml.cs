@@ -996,7 +996,7 @@ namespace EasyTaxpayer.Printing
                 html.Append("<tr>" +
                     "<td colspan=\"" + count.ToString() +
                     "\" class=\"com\">" + "<font color=\"#000000\">" +
-                     NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(info.SignDescList[4].Desc.Replace("\r\n", "<br>")) +
+                     NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(info.SignDescList[4].Desc).Replace("\r\n", "<br>") +
                     "</font>" + "</td></tr>");
             }
             if (info.SignDescList[4].SignEnable)
