@@ -122,7 +122,7 @@ namespace ValdaLor.Classes
             }
             else
             {
-                // The coefficient is the unit's size in the group's base unit, the entry with
+                // The coefficient is the unit's size in the group's base unit, usually the entry with
                 // coefficient 1.0. For example, 2 km to m is 2 * 1000 / 1 = 2000. Only fromUnit's
                 // group is checked, so both units must come from the same list. A zero target
                 // coefficient gives Infinity or NaN rather than an exception.
@@ -267,7 +267,7 @@ namespace ValdaLor.Classes
             (new UnitConverter(UnitGroup.UnitGroups[0], "Micrometer", "میکرومتر", "۱۰⁻⁶", 1E-06)),
             (new UnitConverter(UnitGroup.UnitGroups[0], "Nanometer", "نانومتر", "۱۰⁻⁹", 1E-09)),
             (new UnitConverter(UnitGroup.UnitGroups[0], "Picometer", "پیکومتر", "۱۰⁻¹²", 1E-12)),
-            (new UnitConverter(UnitGroup.UnitGroups[0], "Femtometre", "فمتومتر", "۱۰⁻¹", 1E-06)),
+            (new UnitConverter(UnitGroup.UnitGroups[0], "Femtometre", "فمتومتر", "۱۰⁻¹", 1E-15)),
             (new UnitConverter(UnitGroup.UnitGroups[0], "Mile", "مایل", "mile", 1609.344)),
             (new UnitConverter(UnitGroup.UnitGroups[0], "Yard", "یارد", "yd", 0.9144)),
             (new UnitConverter(UnitGroup.UnitGroups[0], "Foot", "فوت", "ft", 0.3048)),
@@ -276,37 +276,37 @@ namespace ValdaLor.Classes
         (new List<UnitConverter>
         {
             (new UnitConverter(UnitGroup.UnitGroups[1], "Kilogram", "کیلوگرم", "kg", 1.0)),
-            (new UnitConverter(UnitGroup.UnitGroups[1], "Gram", "گرم", "g", 1000.0)),
-            (new UnitConverter(UnitGroup.UnitGroups[1], "Milligram", "میلی گرم", "m", 0.001)),
-            (new UnitConverter(UnitGroup.UnitGroups[1], "Microgram", "میکرو گرم", "m", 1E-06)),
-            (new UnitConverter(UnitGroup.UnitGroups[1], "Nanogram", "نانو گرم", "m", 1E-09)),
+            (new UnitConverter(UnitGroup.UnitGroups[1], "Gram", "گرم", "g", 0.001)),
+            (new UnitConverter(UnitGroup.UnitGroups[1], "Milligram", "میلی گرم", "m", 1E-06)),
+            (new UnitConverter(UnitGroup.UnitGroups[1], "Microgram", "میکرو گرم", "m", 1E-09)),
+            (new UnitConverter(UnitGroup.UnitGroups[1], "Nanogram", "نانو گرم", "m", 1E-12)),
             (new UnitConverter(UnitGroup.UnitGroups[1], "Pound", "پوند", "lb", 0.45359237)),
             (new UnitConverter(UnitGroup.UnitGroups[1], "Ounce", "اونس", "oz", 0.02834952)),
             (new UnitConverter(UnitGroup.UnitGroups[1], "DarachmGive", "درام گویی", "", 0.004608)),
-            (new UnitConverter(UnitGroup.UnitGroups[1], "Dram", "درام", "dr", 0.0002)),
-            (new UnitConverter(UnitGroup.UnitGroups[1], "Scruple", "اسکروپول", "sc", 1E-06))
+            (new UnitConverter(UnitGroup.UnitGroups[1], "Dram", "درام", "dr", 0.0017718451953125)),
+            (new UnitConverter(UnitGroup.UnitGroups[1], "Scruple", "اسکروپول", "sc", 0.0012959782))
         }),
         (new List<UnitConverter>
         {
-            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Millimeter", "میلی متر مربع", "m^2", 1.0)),
+            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Millimeter", "میلی متر مربع", "m^2", 1E-06)),
             (new UnitConverter(UnitGroup.UnitGroups[2], "Square Kilometer", "کیلومتر مربع", "km^2", 1000000.0)),
             (new UnitConverter(UnitGroup.UnitGroups[2], "Square Centimeter", "سانتی متر مربع", "m^2", 0.0001)),
-            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Micrometer", "میکرومتر مربع", "m^2", 1E-06)),
+            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Micrometer", "میکرومتر مربع", "m^2", 1E-12)),
             (new UnitConverter(UnitGroup.UnitGroups[2], "Hectare", "هکتار", "Ha", 10000.0)),
             (new UnitConverter(UnitGroup.UnitGroups[2], "Acre", "ایکر", "Ac", 4046.8564224)),
             (new UnitConverter(UnitGroup.UnitGroups[2], "Square Mile", "مایل مربع", "mi^2", 2589988.110336)),
-            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Feet", "فوت مربع", "ft^2", 0.83612736)),
-            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Yard", "یارد مربع", "yd^2", 0.09290304)),
+            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Feet", "فوت مربع", "ft^2", 0.09290304)),
+            (new UnitConverter(UnitGroup.UnitGroups[2], "Square Yard", "یارد مربع", "yd^2", 0.83612736)),
             (new UnitConverter(UnitGroup.UnitGroups[2], "Square Inch", "اینچ مربع", "in^2", 0.00064516))
         }),
         (new List<UnitConverter>
         {
             (new UnitConverter(UnitGroup.UnitGroups[3], "Mole", "مول", "n", 1.0)),
-            (new UnitConverter(UnitGroup.UnitGroups[3], "Kilomole", "کیلومول", "n", 0.001)),
-            (new UnitConverter(UnitGroup.UnitGroups[3], "Millimole", "میلی مول", "nm", 1E-06)),
-            (new UnitConverter(UnitGroup.UnitGroups[3], "Pound Mole", "پوند مول", "lb", 0.00378541)),
-            (new UnitConverter(UnitGroup.UnitGroups[3], "Poundmole", "پوند مول", "pmol", 1E-06)),
-            (new UnitConverter(UnitGroup.UnitGroups[3], "Nanomole", "نانومول", "nmol", 1E-06))
+            (new UnitConverter(UnitGroup.UnitGroups[3], "Kilomole", "کیلومول", "n", 1000.0)),
+            (new UnitConverter(UnitGroup.UnitGroups[3], "Millimole", "میلی مول", "nm", 0.001)),
+            (new UnitConverter(UnitGroup.UnitGroups[3], "Pound Mole", "پوند مول", "lb", 453.59237)),
+            (new UnitConverter(UnitGroup.UnitGroups[3], "Poundmole", "پوند مول", "pmol", 453.59237)),
+            (new UnitConverter(UnitGroup.UnitGroups[3], "Nanomole", "نانومول", "nmol", 1E-09))
         }),
         (new List<UnitConverter>
         {
@@ -329,7 +329,7 @@ namespace ValdaLor.Classes
             (new UnitConverter(UnitGroup.UnitGroups[5], "Kilopascal", "کیلو پاسکال", "kPa", 1000.0)),
             (new UnitConverter(UnitGroup.UnitGroups[5], "Atmosphere", "اتمسفر", "atm", 101325.0)),
             (new UnitConverter(UnitGroup.UnitGroups[5], "TorrmmHg", "تورmmHg", "torr", 133.32238742)),
-            (new UnitConverter(UnitGroup.UnitGroups[5], "Millibar", "میلی بار", "mbar", 133.32236842))
+            (new UnitConverter(UnitGroup.UnitGroups[5], "Millibar", "میلی بار", "mbar", 100.0))
         }),
         (new List<UnitConverter>
         {
