@@ -228,7 +228,6 @@ namespace ValdaLor.Classes
 		public static int Insert(User item)
 		{
 			List<DBQueryField> list = DBQueryFieldsUser(item, false);
-			list.Add(new DBQueryField("U_ID", 1, DBDataType.Integer));
 			int result = Utils.DBConnection.ExecInsert(list, Constants.TBL_USER);
 
 			UserAccess.InsertGroup(item.AccessList, result);
@@ -290,7 +289,7 @@ namespace ValdaLor.Classes
 			item.FirstName = reader["FirstName"].ToString();
 			item.LastName = reader["LastName"].ToString();
 
-			item.Default = reader["U_Default"] == DBNull.Value ? 1 : (int)reader["U_Default"];
+			item.Default = reader["U_Default"] == DBNull.Value ? 0 : (int)reader["U_Default"];
 			item.SaveName = reader["SaveName"] != DBNull.Value && (bool)reader["SaveName"];
 			item.SavePass = reader["SavePass"] != DBNull.Value && (bool)reader["SavePass"];
 
