@@ -52,14 +52,15 @@ namespace ValdaLor.Classes
 
         public static bool ValidTime(string time)
         {
-            // Only the minutes are checked. The hour part is never parsed, so "ab:30" counts as
-            // valid. Any parse or split failure returns false.
+            // Both parts must parse as integers, and the minutes must be 0 to 59. Any parse or
+            // split failure returns false.
             try
             {
                 string[] val = time.Split(':');
+                int.Parse(val[0]);
                 int m = int.Parse(val[1]);
 
-                return m <= 59;
+                return m >= 0 && m <= 59;
             }
             catch
             {
@@ -82,8 +83,9 @@ namespace ValdaLor.Classes
         public static string GetTimeH(double time)
         {
             int h = (int)Math.Floor(time);
-            // Rounding can reach 60. For example, 1.999 gives "01:60" and not "02:00".
+            // Rounding can reach 60, which carries into the hour. For example, 1.999 gives "02:00".
             int m = (int)Math.Round((time % 1) * 60);
+            if (m == 60) { h++; m = 0; }
 
             return h.ToString("00") + ":" + m.ToString("00");
         }
@@ -93,9 +95,10 @@ namespace ValdaLor.Classes
             try
             {
                 string[] val = time.Split(':');
+                int.Parse(val[0]);
                 int m = int.Parse(val[1]);
 
-                return m <= 59;
+                return m >= 0 && m <= 59;
             }
             catch
             {
