@@ -119,7 +119,7 @@ namespace ValdaLor.Code
                             // instead of being stored.
                             if (inq is null || IsUnsettledStatus(inq.status))
                             {
-                                await ConfirmAsync(inv, tdID, false);
+                                return await ConfirmAsync(inv, tdID, false);
                             }
                             else
                             {
@@ -146,8 +146,7 @@ namespace ValdaLor.Code
                         {
                             return await ConfirmAsync(inv, tdID, false);
                         }
-                        // Reached after a resend in the unsettled branch. ConfirmAsync's message
-                        // is dropped and an empty string is returned.
+                        // Not reached; every branch above returns a message.
                         return "";
                     }
                     catch
@@ -184,7 +183,7 @@ namespace ValdaLor.Code
 
                             if (inq is null || IsUnsettledStatus(inq.status))
                             {
-                                await ConfirmAsync(inv3, tdID, true);
+                                return await ConfirmAsync(inv3, tdID, true);
                             }
                             else
                             {
@@ -269,6 +268,7 @@ namespace ValdaLor.Code
                     }
                     catch
                     {
+                        OleDbConnectionClose();
                         return "هشدار: مشکل در برقراری اتصال با پایانه مودیان";
                     }
                 case "inqByCustom":
@@ -318,6 +318,7 @@ namespace ValdaLor.Code
                     }
                     catch
                     {
+                        OleDbConnectionClose();
                         return "هشدار: مشکل در برقراری اتصال با پایانه مودیان";
                     }
                 default:
@@ -675,13 +676,10 @@ namespace ValdaLor.Code
         static List<InvoiceBodyModel> GetInvoiceBodyFromDatabase(int inliln, string taxRz)
         {
             var bodyInvoices = new List<InvoiceBodyModel>();
-            // OleDb binds "?" by position, not by name, so the three AddWithValue calls must stay
-            // in this order.
-            var sql1 = $"SELECT * FROM [{Utils.DisplayData.Invoice_Item_Table_Name}] WHERE id_{Utils.DisplayData.Invoice_Header_Table_Name} = ? or irtaxid = ? or irtaxid = ?";
+            // OleDb binds "?" by position, not by name.
+            var sql1 = $"SELECT * FROM [{Utils.DisplayData.Invoice_Item_Table_Name}] WHERE id_{Utils.DisplayData.Invoice_Header_Table_Name} = ?";
             var cmd1 = new OleDbCommand(sql1, DataConnection.ConnectionOleDb);
             cmd1.Parameters.AddWithValue("@id", inliln);
-            cmd1.Parameters.AddWithValue("@irtaxid", taxRz);
-            cmd1.Parameters.AddWithValue("@failed", Utils.DisplayData.TaxFailed);
 
             var dataReader = cmd1.ExecuteReader();
 
@@ -761,11 +759,9 @@ namespace ValdaLor.Code
                 TotalBillSum = TotalBillSum + (decimal)body.tsstam;
             }
 
-            var sql1 = $"SELECT * FROM [{Utils.DisplayData.Invoice_Header_Table_Name}] WHERE id_{Utils.DisplayData.Invoice_Header_Table_Name} = ? or irtaxid = ? or irtaxid = ?";
+            var sql1 = $"SELECT * FROM [{Utils.DisplayData.Invoice_Header_Table_Name}] WHERE id_{Utils.DisplayData.Invoice_Header_Table_Name} = ?";
             var cmd1 = new OleDbCommand(sql1, DataConnection.ConnectionOleDb);
             cmd1.Parameters.AddWithValue("@id", inliln);
-            cmd1.Parameters.AddWithValue("@irtaxid", taxRz);
-            cmd1.Parameters.AddWithValue("@failed", Utils.DisplayData.TaxFailed);
 
             var dataReader = cmd1.ExecuteReader();
 
