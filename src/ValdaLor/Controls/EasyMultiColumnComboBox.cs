@@ -571,7 +571,7 @@ namespace ValdaLor.Controls
                 HideDropDown();
                 // SelectedIndex is set last, after Text, so the selection-changed handlers see the
                 // final text.
-                this.SelectedIndex = index;
+                this.SelectedIndex = index < Items.Count ? index : -1;
             }
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -594,9 +594,8 @@ namespace ValdaLor.Controls
                     {
                         if (popup.Visible)
                         {
-                            // This uses SelectedRows[0] unchecked and throws if the visible popup
-                            // has no selected row.
-                            SelectRow(grid.SelectedRows[0]);
+                            // With no selected row in the visible popup, the selection is cleared.
+                            SelectRow(grid.SelectedRows.Count > 0 ? grid.SelectedRows[0] : null);
                         }
                         Select(0, this.Text.Length);
                         this.Focus();
@@ -666,6 +665,10 @@ namespace ValdaLor.Controls
         {
             base.OnSelectedIndexChanged(e);
             lastSelectedIndex = this.SelectedIndex;
+            if (this.SelectedIndex >= 0)
+            {
+                bindingSource.Filter = null;
+            }
             if (this.SelectedIndex >= 0 && this.SelectedIndex < grid.Rows.Count)
             {
                 SelectRow(grid.Rows[this.SelectedIndex]);
