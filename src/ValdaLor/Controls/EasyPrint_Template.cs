@@ -578,8 +578,11 @@ namespace ValdaLor.Controls
                 // this style instead.
                 if (dip.FactorDebtor == 2 && dip.FactorDebtorLetter == 2)
                 {
-                    sb.Append(StringTable.Get(-579709162 >> 2 ^ -144821229) + loadBoldParse(fonts[3], StringHelper.PrintText(fieldNames[17])) + StringTable.Get(922532578 ^ 922522252)
-                        + StringHelper.PrintText(descs[17]) + StringTable.Get(unchecked(-487238272 - -305327631) ^ -181867259));
+                    if (fieldNames.Count > 17)
+                    {
+                        sb.Append(StringTable.Get(-579709162 >> 2 ^ -144821229) + loadBoldParse(fonts[3], StringHelper.PrintText(fieldNames[17])) + StringTable.Get(922532578 ^ 922522252)
+                            + StringHelper.PrintText(descs[17]) + StringTable.Get(unchecked(-487238272 - -305327631) ^ -181867259));
+                    }
                 }
                 else if (dip.FactorDebtorLetter == 2)
                 {
