@@ -226,6 +226,11 @@ namespace ValdaLor.Forms
             {
                 return true;
             }
+            catch (UnauthorizedAccessException)
+            {
+                // A read-only file cannot be opened for writing, but the import only reads it.
+                return false;
+            }
             finally
             {
                 if (stream != null)
@@ -469,6 +474,10 @@ namespace ValdaLor.Forms
                                     else
                                     {
                                         valid = !DateTime.TryParse(text, out date);
+                                        if (valid)
+                                        {
+                                            date = DateTime.Today;
+                                        }
                                     }
                                     value = date;
                                     break;
