@@ -707,7 +707,7 @@ namespace ValdaLor.Forms
             this.tabGames.Size = new System.Drawing.Size(1370, 518);
             this.tabGames.TabIndex = 33;
             this.tabGames.TabStop = false;
-            this.tabGames.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GameToolsForm_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GameToolsForm_KeyDown);
             // 
             // tab2048
             // 
