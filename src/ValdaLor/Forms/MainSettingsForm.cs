@@ -266,13 +266,13 @@ namespace ValdaLor.Forms
                     // flag false and column 4 with true. Other columns are passed through as text.
                     if (j == 3)
                     {
-                        double sn = double.Parse(towerData[i, j], CultureInfo.InvariantCulture);
-                        underlying = NumberFormat(Utils.ToNumberString(sn, false, Info));
+                        double sn;
+                        underlying = double.TryParse(towerData[i, j], NumberStyles.Float, CultureInfo.InvariantCulture, out sn) ? NumberFormat(Utils.ToNumberString(sn, false, Info)) : underlying;
                     }
                     else if (j == 4)
                     {
-                        double sn = double.Parse(towerData[i, j], CultureInfo.InvariantCulture);
-                        underlying = NumberFormat(Utils.ToNumberString(sn, true, Info));
+                        double sn;
+                        underlying = double.TryParse(towerData[i, j], NumberStyles.Float, CultureInfo.InvariantCulture, out sn) ? NumberFormat(Utils.ToNumberString(sn, true, Info)) : underlying;
                     }
                     sb.Append("<TD>" + FormatText(underlying) + "</TD>");
                 }
@@ -304,13 +304,13 @@ namespace ValdaLor.Forms
                             string underlying = exff[i];
                             if (i == 1)
                             {
-                                double sn = double.Parse(exff[i]);
-                                underlying = NumberFormat(Utils.ToNumberString(sn, false, Info));
+                                double sn;
+                                underlying = double.TryParse(exff[i], out sn) ? NumberFormat(Utils.ToNumberString(sn, false, Info)) : underlying;
                             }
                             else if (i == 2)
                             {
-                                double sn = double.Parse(exff[i]);
-                                underlying = NumberFormat(Utils.ToNumberString(sn, true, Info));
+                                double sn;
+                                underlying = double.TryParse(exff[i], out sn) ? NumberFormat(Utils.ToNumberString(sn, true, Info)) : underlying;
                             }
                             sb.Append("<TD align='center'>" + legard + "&nbsp;<b>" + HtmlFormatter.Format(fonts[3], FormatText(underlying)) + "</b></TD>");
                         }
@@ -527,13 +527,13 @@ namespace ValdaLor.Forms
 					string underlying = towerData[i, j];
 					if (j == 3)
 					{
-						double sn = double.Parse(towerData[i, j], CultureInfo.InvariantCulture);
-						underlying = NumberFormat(Utils.ToNumberString(sn, false, Info));
+						double sn;
+						underlying = double.TryParse(towerData[i, j], NumberStyles.Float, CultureInfo.InvariantCulture, out sn) ? NumberFormat(Utils.ToNumberString(sn, false, Info)) : underlying;
 					}
 					else if (j == 4)
 					{
-						double sn = double.Parse(towerData[i, j], CultureInfo.InvariantCulture);
-						underlying = NumberFormat(Utils.ToNumberString(sn, true, Info));
+						double sn;
+						underlying = double.TryParse(towerData[i, j], NumberStyles.Float, CultureInfo.InvariantCulture, out sn) ? NumberFormat(Utils.ToNumberString(sn, true, Info)) : underlying;
 					}
 					// Unlike the page layout, receipt cells are wrapped with fonts[4] so the body
 					// text follows the receipt font.
@@ -563,13 +563,13 @@ namespace ValdaLor.Forms
 							string underlying = exff[i];
 							if (i == 1)
 							{
-								double sn = double.Parse(exff[i]);
-								underlying = NumberFormat(Utils.ToNumberString(sn, false, Info));
+								double sn;
+								underlying = double.TryParse(exff[i], out sn) ? NumberFormat(Utils.ToNumberString(sn, false, Info)) : underlying;
 							}
 							else if (i == 2)
 							{
-								double sn = double.Parse(exff[i]);
-								underlying = NumberFormat(Utils.ToNumberString(sn, true, Info));
+								double sn;
+								underlying = double.TryParse(exff[i], out sn) ? NumberFormat(Utils.ToNumberString(sn, true, Info)) : underlying;
 							}
 							sb.Append("<TD align='center' style='WIDTH:80px;'>" + legard + "&nbsp;<B>" + HtmlFormatter.Format(fonts[3], FormatText(underlying)) + "</B></TD>");
 						}
