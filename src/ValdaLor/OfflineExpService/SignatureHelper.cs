@@ -17,6 +17,7 @@ using System.Runtime.Remoting.Lifetime;
 using Ionic.Zip;
 using System.Collections;
 using System.Xml.Serialization;
+using System.Globalization;
 
 namespace ValdaLor.OfflineExpService
 {
@@ -69,9 +70,10 @@ namespace ValdaLor.OfflineExpService
                 return null;
             }
 
-            // JObject.Parse throws if the text is not a JSON object, for example a top-level
-            // array.
-            JObject headerPayloadDictionary = JObject.Parse(jsonPayload) ?? new JObject();
+            // Deserialization throws if the text is not a JSON object, for example a top-level
+            // array. Date-like strings are kept as written.
+            JObject headerPayloadDictionary = JsonConvert.DeserializeObject<JObject>(jsonPayload,
+                new JsonSerializerSettings { DateParseHandling = DateParseHandling.None }) ?? new JObject();
 
             return BuildSignatureContent(headersPayload, headerPayloadDictionary);
         }
@@ -97,9 +99,9 @@ namespace ValdaLor.OfflineExpService
                 var value = flattenJObj[key];
                 // Null, empty-string and null-token values all produce the literal "null" segment,
                 // so they cannot be told apart in the signed text.
-                if (value != null && !string.IsNullOrEmpty(value.ToString()))
+                if (value is JValue jv && !string.IsNullOrEmpty(jv.ToString(null, CultureInfo.InvariantCulture)))
                 {
-                    var newKey = value.ToString();
+                    var newKey = jv.ToString(null, CultureInfo.InvariantCulture);
                     //对 # 要进行转义处理
                     newKey = string.IsNullOrEmpty(newKey) ? "" : newKey.Replace("#", "\\#");
                     stringBuilder.Append(newKey).Append('#');
