@@ -368,7 +368,7 @@ namespace ValdaLor.SettingsUC
             this.totalFontButton.Name = "Button5";
             this.totalFontButton.Size = new Size(160, 23);
             this.totalFontButton.TabIndex = 11;
-            this.totalFontButton.Tag = "10";
+            this.totalFontButton.Tag = "0";
             this.totalFontButton.TextAlign = ContentAlignment.MiddleLeft;
             this.totalFontButton.UseVisualStyleBackColor = false;
             this.totalFontButton.Click += new EventHandler(this.FontButton_Click);
@@ -396,7 +396,7 @@ namespace ValdaLor.SettingsUC
             this.titleFontButton.Name = "Button2";
             this.titleFontButton.Size = new Size(160, 23);
             this.titleFontButton.TabIndex = 5;
-            this.titleFontButton.Tag = "5";
+            this.titleFontButton.Tag = "2";
             this.titleFontButton.TextAlign = ContentAlignment.MiddleLeft;
             this.titleFontButton.UseVisualStyleBackColor = false;
             this.titleFontButton.Click += new EventHandler(this.FontButton_Click);

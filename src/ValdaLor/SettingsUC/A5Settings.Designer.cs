@@ -145,7 +145,7 @@ namespace ValdaLor.SettingsUC
             this.BTN_2.Name = "BTN_2";
             this.BTN_2.Size = new System.Drawing.Size(160, 23);
             this.BTN_2.TabIndex = 9;
-            this.BTN_2.Tag = "2";
+            this.BTN_2.Tag = "8";
             this.BTN_2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BTN_2.UseVisualStyleBackColor = false;
             this.BTN_2.Click += new System.EventHandler(this.BTN_FontClick);
@@ -172,7 +172,7 @@ namespace ValdaLor.SettingsUC
             this.BTN_1.Name = "BTN_1";
             this.BTN_1.Size = new System.Drawing.Size(160, 23);
             this.BTN_1.TabIndex = 11;
-            this.BTN_1.Tag = "1";
+            this.BTN_1.Tag = "9";
             this.BTN_1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BTN_1.UseVisualStyleBackColor = false;
             this.BTN_1.Click += new System.EventHandler(this.BTN_FontClick);
@@ -189,7 +189,7 @@ namespace ValdaLor.SettingsUC
             this.BTN_5.Name = "BTN_5";
             this.BTN_5.Size = new System.Drawing.Size(160, 23);
             this.BTN_5.TabIndex = 7;
-            this.BTN_5.Tag = "5";
+            this.BTN_5.Tag = "7";
             this.BTN_5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BTN_5.UseVisualStyleBackColor = false;
             this.BTN_5.Click += new System.EventHandler(this.BTN_FontClick);
@@ -206,7 +206,7 @@ namespace ValdaLor.SettingsUC
             this.BTN_4.Name = "BTN_4";
             this.BTN_4.Size = new System.Drawing.Size(160, 23);
             this.BTN_4.TabIndex = 5;
-            this.BTN_4.Tag = "4";
+            this.BTN_4.Tag = "6";
             this.BTN_4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BTN_4.UseVisualStyleBackColor = false;
             this.BTN_4.Click += new System.EventHandler(this.BTN_FontClick);
@@ -223,7 +223,7 @@ namespace ValdaLor.SettingsUC
             this.BTN_3.Name = "BTN_3";
             this.BTN_3.Size = new System.Drawing.Size(160, 23);
             this.BTN_3.TabIndex = 3;
-            this.BTN_3.Tag = "3";
+            this.BTN_3.Tag = "5";
             this.BTN_3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.BTN_3.UseVisualStyleBackColor = false;
             this.BTN_3.Click += new System.EventHandler(this.BTN_FontClick);
