@@ -473,7 +473,6 @@ namespace ValdaLor.SettingsUC
                 this.RowsPrint.Add("091240");
                 this.RowsPrint.Add("22798");
                 this.RowsPrint.Add("00000000000");
-                this.RowsPrint.Add("000000000");
             }
             else
             {
