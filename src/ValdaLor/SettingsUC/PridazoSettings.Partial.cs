@@ -235,7 +235,7 @@ namespace ValdaLor.SettingsUC
             {
                 testConnection.Open();
                 testConnection.Close();
-                MessageBoxFa.Show("خطا در مسير انتخاب شده " + this.cmb_PridazoTestReportPath.Text + " \r\n", "پيغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                MessageBoxFa.Show("اتصال با موفقيت برقرار شد " + this.cmb_PridazoTestReportPath.Text + " \r\n", "پيغام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
             }
             catch
             {
