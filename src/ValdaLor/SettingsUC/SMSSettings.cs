@@ -143,7 +143,7 @@ namespace ValdaLor.SettingsUC
             if (cmbSection.SelectedIndex > -1)
             {
                 Code.Settings.SMSSections[cmbSection.SelectedIndex].AutoSend = chkAutoSendSMS.Checked;
-                Code.Settings.SMSSections[cmbSection.SelectedIndex].Text = rtxtAutoSendSMS.Text.Replace("\n", Constants.vbCrLf);
+                Code.Settings.SMSSections[cmbSection.SelectedIndex].Text = rtxtAutoSendSMS.Text.Replace("\r\n", "\n").Replace("\n", Constants.vbCrLf);
             }
 
             Code.SMS.SaveDB();
@@ -304,7 +304,7 @@ namespace ValdaLor.SettingsUC
             if (_oldSectionIndex > -1)
             {
                 Code.Settings.SMSSections[_oldSectionIndex].AutoSend = chkAutoSendSMS.Checked;
-                Code.Settings.SMSSections[_oldSectionIndex].Text = rtxtAutoSendSMS.Text.Replace("\n", Constants.vbCrLf);
+                Code.Settings.SMSSections[_oldSectionIndex].Text = rtxtAutoSendSMS.Text.Replace("\r\n", "\n").Replace("\n", Constants.vbCrLf);
             }
 
             // Record the new index only after the old section has been saved, or the edits would
