@@ -14,6 +14,7 @@ namespace ValdaLor.SettingsUC
 	{
 		private DisplayInfo _dispInfo; 
 		private MainSettingsForm parentForm;
+		private bool _previewFromDisk;
 		private IContainer components = null;
 		private GroupBox gbBackground;
 		private PictureBox pbImage;
@@ -87,6 +88,12 @@ namespace ValdaLor.SettingsUC
 			if (cbBackgrounds.SelectedIndex == -1)
 				return;
 			
+			Image oldImage = _previewFromDisk ? pbImage.BackgroundImage : null;
+			pbImage.BackgroundImage = null;
+			if (oldImage != null)
+				oldImage.Dispose();
+			_previewFromDisk = cbBackgrounds.SelectedIndex == 1;
+			
 			btnBrowse.Enabled = false;
 			cbBgLayout.Enabled = true;
 			
@@ -95,7 +102,8 @@ namespace ValdaLor.SettingsUC
             else if (cbBackgrounds.SelectedIndex == 1)
             {
 	            btnBrowse.Enabled = true;
-	            pbImage.BackgroundImage = Image.FromFile(AppInfo.StartupPath + "_XBackground.bak");
+	            if (File.Exists(AppInfo.StartupPath + "_XBackground.bak"))
+	            	pbImage.BackgroundImage = Image.FromFile(AppInfo.StartupPath + "_XBackground.bak");
 	            pbImage.BackgroundImageLayout = (ImageLayout)cbBgLayout.SelectedIndex;
             }
             else
