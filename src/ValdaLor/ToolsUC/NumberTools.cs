@@ -30,8 +30,8 @@ namespace ValdaLor.ToolsUC
         {
             string text = sourceTextBox.Text;
             persianTextBox.Text = ToPersianDigits(text);
-            arabicTextBox.Text = ToLatinDigits(text);
-            latinTextBox.Text = ToArabicDigits(text);
+            arabicTextBox.Text = ToArabicDigits(text);
+            latinTextBox.Text = ToLatinDigits(text);
         }
 
         private string ToPersianDigits(string text)
