@@ -129,7 +129,7 @@ namespace ValdaLor.ToolsUC
         /// </summary>
         private string F(string shaba)
         {
-            string prefix = "{0:00}";
+            string prefix = "IR";
             string suffix = "00";
             string _checkDigit = "01";
             string st = C(cbxAccountType.Text) + "0" + shaba;
@@ -137,7 +137,7 @@ namespace ValdaLor.ToolsUC
             // ulong, so a 128-bit integer is used.
             var id = Int128.Parse(st + suffix + _checkDigit);
             int num = (int)(id % (Int128)97);
-            _checkDigit = (98 - num).ToString("{0:00}");
+            _checkDigit = (98 - num).ToString("00");
             return prefix + _checkDigit + st;
         }
 
