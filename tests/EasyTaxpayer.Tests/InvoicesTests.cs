@@ -20,7 +20,7 @@ public class InvoicesTests
     }
 
     [Fact]
-    public void EditingALinesAmountGivesItsNewTotal()
+    public void EditingALinesAmountOrDiscountGivesItsNewTotal()
     {
         _ = TestApp.Main;
         Factor.DetailEditForm form = TestApp.Ui(() => new Factor.DetailEditForm("کالا", 2, 100, 200, 0, 0, 200, "", 0, 0));
@@ -33,14 +33,34 @@ public class InvoicesTests
             Assert.Equal("300", form.ReturnSum);
             Assert.Equal("300", form.ReturnTotal);
         });
+
+        // The tax stays 89 at 9% before and after the discount goes up, and the total still follows the discount.
+        form = TestApp.Ui(() => new Factor.DetailEditForm("کالا", 10, 100, 1000, 5, 89, 1084, "", 0, 0));
+        TestApp.Ui(() =>
+        {
+            Field<TextBox>(form, "txtTaxPercent").Text = "9";
+            Field<TextBox>(form, "txtDiscount").Text = "10";
+        });
+        TestApp.Click(form, "btnSave_Click");
+        TestApp.Ui(() =>
+        {
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("89", form.ReturnTax);
+            Assert.Equal("1079", form.ReturnTotal);
+        });
     }
 
     [Fact]
-    public void EditingALineToAZeroAmountIsRefused()
+    public void EditingALineToAZeroAmountOrAnEmptyTaxIsRefused()
     {
         _ = TestApp.Main;
         Factor.DetailEditForm form = TestApp.Ui(() => new Factor.DetailEditForm("کالا", 2, 100, 200, 0, 0, 200, "", 0, 0));
         TestApp.Ui(() => Field<TextBox>(form, "txtAmount").Text = "0");
+        TestApp.Click(form, "btnSave_Click");
+        TestApp.Ui(() => Assert.NotEqual(DialogResult.OK, form.DialogResult));
+
+        form = TestApp.Ui(() => new Factor.DetailEditForm("کالا", 2, 100, 200, 0, 18, 218, "", 0, 0));
+        TestApp.Ui(() => Field<TextBox>(form, "txtTax").Text = "");
         TestApp.Click(form, "btnSave_Click");
         TestApp.Ui(() => Assert.NotEqual(DialogResult.OK, form.DialogResult));
     }

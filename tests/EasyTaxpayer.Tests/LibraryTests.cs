@@ -38,6 +38,11 @@ public class LibraryTests
         Assert.Equal(2000, UnitConverter.Convert(2, kilometer, meter));
         Assert.Equal("2000", UnitConverter.ConvertString(2, kilometer, meter));
         Assert.Equal(90, UnitConverter.Convert(1.5, hour, minute));
+
+        UnitConverter Unit(int group, string name) => UnitConverter.Units[group].Single(u => u.UnitName == name);
+        Assert.Equal(1, UnitConverter.Convert(1000, Unit(1, "Gram"), Unit(1, "Kilogram")), 6);
+        Assert.Equal(1000, UnitConverter.Convert(1, Unit(1, "Gram"), Unit(1, "Milligram")), 6);
+        Assert.Equal(9, UnitConverter.Convert(1, Unit(2, "Square Yard"), Unit(2, "Square Feet")), 6);
     }
 
     [Fact]

@@ -113,7 +113,12 @@ public class RecordsTests : IDisposable
         TestApp.Click(list, "tsbDelete_Click");
 
         Assert.Equal(new[] { "عدد" }, Rows(Field<ListView>(list, "lvMain"), 0));
+        Assert.Equal("1", TestApp.Ui(() => Field<ToolStripStatusLabel>(list, "lblTotalCount").Text));
         Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM tblUnits")));
+
+        TestApp.Ui(() => Field<ToolStripTextBox>(list, "tstSearch").Text = "متر");
+        Assert.Empty(Rows(Field<ListView>(list, "lvMain"), 0));
+        Assert.Equal("0", TestApp.Ui(() => Field<ToolStripStatusLabel>(list, "lblTotalCount").Text));
     }
 
     [Fact]

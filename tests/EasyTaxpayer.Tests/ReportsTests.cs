@@ -152,6 +152,19 @@ public class ReportsTests : IDisposable
         Report.AllFactorReportForm form = TestApp.Open<Report.AllFactorReportForm>();
         TestApp.Ui(() => Assert.Equal("گزارش کلیه فاکتور های فروش", form.Text));
 
+        // The customer group filter lists the selling persons with their addresses; a stop leaves the connection open.
+        string mark = Guid.NewGuid().ToString("N").Substring(0, 8);
+        TestApp.Ui(() => Utils.ExecuteNonQuery("INSERT INTO Person (PersonCode, PersonName, Address, IsSaleingPerson) VALUES (9101, 'شخص" + mark + "', 'تهران', 1)"));
+        Exception stop = Record.Exception(() => TestApp.Click(form, "cboDepartment_SelectedIndexChanged"));
+        TestApp.Ui(() =>
+        {
+            Connections.Local.Close();
+            Utils.ExecuteNonQuery("DELETE FROM Person WHERE PersonCode = 9101");
+        });
+        Assert.Null(stop);
+        TestApp.Ui(() => Assert.Contains(Field<ValdaLor.Controls.EasyCompletionToolStripComboBox>(form, "accountComboBox").Items.Cast<object>(),
+            i => i.ToString() == "شخص" + mark + "-تهران"));
+
         // F8, the received-invoices item, opens the buy invoice report.
         TestApp.Ui(() => TestApp.Field<ToolStripMenuItem>(main, "reportFactorDownMenuItem").PerformClick());
         form = TestApp.Open<Report.AllFactorReportForm>();
