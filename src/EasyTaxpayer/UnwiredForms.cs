@@ -1,4 +1,4 @@
-// Screens that only MainForm.2's handlers open, handlers that no menu item of the main window wires.
+// Screens that only MainForm.Menus' handlers open, handlers that no menu item of the main window wires.
 // Nothing in the source says what they show, so each is an empty window of its title.
 using ValdaLor.Forms;
 

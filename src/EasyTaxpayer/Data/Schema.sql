@@ -262,7 +262,7 @@ CREATE TABLE SignsDesc (ID INTEGER PRIMARY KEY AUTOINCREMENT, SignEnable BIT, Si
     Sign3 TEXT, Sign4 TEXT, SignDigitalEnable BIT, DescEnable BIT, [Desc] TEXT);
 
 -- part: reports (report forms' readable SQL; the invoice summary, Kardeks and reminder queries are hidden or broken)
--- PersonReportForm (Code, Title, Last, Legal, ...), AllFactorReportForm.4 (PersonCode, PersonName, Department,
+-- PersonReportForm (Code, Title, Last, Legal, ...), AllFactorReportForm.Handlers (PersonCode, PersonName, Department,
 -- IsSaleingPerson, Address) and ProductReportForm's Order edition (ID) read one Person table.
 CREATE TABLE Person (ID INTEGER PRIMARY KEY AUTOINCREMENT, Code INT, Title TEXT, Last BIT, Legal BIT,
     LetterShenasname TEXT, FatherName TEXT, PersonCode INT, PersonName TEXT, Department INT, IsSaleingPerson INT,
@@ -348,7 +348,7 @@ CREATE TABLE fpatBuyBackGoods (SN INT, buyBackID INT, goodsID INT, grade DOUBLE,
     amount DOUBLE, remark TEXT, bakAmount DOUBLE);
 -- SellAddQuickForm loads goods (Factor_Customer, the name kept encrypted with the row's own key and IV in
 -- Col10/Col11), persons (Factor_KindPerson) and the five payment-type buttons (Buy_Type rows of type 20); its
--- .4 piece reads a product just added and writes the store exit in the AccountingPlus and AS editions.
+-- Handlers piece reads a product just added and writes the store exit in the AccountingPlus and AS editions.
 CREATE TABLE Factor_Customer (Col1 INT, Col2 TEXT, Col3 TEXT, Col4 DOUBLE, Col5 TEXT, Col6 TEXT, Col7 DOUBLE,
     Col8 INT, Col10 TEXT, Col11 TEXT, Col12 DOUBLE, Col13 TEXT, Col14 TEXT, Col15 DOUBLE);
 CREATE TABLE Factor_KindPerson (Col1 INT, Col2 TEXT, Col5 TEXT, Col10 TEXT);

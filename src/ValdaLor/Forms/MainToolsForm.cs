@@ -5,7 +5,7 @@ using ValdaLor.ToolsUC;
 namespace ValdaLor.Forms;
 
 /// <summary>
-/// The tools window MainForm opens from the task bar (MainForm.2, HomeToolForm permission); no file in
+/// The tools window MainForm opens from the task bar (MainForm.Menus, HomeToolForm permission); no file in
 /// src holds it. Like GameToolsForm it is a tab per page: the ToolsUC pages for numbers, Shaba, Shaba
 /// check, units and time.
 /// </summary>

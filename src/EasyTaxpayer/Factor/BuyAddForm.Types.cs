@@ -35,7 +35,7 @@ namespace EasyTaxpayer.Factor
             }
         }
     
-        // Wired by the layout; their bodies stand only in BuyAddForm.5, another version left out.
+        // Wired by the layout; their bodies stand only in BuyAddForm.OtherVersion, another version left out.
         private void Itk9Kl49pfv(object sender, System.EventArgs e) { }
         private void rXQ9KeHweuJ(object sender, System.EventArgs e) { }
         private void tjl9KMvV4C7(object sender, System.EventArgs e) { }

@@ -362,7 +362,7 @@ namespace EasyTaxpayer.Factor
         private void KalaPasKharidToolStripMenuItem_Click(object sender, EventArgs e) { }
         private void SmartToolStripMenuItem_Click(object sender, EventArgs e) { }
         private void ToolStripButtonBarg_Click(object sender, EventArgs e) { }
-        // The heading-to-field map stands only in FactorListForm.5 (VerifyColumnName), which is left
+        // The heading-to-field map stands only in FactorListForm.OtherVersion (VerifyColumnName), which is left
         // out: its res_* captions and field names stand nowhere. No heading maps to a field.
         private string GetSortColumnName(string heading) { return ""; }
     }

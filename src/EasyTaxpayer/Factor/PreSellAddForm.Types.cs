@@ -154,7 +154,7 @@ namespace EasyTaxpayer.Factor
             return c.GroupName == innerPurchaseCompleteDescriptionBox2.Text;
         }
     
-        // Wired by the layout. The save and the header validation stand only in PreSellAddForm.2, another
+        // Wired by the layout. The save and the header validation stand only in PreSellAddForm.OtherVersion, another
         // version left out (its SQL lives in EasyTaxpayer.Code.Database constants found nowhere).
         private void btnOK_Click(object sender, System.EventArgs e) { }
         private void validator_ValidatePro(object sender, ValidateProEventArgs e) { }

@@ -228,7 +228,7 @@ namespace EasyTaxpayer.Factor
             return item.ProductName == CMB3_codeTitle2.Text;
         }
     
-        // Wired by the layout; their bodies stand only in ReturnAddForm.5, another version left out.
+        // Wired by the layout; their bodies stand only in ReturnAddForm.OtherVersion, another version left out.
         private void RDO1_2__t10N_CheckedChanged(object sender, EventArgs e) { }
         private void MTXT5_tax_TextChanged(object sender, EventArgs e) { }
         private void TXT13_surchargeR_TextChanged(object sender, EventArgs e) { }
