@@ -1,12 +1,13 @@
-// DatabaseAccess and StatusKind: the names AccessFormLookup gives the program's data access (DataAccess, through
-// its obfuscated name fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg) and its backup kinds. Its upgrade batches have the
+// DatabaseAccess and StatusKind: the names AccessFormLookup gives the program's data access (DataAccess) and its
+// backup kinds. Its upgrade batches have the
 // shape of the other upgrade steps (ClientManager.UpgradeDatabase, qQh3OBhnQaYQ2ugZNhW.UpgradeStartupAccess): a
 // backup of the data file (kind, suffix, log), the statements, then the connection closed in finally.
 namespace DataModule;
 
 using System.Data.OleDb;
+using EasyTaxpayer;
 
-internal class DatabaseAccess : fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg
+internal class DatabaseAccess : DataAccess
 {
     public static OleDbConnection StatusForm => Connection;
 

@@ -3,15 +3,15 @@ namespace DCjsdgh5FMNXLJDF8k9
     using System;
     using System.Data.OleDb;
     using System.IO;
+    using EasyTaxpayer;
     using ValdaLor.Classes;
     using ValdaLor.Code;
-    using fmodHYedG3vIvsrFfG5;
     using mDS7yi9RToVOr8Jc7FRd;
 
     /// <summary>
     /// 升级数据库相关方法，每个版本的升级方法都应该放在这个类里统一管理
     /// </summary>
-    internal partial class qQh3OBhnQaYQ2ugZNhW : O93J0LePctOs1eFmtcg
+    internal partial class qQh3OBhnQaYQ2ugZNhW : DataAccess
     {
         /// <summary>
         /// 这里应该写入所有数据库升级需要用到的临时变量，请勿删除
@@ -26,7 +26,7 @@ namespace DCjsdgh5FMNXLJDF8k9
         /// </summary>
         public static void i1yhAqWwXJ()
         {
-            string s_data_ver = O93J0LePctOs1eFmtcg.XlAM5FonN8();
+            string s_data_ver = DataAccess.GetStoredVersion();
             // When the stored version equals this one value, another version string is used in its
             // place for the checks below.
             if (s_data_ver == aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522326386))
@@ -35,19 +35,19 @@ namespace DCjsdgh5FMNXLJDF8k9
             }
             // Each check is independent and runs in order, so a single start can apply several of
             // these steps one after another.
-            if (O93J0LePctOs1eFmtcg.d2QMQRSehZ(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-290327379 ^ -290433981)))
+            if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-290327379 ^ -290433981)))
             {
                 ulHhxSCcrC();
             }
-            if (O93J0LePctOs1eFmtcg.d2QMQRSehZ(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306263828)))
+            if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306263828)))
             {
                 twyhyBjH7N();
             }
-            if (O93J0LePctOs1eFmtcg.d2QMQRSehZ(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -421842393)))
+            if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -421842393)))
             {
                 luQhV0TDvo();
             }
-            if (O93J0LePctOs1eFmtcg.d2QMQRSehZ(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321081469)))
+            if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321081469)))
             {
                 cvihSVuVwN();
             }
@@ -58,7 +58,7 @@ namespace DCjsdgh5FMNXLJDF8k9
         /// </summary>
         public static void h4lhrWIKIY()
         {
-            // The connection opened here is shared by the three steps below through A0nMluQHi2,
+            // The connection opened here is shared by the three steps below through Connection,
             // and it is closed after the last one.
             Utils.OpenConnection();
 
@@ -72,7 +72,7 @@ namespace DCjsdgh5FMNXLJDF8k9
             UpgradeStartupAccess();
 
             // 关闭数据库连接
-            O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
         }
 
         /// <summary>
@@ -82,7 +82,7 @@ namespace DCjsdgh5FMNXLJDF8k9
         {
             // 读取数据库中的版本信息
             string version = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-290327379 ^ -290433637);
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183510524), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183510524), DataAccess.Connection);
             try
             {
                 // ExecuteScalar returns null when the query gives no row, so ToString throws, the
@@ -90,12 +90,12 @@ namespace DCjsdgh5FMNXLJDF8k9
                 version = command.ExecuteScalar().ToString();
             }
             catch { }
-            if (O93J0LePctOs1eFmtcg.d2QMQRSehZ(version, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183510452)))
+            if (DataAccess.CheckNewVersionBool(version, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183510452)))
             {
                 bool missing = false;
                 // This query only probes for the newest table. Any exception, not only a missing
                 // table, is taken to mean the structure change has not been applied yet.
-                command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -213022950), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -213022950), DataAccess.Connection);
                 try
                 {
                     // 尝试使用最新的数据表，如果报错则继续，表示这个数据表尚未添加
@@ -108,10 +108,10 @@ namespace DCjsdgh5FMNXLJDF8k9
                 if (missing)
                 {
                     // 修改数据库结构
-                    O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183510352));
+                    DataAccess.setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183510352));
                     // These two statements run in this order on the same connection. Nothing rolls
                     // back the first if the second fails.
-                    O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -290949478));
+                    DataAccess.setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -290949478));
                 }
             }
         }
@@ -123,7 +123,7 @@ namespace DCjsdgh5FMNXLJDF8k9
         {
             // This default stands in whenever the version query throws or returns no row.
             string version = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1903225014 ^ 1903249792);
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736278693), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736278693), DataAccess.Connection);
             try
             {
                 // When the query fails or returns no row, version keeps the default set above, so
@@ -131,10 +131,10 @@ namespace DCjsdgh5FMNXLJDF8k9
                 version = command.ExecuteScalar().ToString();
             }
             catch { }
-            if (O93J0LePctOs1eFmtcg.d2QMQRSehZ(version, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-523651032 ^ -523756838)))
+            if (DataAccess.CheckNewVersionBool(version, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-523651032 ^ -523756838)))
             {
                 char[] separator = { '#' };
-                command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381363628), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381363628), DataAccess.Connection);
                 OleDbDataReader reader = command.ExecuteReader();
                 // The three Read calls assume three rows in a fixed order: first value,
                 // '#'-separated settings, then row-separated data. The return value of Read is
@@ -168,9 +168,9 @@ namespace DCjsdgh5FMNXLJDF8k9
                     rowSep + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1377605543 + -1450149701) ^ 1467106596) + fieldSep + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1831335048) + fieldSep + fieldSep + fieldSep + fieldSep + fieldSep + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(800672461 ^ 800648957) + fieldSep + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-2013173701 ^ 2013213684) + fieldSep;
                 // The insert only runs when the count is zero, so running this upgrade a second
                 // time adds no duplicate record.
-                if (Convert.ToInt32(O93J0LePctOs1eFmtcg.mWyezxbSBx(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1903225014 ^ 1903250568))) == 0)
+                if (Convert.ToInt32(DataAccess.getCommandString(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1903225014 ^ 1903250568))) == 0)
                 {
-                    O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1688578207 ^ -1688472630) + values + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169427773 ^ -169404027));
+                    DataAccess.setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1688578207 ^ -1688472630) + values + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169427773 ^ -169404027));
                 }
 
                 // Each copy overwrites its target. A failed copy is ignored, and later copies in
@@ -193,7 +193,7 @@ namespace DCjsdgh5FMNXLJDF8k9
         private static void UpgradeStartupAccess()
         {
             string version = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-954538416 ^ -954513562);
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997316097), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997316097), DataAccess.Connection);
             try
             {
                 // A null result or a failed query leaves version at the default above.
@@ -201,7 +201,7 @@ namespace DCjsdgh5FMNXLJDF8k9
             }
             catch { }
             // Every other version returns early, so the probe and the migration below are skipped.
-            if (!O93J0LePctOs1eFmtcg.d2QMQRSehZ(version, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87811152)))
+            if (!DataAccess.CheckNewVersionBool(version, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87811152)))
             {
                 return;
             }
@@ -210,7 +210,7 @@ namespace DCjsdgh5FMNXLJDF8k9
             bool missing = false;
             // This probe decides whether the access-rights change is still pending. Any error
             // counts as pending.
-            command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183509442), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183509442), DataAccess.Connection);
             try
             {
                 // 尝试使用最新的数据表，如果报错则继续，表示这个数据表尚未添加
@@ -225,15 +225,15 @@ namespace DCjsdgh5FMNXLJDF8k9
             if (missing)
             {
                 // 10 is the update kind of CreateBackup's suffix and name lists; BackupTypes names no member for it.
-                O93J0LePctOs1eFmtcg.vvtMY2Vsoq((BackupTypes)10, false);
-                O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747680577));
+                DataAccess.BackupData((BackupTypes)10, false);
+                DataAccess.setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747680577));
 
                 // 权限数据迁移
                 MigrateAccessRights();
 
                 // This statement runs only after MigrateAccessRights returns. An exception during
                 // migration leaves it unexecuted.
-                O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063651838));
+                DataAccess.setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063651838));
             }
         }
 
@@ -246,7 +246,7 @@ namespace DCjsdgh5FMNXLJDF8k9
             System.Collections.Generic.List<marVQx9uXbjh8Q9jd3hH> oldRights = new System.Collections.Generic.List<marVQx9uXbjh8Q9jd3hH>();
             // All old rows are buffered into a list first, so the reader is closed before the
             // insert statements run on the same connection.
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 140436444), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 140436444), DataAccess.Connection);
             OleDbDataReader reader = command.ExecuteReader();
             while (reader.Read())
             {
@@ -275,7 +275,7 @@ namespace DCjsdgh5FMNXLJDF8k9
                     // The counter is raised before use, so the first value written is 1 and values
                     // stay consecutive across the rights that do migrate.
                     migratedCount++;
-                    O93J0LePctOs1eFmtcg.KWYeCNFSnJ(string.Format(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239098377), migratedCount, oldRight.fds9uaEHOZF, accessForm.Id, accessForm.Tag, 1));
+                    DataAccess.setCommand(string.Format(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239098377), migratedCount, oldRight.fds9uaEHOZF, accessForm.Id, accessForm.Tag, 1));
                 }
             }
         }

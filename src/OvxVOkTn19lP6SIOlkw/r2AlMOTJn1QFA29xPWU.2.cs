@@ -1,6 +1,5 @@
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using fmodHYedG3vIvsrFfG5;
 using JA2vALMzwF8eWaHVwvu;
 using mDS7yi9RToVOr8Jc7FRd;
 using System.Collections.Generic;
@@ -76,7 +75,7 @@ namespace OvxVOkTn19lP6SIOlkw
 			List<eyAZCo9a2SDyUJAWDOOZ> items = new List<eyAZCo9a2SDyUJAWDOOZ>();
 			// The query is built by concatenating cid as an int. Because cid is numeric, no text
 			// from outside is spliced into the SQL.
-			OleDbCommand command = new OleDbCommand(query, O93J0LePctOs1eFmtcg.A0nMluQHi2);
+			OleDbCommand command = new OleDbCommand(query, EasyTaxpayer.DataAccess.Connection);
 			OleDbDataReader reader = command.ExecuteReader();
 			while (reader.Read())
 			{
@@ -218,7 +217,7 @@ namespace OvxVOkTn19lP6SIOlkw
 				Str.kgV9RaqNnpX(-1804261329 - -94669506 ^ -1709479393), condition,
 				Str.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69576703), cid.ToString()
 			});
-			OleDbCommand totalCommand = new OleDbCommand(query, O93J0LePctOs1eFmtcg.A0nMluQHi2);
+			OleDbCommand totalCommand = new OleDbCommand(query, EasyTaxpayer.DataAccess.Connection);
 			reader = totalCommand.ExecuteReader();
 			// The result of Read is not checked. If no totals row exists for cid, the column reads
 			// that follow throw.

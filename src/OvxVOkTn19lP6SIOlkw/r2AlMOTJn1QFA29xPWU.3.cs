@@ -1,7 +1,6 @@
 using System.Data.OleDb;
 using ValdaLor.Code;
 using wTsb7claefxbfDuGoWr;
-using fmodHYedG3vIvsrFfG5;
 
 namespace OvxVOkTn19lP6SIOlkw
 {
@@ -33,7 +32,7 @@ namespace OvxVOkTn19lP6SIOlkw
                 // 3 or 19 leaves sql empty, so the command fails when executed.
                 sql = "SELECT * FROM O_TaxBurdenDTO WHERE Id = " + id;
             }
-            OleDbCommand cmd = new OleDbCommand(sql, O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand cmd = new OleDbCommand(sql, EasyTaxpayer.DataAccess.Connection);
 
             OleDbDataReader oleDbDataReader = cmd.ExecuteReader();
 

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using static ValdaLor.Classes.Constants;
 using ValdaLor.Forms;
 using ValdaLor.Classes;
-using DataAccess = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg;
 using Str = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm;
 
 namespace l36nlXsJaviQptS9aYI
@@ -515,7 +514,7 @@ namespace l36nlXsJaviQptS9aYI
 			// every record this import creates, so new IDs run on from the seed: a seed of 40
 			// gives 41, 42, … in row order. If the query throws, or its result is not an int, the
 			// empty catch keeps the seed at 0 and the first new ID becomes 1.
-			OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639542144), DataAccess.A0nMluQHi2);
+			OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639542144), EasyTaxpayer.DataAccess.Connection);
 			int NextStockCategory = 0;
 			try
 			{
@@ -525,7 +524,7 @@ namespace l36nlXsJaviQptS9aYI
 			{
 			}
 			int NextStockCost = 0;
-			command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798422781), DataAccess.A0nMluQHi2);
+			command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798422781), EasyTaxpayer.DataAccess.Connection);
 			try
 			{
 				NextStockCost = (int)command.ExecuteScalar();
@@ -534,7 +533,7 @@ namespace l36nlXsJaviQptS9aYI
 			{
 			}
 			int NextStage = 0;
-			command = new OleDbCommand(Str.kgV9RaqNnpX(398983036 ^ 398838726), DataAccess.A0nMluQHi2);
+			command = new OleDbCommand(Str.kgV9RaqNnpX(398983036 ^ 398838726), EasyTaxpayer.DataAccess.Connection);
 			try
 			{
 				NextStage = (int)command.ExecuteScalar();
@@ -543,7 +542,7 @@ namespace l36nlXsJaviQptS9aYI
 			{
 			}
 			int NextPayer = 0;
-			command = new OleDbCommand(Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165835167), DataAccess.A0nMluQHi2);
+			command = new OleDbCommand(Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165835167), EasyTaxpayer.DataAccess.Connection);
 			try
 			{
 				NextPayer = (int)command.ExecuteScalar();
@@ -568,7 +567,7 @@ namespace l36nlXsJaviQptS9aYI
 						}
 						else
 						{
-							command = new OleDbCommand(Str.kgV9RaqNnpX(638049983 ^ 637922289), DataAccess.A0nMluQHi2);
+							command = new OleDbCommand(Str.kgV9RaqNnpX(638049983 ^ 637922289), EasyTaxpayer.DataAccess.Connection);
 							command.Parameters.AddWithValue(Str.kgV9RaqNnpX(689304853 ^ 689422507), (string)rows[index].Values[5]);
 							dataReader = command.ExecuteReader();
 							if (dataReader.HasRows)
@@ -588,7 +587,7 @@ namespace l36nlXsJaviQptS9aYI
 							if (Payer == 0)
 							{
 								NextPayer++;
-								command = new OleDbCommand(Str.kgV9RaqNnpX(-2106906013 ^ -2107039865), DataAccess.A0nMluQHi2);
+								command = new OleDbCommand(Str.kgV9RaqNnpX(-2106906013 ^ -2107039865), EasyTaxpayer.DataAccess.Connection);
 								command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-169632058 ^ -169760600), NextPayer);
 								command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-579709162 >> 2 ^ -144793477), (string)rows[index].Values[5]);
 								command.ExecuteNonQuery();
@@ -605,7 +604,7 @@ namespace l36nlXsJaviQptS9aYI
 						{
 							// The category has to be resolved before the cost, because the cost
 							// lookup and the cost insert both use StockCategory.
-							command = new OleDbCommand(Str.kgV9RaqNnpX(~1688578207 ^ -1688729606), DataAccess.A0nMluQHi2);
+							command = new OleDbCommand(Str.kgV9RaqNnpX(~1688578207 ^ -1688729606), EasyTaxpayer.DataAccess.Connection);
 							command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1829338223 ^ 1829448997), (string)rows[index].Values[0]);
 							dataReader = command.ExecuteReader();
 							if (dataReader.HasRows)
@@ -621,7 +620,7 @@ namespace l36nlXsJaviQptS9aYI
 							if (StockCategory == 0)
 							{
 								NextStockCategory++;
-								command = new OleDbCommand(Str.kgV9RaqNnpX(792467349 ^ 792610309), DataAccess.A0nMluQHi2);
+								command = new OleDbCommand(Str.kgV9RaqNnpX(792467349 ^ 792610309), EasyTaxpayer.DataAccess.Connection);
 								command.Parameters.AddWithValue(Str.kgV9RaqNnpX(638049983 ^ 637897941), NextStockCategory);
 								command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969175556), (string)rows[index].Values[0]);
 								command.ExecuteNonQuery();
@@ -636,7 +635,7 @@ namespace l36nlXsJaviQptS9aYI
 						{
 							// The cost is matched by its name and the category together, so the
 							// same cost name under two categories becomes two separate records.
-							command = new OleDbCommand(Str.kgV9RaqNnpX(-169632058 ^ -169751478), DataAccess.A0nMluQHi2);
+							command = new OleDbCommand(Str.kgV9RaqNnpX(-169632058 ^ -169751478), EasyTaxpayer.DataAccess.Connection);
 							command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165812195), (string)rows[index].Values[1]);
 							command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1454333678 << 2 ^ 1522477522), StockCategory);
 							dataReader = command.ExecuteReader();
@@ -653,7 +652,7 @@ namespace l36nlXsJaviQptS9aYI
 							if (StockCost == 0)
 							{
 								NextStockCost++;
-								command = new OleDbCommand(Str.kgV9RaqNnpX(-1427746452 >> 1 ^ -713983230), DataAccess.A0nMluQHi2);
+								command = new OleDbCommand(Str.kgV9RaqNnpX(-1427746452 >> 1 ^ -713983230), EasyTaxpayer.DataAccess.Connection);
 								command.Parameters.AddWithValue(Str.kgV9RaqNnpX(~1688578207 ^ -1688730660), NextStockCost);
 								command.Parameters.AddWithValue(Str.kgV9RaqNnpX(389814765 ^ 389958299), (string)rows[index].Values[1]);
 								command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1829338223 ^ 1829449221), StockCategory);
@@ -663,7 +662,7 @@ namespace l36nlXsJaviQptS9aYI
 						}
 						// Stage is looked up by the text in column 2 and the resolved StockCost. A
 						// result of 0 means "insert new"; any other value names the row to update.
-						command = new OleDbCommand(Str.kgV9RaqNnpX(398983036 ^ 398830502), DataAccess.A0nMluQHi2);
+						command = new OleDbCommand(Str.kgV9RaqNnpX(398983036 ^ 398830502), EasyTaxpayer.DataAccess.Connection);
 						command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-290327379 ^ -290208865), (string)rows[index].Values[2]);
 						command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1877128828 ^ -1877009096), StockCost);
 						dataReader = command.ExecuteReader();
@@ -687,17 +686,17 @@ namespace l36nlXsJaviQptS9aYI
 						// row Ignored. Each one passes Stage, so it can tell the current record
 						// apart from a different one. An empty cell skips its check.
 						if ((string)rows[index].Values[3] != ""
-							&& DataAccess.zpUe0pt0Iv(Str.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057007661), Str.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784199790), (string)rows[index].Values[3], Str.kgV9RaqNnpX(1424633563 ^ 1424497045), Stage, true))
+							&& EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057007661), Str.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784199790), (string)rows[index].Values[3], Str.kgV9RaqNnpX(1424633563 ^ 1424497045), Stage, true))
 						{
 							rows[index].AddResult = AddDBResult.Ignored;
 						}
 						else if ((string)rows[index].Values[4] != ""
-							&& DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(-579709162 >> 2 ^ -144792927), Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395119618), (string)rows[index].Values[4], Str.kgV9RaqNnpX(301366700 ^ 301222406), (string)rows[index].Values[4], Str.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639519724), Stage, true))
+							&& EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(-579709162 >> 2 ^ -144792927), Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395119618), (string)rows[index].Values[4], Str.kgV9RaqNnpX(301366700 ^ 301222406), (string)rows[index].Values[4], Str.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639519724), Stage, true))
 						{
 							rows[index].AddResult = AddDBResult.Ignored;
 						}
 						else if ((string)rows[index].Values[10] != ""
-							&& DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(134044086 ^ 134180562), Str.kgV9RaqNnpX(-831125425 ^ -831242285), (string)rows[index].Values[10], Str.kgV9RaqNnpX(-1024794260 ^ -1024928058), (string)rows[index].Values[10], Str.kgV9RaqNnpX(-1873149943 ^ -1873266873), Stage, true))
+							&& EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(134044086 ^ 134180562), Str.kgV9RaqNnpX(-831125425 ^ -831242285), (string)rows[index].Values[10], Str.kgV9RaqNnpX(-1024794260 ^ -1024928058), (string)rows[index].Values[10], Str.kgV9RaqNnpX(-1873149943 ^ -1873266873), Stage, true))
 						{
 							rows[index].AddResult = AddDBResult.Ignored;
 						}
@@ -711,7 +710,7 @@ namespace l36nlXsJaviQptS9aYI
 							// The counter is raised before the insert, so NextStage holds the ID
 							// of the record just written.
 							NextStage++;
-							command = new OleDbCommand(Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165810481), DataAccess.A0nMluQHi2);
+							command = new OleDbCommand(Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165810481), EasyTaxpayer.DataAccess.Connection);
 
 							// OLE DB binds parameters by position and ignores their names, so the
 							// order of these AddWithValue calls must match the placeholder order
@@ -743,7 +742,7 @@ namespace l36nlXsJaviQptS9aYI
 						{
 							// On update the fields are bound in the same order as the insert, and
 							// Stage is added last to pick the row to change.
-							command = new OleDbCommand(Str.kgV9RaqNnpX(301366700 ^ 301213588), DataAccess.A0nMluQHi2);
+							command = new OleDbCommand(Str.kgV9RaqNnpX(301366700 ^ 301213588), EasyTaxpayer.DataAccess.Connection);
 
 							command.Parameters.AddWithValue(Str.kgV9RaqNnpX(~-1046317315 ^ 1046462000), (string)rows[index].Values[2]);
 							command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969154408), (string)rows[index].Values[3]);
@@ -779,7 +778,7 @@ namespace l36nlXsJaviQptS9aYI
 			}
 			// The shared connection is closed after every row has been handled. The method returns
 			// true whatever the results of the rows were.
-			DataAccess.A0nMluQHi2.Close();
+			EasyTaxpayer.DataAccess.Connection.Close();
 			return true;
 		}
 
@@ -795,7 +794,7 @@ namespace l36nlXsJaviQptS9aYI
             int Stage = 0;
             ValdaLor.Code.Utils.OpenConnection();
             OleDbDataReader dataReader;
-            OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(1454333678 << 2 ^ 1522480226), DataAccess.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(1454333678 << 2 ^ 1522480226), EasyTaxpayer.DataAccess.Connection);
             int NextStockCategory = 0;
             try
             {
@@ -805,7 +804,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextStockCost = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(-1016080126 << 4 ^ 922730526), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(-1016080126 << 4 ^ 922730526), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextStockCost = (int)command.ExecuteScalar();
@@ -814,7 +813,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextStage = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69552653), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69552653), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextStage = (int)command.ExecuteScalar();
@@ -823,7 +822,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextPayer = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(1892821475 << 2 ^ -1018523002), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(1892821475 << 2 ^ -1018523002), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextPayer = (int)command.ExecuteScalar();
@@ -834,7 +833,7 @@ namespace l36nlXsJaviQptS9aYI
             // The foreign-currency counter starts from its own scalar query and falls back to 0
             // the same way the others do.
             int ForeignCurrencyRate = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1449818423) ^ -1449666373), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1449818423) ^ -1449666373), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 ForeignCurrencyRate = (int)command.ExecuteScalar();
@@ -845,7 +844,7 @@ namespace l36nlXsJaviQptS9aYI
             // InventoryType defaults to 1 when the query returns no rows. A value that does not
             // parse as an int throws here, outside the per-row try, and stops the whole import.
             int InventoryType = 1;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(-1661614910 ^ -1661494764), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(-1661614910 ^ -1661494764), EasyTaxpayer.DataAccess.Connection);
 			dataReader = command.ExecuteReader();
 			if (dataReader.HasRows)
 			{
@@ -866,7 +865,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(1903225014 ^ 1903353336), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(1903225014 ^ 1903353336), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(897139590 ^ 897283640), (string)rows[index].Values[5]);
                             dataReader = command.ExecuteReader();
                             if (dataReader.HasRows)
@@ -882,7 +881,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (Payer == 0)
                             {
                                 NextPayer++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(2068499489 ^ 2068380101), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(2068499489 ^ 2068380101), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-387193080 ^ -387329690), NextPayer);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798397309), (string)rows[index].Values[5]);
                                 command.ExecuteNonQuery();
@@ -895,7 +894,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(-1009884075 ^ -1010027313), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(-1009884075 ^ -1010027313), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1202682982 >> 1 ^ -601223033), (string)rows[index].Values[0]);
                             dataReader = command.ExecuteReader();
 
@@ -912,7 +911,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (StockCategory == 0)
                             {
                                 NextStockCategory++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(~-1943681907 ^ 1943562978), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(~-1943681907 ^ 1943562978), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-652837429 >> 4 ^ -40684106), NextStockCategory);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(113631615 ^ 113750069), (string)rows[index].Values[0]);
                                 command.ExecuteNonQuery();
@@ -925,7 +924,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(10044955 ^ 10163351), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(10044955 ^ 10163351), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1105475957 ^ 1105619459), (string)rows[index].Values[1]);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-487238272 - -305327631) ^ -181792283), StockCategory);
                             dataReader = command.ExecuteReader();
@@ -943,7 +942,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (StockCost == 0)
                             {
                                 NextStockCost++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(779467068 ^ 779610760), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(779467068 ^ 779610760), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1427746452 >> 1 ^ -713982966), NextStockCost);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(1219332125 - -2030293457) ^ -1045230952), (string)rows[index].Values[1]);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(87703860 ^ 87561054), StockCategory);
@@ -951,7 +950,7 @@ namespace l36nlXsJaviQptS9aYI
                                 StockCost = NextStockCost;
                             }
                         }
-                        command = new OleDbCommand(Str.kgV9RaqNnpX(-1016080126 << 4 ^ 922731770), DataAccess.A0nMluQHi2);
+                        command = new OleDbCommand(Str.kgV9RaqNnpX(-1016080126 << 4 ^ 922731770), EasyTaxpayer.DataAccess.Connection);
                         command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1427746452 >> 1 ^ -714006652), (string)rows[index].Values[2]);
                         command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1727221994 ^ 1727071318), StockCost);
                         dataReader = command.ExecuteReader();
@@ -986,17 +985,17 @@ namespace l36nlXsJaviQptS9aYI
                         rows[index].Values[4] = ((string)rows[index].Values[4]).Replace(StringTools.AddHiddenChar(), "");
                         rows[index].Values[10] = ((string)rows[index].Values[10]).Replace(StringTools.AddHiddenChar(), "");
                         if ((string)rows[index].Values[3] != ""
-                            && DataAccess.zpUe0pt0Iv(Str.kgV9RaqNnpX(-626495939 ^ -626370215), Str.kgV9RaqNnpX(-1205666649 ^ -1205810215), (string)rows[index].Values[3], Str.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183743486), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(-626495939 ^ -626370215), Str.kgV9RaqNnpX(-1205666649 ^ -1205810215), (string)rows[index].Values[3], Str.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183743486), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
                         else if ((string)rows[index].Values[4] != ""
-                            && DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(-831125425 ^ -831242453), Str.kgV9RaqNnpX(~-2013173701 ^ 2013044824), (string)rows[index].Values[4], Str.kgV9RaqNnpX(389814765 ^ 389951047), (string)rows[index].Values[4], Str.kgV9RaqNnpX(689304853 ^ 689422939), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(-831125425 ^ -831242453), Str.kgV9RaqNnpX(~-2013173701 ^ 2013044824), (string)rows[index].Values[4], Str.kgV9RaqNnpX(389814765 ^ 389951047), (string)rows[index].Values[4], Str.kgV9RaqNnpX(689304853 ^ 689422939), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
                         else if ((string)rows[index].Values[10] != ""
-                            && DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(1829338223 ^ 1829456651), Str.kgV9RaqNnpX(1126625654 ^ 1126483690), (string)rows[index].Values[10], Str.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747839825), (string)rows[index].Values[10], Str.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1891732426), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(1829338223 ^ 1829456651), Str.kgV9RaqNnpX(1126625654 ^ 1126483690), (string)rows[index].Values[10], Str.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747839825), (string)rows[index].Values[10], Str.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1891732426), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
@@ -1008,7 +1007,7 @@ namespace l36nlXsJaviQptS9aYI
                         else if (Stage == 0)
                         {
                             NextStage++;
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(134044086 ^ 134153938), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(134044086 ^ 134153938), EasyTaxpayer.DataAccess.Connection);
 
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747842293), NextStage);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(897139590 ^ 897283252), (string)rows[index].Values[2]);
@@ -1034,7 +1033,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (FC != 0 || FCID != "" || FCRate != 0 || Weight != 1000)
                             {
                                 ForeignCurrencyRate++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(-1411070441 ^ -1410947699), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(-1411070441 ^ -1410947699), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(~-1046317315 ^ 1046473888), ForeignCurrencyRate);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(252820772 - -1247354900) ^ 1500035324), InventoryType);
                                 // The currency record is linked to the stage that was just
@@ -1050,7 +1049,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else if (overwrite)
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418749680), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418749680), EasyTaxpayer.DataAccess.Connection);
 
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418148948), (string)rows[index].Values[2]);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(134044086 ^ 134178192), (string)rows[index].Values[3]);
@@ -1075,7 +1074,7 @@ namespace l36nlXsJaviQptS9aYI
                                 int FCRowID = 0;
                                 // The filter is built by joining InventoryType and Stage into the
                                 // command text. Both are ints, so the text only ever holds digits.
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(-626495939 ^ -626391979) + InventoryType.ToString() + Str.kgV9RaqNnpX(-1873149943 ^ -1873253651) + Stage.ToString(), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(-626495939 ^ -626391979) + InventoryType.ToString() + Str.kgV9RaqNnpX(-1873149943 ^ -1873253651) + Stage.ToString(), EasyTaxpayer.DataAccess.Connection);
                                 dataReader = command.ExecuteReader();
                                 if (dataReader.HasRows)
                                 {
@@ -1089,7 +1088,7 @@ namespace l36nlXsJaviQptS9aYI
                                 if (FCRowID == 0)
                                 {
                                     ForeignCurrencyRate++;
-                                    command = new OleDbCommand(Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165816079), DataAccess.A0nMluQHi2);
+                                    command = new OleDbCommand(Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165816079), EasyTaxpayer.DataAccess.Connection);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(~-2013173701 ^ 2013065830), ForeignCurrencyRate);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1498465706 ^ 1498587246), InventoryType);
                                     // This insert links to Stage, the existing record being
@@ -1103,7 +1102,7 @@ namespace l36nlXsJaviQptS9aYI
                                 }
                                 else
                                 {
-                                    command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969164900), DataAccess.A0nMluQHi2);
+                                    command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969164900), EasyTaxpayer.DataAccess.Connection);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418128062), FC);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(~2117051303 ^ -2116928934), FCRate);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1873149943 ^ -1873254865), Weight);
@@ -1127,7 +1126,7 @@ namespace l36nlXsJaviQptS9aYI
                     }
                 }
             }
-            DataAccess.A0nMluQHi2.Close();
+            EasyTaxpayer.DataAccess.Connection.Close();
             return true;
         }
 
@@ -1143,7 +1142,7 @@ namespace l36nlXsJaviQptS9aYI
             int Stage = 0;
             ValdaLor.Code.Utils.OpenConnection();
             OleDbDataReader dataReader;
-            OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(-1058311611 ^ -1058456161), DataAccess.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(-1058311611 ^ -1058456161), EasyTaxpayer.DataAccess.Connection);
             int NextStockCategory = 0;
             try
             {
@@ -1153,7 +1152,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextStockCost = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(-290327379 ^ -290216813), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(-290327379 ^ -290216813), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextStockCost = (int)command.ExecuteScalar();
@@ -1162,7 +1161,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextStage = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195256165), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195256165), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextStage = (int)command.ExecuteScalar();
@@ -1171,7 +1170,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextPayer = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(-832449603 << 4 ^ -434172198), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(-832449603 << 4 ^ -434172198), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextPayer = (int)command.ExecuteScalar();
@@ -1180,7 +1179,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int ForeignCurrencyRate = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(1185557651 ^ 1185444577), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(1185557651 ^ 1185444577), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 ForeignCurrencyRate = (int)command.ExecuteScalar();
@@ -1189,7 +1188,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int InventoryType = 1;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(779467068 ^ 779610090), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(779467068 ^ 779610090), EasyTaxpayer.DataAccess.Connection);
 			dataReader = command.ExecuteReader();
 			if (dataReader.HasRows)
 			{
@@ -1210,7 +1209,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(87703860 ^ 87585914), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(87703860 ^ 87585914), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578755362), (string)rows[index].Values[5]);
                             dataReader = command.ExecuteReader();
                             if (dataReader.HasRows)
@@ -1226,7 +1225,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (Payer == 0)
                             {
                                 NextPayer++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(~2117051303 ^ -2116916804), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(~2117051303 ^ -2116916804), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(897139590 ^ 897283560), NextPayer);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1424633563 ^ 1424497509), (string)rows[index].Values[5]);
                                 command.ExecuteNonQuery();
@@ -1239,7 +1238,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(~-556215268 ^ 556104569), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(~-556215268 ^ 556104569), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057017347), (string)rows[index].Values[0]);
                             dataReader = command.ExecuteReader();
 
@@ -1256,7 +1255,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (StockCategory == 0)
                             {
                                 NextStockCategory++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(412483290)) ^ -412593994), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(412483290)) ^ -412593994), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1411070441 ^ -1410952067), NextStockCategory);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(877042967 ^ 876923997), (string)rows[index].Values[0]);
                                 command.ExecuteNonQuery();
@@ -1269,7 +1268,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31444729), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31444729), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(821390274 ^ 821508276), (string)rows[index].Values[1]);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1903225014 ^ 1903344348), StockCategory);
                             dataReader = command.ExecuteReader();
@@ -1287,7 +1286,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (StockCost == 0)
                             {
                                 NextStockCost++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(-1238528071 ^ -1238377459), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(-1238528071 ^ -1238377459), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(~-1011664942 ^ 1011784849), NextStockCost);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(351005270 ^ 350861600), (string)rows[index].Values[1]);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969175332), StockCategory);
@@ -1295,7 +1294,7 @@ namespace l36nlXsJaviQptS9aYI
                                 StockCost = NextStockCost;
                             }
                         }
-                        command = new OleDbCommand(Str.kgV9RaqNnpX(~290859981 ^ -290750232), DataAccess.A0nMluQHi2);
+                        command = new OleDbCommand(Str.kgV9RaqNnpX(~290859981 ^ -290750232), EasyTaxpayer.DataAccess.Connection);
                         command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1105475957 ^ 1105595975), (string)rows[index].Values[2]);
                         command.Parameters.AddWithValue(Str.kgV9RaqNnpX(922532578 ^ 922676830), StockCost);
                         dataReader = command.ExecuteReader();
@@ -1330,17 +1329,17 @@ namespace l36nlXsJaviQptS9aYI
                         rows[index].Values[4] = ((string)rows[index].Values[4]).Replace(StringTools.AddHiddenChar(), "");
                         rows[index].Values[8] = ((string)rows[index].Values[8]).Replace(StringTools.AddHiddenChar(), "");
                         if ((string)rows[index].Values[3] != ""
-                            && DataAccess.zpUe0pt0Iv(Str.kgV9RaqNnpX(unchecked(~2117051303) ^ -2116916420), Str.kgV9RaqNnpX(-735261332 ^ -735118830), (string)rows[index].Values[3], Str.kgV9RaqNnpX(2036036656 ^ 2035893118), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(unchecked(~2117051303) ^ -2116916420), Str.kgV9RaqNnpX(-735261332 ^ -735118830), (string)rows[index].Values[3], Str.kgV9RaqNnpX(2036036656 ^ 2035893118), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
                         else if ((string)rows[index].Values[4] != ""
-                            && DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(-1202682982 >> 1 ^ -601196887), Str.kgV9RaqNnpX(-290327379 ^ -290208975), (string)rows[index].Values[4], Str.kgV9RaqNnpX(-387193080 ^ -387329886), (string)rows[index].Values[4], Str.kgV9RaqNnpX(1956822186 << 1 ^ -381202918), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(-1202682982 >> 1 ^ -601196887), Str.kgV9RaqNnpX(-290327379 ^ -290208975), (string)rows[index].Values[4], Str.kgV9RaqNnpX(-387193080 ^ -387329886), (string)rows[index].Values[4], Str.kgV9RaqNnpX(1956822186 << 1 ^ -381202918), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
                         else if ((string)rows[index].Values[8] != ""
-                            && DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(2136201073 ^ 2136072213), Str.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747839847), (string)rows[index].Values[8], Str.kgV9RaqNnpX(1498465706 ^ 1498608128), (string)rows[index].Values[8], Str.kgV9RaqNnpX(-579709162 >> 2 ^ -144792949), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(2136201073 ^ 2136072213), Str.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747839847), (string)rows[index].Values[8], Str.kgV9RaqNnpX(1498465706 ^ 1498608128), (string)rows[index].Values[8], Str.kgV9RaqNnpX(-579709162 >> 2 ^ -144792949), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
@@ -1352,7 +1351,7 @@ namespace l36nlXsJaviQptS9aYI
                         else if (Stage == 0)
                         {
                             NextStage++;
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(799776955 ^ 799657063), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(799776955 ^ 799657063), EasyTaxpayer.DataAccess.Connection);
 
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1155296156 >> 2 ^ -288696041), NextStage);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(2136201073 ^ 2136072259), (string)rows[index].Values[2]);
@@ -1371,7 +1370,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (FC != 0 || FCID != "" || FCRate != 0 || Weight != 1000)
                             {
                                 ForeignCurrencyRate++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(515923684 << 2 ^ 2063800330), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(515923684 << 2 ^ 2063800330), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183755026), ForeignCurrencyRate);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(1105475957 ^ 1105616049), InventoryType);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(1219332125 - -2030293457) ^ -1045207584), NextStage);
@@ -1385,7 +1384,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else if (overwrite)
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(-1024794260 ^ -1024946634), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(-1024794260 ^ -1024946634), EasyTaxpayer.DataAccess.Connection);
 
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(301366700 ^ 301222558), (string)rows[index].Values[2]);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-2106906013 ^ -2107042235), (string)rows[index].Values[3]);
@@ -1400,7 +1399,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (FC != 0 || FCID != "" || FCRate != 0 || Weight != 1000)
                             {
                                 int FCRowID = 0;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(-1804336226 >> 4 ^ -112907695) + InventoryType.ToString() + Str.kgV9RaqNnpX(1956822186 << 1 ^ -381217872) + Stage.ToString(), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(-1804336226 >> 4 ^ -112907695) + InventoryType.ToString() + Str.kgV9RaqNnpX(1956822186 << 1 ^ -381217872) + Stage.ToString(), EasyTaxpayer.DataAccess.Connection);
                                 dataReader = command.ExecuteReader();
                                 if (dataReader.HasRows)
                                 {
@@ -1411,7 +1410,7 @@ namespace l36nlXsJaviQptS9aYI
                                 if (FCRowID == 0)
                                 {
                                     ForeignCurrencyRate++;
-                                    command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(~1688578207) ^ -1688718086), DataAccess.A0nMluQHi2);
+                                    command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(~1688578207) ^ -1688718086), EasyTaxpayer.DataAccess.Connection);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(638049983 ^ 637909789), ForeignCurrencyRate);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(-1877128828 ^ -1877005248), InventoryType);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673549993), Stage);
@@ -1423,7 +1422,7 @@ namespace l36nlXsJaviQptS9aYI
                                 }
                                 else
                                 {
-                                    command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969164900), DataAccess.A0nMluQHi2);
+                                    command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969164900), EasyTaxpayer.DataAccess.Connection);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-525134180 << 5) ^ 375436888), FC);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(140462912 ^ 140324162), FCRate);
                                     command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-169427773) ^ -169551131), Weight);
@@ -1447,7 +1446,7 @@ namespace l36nlXsJaviQptS9aYI
                     }
                 }
             }
-            DataAccess.A0nMluQHi2.Close();
+            EasyTaxpayer.DataAccess.Connection.Close();
             return true;
         }
 
@@ -1462,7 +1461,7 @@ namespace l36nlXsJaviQptS9aYI
             int Stage = 0;
             ValdaLor.Code.Utils.OpenConnection();
             OleDbDataReader dataReader;
-            OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1877128828) ^ -1877002220), DataAccess.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1877128828) ^ -1877002220), EasyTaxpayer.DataAccess.Connection);
             int NextStockCategory = 0;
             try
             {
@@ -1472,7 +1471,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextStockCost = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(252993003 ^ 253104689), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(252993003 ^ 253104689), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextStockCost = (int)command.ExecuteScalar();
@@ -1481,7 +1480,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextStage = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195256165), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195256165), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextStage = (int)command.ExecuteScalar();
@@ -1490,7 +1489,7 @@ namespace l36nlXsJaviQptS9aYI
             {
             }
             int NextPayer = 0;
-            command = new OleDbCommand(Str.kgV9RaqNnpX(589613812 ^ 589758462), DataAccess.A0nMluQHi2);
+            command = new OleDbCommand(Str.kgV9RaqNnpX(589613812 ^ 589758462), EasyTaxpayer.DataAccess.Connection);
             try
             {
                 NextPayer = (int)command.ExecuteScalar();
@@ -1512,7 +1511,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1865058428) ^ -1864940854), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1865058428) ^ -1864940854), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(1727221994 ^ 1727096148)), (string)rows[index].Values[3]);
                             dataReader = command.ExecuteReader();
                             if (dataReader.HasRows)
@@ -1528,7 +1527,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (Payer == 0)
                             {
                                 NextPayer++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1865058428) ^ -1864940960), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1865058428) ^ -1864940960), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639519436), NextPayer);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(1219332125 - -2030293457) ^ -1045205936), (string)rows[index].Values[3]);
                                 command.ExecuteNonQuery();
@@ -1541,7 +1540,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1804336226 >> 4) ^ -112905759), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-1804336226 >> 4) ^ -112905759), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(2136201073 ^ 2136057121), (string)rows[index].Values[0]);
                             dataReader = command.ExecuteReader();
 
@@ -1558,7 +1557,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (StockCategory == 0)
                             {
                                 NextStockCategory++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-831125425) ^ -831227339), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(-831125425) ^ -831227339), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(~-2013173701 ^ 2013062346), NextStockCategory);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-(412483290)) ^ -412585098), (string)rows[index].Values[0]);
                                 command.ExecuteNonQuery();
@@ -1571,7 +1570,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(-525134180 << 5 ^ 375431330), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(-525134180 << 5 ^ 375431330), EasyTaxpayer.DataAccess.Connection);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-670686362) ^ -670797268), (string)rows[index].Values[1]);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-169427773) ^ -169553971), StockCategory);
                             dataReader = command.ExecuteReader();
@@ -1589,7 +1588,7 @@ namespace l36nlXsJaviQptS9aYI
                             if (StockCost == 0)
                             {
                                 NextStockCost++;
-                                command = new OleDbCommand(Str.kgV9RaqNnpX(624856607 << 3 ^ 703988984), DataAccess.A0nMluQHi2);
+                                command = new OleDbCommand(Str.kgV9RaqNnpX(624856607 << 3 ^ 703988984), EasyTaxpayer.DataAccess.Connection);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-530486535) ^ -530368365), NextStockCost);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(252820772 - -1247354900) ^ 1500023922), (string)rows[index].Values[1]);
                                 command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(1434760442 + 1317798448) ^ -1542274012), StockCategory);
@@ -1597,7 +1596,7 @@ namespace l36nlXsJaviQptS9aYI
                                 StockCost = NextStockCost;
                             }
                         }
-                        command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673564583), DataAccess.A0nMluQHi2);
+                        command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673564583), EasyTaxpayer.DataAccess.Connection);
                         command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(877042967 ^ 876915237)), (string)rows[index].Values[2]);
                         command.Parameters.AddWithValue(Str.kgV9RaqNnpX(389814765 ^ 389958535), StockCost);
                         dataReader = command.ExecuteReader();
@@ -1617,17 +1616,17 @@ namespace l36nlXsJaviQptS9aYI
                         rows[index].Values[7] = ((string)rows[index].Values[7]).Replace(StringTools.AddHiddenChar(), "");
                         rows[index].Values[9] = ((string)rows[index].Values[9]).Replace(StringTools.AddHiddenChar(), "");
                         if ((string)rows[index].Values[6] != ""
-                            && DataAccess.zpUe0pt0Iv(Str.kgV9RaqNnpX(unchecked(252993003) ^ 253127311), Str.kgV9RaqNnpX(124195886 ^ 124068688), (string)rows[index].Values[6], Str.kgV9RaqNnpX(821390274 ^ 821517452), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(unchecked(252993003) ^ 253127311), Str.kgV9RaqNnpX(124195886 ^ 124068688), (string)rows[index].Values[6], Str.kgV9RaqNnpX(821390274 ^ 821517452), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
                         else if ((string)rows[index].Values[7] != ""
-                            && DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(unchecked(624856607 << 3) ^ 704006044), Str.kgV9RaqNnpX(unchecked(140462912) ^ 140328594), (string)rows[index].Values[7], Str.kgV9RaqNnpX(unchecked(-723235532) ^ -723092834), (string)rows[index].Values[7], Str.kgV9RaqNnpX(unchecked(-1205666649) ^ -1205810199), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(unchecked(624856607 << 3) ^ 704006044), Str.kgV9RaqNnpX(unchecked(140462912) ^ 140328594), (string)rows[index].Values[7], Str.kgV9RaqNnpX(unchecked(-723235532) ^ -723092834), (string)rows[index].Values[7], Str.kgV9RaqNnpX(unchecked(-1205666649) ^ -1205810199), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
                         else if ((string)rows[index].Values[9] != ""
-                            && DataAccess.kbuea4jAPX(Str.kgV9RaqNnpX(unchecked(-1878725489) ^ -1878598677), Str.kgV9RaqNnpX(unchecked(1913624744 >> 3) ^ 239306439), (string)rows[index].Values[9], Str.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519110432), (string)rows[index].Values[9], Str.kgV9RaqNnpX(unchecked(-525134180) << 5 ^ 375448782), Stage, true))
+                            && EasyTaxpayer.DataAccess.RecordExists(Str.kgV9RaqNnpX(unchecked(-1878725489) ^ -1878598677), Str.kgV9RaqNnpX(unchecked(1913624744 >> 3) ^ 239306439), (string)rows[index].Values[9], Str.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519110432), (string)rows[index].Values[9], Str.kgV9RaqNnpX(unchecked(-525134180) << 5 ^ 375448782), Stage, true))
                         {
                             rows[index].AddResult = AddDBResult.Ignored;
                         }
@@ -1639,7 +1638,7 @@ namespace l36nlXsJaviQptS9aYI
                         else if (Stage == 0)
                         {
                             NextStage++;
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(1219332125 - -2030293457) ^ -1045222372), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(1219332125 - -2030293457) ^ -1045222372), EasyTaxpayer.DataAccess.Connection);
 
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(624856607) << 3 ^ 704007414), NextStage);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(1345586113) ^ 1345729779), (string)rows[index].Values[2]);
@@ -1658,7 +1657,7 @@ namespace l36nlXsJaviQptS9aYI
                         }
                         else if (overwrite)
                         {
-                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(689304853) ^ 689409177), DataAccess.A0nMluQHi2);
+                            command = new OleDbCommand(Str.kgV9RaqNnpX(unchecked(689304853) ^ 689409177), EasyTaxpayer.DataAccess.Connection);
 
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(922532578 ^ 922652112)), (string)rows[index].Values[2]);
                             command.Parameters.AddWithValue(Str.kgV9RaqNnpX(unchecked(-1661614910) ^ -1661470492), (string)rows[index].Values[6]);
@@ -1687,7 +1686,7 @@ namespace l36nlXsJaviQptS9aYI
                     }
                 }
             }
-            DataAccess.A0nMluQHi2.Close();
+            EasyTaxpayer.DataAccess.Connection.Close();
             return true;
         }
     }

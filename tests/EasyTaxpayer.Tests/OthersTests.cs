@@ -1,4 +1,3 @@
-using q743kdia3BXtItelWRF;
 using Xunit;
 
 namespace EasyTaxpayer.Tests;

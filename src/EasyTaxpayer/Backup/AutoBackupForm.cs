@@ -56,8 +56,8 @@ namespace EasyTaxpayer.Backup
 				d += cmbBackupDay.SelectedIndex.ToString() + ";";
 				d += txtBackupPath.Text;
 				Utils.OpenConnection();
-				fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ("EXEC sp_changedbowner 'sa' DBCC SHRINKDATABASE('" + d.Replace("'", "''") + "',TRUNCATEONLY);");
-				fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+				DataAccess.setCommand("EXEC sp_changedbowner 'sa' DBCC SHRINKDATABASE('" + d.Replace("'", "''") + "',TRUNCATEONLY);");
+				DataAccess.Connection.Close();
 				// In-memory settings change only after the save succeeds. On failure the dialog
 				// stays open.
 				DisplayData.BackupAuto = chkBackupAuto.Checked;

@@ -1,19 +1,17 @@
 namespace EasyTaxpayer.Core {
     using EasyTaxpayer.Core.Models;
-    using fmodHYedG3vIvsrFfG5;
     using mDS7yi9RToVOr8Jc7FRd;
-    using q743kdia3BXtItelWRF;
     using System;
     using System.Collections.Generic;
     using System.Data.OleDb;
 
-    internal partial class ClientManager : O93J0LePctOs1eFmtcg
+    internal partial class ClientManager : DataAccess
     {
         private static void InsertDefaultEntries()
         {
             // The scalar result is taken as the highest existing id; new rows are numbered from
             // the next value.
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434082419), A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434082419), Connection);
             // Stays 1 when the query fails or returns a non-int (for example DBNull on an empty
             // table), since the cast then throws and the catch swallows it.
             int num = 1;
@@ -27,11 +25,11 @@ namespace EasyTaxpayer.Core {
             string str = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408415903);
             // Each call consumes one id through num++, so the five rows get consecutive ids
             // starting at num; with a current maximum of 7 they get 8 to 12.
-            KWYeCNFSnJ(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1877128828 ^ -1877174000), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522316402), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-149429326 << 2 ^ -597718522), false, true }));
-            KWYeCNFSnJ(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1434760442 + 1317798448) ^ -1542363234), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 113520309), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(821390274 ^ 821391116), false, true }));
-            KWYeCNFSnJ(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418973306), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673611117), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185556573), false, true }));
-            KWYeCNFSnJ(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381376446), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2084693036), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1024793182), false, true }));
-            KWYeCNFSnJ(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057181185), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-149429326 << 2 ^ -597802750), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -288824873), false, true }));
+            setCommand(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1877128828 ^ -1877174000), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522316402), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-149429326 << 2 ^ -597718522), false, true }));
+            setCommand(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1434760442 + 1317798448) ^ -1542363234), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 113520309), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(821390274 ^ 821391116), false, true }));
+            setCommand(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418973306), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673611117), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185556573), false, true }));
+            setCommand(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381376446), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2084580326 ^ 2084693036), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1024793182), false, true }));
+            setCommand(string.Format(str, new object[] { num++, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057181185), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-149429326 << 2 ^ -597802750), false, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -288824873), false, true }));
         }
 
         /// <summary>
@@ -46,11 +44,11 @@ namespace EasyTaxpayer.Core {
                 ValdaLor.Code.Utils.OpenConnection();
                 // The default rows are inserted after this statement and before the following
                 // ones, so that order is kept.
-                KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1345704639));
+                setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1345704639));
                 InsertDefaultRows();
-                KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -421838131));
-                KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434083023));
-                KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239083525));
+                setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -421838131));
+                setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434083023));
+                setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239083525));
             }
             catch (Exception)
             {
@@ -58,7 +56,7 @@ namespace EasyTaxpayer.Core {
             finally
             {
                 // Runs even when OpenConnection or an earlier step threw.
-                A0nMluQHi2.Close();
+                Connection.Close();
             }
         }
 
@@ -68,7 +66,7 @@ namespace EasyTaxpayer.Core {
         /// </summary>
         private static void InsertDefaultRows()
         {
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792577033), A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792577033), Connection);
             int num = 1;
             try
             {
@@ -82,18 +80,18 @@ namespace EasyTaxpayer.Core {
             string str = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914456562);
             // num++ hands out the current value and then advances it, so the rows take consecutive
             // ids in the order written.
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747691551), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058364995)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301446332), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 9999843)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(589613812 ^ 589628360), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2142027926)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-670686362 ^ -670569956), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035984328)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-735261332 ^ -735247148), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-487238272 - -305327631) ^ -181825417)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -212996262), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-832449603 << 4 ^ -434313176)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1046233882), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779381444)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2106925009), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1892821475 << 2 ^ -1018596236)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(877042967 ^ 877090711), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1677180004 ^ -1677094813)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1804336226 >> 4 ^ -112817409), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69643599)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(624856607 << 3 ^ 703970292), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -953608)));
-            KWYeCNFSnJ(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-209592927 - 398702956) ^ -608178307), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784372968)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747691551), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058364995)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301446332), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 9999843)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(589613812 ^ 589628360), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2142027926)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-670686362 ^ -670569956), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035984328)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-735261332 ^ -735247148), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-487238272 - -305327631) ^ -181825417)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -212996262), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-832449603 << 4 ^ -434313176)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1046233882), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779381444)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2106925009), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1892821475 << 2 ^ -1018596236)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(877042967 ^ 877090711), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1677180004 ^ -1677094813)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1804336226 >> 4 ^ -112817409), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69643599)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(624856607 << 3 ^ 703970292), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -953608)));
+            setCommand(string.Format(str, (object)num++, (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-209592927 - 398702956) ^ -608178307), (object)aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784372968)));
         }
 
         public static bool HasPermission(int id) => 
@@ -116,7 +114,7 @@ namespace EasyTaxpayer.Core {
             }
             List<ClientItem> list = new List<ClientItem>();
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522315148) + str, A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522315148) + str, Connection);
             OleDbDataReader reader = command.ExecuteReader();
             while (reader.Read())
             {
@@ -145,7 +143,7 @@ namespace EasyTaxpayer.Core {
             // Reader and connection are closed only on the normal path; an exception before here
             // leaves them open.
             reader.Close();
-            A0nMluQHi2.Close();
+            Connection.Close();
             return list;
         }
 
@@ -176,7 +174,7 @@ namespace EasyTaxpayer.Core {
         {
             List<ClientItem> list = new List<ClientItem>();
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-764111676 ^ -764067138), A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-764111676 ^ -764067138), Connection);
             OleDbDataReader reader = command.ExecuteReader();
             while (reader.Read())
             {
@@ -192,7 +190,7 @@ namespace EasyTaxpayer.Core {
                 list.Add(new ClientItem((int)reader[aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340259993)], str));
             }
             reader.Close();
-            A0nMluQHi2.Close();
+            Connection.Close();
             return list;
         }
 

@@ -98,7 +98,7 @@ namespace EasyTaxpayer.Factor
             if (personForm.ShowDialog() == DialogResult.OK) {
                 Utils.OpenConnection();
                 // The person just saved is taken to be the row with the highest Id.
-                var command = new OleDbCommand("SELECT MAX(Id) As MaxID FROM Person", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                var command = new OleDbCommand("SELECT MAX(Id) As MaxID FROM Person", DataAccess.Connection);
                 var reader = command.ExecuteReader();
                 reader.Read();
                 var person = new ProductRow();
@@ -114,7 +114,7 @@ namespace EasyTaxpayer.Factor
                 cmbParty.Items.Add(person);
                 cmbParty.Text =  person.Name;
                 reader.Close();
-                fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                DataAccess.Connection.Close();
             }
         }
 
@@ -126,7 +126,7 @@ namespace EasyTaxpayer.Factor
                 rdoGoods.Checked =   true;
                 Utils.OpenConnection();
                 // The newest product is taken to be the one with the highest Id.
-                var command = new OleDbCommand("SELECT TOP 1 * FROM Product ORDER BY Id DESC", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                var command = new OleDbCommand("SELECT TOP 1 * FROM Product ORDER BY Id DESC", DataAccess.Connection);
                 var reader = command.ExecuteReader();
                 reader.Read();
                 var product = new ProductRow();
@@ -161,7 +161,7 @@ namespace EasyTaxpayer.Factor
                     cmbService.Items.Add(reader[6].ToString());
                 }
                 reader.Close();
-                fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                DataAccess.Connection.Close();
                 cmbGoods.Text = product.Name;
             }
         }
@@ -260,7 +260,7 @@ namespace EasyTaxpayer.Factor
                 return;
             }
             Utils.OpenConnection();
-            var command = new OleDbCommand("SELECT * FROM Product WHERE Id=" + productId.        ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            var command = new OleDbCommand("SELECT * FROM Product WHERE Id=" + productId.        ToString(), DataAccess.Connection);
             var reader = command.ExecuteReader();
             reader.Read();
             // Prices, discount and tax are reloaded from the database after the edit and written
@@ -285,7 +285,7 @@ namespace EasyTaxpayer.Factor
             txtItemTax.  Text =   (amount  *                          product.Cost  /(double)100)
                                                                      .ToString();
             reader.    Close();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.     Close();
+            DataAccess.Connection.     Close();
         }
 
         private void lvItems_ColumnClick(object c, ColumnClickEventArgs e) {
@@ -351,29 +351,29 @@ namespace EasyTaxpayer.Factor
             }
 
             string strSql = "UF9IYXNoQ29kZQ==" + _id.ToString();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(strSql);
+            DataAccess.setCommand(strSql);
 
             strSql = "U0VMRUNUIE1BWCggSWQpIEFTIElkIEZST00=";
-            int storeId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(strSql);
+            int storeId = (int)DataAccess.getCommandString(strSql);
 
             strSql = "U0VMRUNUIE1BWChGYWN0b3JObykgQVMgRm5vIEZST00=";
-            string storeName = (string)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(strSql);
+            string storeName = (string)DataAccess.getCommandString(strSql);
 
             strSql = "U0VMRUNUIElEKEBtYXhJZCwgMSkgRnJvbSBGYWN0b3JfQmFjaw==";
             // If the scalar query throws, outBackId stays at 1. Otherwise it is the queried value
             // plus one.
             int outBackId = 1;
             try {
-                outBackId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(strSql) + 1;
+                outBackId = (int)DataAccess.getCommandString(strSql) + 1;
             } catch {
             }
 
-            string outBackNo = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(
+            string outBackNo = DataAccess.GetFactorNumber(
                 "SU5TRVJUIElOVE8gRmFjdG9yX0JhY2sgKEZhY3Rvcl9JZCwgRmFjdG9yX1VzZXJJZCwgRmFjdG9yX1Byb3ZpZGVyLEZhY3Rvcl9DdXN0b21lcixDcmVhdGVUaW1lKVZBTFVFUyg/LD8sQCxALFtkYXRlXSk=",
                 "_notify * 0", "", "2005-07-16", Constants.FactorPatterns.OutBack);
 
             strSql = "SW5zZXJ0IEludG8gRmFjdG9yX0JhY2soRmFjdG9yX0lkLEZhY3Rvcl9Vc2VySWQsVGF4U2VyaWFsTnVtLENyZWF0ZVRpbWUsVGF4Q291bnRyeV9JZCxUYXhDb3VudHJ5TmFtZSxQYXltZW50U3RhdHVzLEN1cnJlbmN5SWQpVmFsdWVzKEAsQCxAIywgQGFiLCBAZCxAZSxAZixAZyk=";
-            var backCommand = new OleDbCommand(strSql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            var backCommand = new OleDbCommand(strSql, DataAccess.Connection);
             backCommand.Parameters.AddWithValue("@p1", outBackId);
             backCommand.Parameters.AddWithValue("@p2", outBackNo);
             backCommand.Parameters.AddWithValue("@p3", PersonList[cmbParty.SelectedIndex].ProductId);
@@ -388,7 +388,7 @@ namespace EasyTaxpayer.Factor
             // throws. It goes up by one for each written line only.
             int index = 0;
             try {
-                index = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(strSql);
+                index = (int)DataAccess.getCommandString(strSql);
             } catch {
             }
 
@@ -400,7 +400,7 @@ namespace EasyTaxpayer.Factor
                 if (ProductList.Find(new Predicate<ProductRow>(matcher.MyP9GKtAggv)).Quantity != 0) {
                     index++;
                     strSql = "SU5TRVJUIElOVE8gRmFjdG9yX0JhY2tQcm9kdWN0KEZhY3Rvcl9CYWNrSWQsRm5vLCBPcmRlckluZGV4LCBQcm9kdWN0X0lkLCBQcm9kdWN0X05hbWUsIFByb2R1Y3RfVW5pdCwgUHJvZHVjdF9Db3VudCwgUHJvZHVjdF9Vbml0UHJpY2UsIFByb2R1Y3RfUHJpY2VUYXhJbmNsdWRlZCwgUHJvZHVjdF9OZXRQcmljZSwgUHJvZHVjdF9NYW5hZ2VtZW50RmVlcyk=";
-                    var productCommand = new OleDbCommand(strSql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                    var productCommand = new OleDbCommand(strSql, DataAccess.Connection);
                     productCommand.Parameters.AddWithValue("@p1", index);
                     productCommand.Parameters.AddWithValue("@p2", outBackId);
                     productCommand.Parameters.AddWithValue("@p3", lvItems.Items[i].Tag);

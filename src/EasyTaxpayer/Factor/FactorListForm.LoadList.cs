@@ -210,7 +210,7 @@ namespace EasyTaxpayer.Factor
 			// The reader is closed before the shared connection, and both only on the normal path.
 			// An exception while reading leaves both open.
 			dateCmd.Close();
-			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+			DataAccess.Connection.Close();
 			lblTotal.Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -288393293) + ValdaLor.Code.Utils.ToNumberStringList(ListTotal, true) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1877128828 ^ -1877122582) + CurrencyLabel.Currency;
 			lblCount.Text = lvResults.Items.Count.ToString();
 			// Toolbar actions that need a selected row are turned off after every reload, because

@@ -7,7 +7,6 @@ namespace EasyTaxpayer.Factor
     using ValdaLor.Code;
     using ValdaLor.Controls;
     using EasyTaxpayer.Framework;
-    using fmodHYedG3vIvsrFfG5;
     using static mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm;
     using static ValdaLor.Code.Utils;
 
@@ -87,7 +86,7 @@ namespace EasyTaxpayer.Factor
             if (personAddForm.ShowDialog() == DialogResult.OK)
             {
                 OpenConnection();
-                OleDbCommand OleDbCommand = new OleDbCommand(kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141540100), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                OleDbCommand OleDbCommand = new OleDbCommand(kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141540100), DataAccess.Connection);
                 OleDbDataReader OleDbDataReader = OleDbCommand.ExecuteReader();
                 OleDbDataReader.Read();
                 ProductEntry person = default(ProductEntry);
@@ -101,7 +100,7 @@ namespace EasyTaxpayer.Factor
                 innerPurchaseCompleteDescriptionBox.Items.Add(person);
                 innerPurchaseCompleteDescriptionBox.Text = person.ProductName;
                 OleDbDataReader.Close();
-                O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                DataAccess.Connection.Close();
             }
         }
 
@@ -112,7 +111,7 @@ namespace EasyTaxpayer.Factor
             {
                 radioButton1.Checked = true;
                 OpenConnection();
-                OleDbCommand OleDbCommand = new OleDbCommand(kgV9RaqNnpX(-2114272913 >> 1 ^ -1057669507), O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                OleDbCommand OleDbCommand = new OleDbCommand(kgV9RaqNnpX(-2114272913 >> 1 ^ -1057669507), DataAccess.Connection);
                 OleDbDataReader OleDbDataReader = OleDbCommand.ExecuteReader();
                 OleDbDataReader.Read();
                 ProductEntry product = default(ProductEntry);
@@ -144,7 +143,7 @@ namespace EasyTaxpayer.Factor
                     innerPurchaseCompleteDescriptionBox2.Items.Add(OleDbDataReader[kgV9RaqNnpX(867627785 ^ 867484791)].ToString());
                 }
                 OleDbDataReader.Close();
-                O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                DataAccess.Connection.Close();
                 innerPurchaseCompleteDescriptionBox1.Text = product.ProductName;
             }
         }
@@ -240,7 +239,7 @@ namespace EasyTaxpayer.Factor
                     if (productAddForm.ShowDialog() == DialogResult.OK)
                     {
                         OpenConnection();
-                        OleDbCommand OleDbCommand = new OleDbCommand(kgV9RaqNnpX(-1202682982 >> 1 ^ -600891905) + productId, O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                        OleDbCommand OleDbCommand = new OleDbCommand(kgV9RaqNnpX(-1202682982 >> 1 ^ -600891905) + productId, DataAccess.Connection);
                         OleDbDataReader OleDbDataReader = OleDbCommand.ExecuteReader();
                         OleDbDataReader.Read();
                         ProductEntry product = productList[innerPurchaseCompleteDescriptionBox1.SelectedIndex];
@@ -252,7 +251,7 @@ namespace EasyTaxpayer.Factor
                         itemDiscountNumberBox.Text = (product.Amount * double.Parse(sourceTaxablePriceNumberBox1.Text)).ToString();
                         itemTaxPercentNumberBox.Text = OleDbDataReader[kgV9RaqNnpX(134044086 ^ 134204018)].ToString();
                         OleDbDataReader.Close();
-                        O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                        DataAccess.Connection.Close();
                     }
                 }
             }

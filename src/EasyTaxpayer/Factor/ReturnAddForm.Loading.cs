@@ -22,7 +22,7 @@ namespace EasyTaxpayer.Factor
             }
             this.TXT7_date.SelectedIndex = 0;
             Utils.OpenConnection();
-            OleDbCommand command = new OleDbCommand("SELECT CustomerID, CustomerName, Mobile, AccountCode, BankName, Balance, CategoryID, Address, AccountHolder FROM Customers WHERE Enabled=true ORDER BY CustomerName", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand("SELECT CustomerID, CustomerName, Mobile, AccountCode, BankName, Balance, CategoryID, Address, AccountHolder FROM Customers WHERE Enabled=true ORDER BY CustomerName", DataAccess.Connection);
             state.Reader = command.ExecuteReader();
             while (state.Reader.Read())
             {
@@ -56,7 +56,7 @@ namespace EasyTaxpayer.Factor
             {
                 filter = "WHERE Enabled=true";
             }
-            command = new OleDbCommand("SELECT PatternID, PatternName, Mobile, Address FROM Patterns " + filter + " ORDER BY PatternName", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            command = new OleDbCommand("SELECT PatternID, PatternName, Mobile, Address FROM Patterns " + filter + " ORDER BY PatternName", DataAccess.Connection);
             state.Reader = command.ExecuteReader();
             while (state.Reader.Read())
             {
@@ -77,12 +77,12 @@ namespace EasyTaxpayer.Factor
             state.Reader.Close();
             // Proposes the next buy-back return code. In Edit mode this is overwritten by the
             // stored code.
-            this.TXT4_amount.Text = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct("RIGHT", "Returns", "ReturnDate", "NewCode", Constants.FactorPatterns.BuyBack);
+            this.TXT4_amount.Text = DataAccess.GetFactorNumber("RIGHT", "Returns", "ReturnDate", "NewCode", Constants.FactorPatterns.BuyBack);
             // The workstation list is filled only for software kinds other than Factor, Taxpayer
             // and Asset.
             if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
-                command = new OleDbCommand("SELECT ID, Name FROM Computers ORDER BY Name", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand("SELECT ID, Name FROM Computers ORDER BY Name", DataAccess.Connection);
                 state.Reader = command.ExecuteReader();
                 while (state.Reader.Read())
                 {
@@ -103,7 +103,7 @@ namespace EasyTaxpayer.Factor
             {
                 if (F_Mode == "Edit")
                 {
-                    command = new OleDbCommand("SELECT NewCode, PatternID, CustomerID, Comment, Mode, Cost1, Count1, Cost, Cost2, Cost3, ReturnDate FROM Returns WHERE ReturnID=?", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                    command = new OleDbCommand("SELECT NewCode, PatternID, CustomerID, Comment, Mode, Cost1, Count1, Cost, Cost2, Cost3, ReturnDate FROM Returns WHERE ReturnID=?", DataAccess.Connection);
                     command.Parameters.AddWithValue("ReturnID", this.FactorID);
                     state.Reader = command.ExecuteReader();
                     state.Reader.Read();
@@ -125,7 +125,7 @@ namespace EasyTaxpayer.Factor
                     // Closed before the line-item reader opens on the same connection.
                     state.Reader.Close();
                 }
-                command = new OleDbCommand("SELECT ReturnInvoiceItemID, MainInvoiceItemID, Count2, Count3 FROM ReturnInvoiceItems WHERE ReturnID=? ORDER BY ReturnInvoiceItemID", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand("SELECT ReturnInvoiceItemID, MainInvoiceItemID, Count2, Count3 FROM ReturnInvoiceItems WHERE ReturnID=? ORDER BY ReturnInvoiceItemID", DataAccess.Connection);
                 command.Parameters.AddWithValue("ReturnID", this.FactorID);
                 state.Reader = command.ExecuteReader();
                 while (state.Reader.Read())
@@ -179,7 +179,7 @@ namespace EasyTaxpayer.Factor
             }
             // Closes the shared connection opened at the start. Every reader above is closed
             // before this point.
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             for (int index = 0; index < this.LV1_returnPays.Items.Count; index++)
             {
                 // Row numbers are written after every row has been added, so they run 1, 2, 3… in

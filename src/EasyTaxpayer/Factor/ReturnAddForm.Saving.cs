@@ -28,7 +28,7 @@ namespace EasyTaxpayer.Factor
 				return;
 			}
 
-			if (fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.oeMeB3eUWt("", "FactorBuyBack", this.TXT4_amount.Text.Trim(), "", this.FactorID))
+			if (DataAccess.RecordExists("", "FactorBuyBack", this.TXT4_amount.Text.Trim(), "", this.FactorID))
 			{
 				if(MessageBoxFa.Show("该回收单号已添加，需要继续添加？", "提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No)
 				{
@@ -81,7 +81,7 @@ namespace EasyTaxpayer.Factor
 				{
 					// A new receipt takes the stored pattern number plus one. If the query fails
 					// or returns nothing, the catch leaves 0, so the first receipt gets ID 1.
-					newId = ((int)(fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx("SELECT number FROM FactorPatterns WHERE ParentID=0 AND type=7")));
+					newId = ((int)(DataAccess.getCommandString("SELECT number FROM FactorPatterns WHERE ParentID=0 AND type=7")));
 				}
 				catch{}
 				newId ++;
@@ -94,7 +94,7 @@ namespace EasyTaxpayer.Factor
 				{
 					sql = "INSERT INTO [fpatBuyBacks](ID,SN,CustomerID,[date],[leftAmount],[LastPaid],grade,remark,isSold,[valid],[CreateTime],CreateUser) VALUES(@ID,@SN,@CustomerID,@date,@leftAmount,@LastPaid,@grade,@remark,0,1,@CreateTime,@CreateUser)";
 				}
-				OleDbCommand command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				OleDbCommand command = new OleDbCommand(sql, DataAccess.Connection);
 				// OleDb binds parameters by position, not by name. The AddWithValue calls must
 				// follow the order of the placeholders in the SQL text.
 				command.Parameters.AddWithValue("ID", newId);
@@ -131,7 +131,7 @@ namespace EasyTaxpayer.Factor
 				{
 					sql = "UPDATE [fpatBuyBacks] SET SN=@SN,CustomerID=@CustomerID,[date]=@date,[leftAmount]=@leftAmount,[LastPaid]=@LastPaid,grade=@grade,remark=@remark WHERE ID=@ID";
 				}
-				OleDbCommand command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				OleDbCommand command = new OleDbCommand(sql, DataAccess.Connection);
 				command.Parameters.AddWithValue("SN", this.TXT4_amount.Text);
 				command.Parameters.AddWithValue("CustomerID", this.PersonList[this.CMB3_codeTitle.SelectedIndex].Id);
 				command.Parameters.AddWithValue("date", this.DT6_dishesTaxDt.Value);
@@ -150,7 +150,7 @@ namespace EasyTaxpayer.Factor
 
 				// Editing replaces the goods list: every existing row for this receipt is deleted,
 				// and the loop below inserts the current list again.
-				fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ("DELETE FROM fpatBuyBackGoods WHERE buyBackID=" + this.FactorID.ToString());
+				DataAccess.setCommand("DELETE FROM fpatBuyBackGoods WHERE buyBackID=" + this.FactorID.ToString());
 
 				this.SaveAutoStoreDocument();
 			}
@@ -159,7 +159,7 @@ namespace EasyTaxpayer.Factor
 			// empty table, Max returns DBNull, the cast throws and is swallowed, and numbering
 			// starts at 1.
 			string maxSql = "SELECT Max(SN) FROM fpatBuyBackGoods ";
-			OleDbCommand maxCommand = new OleDbCommand(maxSql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+			OleDbCommand maxCommand = new OleDbCommand(maxSql, DataAccess.Connection);
 			int goodsSN = 0;
 			try
 			{
@@ -170,7 +170,7 @@ namespace EasyTaxpayer.Factor
 			{
 				goodsSN ++;
 				string goodsSql = "INSERT INTO fpatBuyBackGoods([SN],[buyBackID],[goodsID],[grade],[rasgrade],[frate],[amount],[remark],[bakAmount]) VALUES(@SN,@buyBackID,@goodsID,@grade,@rasgrade,@frate,@amount,@remark,@bakAmount)";
-				OleDbCommand goodsCommand = new OleDbCommand(goodsSql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				OleDbCommand goodsCommand = new OleDbCommand(goodsSql, DataAccess.Connection);
 				goodsCommand.Parameters.AddWithValue("SN", goodsSN);
 				goodsCommand.Parameters.AddWithValue("buyBackID", this.FactorID);
 				// Each list item's Tag holds the goods ID. Subitems 3, 4, 6, 7 and 9 hold grade,
@@ -185,7 +185,7 @@ namespace EasyTaxpayer.Factor
 				goodsCommand.ExecuteNonQuery();
 				System.Threading.Thread.Sleep(10);
 			}
-			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+			DataAccess.Connection.Close();
 
 			// The pattern number is advanced only after the receipt and its goods are written, so
 			// a failed insert does not use up a number.

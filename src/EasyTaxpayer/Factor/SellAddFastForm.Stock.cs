@@ -43,7 +43,7 @@ namespace EasyTaxpayer.Factor
 
                 // OleDb matches parameters by position, not by name, so the single "?" is filled
                 // by the first parameter added, whatever it is called.
-                System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408507989) + "?", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408507989) + "?", DataAccess.Connection);
 
                 command.Parameters.AddWithValue("@ProductID", (object)productId);
 
@@ -81,7 +81,7 @@ namespace EasyTaxpayer.Factor
                 {
                     reader.Close();
 
-                    fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                    DataAccess.Connection.Close();
                 }
             }
         }
@@ -219,16 +219,16 @@ namespace EasyTaxpayer.Factor
                     // runs first and the new rows are not touched by it.
                     string sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 114135283) + currentId.ToString();
 
-                    fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(sql);
+                    DataAccess.setCommand(sql);
 
                     sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1873645081);
 
-                    int storeId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(sql);
+                    int storeId = (int)DataAccess.getCommandString(sql);
 
 
                     sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301862708);
 
-                    string storeName = (string)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(sql);
+                    string storeName = (string)DataAccess.getCommandString(sql);
 
                     sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(134044086 ^ 133507824);
 
@@ -239,7 +239,7 @@ namespace EasyTaxpayer.Factor
 
                     try
                     {
-                        exitNumber = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(sql) + 1;
+                        exitNumber = (int)DataAccess.getCommandString(sql) + 1;
                     }
                     catch
                     {
@@ -247,10 +247,10 @@ namespace EasyTaxpayer.Factor
 
                     // The call gets four strings and the Exit factor pattern, and its result is
                     // stored with the slip header as its serial.
-                    string serial = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185046297), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -422387541), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-735261332 ^ -735789374), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798807297), ValdaLor.Classes.Constants.FactorPatterns.Exit);
+                    string serial = DataAccess.GetFactorNumber(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185046297), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -422387541), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-735261332 ^ -735789374), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798807297), ValdaLor.Classes.Constants.FactorPatterns.Exit);
                     sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 556750905);
 
-                    System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                    System.Data.OleDb.OleDbCommand command = new System.Data.OleDb.OleDbCommand(sql, DataAccess.Connection);
 
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(134044086 ^ 133508232), (object)exitNumber);
 
@@ -281,7 +281,7 @@ namespace EasyTaxpayer.Factor
 
                     try
                     {
-                        rowNumber = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(sql);
+                        rowNumber = (int)DataAccess.getCommandString(sql);
                     }
                     catch
                     {
@@ -301,7 +301,7 @@ namespace EasyTaxpayer.Factor
 
                             sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141546162);
 
-                            System.Data.OleDb.OleDbCommand rowCommand = new System.Data.OleDb.OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                            System.Data.OleDb.OleDbCommand rowCommand = new System.Data.OleDb.OleDbCommand(sql, DataAccess.Connection);
 
 
                             rowCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1305860026), (object)rowNumber);

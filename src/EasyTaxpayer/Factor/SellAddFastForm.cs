@@ -260,7 +260,7 @@ namespace EasyTaxpayer.Factor
             // closed near the end of the method. Each reader is closed before the next command
             // runs on it.
             ValdaLor.Code.Utils.OpenConnection();
-            System.Data.OleDb.OleDbCommand s = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(134044086 ^ 133504376), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2); System.Data.OleDb.OleDbDataReader f = s.ExecuteReader();
+            System.Data.OleDb.OleDbCommand s = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(134044086 ^ 133504376), DataAccess.Connection); System.Data.OleDb.OleDbDataReader f = s.ExecuteReader();
             while (f.Read())
             {
                 var h = new SellAddFastForm.ProductItemClass();
@@ -293,7 +293,7 @@ namespace EasyTaxpayer.Factor
             // the person query; otherwise personFilter stays empty and the query is just the two
             // halves joined.
             f.Close(); string personFilter = ""; if (ValdaLor.Code.Utils.DisplayData.PersonSeparation == 2) { personFilter = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519486658); }
-            System.Data.OleDb.OleDbCommand p = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1728507783 ^ 1728224089) + personFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1419146844), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            System.Data.OleDb.OleDbCommand p = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1728507783 ^ 1728224089) + personFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1419146844), DataAccess.Connection);
             f = p.ExecuteReader();
             while (f.Read())
             {
@@ -318,7 +318,7 @@ namespace EasyTaxpayer.Factor
             // three, accounts stays empty and accountComboBox is never filled.
             if (Program.Software != ValdaLor.Classes.Constants.Softwares.Factor && Program.Software != ValdaLor.Classes.Constants.Softwares.Taxpayer && Program.Software != ValdaLor.Classes.Constants.Softwares.Asset)
             {
-                System.Data.OleDb.OleDbCommand o = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736850005), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2); f = o.ExecuteReader();
+                System.Data.OleDb.OleDbCommand o = new System.Data.OleDb.OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736850005), DataAccess.Connection); f = o.ExecuteReader();
                 while (f.Read())
                 {
                     var m = new SellAddFastForm.ProductItemClass();
@@ -340,7 +340,7 @@ namespace EasyTaxpayer.Factor
                 if (accounts[0].ID != 0) { typeComboBox.SelectedIndex = 1; accountComboBox.Text = accounts[0].Name; }
                 else if (accountComboBox.Items.Count > 0) { accountComboBox.SelectedIndex = 0; }
             }
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             // Column auto-sizing runs only after the lists are filled, and it is skipped when
             // AutoSizeList is 2.
             if (ValdaLor.Code.Utils.DisplayData.AutoSizeList != 2) { ValdaLor.Classes.ControlTools.ListAutoSizeColumns(itemsListView); }

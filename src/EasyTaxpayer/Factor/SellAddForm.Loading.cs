@@ -27,7 +27,7 @@ namespace EasyTaxpayer.Factor
 
             //Open
             ValdaLor.Code.Utils.OpenConnection();
-            OleDbCommand command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -289365545), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -289365545), DataAccess.Connection);
             query.pdm9v6taNAr = command.ExecuteReader();
             while (query.pdm9v6taNAr.Read())
             {
@@ -59,7 +59,7 @@ namespace EasyTaxpayer.Factor
             // Customer filter is added only when persons are kept separate (setting 2); otherwise
             // the query text runs unchanged.
             if (DisplayData.PersonSeparation == 2) personFilter = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1804261329 - -94669506) ^ -1709324615);
-            command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1688578207 ^ -1688329282) + personFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519487048), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1688578207 ^ -1688329282) + personFilter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519487048), DataAccess.Connection);
             query.pdm9v6taNAr = command.ExecuteReader();
             while (query.pdm9v6taNAr.Read())
             {
@@ -77,13 +77,13 @@ namespace EasyTaxpayer.Factor
 
             // Proposes the next invoice number using the sell numbering pattern. This runs before
             // the edit branch, which replaces it with the stored number when an invoice is opened.
-            codeTextBox.Text = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -184143084), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116556872), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(689304853 ^ 689349455), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779546504), Constants.FactorPatterns.Sell);
+            codeTextBox.Text = DataAccess.GetFactorNumber(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -184143084), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116556872), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(689304853 ^ 689349455), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779546504), Constants.FactorPatterns.Sell);
 
             // The third list is loaded and its first entry selected only outside the Factor,
             // Taxpayer and Asset editions. SelectedIndex = 0 throws if the query returns no rows.
             if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
-                command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578350888), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578350888), DataAccess.Connection);
                 query.pdm9v6taNAr = command.ExecuteReader();
                 while (query.pdm9v6taNAr.Read())
                 {
@@ -103,7 +103,7 @@ namespace EasyTaxpayer.Factor
                 {
                     // The id is concatenated into the SQL text; it is an int, so only digits and a
                     // sign can appear.
-                    command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139920172) + id.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                    command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139920172) + id.ToString(), DataAccess.Connection);
                     query.pdm9v6taNAr = command.ExecuteReader();
                     // Read's result is ignored, so an id with no header row makes the next column
                     // access throw.
@@ -131,7 +131,7 @@ namespace EasyTaxpayer.Factor
                     }
                     query.pdm9v6taNAr.Close();
                 }
-                command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713334692) + id.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739991855), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713334692) + id.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739991855), DataAccess.Connection);
                 query.pdm9v6taNAr = command.ExecuteReader();
                 while (query.pdm9v6taNAr.Read())
                 {
@@ -189,7 +189,7 @@ namespace EasyTaxpayer.Factor
                 }
             }
             //Close
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
 
             // Numbers the rows from 1 in display order once every line is in the list. For
             // example, three lines get 1, 2 and 3.

@@ -1,4 +1,3 @@
-using fmodHYedG3vIvsrFfG5;
 using ValdaLor.Classes;
 using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
@@ -42,25 +41,25 @@ namespace EasyTaxpayer.Factor
 						// Runs the query with wqh9qkrU1Pt appended before the exit header is
 						// inserted, so this step always comes first.
 						string query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(922532578 ^ 922012526) + id;
-						fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(query);
+						DataAccess.setCommand(query);
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(267870951)) ^ -268374793);
-						int storeId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
+						int storeId = (int)DataAccess.getCommandString(query);
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639141438);
-						string storeName = (string)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
+						string storeName = (string)DataAccess.getCommandString(query);
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1433665293);
 						int exitId = 1;
 						try
 						{
 							// If the query fails or its result is not an int, exitId stays 1, so
 							// the first exit document gets id 1.
-							exitId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query) + 1;
+							exitId = (int)DataAccess.getCommandString(query) + 1;
 						}
 						catch
 						{
 						}
-						string exitNumber = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799265585), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1892821475 << 2 ^ -1019161582), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 399477970), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1025338706), Constants.FactorPatterns.Exit);
+						string exitNumber = DataAccess.GetFactorNumber(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799265585), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1892821475 << 2 ^ -1019161582), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 399477970), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1025338706), Constants.FactorPatterns.Exit);
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1877128828 ^ -1877656994);
-						OleDbCommand oleDbCommand = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+						OleDbCommand oleDbCommand = new OleDbCommand(query, DataAccess.Connection);
 						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -394743460), exitId);
 						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-149429326 << 2 ^ -598213736), exitNumber);
 						oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747695455), PersonList[modelComboBox.SelectedIndex].idProduct);
@@ -73,7 +72,7 @@ namespace EasyTaxpayer.Factor
 						int rowId = 0;
 						try
 						{
-							rowId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
+							rowId = (int)DataAccess.getCommandString(query);
 						}
 						catch
 						{
@@ -91,7 +90,7 @@ namespace EasyTaxpayer.Factor
 								// one.
 								rowId++;
 								query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1449818423 ^ -1449266411);
-								OleDbCommand oleDbCommand2 = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+								OleDbCommand oleDbCommand2 = new OleDbCommand(query, DataAccess.Connection);
 								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943816878 ^ 1943289095), rowId);
 								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 399477314), exitId);
 								oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878927411), itemsListView.Items[j].Tag);
@@ -141,26 +140,26 @@ namespace EasyTaxpayer.Factor
 					{
 						// exitId stays 0 when no exit document is found for this invoice; 0
 						// selects the insert branch below.
-						exitId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
+						exitId = (int)DataAccess.getCommandString(query);
 					}
 					catch
 					{
 					}
 					// This query with exitId appended runs on every call before the branch, even
 					// when exitId is 0.
-					fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2068499489 ^ 2068047125) + exitId);
+					DataAccess.setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2068499489 ^ 2068047125) + exitId);
 					if (noStoredItems)
 					{
 						// With no matching items, the second query is run with exitId appended and
 						// no rows are written back.
-						fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058907191) + exitId);
+						DataAccess.setCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058907191) + exitId);
 					}
 					else
 					{
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 124741056);
-						int storeId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
+						int storeId = (int)DataAccess.getCommandString(query);
 						query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 456231393);
-						string storeName = (string)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
+						string storeName = (string)DataAccess.getCommandString(query);
 						// No existing exit for this invoice, so a new header is inserted with the
 						// next id, the same way CreateStoreExit does it.
 						if (exitId == 0)
@@ -169,14 +168,14 @@ namespace EasyTaxpayer.Factor
 							int newExitId = 1;
 							try
 							{
-								newExitId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query) + 1;
+								newExitId = (int)DataAccess.getCommandString(query) + 1;
 							}
 							catch
 							{
 							}
-							string exitNumber = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1677180004 ^ -1677709295), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -529983129), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(71581093 + 336637456) ^ 408721435), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1325540525 >> 3 ^ 166213463), Constants.FactorPatterns.Exit);
+							string exitNumber = DataAccess.GetFactorNumber(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1677180004 ^ -1677709295), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -529983129), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(71581093 + 336637456) ^ 408721435), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1325540525 >> 3 ^ 166213463), Constants.FactorPatterns.Exit);
 							query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914040714);
-							OleDbCommand oleDbCommand = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+							OleDbCommand oleDbCommand = new OleDbCommand(query, DataAccess.Connection);
 							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -529981497), newExitId);
 							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139935248), exitNumber);
 							oleDbCommand.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993653720), PersonList[modelComboBox.SelectedIndex].idProduct);
@@ -193,7 +192,7 @@ namespace EasyTaxpayer.Factor
 							// An existing header keeps its id; only its fields from the form and
 							// the current user are rewritten.
 							query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185088843);
-							OleDbCommand oleDbCommand2 = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+							OleDbCommand oleDbCommand2 = new OleDbCommand(query, DataAccess.Connection);
 							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 897103906), PersonList[modelComboBox.SelectedIndex].idProduct);
 							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387311798), PersonList[modelComboBox.SelectedIndex].ProductName);
 							oleDbCommand2.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(925067954 ^ 925573080), dateTimePicker.Value);
@@ -206,7 +205,7 @@ namespace EasyTaxpayer.Factor
 						int rowId = 0;
 						try
 						{
-							rowId = (int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(query);
+							rowId = (int)DataAccess.getCommandString(query);
 						}
 						catch
 						{
@@ -219,7 +218,7 @@ namespace EasyTaxpayer.Factor
 							{
 								rowId++;
 								query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(412483290)) ^ -412977926);
-								OleDbCommand oleDbCommand3 = new OleDbCommand(query, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+								OleDbCommand oleDbCommand3 = new OleDbCommand(query, DataAccess.Connection);
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1831837520), rowId);
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1025338286), exitId);
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -320916823), itemsListView.Items[j].Tag);

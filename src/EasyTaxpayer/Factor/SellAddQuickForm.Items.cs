@@ -368,7 +368,7 @@ namespace EasyTaxpayer.Factor
             if (new PersonAddForm(0, 1).ShowDialog() == DialogResult.OK)
             {
                 global::ValdaLor.Code.Utils.OpenConnection();
-                OleDbDataReader oleDbDataReader = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739996035), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2).ExecuteReader();
+                OleDbDataReader oleDbDataReader = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739996035), DataAccess.Connection).ExecuteReader();
                 oleDbDataReader.Read();
                 Customer item = default(Customer);
                 item.idPerson = (int)oleDbDataReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784371424)];
@@ -384,7 +384,7 @@ namespace EasyTaxpayer.Factor
                 cmbUF.Text = item.Name;
                 // The reader is closed before the shared connection it depends on.
                 oleDbDataReader.Close();
-                fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                DataAccess.Connection.Close();
             }
         }
         /// <summary>

@@ -60,7 +60,7 @@ namespace EasyTaxpayer.Factor
             if (!this.styleValidator.Validate())
                 return;
             ValdaLor.Code.Utils.OpenConnection();
-            this.g23Charge = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1517629072 + 1587326279 ^ 70203119), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-487238272 - -305327631 ^ -181405585), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1951112874), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105686465), ValdaLor.Classes.Constants.FactorPatterns.Sell);
+            this.g23Charge = DataAccess.GetFactorNumber(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1517629072 + 1587326279 ^ 70203119), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-487238272 - -305327631 ^ -181405585), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1951112874), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105686465), ValdaLor.Classes.Constants.FactorPatterns.Sell);
             string sql;
             OleDbCommand command;
             int factorNumber = 0;
@@ -82,7 +82,7 @@ namespace EasyTaxpayer.Factor
             {
                 payType = 2;
                 sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -380825364);
-                command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand(sql, DataAccess.Connection);
                 OleDbDataReader reader = command.ExecuteReader();
                 if (reader.Read())
                 {
@@ -95,7 +95,7 @@ namespace EasyTaxpayer.Factor
             {
                 // Next invoice number is the current value from this lookup plus one. If the
                 // lookup throws, the number stays 0, so the increment below gives 1.
-                factorNumber = (int) fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1009884075 ^ -1010423229));
+                factorNumber = (int) DataAccess.getCommandString(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1009884075 ^ -1010423229));
             }
             catch
             {
@@ -140,7 +140,7 @@ namespace EasyTaxpayer.Factor
                 sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1194619901);
             // OleDb binds parameters by position, not by name, so the AddWithValue calls must stay
             // in the same order as the placeholders in the selected statement.
-            command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            command = new OleDbCommand(sql, DataAccess.Connection);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011554225), (object) factorNumber);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639150386), (object) this.g23Charge);
             command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736289353), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].idPerson);
@@ -170,7 +170,7 @@ namespace EasyTaxpayer.Factor
             this.editIndex = factorNumber;
             this.SaveStoreExit();
             sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -394751842);
-            command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            command = new OleDbCommand(sql, DataAccess.Connection);
             // Detail numbers continue from the largest existing one. If the scalar is not an int,
             // it stays 0 and the first row gets 1.
             int detailNumber = 0;
@@ -187,7 +187,7 @@ namespace EasyTaxpayer.Factor
             {
                 ++detailNumber;
                 sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1449818423 ^ -1449274479);
-                command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                command = new OleDbCommand(sql, DataAccess.Connection);
                 command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-523651032 ^ -524161092), (object) detailNumber);
                 command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87924392), (object) this.editIndex);
                 command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2056194058 << 6 ^ 1547682190), (object) int.Parse(this.listView1.Items[index].Tag.ToString()));
@@ -211,14 +211,14 @@ namespace EasyTaxpayer.Factor
                 {
                     try
                     {
-                        receiptNumber = (int) fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-626495939 ^ -627044025));
+                        receiptNumber = (int) DataAccess.getCommandString(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-626495939 ^ -627044025));
                     }
                     catch
                     {
                     }
                     ++receiptNumber;
                     sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1238528071 ^ -1239027597);
-                    command = new OleDbCommand(sql, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                    command = new OleDbCommand(sql, DataAccess.Connection);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169632058 ^ -169141030), (object) receiptNumber);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1804336226 >> 4 ^ -112213491), (object) DateTime.Today);
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321063677), (object) this.CustomerHistory[this.cmbUF.SelectedIndex].idPerson);
@@ -235,7 +235,7 @@ namespace EasyTaxpayer.Factor
             }
             // The connection is closed before the pattern counter is advanced and SMS is sent, so
             // those steps do not run on it.
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             // The Sell pattern number is advanced only after all the rows above have been written.
             // A throw earlier in this method leaves it unchanged.
             ValdaLor.Code.Pattern.UpdateNumber(ValdaLor.Classes.Constants.FactorPatterns.Sell);

@@ -55,7 +55,7 @@ namespace EasyTaxpayer.Factor
             Utils.OpenConnection();
             // The product id is appended to the SQL text; because it is an int it can only
             // contribute digits and a sign.
-            OleDbCommand cmd = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1830859976) + _ID.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand cmd = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1830859976) + _ID.ToString(), DataAccess.Connection);
             OleDbDataReader dr = cmd.ExecuteReader();
             if (dr.Read())
             {
@@ -69,7 +69,7 @@ namespace EasyTaxpayer.Factor
             // Closed before the next ExecuteReader, which would fail while this reader is still
             // open.
             dr.Close();
-            OleDbCommand scmd = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1009884075 ^ -1010375681) + _ID.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -748265433), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand scmd = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1009884075 ^ -1010375681) + _ID.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -748265433), DataAccess.Connection);
             dr = scmd.ExecuteReader();
             if (dr.Read())
             {
@@ -79,7 +79,7 @@ namespace EasyTaxpayer.Factor
                 SellCostDate = (DateTime)dr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381423588)];
             }
             dr.Close();
-            OleDbCommand scmd1 = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1913981738) + _ID.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058801339), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand scmd1 = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1913981738) + _ID.ToString() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058801339), DataAccess.Connection);
             dr = scmd1.ExecuteReader();
             if (dr.Read())
             {
@@ -88,7 +88,7 @@ namespace EasyTaxpayer.Factor
                 BuyIncomeDate = (DateTime)dr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784273738)];
             }
             dr.Close();
-            OleDbCommand rcmd = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2136201073 ^ 2136693807) + _ID.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand rcmd = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2136201073 ^ 2136693807) + _ID.ToString(), DataAccess.Connection);
             dr = rcmd.ExecuteReader();
             // The bonus queries can return a row whose column is empty, which is treated like no
             // row at all; without this check double.Parse would throw on the empty text.
@@ -98,7 +98,7 @@ namespace EasyTaxpayer.Factor
                 SellIncomeBonus = double.Parse(dr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169632058 ^ -169143454)].ToString()) - double.Parse(dr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1804336226 >> 4 ^ -112210555)].ToString());
             }
             dr.Close();
-            OleDbCommand rcmd1 = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-723235532 ^ -722681618) + _ID.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand rcmd1 = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-723235532 ^ -722681618) + _ID.ToString(), DataAccess.Connection);
             dr = rcmd1.ExecuteReader();
             if (dr.Read() && dr[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943681907 ^ 1943189206)].ToString() != "")
             {
@@ -108,7 +108,7 @@ namespace EasyTaxpayer.Factor
             dr.Close();
             // Closes the shared connection directly; an exception in any earlier step skips this
             // and leaves the connection and the current reader open.
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             string SellCaption = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2056194058 << 6 ^ 1547005346);
             // The date is added to the caption only when a latest sale was found; otherwise
             // SellCostDate is still today and would be misleading.

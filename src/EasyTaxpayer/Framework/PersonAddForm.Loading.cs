@@ -64,7 +64,7 @@ public partial class PersonAddForm : LocalForm
 
         Utils.OpenConnection();
         // The filter goes between the two fixed parts of the query text.
-        OleDbCommand command = new(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011384503) + filter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(877042967 ^ 876795341), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+        OleDbCommand command = new(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011384503) + filter + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(877042967 ^ 876795341), DataAccess.Connection);
         context.E5d9pELNNlJ = command.ExecuteReader();
         while (context.E5d9pELNNlJ.Read())
         {
@@ -93,7 +93,7 @@ public partial class PersonAddForm : LocalForm
        Program.Software == Constants.Softwares.AS ||
        Program.Software == Constants.Softwares.Diskette)
         {
-            command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 896626492), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 896626492), DataAccess.Connection);
             context.E5d9pELNNlJ = command.ExecuteReader();
             while (context.E5d9pELNNlJ.Read())
             {
@@ -111,12 +111,12 @@ public partial class PersonAddForm : LocalForm
 
         // This default text comes from the Member factor pattern. When an existing person is
         // loaded, it is replaced by the stored value below.
-        nameTextBox.Text = fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.eBiM7j1Fct(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-735261332 ^ -735780790), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-102562382 ^ -102576062), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(800672461 ^ 800837265), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035878640), Constants.FactorPatterns.Member);
+        nameTextBox.Text = DataAccess.GetFactorNumber(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-735261332 ^ -735780790), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-102562382 ^ -102576062), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(800672461 ^ 800837265), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035878640), Constants.FactorPatterns.Member);
         // A nonzero personId means an existing person is being edited, and all stored fields
         // are loaded.
         if (personId != 0)
         {
-            command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943681907 ^ 1943148108) + personId.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943681907 ^ 1943148108) + personId.ToString(), DataAccess.Connection);
             context.E5d9pELNNlJ = command.ExecuteReader();
             // The result of Read is not checked. If no row matches, the first indexer below
             // throws.
@@ -205,7 +205,7 @@ public partial class PersonAddForm : LocalForm
 
         // Closes the connection opened at the start of load. This is reached only if every step
         // above ran without throwing.
-        fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+        DataAccess.Connection.Close();
     }
     
     /// <summary>

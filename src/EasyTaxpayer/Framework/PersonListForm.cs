@@ -453,7 +453,7 @@ namespace EasyTaxpayer.Framework
 
             // DeleteChecks.CanDeleteCommonRecord decides whether deletion may go ahead. When it returns false, this
             // method returns before any prompt is shown.
-            if (!q743kdia3BXtItelWRF.DeleteChecks.CanDeleteCommonRecord(id)) return;
+            if (!DeleteChecks.CanDeleteCommonRecord(id)) return;
 
             if (MessageBoxFa.Show("确定要删除吗?", "请您确认", MessageBoxFaButtons.YesNo,
                 MessageBoxFaIcon.Information) == MBFDialogResult.Yes)

@@ -56,7 +56,7 @@ namespace EasyTaxpayer.Framework
 				return;
 			}
 			Utils.OpenConnection();
-			OleDbCommand oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375449226), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+			OleDbCommand oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375449226), DataAccess.Connection);
 			int num = 1;
 			try
 			{
@@ -72,7 +72,7 @@ namespace EasyTaxpayer.Framework
 				int num2 = 0;
 				// The unit name from column 1 goes into this lookup with single quotes doubled, so
 				// a name containing an apostrophe still matches as a literal.
-				oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1903225014 ^ 1903754604) + LviewUnitList.Items[i].SubItems[1].Text.Replace("'", "''") + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969335292), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1903225014 ^ 1903754604) + LviewUnitList.Items[i].SubItems[1].Text.Replace("'", "''") + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969335292), DataAccess.Connection);
 				OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 				if (oleDbDataReader.HasRows)
 				{
@@ -89,7 +89,7 @@ namespace EasyTaxpayer.Framework
 					// The counter is raised before each insert, so it only grows and new units
 					// take consecutive numbers above the starting value within this run.
 					num++;
-					oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1346115057), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+					oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1345586113 ^ 1346115057), DataAccess.Connection);
 					// OleDb parameters bind by position, not name, so these three AddWithValue
 					// calls must keep the order of the placeholders in the insert text.
 					oleDbCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -288697481), num);
@@ -99,7 +99,7 @@ namespace EasyTaxpayer.Framework
 				}
 				else
 				{
-					oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139942988), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+					oleDbCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 139942988), DataAccess.Connection);
 					// Here too the order must follow the update text's placeholders, with the
 					// existing number bound last as the row key.
 					oleDbCommand.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(624856607 << 3 ^ 704005446), LviewUnitList.Items[i].SubItems[1].Text.Trim());
@@ -108,7 +108,7 @@ namespace EasyTaxpayer.Framework
 					oleDbCommand.ExecuteNonQuery();
 				}
 			}
-			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+			DataAccess.Connection.Close();
 			DialogResult = DialogResult.OK;
 			Close();
 		}

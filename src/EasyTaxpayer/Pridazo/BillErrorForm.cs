@@ -29,13 +29,13 @@ namespace EasyTaxpayer.Pridazo
             var v = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1831332090 ^ 1830852158) + billId.ToString();
             // Mode 2 swaps in a different query; any other mode value uses the first one.
             if (mode == 2) v = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-267870951 ^ -267449311) + billId.ToString();
-            var l = new OleDbCommand(v, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            var l = new OleDbCommand(v, DataAccess.Connection);
             var t = l.ExecuteReader();
             // Only the first row is shown; with no row the text box stays empty.
             if (t.Read()) errorTextBox.Text = t[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057296089)].ToString();
             t.Close();
             // The shared connection is closed here after every load.
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
         }
 
         private void closeButton_Click(object c, EventArgs e) { Close(); }

@@ -160,7 +160,7 @@ namespace EasyTaxpayer.Pridazo
 
             // The ParentRef value comes from DocType, so the sale query depends on ft, not on
             // printMode.
-            OleDbCommand command = new OleDbCommand("select * from LSP where ParentRef = " + DocType() + " AND TrnRef = " + docId.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand("select * from LSP where ParentRef = " + DocType() + " AND TrnRef = " + docId.ToString(), DataAccess.Connection);
 
             OleDbDataReader reader = command.ExecuteReader();
 
@@ -231,7 +231,7 @@ namespace EasyTaxpayer.Pridazo
             // The reader is closed before the shared connection, because an open reader keeps that
             // connection busy.
             reader.Close();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             
             printView.DocumentText = ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.QVAszZcDMt("FactorPrint.aspx", keys, values, defualtData);
         }
@@ -257,7 +257,7 @@ namespace EasyTaxpayer.Pridazo
             ValdaLor.Code.Utils.OpenConnection();
 
             // ParentRef is fixed at 2 here, whatever ft holds.
-            OleDbCommand command = new OleDbCommand("select * from LSP where ParentRef = 2 AND TrnRef = " + docId.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand("select * from LSP where ParentRef = 2 AND TrnRef = " + docId.ToString(), DataAccess.Connection);
 
             OleDbDataReader reader = command.ExecuteReader();
 
@@ -291,7 +291,7 @@ namespace EasyTaxpayer.Pridazo
             }
 
             reader.Close();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             
             printView.DocumentText = ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.GoVT78BcQU("CostPrint.aspx", keys, values, defualtData);
 
@@ -318,7 +318,7 @@ namespace EasyTaxpayer.Pridazo
             ValdaLor.Code.Utils.OpenConnection();
 
             // ParentRef is fixed at 3 here, whatever ft holds.
-            OleDbCommand command = new OleDbCommand("select * from LSP where ParentRef = 3 AND TrnRef = " + docId.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand("select * from LSP where ParentRef = 3 AND TrnRef = " + docId.ToString(), DataAccess.Connection);
 
             OleDbDataReader reader = command.ExecuteReader();
 
@@ -349,7 +349,7 @@ namespace EasyTaxpayer.Pridazo
             }
 
             reader.Close();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             
             printView.DocumentText = ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.cpeT9wPgsF("CostUsedPrint.aspx", keys, values, defualtData);
 

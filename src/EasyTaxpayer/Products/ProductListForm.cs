@@ -695,7 +695,7 @@ namespace EasyTaxpayer.Products
                 return;
             }
             int id = (int)ProductListView.SelectedItems[0].Tag;
-            if (q743kdia3BXtItelWRF.DeleteChecks.CanDeleteSharedRecord(id) == false)
+            if (DeleteChecks.CanDeleteSharedRecord(id) == false)
             {
                 return;
             }

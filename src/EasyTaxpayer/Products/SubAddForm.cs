@@ -69,7 +69,7 @@ namespace EasyTaxpayer.Products
 			{
 				commandText = "SELECT 钢材种类.ID, 钢材种类.名称 FROM 钢材种类 ORDER BY ID";
 			}
-			OleDbCommand oleDbCommand = new OleDbCommand(commandText, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+			OleDbCommand oleDbCommand = new OleDbCommand(commandText, DataAccess.Connection);
 			OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 			while (oleDbDataReader.Read())
 			{
@@ -96,7 +96,7 @@ namespace EasyTaxpayer.Products
 				{
 					commandText = "SELECT 钢材名称.ID, 钢材名称.名称 FROM 钢材名称 WHERE 钢材名称.ID=" + nameId;
 				}
-				OleDbCommand oleDbCommand2 = new OleDbCommand(commandText, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				OleDbCommand oleDbCommand2 = new OleDbCommand(commandText, DataAccess.Connection);
 				oleDbDataReader = oleDbCommand2.ExecuteReader();
 				// The row for nameId is expected to exist; Read's result is not checked before
 				// indexing.
@@ -106,7 +106,7 @@ namespace EasyTaxpayer.Products
 			}
 			// The shared connection is closed after each load so it is not held while the dialog
 			// is open.
-			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+			DataAccess.Connection.Close();
 		}
 
 		private void BtnCancel_Click(object c, EventArgs e)
@@ -126,7 +126,7 @@ namespace EasyTaxpayer.Products
 			{
 				if (Program.Software == Softwares.Order)
 				{
-					OleDbCommand oleDbCommand = new OleDbCommand("SELECT MAX(Id) FROM 钢材名称", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+					OleDbCommand oleDbCommand = new OleDbCommand("SELECT MAX(Id) FROM 钢材名称", DataAccess.Connection);
 					int num = 101;
 					try
 					{
@@ -138,7 +138,7 @@ namespace EasyTaxpayer.Products
 					{
 					}
 					// The category Id is bound directly from the selected group's Id.
-					oleDbCommand = new OleDbCommand("INSERT INTO 钢材名称(id, 名称, 钢材种类Id) VALUES(?, ?, ?)", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+					oleDbCommand = new OleDbCommand("INSERT INTO 钢材名称(id, 名称, 钢材种类Id) VALUES(?, ?, ?)", DataAccess.Connection);
 					oleDbCommand.Parameters.AddWithValue("id", num);
 					oleDbCommand.Parameters.AddWithValue("@Name", txtName.Text.Trim());
 					// groups and cboGroup.Items are filled in the same order, so SelectedIndex
@@ -148,7 +148,7 @@ namespace EasyTaxpayer.Products
 				}
 				else
 				{
-					OleDbCommand oleDbCommand2 = new OleDbCommand("SELECT MAX(钢材名称ID) FROM 钢材名称", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+					OleDbCommand oleDbCommand2 = new OleDbCommand("SELECT MAX(钢材名称ID) FROM 钢材名称", DataAccess.Connection);
 					int num2 = 1;
 					try
 					{
@@ -164,7 +164,7 @@ namespace EasyTaxpayer.Products
 					{
 						num2 = 1001;
 					}
-					oleDbCommand2 = new OleDbCommand("INSERT INTO 钢材名称(钢材名称ID, 名称, 钢材种类ID) VALUES(?, ?, ?)", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+					oleDbCommand2 = new OleDbCommand("INSERT INTO 钢材名称(钢材名称ID, 名称, 钢材种类ID) VALUES(?, ?, ?)", DataAccess.Connection);
 					oleDbCommand2.Parameters.AddWithValue("ID", num2);
 					oleDbCommand2.Parameters.AddWithValue("@Name", txtName.Text.Trim());
 					oleDbCommand2.Parameters.AddWithValue("GroupID", groups[cboGroup.SelectedIndex].Id);
@@ -173,7 +173,7 @@ namespace EasyTaxpayer.Products
 			}
 			else if (Program.Software == Softwares.Order)
 			{
-				OleDbCommand oleDbCommand3 = new OleDbCommand("UPDATE 钢材名称 SET 名称=?, 钢材种类Id=? WHERE Id=?", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				OleDbCommand oleDbCommand3 = new OleDbCommand("UPDATE 钢材名称 SET 名称=?, 钢材种类Id=? WHERE Id=?", DataAccess.Connection);
 				oleDbCommand3.Parameters.AddWithValue("@Name", txtName.Text.Trim());
 				oleDbCommand3.Parameters.AddWithValue("GId", groups[cboGroup.SelectedIndex].Id);
 				oleDbCommand3.Parameters.AddWithValue("ID", nameId);
@@ -181,13 +181,13 @@ namespace EasyTaxpayer.Products
 			}
 			else
 			{
-				OleDbCommand oleDbCommand4 = new OleDbCommand("UPDATE 钢材名称 SET 名称=?, 钢材种类ID=? WHERE 钢材名称ID=?", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				OleDbCommand oleDbCommand4 = new OleDbCommand("UPDATE 钢材名称 SET 名称=?, 钢材种类ID=? WHERE 钢材名称ID=?", DataAccess.Connection);
 				oleDbCommand4.Parameters.AddWithValue("@Name", txtName.Text.Trim());
 				oleDbCommand4.Parameters.AddWithValue("GroupID", groups[cboGroup.SelectedIndex].Id);
 				oleDbCommand4.Parameters.AddWithValue("ID", nameId);
 				oleDbCommand4.ExecuteNonQuery();
 			}
-			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+			DataAccess.Connection.Close();
 			base.DialogResult = DialogResult.OK;
 			Close();
 		}
@@ -210,7 +210,7 @@ namespace EasyTaxpayer.Products
 						e.ErrorString = "请输入名称";
 						e.ValidateOK = false;
 					}
-					else if (fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.thkeHtHcUV("SELECT Id FROM 钢材名称 WHERE 名称=?", "@Name", txtName.Text.Trim(), "gId", groups[cboGroup.SelectedIndex].Id.ToString(), "1", nameId))
+					else if (DataAccess.NameExistsInOtherRow("SELECT Id FROM 钢材名称 WHERE 名称=?", "@Name", txtName.Text.Trim(), "gId", groups[cboGroup.SelectedIndex].Id.ToString(), "1", nameId))
 					{
 						e.ErrorString = "名称已存在";
 						e.ValidateOK = false;
@@ -224,7 +224,7 @@ namespace EasyTaxpayer.Products
 						e.ErrorString = "请输入名称";
 						e.ValidateOK = false;
 					}
-					else if (fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.thkeHtHcUV("SELECT 钢材名称ID FROM 钢材名称 WHERE 名称=?", "@Name", txtName.Text.Trim(), "GroupID", groups[cboGroup.SelectedIndex].Id.ToString(), "NOT_ZERO", nameId))
+					else if (DataAccess.NameExistsInOtherRow("SELECT 钢材名称ID FROM 钢材名称 WHERE 名称=?", "@Name", txtName.Text.Trim(), "GroupID", groups[cboGroup.SelectedIndex].Id.ToString(), "NOT_ZERO", nameId))
 					{
 						e.ErrorString = "名称已存在";
 						e.ValidateOK = false;
@@ -258,7 +258,7 @@ namespace EasyTaxpayer.Products
 				{
 					commandText = "SELECT 钢材种类.ID, 钢材种类.名称 FROM 钢材种类 ORDER BY ID DESC";
 				}
-				OleDbCommand oleDbCommand = new OleDbCommand(commandText, fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+				OleDbCommand oleDbCommand = new OleDbCommand(commandText, DataAccess.Connection);
 				OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 				// Reading in descending Id order makes the first row the category with the highest
 				// Id; this assumes the one just created has it.
@@ -272,7 +272,7 @@ namespace EasyTaxpayer.Products
 				cboGroup.Items.Add(oleDbDataReader[1].ToString());
 				cboGroup.Text = oleDbDataReader[1].ToString();
 				oleDbDataReader.Close();
-				fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+				DataAccess.Connection.Close();
 			}
 		}
 

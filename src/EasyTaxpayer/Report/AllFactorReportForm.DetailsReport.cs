@@ -263,7 +263,7 @@ namespace EasyTaxpayer.Report
 			// The reader and the connection are closed before the HTML is built, so the rows are
 			// already in _Data when the report is rendered.
 			_Reader.Close();
-			fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+			DataAccess.Connection.Close();
 
 			double _Count =0;
 			

@@ -211,7 +211,7 @@ namespace EasyTaxpayer.Report
             }
             // The reader is closed before the connection so the connection can be released.
             reader.Close();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
                     YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset &&

@@ -325,7 +325,7 @@ namespace EasyTaxpayer.Report
             accountComboBox.Items.Add("تمام اشخاص");
             OpenConnection();
             // The "0=0" lets each optional condition be appended with a leading AND.
-            OleDbCommand command = new OleDbCommand("select PersonCode,PersonName,Address from Person where 0=0 " + Where3 + Where1 + " order by PersonCode", fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand command = new OleDbCommand("select PersonCode,PersonName,Address from Person where 0=0 " + Where3 + Where1 + " order by PersonCode", DataAccess.Connection);
             OleDbDataReader dr = command.ExecuteReader();
             while (dr.Read())
             {
@@ -339,7 +339,7 @@ namespace EasyTaxpayer.Report
                 accountComboBox.Items.Add(institution);
             }
             dr.Close();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            DataAccess.Connection.Close();
             accountComboBox.SelectedIndex = 0;
         }
 
@@ -355,7 +355,7 @@ namespace EasyTaxpayer.Report
                 ClassItem t = (ClassItem)customerKindComboBox.SelectedItem;
 
                 OpenConnection();
-                OleDbCommand command = new OleDbCommand("" + t.Code.ToString(), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+                OleDbCommand command = new OleDbCommand("" + t.Code.ToString(), DataAccess.Connection);
                 OleDbDataReader dr = command.ExecuteReader();
                 while (dr.Read())
                 {
@@ -365,7 +365,7 @@ namespace EasyTaxpayer.Report
                     classComboBox.Items.Add(goods);
                 }
                 dr.Close();
-                fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+                DataAccess.Connection.Close();
             }
         }
 

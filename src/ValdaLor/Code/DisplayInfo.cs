@@ -228,7 +228,7 @@ namespace ValdaLor.Code
             char[] Sep = new char[] { '#' };
             char[] Space = new char[] { ' ' };
             Utils.OpenConnection();
-            OleDbCommand ConnectionCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350797154), fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2);
+            OleDbCommand ConnectionCommand = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350797154), EasyTaxpayer.DataAccess.Connection);
             OleDbDataReader ConnectionReader = ConnectionCommand.ExecuteReader();
             ConnectionReader.Read();
             // Each setting sits in its own row of the query result, so every field needs one
@@ -319,8 +319,8 @@ namespace ValdaLor.Code
                 // In the fallback, a statement is run only when a scalar query returns zero. This
                 // keeps repeated loads from running it a second time once the query stops
                 // returning zero.
-                if ((int)fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.mWyezxbSBx(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69477791)) == 0)
-                    fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105683169));
+                if ((int)EasyTaxpayer.DataAccess.getCommandString(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69477791)) == 0)
+                    EasyTaxpayer.DataAccess.setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105683169));
             }
             ConnectionReader.Read();
             // The last-update-check date has no fallback, unlike the two backup dates. A value
@@ -392,7 +392,7 @@ namespace ValdaLor.Code
             // The reader and the shared connection close here, before the text captured above is
             // parsed. A parse failure further down therefore leaves no open connection behind.
             ConnectionReader.Close();
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            EasyTaxpayer.DataAccess.Connection.Close();
 
             #region |  SignDesc  |
 
@@ -595,8 +595,8 @@ namespace ValdaLor.Code
             // therefore ends with one, and splitting it back adds an empty final entry.
             foreach (string value in ShowValues)
                 valueText += value + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-739454445 ^ -739446469);
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993536862) + valueText + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350795270));
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            EasyTaxpayer.DataAccess.setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993536862) + valueText + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350795270));
+            EasyTaxpayer.DataAccess.Connection.Close();
             // The reload re-parses every setting from the database, so the named fields match what
             // was just stored.
             Read();
@@ -642,8 +642,8 @@ namespace ValdaLor.Code
             // entries beyond the last named switch.
             for (int i = 0; i < 50; i++)
                 valueText += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1873191781);
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.KWYeCNFSnJ(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-832449603 << 4 ^ -434300674) + valueText + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387400872));
-            fmodHYedG3vIvsrFfG5.O93J0LePctOs1eFmtcg.A0nMluQHi2.Close();
+            EasyTaxpayer.DataAccess.setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-832449603 << 4 ^ -434300674) + valueText + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-387193080 ^ -387400872));
+            EasyTaxpayer.DataAccess.Connection.Close();
         }
 
         #endregion
