@@ -1,12 +1,10 @@
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using JA2vALMzwF8eWaHVwvu;
 using mDS7yi9RToVOr8Jc7FRd;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Text;
 using wTsb7claefxbfDuGoWr;
-using Helper = JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv;
 using Str = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm;
 
 namespace OvxVOkTn19lP6SIOlkw
@@ -300,11 +298,11 @@ namespace OvxVOkTn19lP6SIOlkw
 			}
 			// The rule here mirrors the rule used when drawing the header and body cells. If one
 			// is changed without the other, the row widths drift apart.
-			if (display.FactorStartTime != 2 || (Helper.qPKl6lJX2Q(fmHeadSum[11]) && Helper.qPKl6lJX2Q(fmHeadSum[14])))
+			if (display.FactorStartTime != 2 || (StringHelper.IsEmpty(fmHeadSum[11]) && StringHelper.IsEmpty(fmHeadSum[14])))
 			{
 				colspan++;
 			}
-			if (display.FactorServiceFi != 2 || Helper.qPKl6lJX2Q(fmHeadSum[14]))
+			if (display.FactorServiceFi != 2 || StringHelper.IsEmpty(fmHeadSum[14]))
 			{
 				colspan++;
 			}
@@ -312,7 +310,7 @@ namespace OvxVOkTn19lP6SIOlkw
 			// the extra columns. Other values add nothing.
 			if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
 			{
-				if (display.FactorEndTime != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+				if (display.FactorEndTime != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 				{
 					// This adds two because in this mode the hidden block covers two columns.
 					colspan += 2;
@@ -320,14 +318,14 @@ namespace OvxVOkTn19lP6SIOlkw
 			}
 			else if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 			{
-				if (display.DiscountUnit != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+				if (display.DiscountUnit != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 				{
 					colspan += 2;
 				}
 			}
 			else if (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7)
 			{
-				if (display.ShopPrice != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+				if (display.ShopPrice != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 				{
 					colspan += 2;
 				}
@@ -342,46 +340,46 @@ namespace OvxVOkTn19lP6SIOlkw
 				{
 					if (display.FactorRow == 2)
 					{
-						html.Append(Str.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183713454) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(589613812 ^ 589588354));
+						html.Append(Str.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183713454) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(589613812 ^ 589588354));
 					}
 				}
 				else if (head == Str.kgV9RaqNnpX(867627785 ^ 867617661))
 				{
 					if (display.FactorProductCode == 2)
 					{
-						html.Append(Str.kgV9RaqNnpX(-525134180 << 5 ^ 375417306) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969313848));
+						html.Append(Str.kgV9RaqNnpX(-525134180 << 5 ^ 375417306) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969313848));
 					}
 				}
 				else if (head == Str.kgV9RaqNnpX(867627785 ^ 867617601) || head == Str.kgV9RaqNnpX(-2106906013 ^ -2107001539) || head == Str.kgV9RaqNnpX(-1865058428 ^ -1865109332) || head == Str.kgV9RaqNnpX(689304853 ^ 689294953))
 				{
-					html.Append(Str.kgV9RaqNnpX(-387193080 ^ -387352314) + colspan.ToString() + Str.kgV9RaqNnpX(1454333678 << 2 ^ 1522516232) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(-1875180391 ^ -1875138065));
+					html.Append(Str.kgV9RaqNnpX(-387193080 ^ -387352314) + colspan.ToString() + Str.kgV9RaqNnpX(1454333678 << 2 ^ 1522516232) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(-1875180391 ^ -1875138065));
 				}
 				else if (head == Str.kgV9RaqNnpX(-468178020 << 6 ^ 101375878) || head == Str.kgV9RaqNnpX(877042967 ^ 877045429))
 				{
 					if (display.FactorCount == 2)
 					{
-						html.Append(Str.kgV9RaqNnpX(-525134180 << 5 ^ 375409684) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(unchecked(1196461108 + 1591928269) ^ -1506549897));
+						html.Append(Str.kgV9RaqNnpX(-525134180 << 5 ^ 375409684) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(unchecked(1196461108 + 1591928269) ^ -1506549897));
 					}
 				}
 				else if (head == Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165706753))
 				{
 					if (display.FactorUnit == 2)
 					{
-						html.Append(Str.kgV9RaqNnpX(1913624744 >> 3 ^ 239299713) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(779467068 ^ 779424842));
+						html.Append(Str.kgV9RaqNnpX(1913624744 >> 3 ^ 239299713) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(779467068 ^ 779424842));
 					}
 				}
 				else if (head == Str.kgV9RaqNnpX(~-1878791230 ^ 1878797469))
 				{
 					if (display.FactorAmountFi == 2)
 					{
-						html.Append(Str.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183704360) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(~-1943816878 ^ 1943857115));
+						html.Append(Str.kgV9RaqNnpX(unchecked(-(183600308)) ^ -183704360) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(~-1943816878 ^ 1943857115));
 					}
 				}
 				else if (head == Str.kgV9RaqNnpX(-149429326 << 2 ^ -597707230))
 				{
-					if (display.FactorStartTime == 2 && (!Helper.qPKl6lJX2Q(fmHeadSum[11]) || !Helper.qPKl6lJX2Q(fmHeadSum[14])))
+					if (display.FactorStartTime == 2 && (!StringHelper.IsEmpty(fmHeadSum[11]) || !StringHelper.IsEmpty(fmHeadSum[14])))
 					{
-						html.Append(Str.kgV9RaqNnpX(unchecked(-487238272 - -305327631) ^ -181740517) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(-1155296156 >> 2 ^ -288864145));
+						html.Append(Str.kgV9RaqNnpX(unchecked(-487238272 - -305327631) ^ -181740517) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(-1155296156 >> 2 ^ -288864145));
 					}
 				}
 				else
@@ -389,9 +387,9 @@ namespace OvxVOkTn19lP6SIOlkw
 					if ((head == Str.kgV9RaqNnpX(-1865058428 ^ -1865068680) || head == Str.kgV9RaqNnpX(unchecked(-(412483290)) ^ -412468584))
 						&& (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5))
 					{
-						if (display.FactorEndTime == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+						if (display.FactorEndTime == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 						{
-							html.Append(Str.kgV9RaqNnpX(unchecked(-1804261329 - -94669506) ^ -1709494939) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(-1997341001 ^ -1997384767));
+							html.Append(Str.kgV9RaqNnpX(unchecked(-1804261329 - -94669506) ^ -1709494939) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(-1997341001 ^ -1997384767));
 						}
 						// continue skips the general checks below, so this header is not
 						// considered a second time.
@@ -400,18 +398,18 @@ namespace OvxVOkTn19lP6SIOlkw
 					if (head == Str.kgV9RaqNnpX(1728507783 ^ 1728501553)
 						&& (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6))
 					{
-						if (display.DiscountUnit == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+						if (display.DiscountUnit == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 						{
-							html.Append(Str.kgV9RaqNnpX(2036036656 ^ 2035936164) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(113631615 ^ 113593353));
+							html.Append(Str.kgV9RaqNnpX(2036036656 ^ 2035936164) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(113631615 ^ 113593353));
 						}
 						continue;
 					}
 					if (head == Str.kgV9RaqNnpX(unchecked(-1076981933 - 652191835) ^ -1729176010)
 						&& (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7))
 					{
-						if (display.ShopPrice == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+						if (display.ShopPrice == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 						{
-							html.Append(Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395158538) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(398983036 ^ 398938634));
+							html.Append(Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395158538) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(398983036 ^ 398938634));
 						}
 						continue;
 					}
@@ -420,33 +418,33 @@ namespace OvxVOkTn19lP6SIOlkw
 					{
 						if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
 						{
-							if (display.FactorEndTime == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+							if (display.FactorEndTime == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 							{
-								html.Append(Str.kgV9RaqNnpX(-1865058428 ^ -1864898544) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165734883));
+								html.Append(Str.kgV9RaqNnpX(-1865058428 ^ -1864898544) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(1325540525 >> 3 ^ 165734883));
 							}
 						}
 						else if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 						{
-							if (display.DiscountUnit == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+							if (display.DiscountUnit == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 							{
-								html.Append(Str.kgV9RaqNnpX(124195886 ^ 124095418) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(-670686362 ^ -670659056));
+								html.Append(Str.kgV9RaqNnpX(124195886 ^ 124095418) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(-670686362 ^ -670659056));
 							}
 						}
-						else if ((Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7) && display.ShopPrice == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+						else if ((Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7) && display.ShopPrice == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 						{
-							html.Append(Str.kgV9RaqNnpX(~1677180004 ^ -1677009905) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340327455));
+							html.Append(Str.kgV9RaqNnpX(~1677180004 ^ -1677009905) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340327455));
 						}
 					}
 					else if (head == Utils.DisplayData.TaxText)
 					{
-						if (display.FactorServiceFi == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[14]))
+						if (display.FactorServiceFi == 2 && !StringHelper.IsEmpty(fmHeadSum[14]))
 						{
-							html.Append(Str.kgV9RaqNnpX(252993003 ^ 253149823) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(792467349 ^ 792509155));
+							html.Append(Str.kgV9RaqNnpX(252993003 ^ 253149823) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(792467349 ^ 792509155));
 						}
 					}
 					else if (head == Str.kgV9RaqNnpX(-1009884075 ^ -1009885829) + CurrencyLabel.Currency + Str.kgV9RaqNnpX(-523651032 ^ -523661416))
 					{
-						html.Append(Str.kgV9RaqNnpX(1956822186 << 1 ^ -381163840) + Helper.Xp0lm8Of1U(head) + Str.kgV9RaqNnpX(-1434160203 ^ -1434132797));
+						html.Append(Str.kgV9RaqNnpX(1956822186 << 1 ^ -381163840) + StringHelper.PrintText(head) + Str.kgV9RaqNnpX(-1434160203 ^ -1434132797));
 					}
 				}
 			}
@@ -465,46 +463,46 @@ namespace OvxVOkTn19lP6SIOlkw
 					{
 						if (display.FactorRow == 2)
 						{
-							html.Append(Str.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914641860) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(1950927088 ^ 1950901638));
+							html.Append(Str.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914641860) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(1950927088 ^ 1950901638));
 						}
 					}
 					else if (head == Str.kgV9RaqNnpX(~2117051303 ^ -2117049300))
 					{
 						if (display.FactorProductCode == 2)
 						{
-							html.Append(Str.kgV9RaqNnpX(821390274 ^ 821556310) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798231477));
+							html.Append(Str.kgV9RaqNnpX(821390274 ^ 821556310) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(unchecked(-620133225 + -178137946) ^ -798231477));
 						}
 					}
 					else if (head == Str.kgV9RaqNnpX(779467068 ^ 779452788) || head == Str.kgV9RaqNnpX(-1449818423 ^ -1449715305) || head == Str.kgV9RaqNnpX(-387193080 ^ -387309536) || head == Str.kgV9RaqNnpX(-1238528071 ^ -1238518587))
 					{
-						html.Append(Str.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578716818) + colspan.ToString() + Str.kgV9RaqNnpX(-102562382 ^ -102520798) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(1829338223 ^ 1829359897));
+						html.Append(Str.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578716818) + colspan.ToString() + Str.kgV9RaqNnpX(-102562382 ^ -102520798) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(1829338223 ^ 1829359897));
 					}
 					else if (head == Str.kgV9RaqNnpX(-626495939 ^ -626501957) || head == Str.kgV9RaqNnpX(1342114320 << 4 ^ -1008990))
 					{
 						if (display.FactorCount == 2)
 						{
-							html.Append(Str.kgV9RaqNnpX(-523651032 ^ -523556932) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418898920));
+							html.Append(Str.kgV9RaqNnpX(-523651032 ^ -523556932) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418898920));
 						}
 					}
 					else if (head == Str.kgV9RaqNnpX(-468178020 << 6 ^ 101375892))
 					{
 						if (display.FactorUnit == 2)
 						{
-							html.Append(Str.kgV9RaqNnpX(821390274 ^ 821556310) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(-831125425 ^ -831085255));
+							html.Append(Str.kgV9RaqNnpX(821390274 ^ 821556310) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(-831125425 ^ -831085255));
 						}
 					}
 					else if (head == Str.kgV9RaqNnpX(638049983 ^ 638051871))
 					{
 						if (display.FactorAmountFi == 2)
 						{
-							html.Append(Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395158538) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(-1449818423 ^ -1449841729));
+							html.Append(Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395158538) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(-1449818423 ^ -1449841729));
 						}
 					}
 					else if (head == Str.kgV9RaqNnpX(-723235532 ^ -723225122))
 					{
-						if (display.FactorStartTime == 2 && (!Helper.qPKl6lJX2Q(fmHeadSum[11]) || !Helper.qPKl6lJX2Q(fmHeadSum[14])))
+						if (display.FactorStartTime == 2 && (!StringHelper.IsEmpty(fmHeadSum[11]) || !StringHelper.IsEmpty(fmHeadSum[14])))
 						{
-							html.Append(Str.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2142211322) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784291430));
+							html.Append(Str.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2142211322) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784291430));
 						}
 					}
 					else
@@ -512,27 +510,27 @@ namespace OvxVOkTn19lP6SIOlkw
 						if ((head == Str.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897850019) || head == Str.kgV9RaqNnpX(398983036 ^ 398968002))
 							&& (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5))
 						{
-							if (display.FactorEndTime == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+							if (display.FactorEndTime == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 							{
-								html.Append(Str.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639562546) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(-2106906013 ^ -2106882283));
+								html.Append(Str.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639562546) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(-2106906013 ^ -2106882283));
 							}
 							continue;
 						}
 						if (head == Str.kgV9RaqNnpX(897139590 ^ 897153840)
 							&& (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6))
 						{
-							if (display.DiscountUnit == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+							if (display.DiscountUnit == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 							{
-								html.Append(Str.kgV9RaqNnpX(-468178020 << 6 ^ 101218452) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(351005270 ^ 350963488));
+								html.Append(Str.kgV9RaqNnpX(-468178020 << 6 ^ 101218452) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(351005270 ^ 350963488));
 							}
 							continue;
 						}
 						if (head == Str.kgV9RaqNnpX(10044955 ^ 10059477)
 							&& (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7))
 						{
-							if (display.ShopPrice == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+							if (display.ShopPrice == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 							{
-								html.Append(Str.kgV9RaqNnpX(~-1046317315 ^ 1046419094) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(925067954 ^ 925091780));
+								html.Append(Str.kgV9RaqNnpX(~-1046317315 ^ 1046419094) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(925067954 ^ 925091780));
 							}
 							continue;
 						}
@@ -541,33 +539,33 @@ namespace OvxVOkTn19lP6SIOlkw
 						{
 							if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
 							{
-								if (display.FactorEndTime == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+								if (display.FactorEndTime == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 								{
-									html.Append(Str.kgV9RaqNnpX(-739454445 ^ -739357305) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(-831125425 ^ -831085255));
+									html.Append(Str.kgV9RaqNnpX(-739454445 ^ -739357305) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(-831125425 ^ -831085255));
 								}
 							}
 							else if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 							{
-								if (display.DiscountUnit == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+								if (display.DiscountUnit == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 								{
-									html.Append(Str.kgV9RaqNnpX(821390274 ^ 821556310) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(1831332090 ^ 1831290252));
+									html.Append(Str.kgV9RaqNnpX(821390274 ^ 821556310) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(1831332090 ^ 1831290252));
 								}
 							}
-							else if ((Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7) && display.ShopPrice == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+							else if ((Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7) && display.ShopPrice == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 							{
-								html.Append(Str.kgV9RaqNnpX(351005270 ^ 350844354) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(-1016080126 << 4 ^ 922565974));
+								html.Append(Str.kgV9RaqNnpX(351005270 ^ 350844354) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(-1016080126 << 4 ^ 922565974));
 							}
 						}
 						else if (head == Utils.DisplayData.TaxText)
 						{
-							if (display.FactorServiceFi == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[14]))
+							if (display.FactorServiceFi == 2 && !StringHelper.IsEmpty(fmHeadSum[14]))
 							{
-								html.Append(Str.kgV9RaqNnpX(-1205666649 ^ -1205837005) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(1831332090 ^ 1831290252));
+								html.Append(Str.kgV9RaqNnpX(-1205666649 ^ -1205837005) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(1831332090 ^ 1831290252));
 							}
 						}
 						else if (head == Str.kgV9RaqNnpX(925067954 ^ 925062044) + CurrencyLabel.Currency + Str.kgV9RaqNnpX(-954538416 ^ -954543648))
 						{
-							html.Append(Str.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673525043) + Helper.Xp0lm8Of1U(cell) + Str.kgV9RaqNnpX(515923684 << 2 ^ 2063718118));
+							html.Append(Str.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673525043) + StringHelper.PrintText(cell) + Str.kgV9RaqNnpX(515923684 << 2 ^ 2063718118));
 						}
 					}
 				}
@@ -576,39 +574,39 @@ namespace OvxVOkTn19lP6SIOlkw
 
 			// The subtotal row appears when any of the summed values it would show is non-empty.
 			bool showSubtotal = false;
-			if (!Helper.qPKl6lJX2Q(fmHeadSum[4]))
+			if (!StringHelper.IsEmpty(fmHeadSum[4]))
 			{
 				showSubtotal = true;
 			}
-			if (!Helper.qPKl6lJX2Q(fmHeadSum[5]))
+			if (!StringHelper.IsEmpty(fmHeadSum[5]))
 			{
 				showSubtotal = true;
 			}
-			if (display.FactorCount == 2 && display.FactorDuration == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[9]))
+			if (display.FactorCount == 2 && display.FactorDuration == 2 && !StringHelper.IsEmpty(fmHeadSum[9]))
 			{
 				showSubtotal = true;
 			}
-			if (display.FactorServiceFi == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[14]))
+			if (display.FactorServiceFi == 2 && !StringHelper.IsEmpty(fmHeadSum[14]))
 			{
 				showSubtotal = true;
 			}
 			if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
 			{
-				if (display.FactorEndTime == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+				if (display.FactorEndTime == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 				{
 					showSubtotal = true;
 				}
 			}
 			else if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 			{
-				if (display.DiscountUnit == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+				if (display.DiscountUnit == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 				{
 					showSubtotal = true;
 				}
 			}
 			else if (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7)
 			{
-				if (display.ShopPrice == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+				if (display.ShopPrice == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 				{
 					showSubtotal = true;
 				}
@@ -621,7 +619,7 @@ namespace OvxVOkTn19lP6SIOlkw
 				int subtotalSpan = 3;
 				// When the count is not shown, the label span widens by a fixed amount per
 				// FactorA4 mode instead of being counted column by column.
-				if (display.FactorCount != 2 || display.FactorDuration != 2 || Helper.qPKl6lJX2Q(fmHeadSum[9]))
+				if (display.FactorCount != 2 || display.FactorDuration != 2 || StringHelper.IsEmpty(fmHeadSum[9]))
 				{
 					if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
 					{
@@ -648,44 +646,44 @@ namespace OvxVOkTn19lP6SIOlkw
 					}
 					if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 					{
-						if (display.DiscountUnit != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+						if (display.DiscountUnit != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 						{
 							subtotalSpan++;
 						}
 					}
 					else if (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7)
 					{
-						if (display.ShopPrice != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+						if (display.ShopPrice != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 						{
 							subtotalSpan++;
 						}
 					}
 				}
-				if (display.FactorStartTime != 2 || (Helper.qPKl6lJX2Q(fmHeadSum[11]) && Helper.qPKl6lJX2Q(fmHeadSum[14])))
+				if (display.FactorStartTime != 2 || (StringHelper.IsEmpty(fmHeadSum[11]) && StringHelper.IsEmpty(fmHeadSum[14])))
 				{
 					subtotalSpan++;
 				}
-				if (display.FactorServiceFi != 2 || Helper.qPKl6lJX2Q(fmHeadSum[14]))
+				if (display.FactorServiceFi != 2 || StringHelper.IsEmpty(fmHeadSum[14]))
 				{
 					subtotalSpan++;
 				}
 				if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
 				{
-					if (display.FactorEndTime != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+					if (display.FactorEndTime != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 					{
 						subtotalSpan += 2;
 					}
 				}
 				else if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 				{
-					if (display.DiscountUnit != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+					if (display.DiscountUnit != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 					{
 						subtotalSpan++;
 					}
 				}
 				else if (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7)
 				{
-					if (display.ShopPrice != 2 || Helper.qPKl6lJX2Q(fmHeadSum[11]))
+					if (display.ShopPrice != 2 || StringHelper.IsEmpty(fmHeadSum[11]))
 					{
 						subtotalSpan++;
 					}
@@ -694,9 +692,9 @@ namespace OvxVOkTn19lP6SIOlkw
 				html.Append(Str.kgV9RaqNnpX(1892821475 << 2 ^ -1018689234));
 				html.Append(Str.kgV9RaqNnpX(1728507783 ^ 1728344457) + subtotalSpan.ToString() + Str.kgV9RaqNnpX(-468178020 << 6 ^ 101203204));
 
-				if (display.FactorCount == 2 && display.FactorDuration == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[9]))
+				if (display.FactorCount == 2 && display.FactorDuration == 2 && !StringHelper.IsEmpty(fmHeadSum[9]))
 				{
-					html.Append(Str.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267779443) + Helper.UeJlDZta5Q(fmHeadSum[9]) + Str.kgV9RaqNnpX(~-1011664942 ^ 1011639643));
+					html.Append(Str.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267779443) + StringHelper.PrintValue(fmHeadSum[9]) + Str.kgV9RaqNnpX(~-1011664942 ^ 1011639643));
 					// This filler cell pads the row when the count cell is shown but some of the
 					// columns next to it are hidden.
 					if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
@@ -712,7 +710,7 @@ namespace OvxVOkTn19lP6SIOlkw
 					}
 					else if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 					{
-						bool discountShown = display.DiscountUnit == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]);
+						bool discountShown = display.DiscountUnit == 2 && !StringHelper.IsEmpty(fmHeadSum[11]);
 						if (display.FactorUnit == 2 && display.FactorAmountFi == 2 && discountShown)
 						{
 							html.Append(Str.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69584265));
@@ -728,7 +726,7 @@ namespace OvxVOkTn19lP6SIOlkw
 					}
 					else if (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7)
 					{
-						bool shopPriceShown = display.ShopPrice == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]);
+						bool shopPriceShown = display.ShopPrice == 2 && !StringHelper.IsEmpty(fmHeadSum[11]);
 						if (display.FactorUnit == 2 && display.FactorAmountFi == 2 && shopPriceShown)
 						{
 							html.Append(Str.kgV9RaqNnpX(87703860 ^ 87620106));
@@ -744,59 +742,59 @@ namespace OvxVOkTn19lP6SIOlkw
 					}
 				}
 
-				if (display.FactorStartTime == 2 && (!Helper.qPKl6lJX2Q(fmHeadSum[11]) || !Helper.qPKl6lJX2Q(fmHeadSum[14])))
+				if (display.FactorStartTime == 2 && (!StringHelper.IsEmpty(fmHeadSum[11]) || !StringHelper.IsEmpty(fmHeadSum[14])))
 				{
-					html.Append(Str.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736200313) + Helper.UeJlDZta5Q(fmHeadSum[10]) + Str.kgV9RaqNnpX(-954538416 ^ -954578138));
+					html.Append(Str.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736200313) + StringHelper.PrintValue(fmHeadSum[10]) + Str.kgV9RaqNnpX(-954538416 ^ -954578138));
 				}
 
 				if (Utils.DisplayData.FactorA4 == 2 || Utils.DisplayData.FactorA4 == 5)
 				{
-					if (display.FactorEndTime == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+					if (display.FactorEndTime == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 					{
-						html.Append(Str.kgV9RaqNnpX(113631615 ^ 113737451) + Helper.UeJlDZta5Q(fmHeadSum[11]) + Str.kgV9RaqNnpX(-1449818423 ^ -1449841729));
-						html.Append(Str.kgV9RaqNnpX(-1865058428 ^ -1864898544) + Helper.UeJlDZta5Q(fmHeadSum[13]) + Str.kgV9RaqNnpX(-1661614910 ^ -1661638220));
+						html.Append(Str.kgV9RaqNnpX(113631615 ^ 113737451) + StringHelper.PrintValue(fmHeadSum[11]) + Str.kgV9RaqNnpX(-1449818423 ^ -1449841729));
+						html.Append(Str.kgV9RaqNnpX(-1865058428 ^ -1864898544) + StringHelper.PrintValue(fmHeadSum[13]) + Str.kgV9RaqNnpX(-1661614910 ^ -1661638220));
 					}
 				}
 				else if (Utils.DisplayData.FactorA4 == 3 || Utils.DisplayData.FactorA4 == 6)
 				{
-					if (display.DiscountUnit == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+					if (display.DiscountUnit == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 					{
-						html.Append(Str.kgV9RaqNnpX(2084580326 ^ 2084746354) + Helper.UeJlDZta5Q(fmHeadSum[13]) + Str.kgV9RaqNnpX(1126625654 ^ 1126587392));
+						html.Append(Str.kgV9RaqNnpX(2084580326 ^ 2084746354) + StringHelper.PrintValue(fmHeadSum[13]) + Str.kgV9RaqNnpX(1126625654 ^ 1126587392));
 					}
 				}
 				else if (Utils.DisplayData.FactorA4 == 4 || Utils.DisplayData.FactorA4 == 7)
 				{
-					if (display.ShopPrice == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[11]))
+					if (display.ShopPrice == 2 && !StringHelper.IsEmpty(fmHeadSum[11]))
 					{
-						html.Append(Str.kgV9RaqNnpX(unchecked(-1377605543 + -1450149701) ^ 1467055744) + Helper.UeJlDZta5Q(fmHeadSum[13]) + Str.kgV9RaqNnpX(-1877128828 ^ -1877089038));
+						html.Append(Str.kgV9RaqNnpX(unchecked(-1377605543 + -1450149701) ^ 1467055744) + StringHelper.PrintValue(fmHeadSum[13]) + Str.kgV9RaqNnpX(-1877128828 ^ -1877089038));
 					}
 				}
 
-				if (display.FactorServiceFi == 2 && !Helper.qPKl6lJX2Q(fmHeadSum[14]))
+				if (display.FactorServiceFi == 2 && !StringHelper.IsEmpty(fmHeadSum[14]))
 				{
-					html.Append(Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395158538) + Helper.UeJlDZta5Q(fmHeadSum[14]) + Str.kgV9RaqNnpX(1345586113 ^ 1345629879));
+					html.Append(Str.kgV9RaqNnpX(-790525756 >> 1 ^ -395158538) + StringHelper.PrintValue(fmHeadSum[14]) + Str.kgV9RaqNnpX(1345586113 ^ 1345629879));
 				}
 				// The with-tax total always ends the subtotal row, whatever the settings.
-				html.Append(Str.kgV9RaqNnpX(-523651032 ^ -523556932) + Helper.UeJlDZta5Q(fmHeadSum[3]) + Str.kgV9RaqNnpX(1950927088 ^ 1950901638));
+				html.Append(Str.kgV9RaqNnpX(-523651032 ^ -523556932) + StringHelper.PrintValue(fmHeadSum[3]) + Str.kgV9RaqNnpX(1950927088 ^ 1950901638));
 				html.Append(Str.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969313780));
 			}
 
 			// The discount and tax lines appear only when their formatted text is non-empty. The
 			// grand total line is always written.
-			if (!Helper.qPKl6lJX2Q(fmHeadSum[4]))
+			if (!StringHelper.IsEmpty(fmHeadSum[4]))
 			{
-				html.Append(Str.kgV9RaqNnpX(-1878725489 ^ -1878640963) + CurrencyLabel.Currency + Str.kgV9RaqNnpX(~-1943816878 ^ 1943965799) + Helper.UeJlDZta5Q(fmHeadSum[4]) + Str.kgV9RaqNnpX(1728507783 ^ 1728463117));
+				html.Append(Str.kgV9RaqNnpX(-1878725489 ^ -1878640963) + CurrencyLabel.Currency + Str.kgV9RaqNnpX(~-1943816878 ^ 1943965799) + StringHelper.PrintValue(fmHeadSum[4]) + Str.kgV9RaqNnpX(1728507783 ^ 1728463117));
 			}
-			if (!Helper.qPKl6lJX2Q(fmHeadSum[5]))
+			if (!StringHelper.IsEmpty(fmHeadSum[5]))
 			{
-				html.Append(Str.kgV9RaqNnpX(1903225014 ^ 1903315164) + Utils.DisplayData.TaxText + Str.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418279452) + CurrencyLabel.Currency + Str.kgV9RaqNnpX(1971775148 ^ 1971600486) + Helper.UeJlDZta5Q(fmHeadSum[5]) + Str.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914514650));
+				html.Append(Str.kgV9RaqNnpX(1903225014 ^ 1903315164) + Utils.DisplayData.TaxText + Str.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418279452) + CurrencyLabel.Currency + Str.kgV9RaqNnpX(1971775148 ^ 1971600486) + StringHelper.PrintValue(fmHeadSum[5]) + Str.kgV9RaqNnpX(unchecked(-950109222 + -1430321546) ^ 1914514650));
 			}
 			html.Append(string.Concat(new string[]
 			{
 				Str.kgV9RaqNnpX(-(321057113) ^ -320875111),
 				CurrencyLabel.Currency,
 				Str.kgV9RaqNnpX(-169632058 ^ -169786028),
-				Helper.Xp0lm8Of1U(fmHeadSum[6]),
+				StringHelper.PrintText(fmHeadSum[6]),
 				Str.kgV9RaqNnpX(unchecked(1196461108 + 1591928269) ^ -1506550645)
 			}));
 			html.Append(Str.kgV9RaqNnpX(unchecked(1849873819 - -1697387370) ^ -747747375));

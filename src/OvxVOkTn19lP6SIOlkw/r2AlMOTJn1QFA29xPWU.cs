@@ -1,6 +1,5 @@
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using JA2vALMzwF8eWaHVwvu;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
@@ -51,7 +50,7 @@ namespace OvxVOkTn19lP6SIOlkw
             stringBuilder.Append("    </thead>    <tbody>      <tr>        <td" + Y6Il3gbgsW(Fonts[4]) + ">");
             stringBuilder.Append("          <thead>            <tr>");
             stringBuilder.Append("              <th style='text-align:right;'>مشخصات کالا یا خدمات مورد معامله</th>");
-            stringBuilder.Append("              <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(caption)) + "            </th>");
+            stringBuilder.Append("              <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(caption)) + "            </th>");
             stringBuilder.Append("          </tr>");
             stringBuilder.Append("          <tr>");
             int numberColumnWidth = 5;
@@ -66,9 +65,9 @@ namespace OvxVOkTn19lP6SIOlkw
             // The header for FactorNumber prints values[0], and the one for FactorDate prints
             // values[1].
             if (displayData1.FactorNumber == 2)
-                stringBuilder.Append("              <th style='text-align:right;width:" + numberColumnWidth.ToString() + "%'>تاریخ فاکتور" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("(ش.خ)")) + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[0]) + "            </th>");
+                stringBuilder.Append("              <th style='text-align:right;width:" + numberColumnWidth.ToString() + "%'>تاریخ فاکتور" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("(ش.خ)")) + StringHelper.PrintText(values[0]) + "            </th>");
             if (displayData1.FactorDate == 2)
-                stringBuilder.Append("              <th style='text-align:right;width:" + dateColumnWidth.ToString() + "%'>شماره فاکتور" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("(فش)")) + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[1]) + "            </th>");
+                stringBuilder.Append("              <th style='text-align:right;width:" + dateColumnWidth.ToString() + "%'>شماره فاکتور" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("(فش)")) + StringHelper.PrintText(values[1]) + "            </th>");
             stringBuilder.Append("          </tr>");
             // The caption is "6" when labels[2] is "2", and "7" otherwise.
             string captionLabel = "7";
@@ -76,7 +75,7 @@ namespace OvxVOkTn19lP6SIOlkw
                 captionLabel = "6";
             stringBuilder.Append("          <tr>");
             // Forward and back slashes are removed from values[2] before it is printed.
-            stringBuilder.Append("            <th style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(captionLabel)) + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[2].Replace("/", "").Replace("\\", "")) + "            </th>");
+            stringBuilder.Append("            <th style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(captionLabel)) + StringHelper.PrintText(values[2].Replace("/", "").Replace("\\", "")) + "            </th>");
             stringBuilder.Append("          </tr>");
             // The description cell starts at one cell and gains one for each hidden column, so the
             // row width stays the same whatever is hidden. For example, with row number and unit
@@ -94,29 +93,29 @@ namespace OvxVOkTn19lP6SIOlkw
                 ++descriptionColSpan;
             if (displayData1.FactorAmountFi != 2)
                 ++descriptionColSpan;
-            // The start column counts as hidden unless FactorStartTime is 2 and qPKl6lJX2Q is
+            // The start column counts as hidden unless FactorStartTime is 2 and StringHelper.IsEmpty is
             // false for values[11] or values[14]. This is the same test the start header and start
             // cells use.
-            if (displayData1.FactorStartTime != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]) && NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
+            if (displayData1.FactorStartTime != 2 || StringHelper.IsEmpty(values[11]) && StringHelper.IsEmpty(values[14]))
                 ++descriptionColSpan;
-            if (displayData1.FactorServiceFi != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
+            if (displayData1.FactorServiceFi != 2 || StringHelper.IsEmpty(values[14]))
                 ++descriptionColSpan;
             // The layout code (FactorA4 for A4, FactorA5 otherwise) picks one extra pair of cells:
             // 5 for service end, 6 for discount and 7 for sale price. When that pair is hidden,
             // its two cells go into the description span.
             if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
             {
-                if (displayData1.FactorEndTime != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                if (displayData1.FactorEndTime != 2 || StringHelper.IsEmpty(values[11]))
                     descriptionColSpan += 2;
             }
             else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
             {
-                if (displayData1.DiscountUnit != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                if (displayData1.DiscountUnit != 2 || StringHelper.IsEmpty(values[11]))
                     descriptionColSpan += 2;
             }
             else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
             {
-                if (displayData1.ShopPrice != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                if (displayData1.ShopPrice != 2 || StringHelper.IsEmpty(values[11]))
                     descriptionColSpan += 2;
             }
             stringBuilder.Append("          <tr>");
@@ -127,39 +126,39 @@ namespace OvxVOkTn19lP6SIOlkw
                 if (key == "شماره ردیف")
                 {
                     if (displayData1.FactorRow == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("شماره ردیف")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شماره ردیف")) + "            </th>");
                 }
                 else if (key == "کد کالا")
                 {
                     if (displayData1.FactorProductCode == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("کد کالا")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("کد کالا")) + "            </th>");
                 }
                 else if (key == "شرح کالا / خدمات" || key == "شرح کالا" || key == "شرح کالا / خدمات بیمه" || key == "شرح کالا / خدمات پتروشیمی")
                 {
                     // The description header is always shown and uses the computed span.
-                    stringBuilder.Append("            <th colspan='" + descriptionColSpan.ToString() + "' style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("شرح کالا / خدمات")) + "            </th>");
+                    stringBuilder.Append("            <th colspan='" + descriptionColSpan.ToString() + "' style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شرح کالا / خدمات")) + "            </th>");
                 }
                 else if (key == "تعداد مقدار" || key == "تعداد")
                 {
                     if (displayData1.FactorCount == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("تعداد مقدار")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("تعداد مقدار")) + "            </th>");
                 }
                 else if (key == "واحد")
                 {
                     if (displayData1.FactorUnit == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("واحد")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("واحد")) + "            </th>");
                 }
                 else if (key == "مبلغ واحد")
                 {
                     if (displayData1.FactorAmountFi == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("مبلغ واحد")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("مبلغ واحد")) + "            </th>");
                 }
                 else if (key == "شروع خدمات")
                 {
-                    // The start header needs FactorStartTime equal to 2 and qPKl6lJX2Q false for
+                    // The start header needs FactorStartTime equal to 2 and StringHelper.IsEmpty false for
                     // values[11] or values[14], matching the span test.
-                    if (displayData1.FactorStartTime == 2 && (!NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]) || !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14])))
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("شروع خدمات")) + "            </th>");
+                    if (displayData1.FactorStartTime == 2 && (!StringHelper.IsEmpty(values[11]) || !StringHelper.IsEmpty(values[14])))
+                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شروع خدمات")) + "            </th>");
                 }
                 else
                 {
@@ -170,9 +169,9 @@ namespace OvxVOkTn19lP6SIOlkw
                     {
                         if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                         {
-                            if (displayData1.FactorEndTime != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                            if (displayData1.FactorEndTime != 2 || StringHelper.IsEmpty(values[11]))
                                 continue;
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("پایان خدمات")) + "            </th>");
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("پایان خدمات")) + "            </th>");
                             continue;
                         }
                     }
@@ -180,9 +179,9 @@ namespace OvxVOkTn19lP6SIOlkw
                     {
                         if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                         {
-                            if (displayData1.DiscountUnit != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                            if (displayData1.DiscountUnit != 2 || StringHelper.IsEmpty(values[11]))
                                 continue;
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("تخفیف")) + "            </th>");
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("تخفیف")) + "            </th>");
                             continue;
                         }
                     }
@@ -190,9 +189,9 @@ namespace OvxVOkTn19lP6SIOlkw
                     {
                         if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                         {
-                            if (displayData1.ShopPrice != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                            if (displayData1.ShopPrice != 2 || StringHelper.IsEmpty(values[11]))
                                 continue;
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("مبلغ فروش")) + "            </th>");
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("مبلغ فروش")) + "            </th>");
                             continue;
                         }
                     }
@@ -202,26 +201,26 @@ namespace OvxVOkTn19lP6SIOlkw
                     {
                         if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                         {
-                            if (displayData1.FactorEndTime == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
-                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("پایان خدمات")) + "            </th>");
+                            if (displayData1.FactorEndTime == 2 && !StringHelper.IsEmpty(values[11]))
+                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("پایان خدمات")) + "            </th>");
                         }
                         else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                         {
-                            if (displayData1.DiscountUnit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
-                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("تخفیف")) + "            </th>");
+                            if (displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
+                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("تخفیف")) + "            </th>");
                         }
-                        else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && (displayData1.ShopPrice == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11])))
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("مبلغ فروش")) + "            </th>");
+                        else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && (displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11])))
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("مبلغ فروش")) + "            </th>");
                     }
                     else if (key == Utils.DisplayData.TaxText)
                     {
                         // The service-fee column is keyed by the configurable TaxText, so it is
                         // matched against settings rather than against a fixed name.
-                        if (displayData1.FactorServiceFi == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
-                            stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(key)) + "            </th>");
+                        if (displayData1.FactorServiceFi == 2 && !StringHelper.IsEmpty(values[14]))
+                            stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(key)) + "            </th>");
                     }
                     else if (key == "خالص فروش (" + CurrencyLabel.Currency + ")")
-                        stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("خالص فروش (" + CurrencyLabel.Currency + ")")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("خالص فروش (" + CurrencyLabel.Currency + ")")) + "            </th>");
                 }
             }
             stringBuilder.Append("          </tr>");
@@ -238,36 +237,36 @@ namespace OvxVOkTn19lP6SIOlkw
                     if (columns[columnIndex] == "شماره ردیف")
                     {
                         if (displayData1.FactorRow == 2)
-                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "کد کالا")
                     {
                         if (displayData1.FactorProductCode == 2)
-                            stringBuilder.Append("          <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "          </td>");
+                            stringBuilder.Append("          <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "          </td>");
                     }
                     else if (columns[columnIndex] == "شرح کالا / خدمات" || columns[columnIndex] == "شرح کالا" || columns[columnIndex] == "شرح کالا / خدمات بیمه" || columns[columnIndex] == "شرح کالا / خدمات پتروشیمی")
                     {
-                        stringBuilder.Append("              <td style='text-align:right;' colspan='" + descriptionColSpan.ToString() + "'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "              </td>");
+                        stringBuilder.Append("              <td style='text-align:right;' colspan='" + descriptionColSpan.ToString() + "'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "تعداد مقدار" || columns[columnIndex] == "تعداد")
                     {
                         if (displayData1.FactorCount == 2)
-                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "واحد")
                     {
                         if (displayData1.FactorUnit == 2)
-                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "مبلغ واحد")
                     {
                         if (displayData1.FactorAmountFi == 2)
-                            stringBuilder.Append("            <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "            </td>");
+                            stringBuilder.Append("            <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "            </td>");
                     }
                     else if (columns[columnIndex] == "شروع خدمات")
                     {
-                        if (displayData1.FactorStartTime == 2 && (!NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]) || !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14])))
-                            stringBuilder.Append("            <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "            </td>");
+                        if (displayData1.FactorStartTime == 2 && (!StringHelper.IsEmpty(values[11]) || !StringHelper.IsEmpty(values[14])))
+                            stringBuilder.Append("            <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "            </td>");
                     }
                     else
                     {
@@ -278,9 +277,9 @@ namespace OvxVOkTn19lP6SIOlkw
                         {
                             if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                             {
-                                if (displayData1.FactorEndTime != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                                if (displayData1.FactorEndTime != 2 || StringHelper.IsEmpty(values[11]))
                                     continue;
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "                </td>");
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                                 continue;
                             }
                         }
@@ -288,9 +287,9 @@ namespace OvxVOkTn19lP6SIOlkw
                         {
                             if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                             {
-                                if (displayData1.DiscountUnit != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                                if (displayData1.DiscountUnit != 2 || StringHelper.IsEmpty(values[11]))
                                     continue;
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "                </td>");
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                                 continue;
                             }
                         }
@@ -298,9 +297,9 @@ namespace OvxVOkTn19lP6SIOlkw
                         {
                             if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                             {
-                                if (displayData1.ShopPrice != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                                if (displayData1.ShopPrice != 2 || StringHelper.IsEmpty(values[11]))
                                     continue;
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "                </td>");
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                                 continue;
                             }
                         }
@@ -308,24 +307,24 @@ namespace OvxVOkTn19lP6SIOlkw
                         {
                             if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                             {
-                                if (displayData1.FactorEndTime == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
-                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "                </td>");
+                                if (displayData1.FactorEndTime == 2 && !StringHelper.IsEmpty(values[11]))
+                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                             }
                             else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                             {
-                                if (displayData1.DiscountUnit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
-                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "                </td>");
+                                if (displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
+                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                             }
-                            else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && (displayData1.ShopPrice == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11])))
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "                </td>");
+                            else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && (displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11])))
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                         }
                         else if (columns[columnIndex] == Utils.DisplayData.TaxText)
                         {
-                            if (displayData1.FactorServiceFi == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
-                                stringBuilder.Append("              <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "              </td>");
+                            if (displayData1.FactorServiceFi == 2 && !StringHelper.IsEmpty(values[14]))
+                                stringBuilder.Append("              <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                         }
                         else if (columns[columnIndex] == "خالص فروش (" + CurrencyLabel.Currency + ")")
-                            stringBuilder.Append("              <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                 }
                 stringBuilder.Append("          </tr>");
@@ -334,27 +333,27 @@ namespace OvxVOkTn19lP6SIOlkw
             // the second total (values[5]), the count total, the service fee, or the value of the
             // active extra pair.
             bool hasSummary = false;
-            if (!NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[4]))
+            if (!StringHelper.IsEmpty(values[4]))
                 hasSummary = true;
-            if (!NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[5]))
+            if (!StringHelper.IsEmpty(values[5]))
                 hasSummary = true;
             // The count total counts only when count and duration are both set to 2 and values[9]
             // is present.
-            if (displayData1.FactorCount == 2 && displayData1.FactorDuration == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[9]))
+            if (displayData1.FactorCount == 2 && displayData1.FactorDuration == 2 && !StringHelper.IsEmpty(values[9]))
                 hasSummary = true;
-            if (displayData1.FactorServiceFi == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
+            if (displayData1.FactorServiceFi == 2 && !StringHelper.IsEmpty(values[14]))
                 hasSummary = true;
             if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
             {
-                if (displayData1.FactorEndTime == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                if (displayData1.FactorEndTime == 2 && !StringHelper.IsEmpty(values[11]))
                     hasSummary = true;
             }
             else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
             {
-                if (displayData1.DiscountUnit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                if (displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
                     hasSummary = true;
             }
-            else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && displayData1.ShopPrice == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+            else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11]))
                 hasSummary = true;
             if (hasSummary)
             {
@@ -363,7 +362,7 @@ namespace OvxVOkTn19lP6SIOlkw
                 // 3 and layouts 6 and 7 add 4. Otherwise only the hidden unit and unit-price
                 // columns, plus a hidden discount or sale-price column, are added.
                 int colSpan = 3;
-                if (displayData1.FactorCount != 2 || displayData1.FactorDuration != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[9]))
+                if (displayData1.FactorCount != 2 || displayData1.FactorDuration != 2 || StringHelper.IsEmpty(values[9]))
                 {
                     if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                         colSpan += 3;
@@ -380,12 +379,12 @@ namespace OvxVOkTn19lP6SIOlkw
                         ++colSpan;
                     if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                     {
-                        if (displayData1.DiscountUnit != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                        if (displayData1.DiscountUnit != 2 || StringHelper.IsEmpty(values[11]))
                             ++colSpan;
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                     {
-                        if (displayData1.ShopPrice != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                        if (displayData1.ShopPrice != 2 || StringHelper.IsEmpty(values[11]))
                             ++colSpan;
                     }
                 }
@@ -393,23 +392,23 @@ namespace OvxVOkTn19lP6SIOlkw
                 // description span. Here layout 5 adds 2, while layouts 6 and 7 add only 1. For
                 // example, under layout 5 with no count total, start and service hidden, and the
                 // end pair hidden, the span is 3+3+1+1+2 = 10.
-                if (displayData1.FactorStartTime != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]) && NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
+                if (displayData1.FactorStartTime != 2 || StringHelper.IsEmpty(values[11]) && StringHelper.IsEmpty(values[14]))
                     ++colSpan;
-                if (displayData1.FactorServiceFi != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
+                if (displayData1.FactorServiceFi != 2 || StringHelper.IsEmpty(values[14]))
                     ++colSpan;
                 if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                 {
-                    if (displayData1.FactorEndTime != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                    if (displayData1.FactorEndTime != 2 || StringHelper.IsEmpty(values[11]))
                         colSpan += 2;
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                 {
-                    if (displayData1.DiscountUnit != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                    if (displayData1.DiscountUnit != 2 || StringHelper.IsEmpty(values[11]))
                         ++colSpan;
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                 {
-                    if (displayData1.ShopPrice != 2 || NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                    if (displayData1.ShopPrice != 2 || StringHelper.IsEmpty(values[11]))
                         ++colSpan;
                 }
                 // The summary row has a fixed height and a top border that separate it from the
@@ -418,9 +417,9 @@ namespace OvxVOkTn19lP6SIOlkw
                 stringBuilder.Append("              <th colspan='" + colSpan.ToString() + "' style='text-align: right; text-indent: 5px; font-weight: bold; color: rgb(91, 155, 213);'>" + anYlgYSU8m(Fonts[3], "موارد زیر قبل از صدور صورتحساب مشخص می شود") + "            </th>");
                 // The count total cell is followed by a caption cell. Its wording depends on the
                 // layout and on which of unit, unit price and discount or sale price are visible.
-                if (displayData1.FactorCount == 2 && displayData1.FactorDuration == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[9]))
+                if (displayData1.FactorCount == 2 && displayData1.FactorDuration == 2 && !StringHelper.IsEmpty(values[9]))
                 {
-                    stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[9])) + "            </th>");
+                    stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[9])) + "            </th>");
                     if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                     {
                         if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2)
@@ -430,18 +429,18 @@ namespace OvxVOkTn19lP6SIOlkw
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                     {
-                        if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 && displayData1.DiscountUnit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                        if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 && displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
                             stringBuilder.Append("          <th>تعداد واحد مبلغ واحد تخفیف          </th>");
-                        else if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 || (displayData1.FactorUnit == 2 && displayData1.DiscountUnit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]) || displayData1.FactorAmountFi == 2 && displayData1.DiscountUnit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11])))
+                        else if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 || (displayData1.FactorUnit == 2 && displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]) || displayData1.FactorAmountFi == 2 && displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11])))
                             stringBuilder.Append("          <th>تعداد مبلغ واحد تخفیف          </th>");
                         else if (displayData1.FactorUnit == 2 || displayData1.FactorAmountFi == 2 || displayData1.DiscountUnit == 2)
                             stringBuilder.Append("          <th>تعداد تخفیف          </th>");
                     }
                     else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                     {
-                        if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 && displayData1.ShopPrice == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                        if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 && displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11]))
                             stringBuilder.Append("          <th>تعداد واحد مبلغ واحد مبلغ فروش          </th>");
-                        else if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 || (displayData1.FactorUnit == 2 && displayData1.ShopPrice == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]) || displayData1.FactorAmountFi == 2 && displayData1.ShopPrice == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11])))
+                        else if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2 || (displayData1.FactorUnit == 2 && displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11]) || displayData1.FactorAmountFi == 2 && displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11])))
                             stringBuilder.Append("          <th>تعداد مبلغ واحد مبلغ فروش          </th>");
                         else if (displayData1.FactorUnit == 2 || displayData1.FactorAmountFi == 2 || displayData1.ShopPrice == 2)
                             stringBuilder.Append("          <th>تعداد مقدار مبلغ واحد          </th>");
@@ -451,65 +450,65 @@ namespace OvxVOkTn19lP6SIOlkw
                 {
                     // The start total is values[10], but its visibility is tested on values[11]
                     // and values[14], as for the start column.
-                    if (!NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]) || !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
-                        stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[10])) + "            </th>");
+                    if (!StringHelper.IsEmpty(values[11]) || !StringHelper.IsEmpty(values[14]))
+                        stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[10])) + "            </th>");
                 }
                 if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                 {
-                    if (displayData1.FactorEndTime == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
+                    if (displayData1.FactorEndTime == 2 && !StringHelper.IsEmpty(values[11]))
                     {
                         // Under layout 5 the end pair gets two cells of two columns each:
                         // values[11] and then values[13].
-                        stringBuilder.Append("            <th colspan='2'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[11])) + "            </th>");
-                        stringBuilder.Append("            <th colspan='2'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[13])) + "            </th>");
+                        stringBuilder.Append("            <th colspan='2'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[11])) + "            </th>");
+                        stringBuilder.Append("            <th colspan='2'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
                     }
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                 {
-                    if (displayData1.DiscountUnit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
-                        stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[13])) + "            </th>");
+                    if (displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
+                        stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                 {
-                    if (displayData1.ShopPrice == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[11]))
-                        stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[13])) + "            </th>");
+                    if (displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11]))
+                        stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
                 }
-                if (displayData1.FactorServiceFi == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[14]))
-                    stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[14])) + "            </th>");
+                if (displayData1.FactorServiceFi == 2 && !StringHelper.IsEmpty(values[14]))
+                    stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[14])) + "            </th>");
                 // values[3] is always the last cell of the summary row, whatever else is shown.
-                stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[3])) + "            </th>");
+                stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[3])) + "            </th>");
                 stringBuilder.Append("          </tr>");
             }
             // Discount, second-total, net-sale and profit rows follow in a fixed order after the
             // summary. The second-total row takes its caption from labels[5].
-            if (!NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[4]))
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q("تخفیف (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[4]) + "                </td>            </tr>");
-            if (!NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[5]))
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(labels[5])) + "                </td>                <td style='text-align:left;'>" + NbgkwAMLvMX5h8g54wv.UeJlDZta5Q(values[5]) + "                </td>            </tr>");
+            if (!StringHelper.IsEmpty(values[4]))
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue("تخفیف (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + StringHelper.PrintValue(values[4]) + "                </td>            </tr>");
+            if (!StringHelper.IsEmpty(values[5]))
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(labels[5])) + "                </td>                <td style='text-align:left;'>" + StringHelper.PrintValue(values[5]) + "                </td>            </tr>");
             // The net-sale row is always printed, even when values[6] is empty.
-            stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("خالص فروش (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[6])) + "                </td>            </tr>");
-            if (displayData1.ShowYourProfit == 2 && !NbgkwAMLvMX5h8g54wv.qPKl6lJX2Q(values[12]))
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.UeJlDZta5Q("سود شما (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[12])) + "                </td>            </tr>");
+            stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("خالص فروش (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(values[6])) + "                </td>            </tr>");
+            if (displayData1.ShowYourProfit == 2 && !StringHelper.IsEmpty(values[12]))
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue("سود شما (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(values[12])) + "                </td>            </tr>");
             // extraHtml is appended exactly as given, between the profit row and the debtor row.
             // It must be table-row markup that fits this table.
             stringBuilder.Append(extraHtml);
             // The debtor row needs at least 17 labels, yet it prints values[16]. A short labels
             // list hides the row even when the value is present.
             if (labels.Count > 16 && displayData1.FactorDebtor == 2)
-                stringBuilder.Append("<tr>    <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("جمع :")) + "    </td>    <td>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[16])) + "                </td>            </tr>");
+                stringBuilder.Append("<tr>    <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("جمع :")) + "    </td>    <td>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(values[16])) + "                </td>            </tr>");
             // Backslashes are removed from the invoice description before it is written.
             if (displayData1.FactorDesc == 2 && values[8] != "")
             {
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U("شرح فاکتور:")) + "                </td>                <td>                </td>                <td align='justify' style='padding-bottom: 10px; padding-top: 10px; padding-right: 15px; padding-left: 15px;'>" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[8].Replace("\\", "")) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شرح فاکتور:")) + "                </td>                <td>                </td>                <td align='justify' style='padding-bottom: 10px; padding-top: 10px; padding-right: 15px; padding-left: 15px;'>" + StringHelper.PrintText(values[8].Replace("\\", "")) + "                </td>            </tr>");
             }
             // Only entry 1 of SignDescList is used here, so the list needs at least two entries.
             // Tabs in the text are widened to six spaces.
             if (displayData1.SignDescList[1].DescEnable && displayData1.SignDescList[1].Desc != "")
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(displayData1.SignDescList[1].Desc.Replace("\t", "      ")) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + StringHelper.PrintText(displayData1.SignDescList[1].Desc.Replace("\t", "      ")) + "                </td>            </tr>");
             // The note row is printed only when TpUID is 2 and values[15] is not empty. Its
             // caption is labels[15].
             if (displayData1.TpUID == 2 && values[15] != "")
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(labels[15])) + "                </td>                <td>" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(values[15]) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(labels[15])) + "                </td>                <td>" + StringHelper.PrintText(values[15]) + "                </td>            </tr>");
             if (displayData1.SignDescList[1].SignEnable)
             {
                 // The separator becomes the parenthesized LjsT4y8KqA text when digital signing is
@@ -561,7 +560,7 @@ namespace OvxVOkTn19lP6SIOlkw
             {
                 string contactLine = "";
                 if (displayData1.Tel == 3)
-                    contactLine = contactLine + anYlgYSU8m(Fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(displayData1.TelText)) + "<br>";
+                    contactLine = contactLine + anYlgYSU8m(Fonts[1], StringHelper.PrintText(displayData1.TelText)) + "<br>";
                 if (displayData1.Address == 3)
                     contactLine = contactLine + anYlgYSU8m(Fonts[2], displayData1.AddressText) + "<br>";
                 // The contact cell spans two columns and joins the enabled lines with line breaks.

@@ -184,7 +184,7 @@ namespace EasyTaxpayer.Pridazo
                 values.Add(reader["LSContractor2Name"].ToString());
 
                 keys.Add("false");
-                values.Add(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
+                values.Add(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
                 keys.Add("false");
                 values.Add(reader["LSFactorRef"].ToString());
                 keys.Add("false");
@@ -275,7 +275,7 @@ namespace EasyTaxpayer.Pridazo
                 keys.Add("false");
                 values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.hJoTk3GiFg(reader["LSContractor1National"].ToString()));
                 keys.Add("false");
-                values.Add(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.uPclIMfmua(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
+                values.Add(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
                 keys.Add("false");
                 values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.oMlTQOp1QZ(reader["LSContractor2National"].ToString()));
                 keys.Add("false");
@@ -335,7 +335,7 @@ namespace EasyTaxpayer.Pridazo
                 values.Add("شماره فاکتور مصرفی:");
 
                 keys.Add("false");
-                values.Add(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.uPclIMfmua(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
+                values.Add(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
                 keys.Add("false");
                 values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.oMlTQOp1QZ(reader["LSContractor2National"].ToString()));
                 keys.Add("false");

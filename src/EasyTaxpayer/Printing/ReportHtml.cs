@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using ValdaLor.Code;
-using JA2vALMzwF8eWaHVwvu;
 using YhgAnSTj5n5ouqXIsrT;
 
 namespace EasyTaxpayer.Printing
@@ -436,7 +435,7 @@ namespace EasyTaxpayer.Printing
             // the header is built.
             if (info.PrintDate == 2)
             {
-                html.Append("<td align=\"center\">" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(NbgkwAMLvMX5h8g54wv.cbslfLH1FD(DateTime.Today)) + " " + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(DateTime.Now.ToString("HH:mm:ss")));
+                html.Append("<td align=\"center\">" + StringHelper.PrintText(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Today)) + " " + StringHelper.PrintText(DateTime.Now.ToString("HH:mm:ss")));
             }
             html.Append("</tr>");
             html.Append("</table>");
@@ -507,7 +506,7 @@ namespace EasyTaxpayer.Printing
             html.Append("<tr class=\"second\"><td align=\"center\" colspan=\"$A$\">" + image + "<span class=\"print\" style=\"" + titleStyle + "\"><span style=\"" + dateStyle + "\">$</span></span></td>");
             if (info.PrintDate == 2)
             {
-                html.Append("<td align=\"center\">" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(NbgkwAMLvMX5h8g54wv.cbslfLH1FD(DateTime.Today)) + " " + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(DateTime.Now.ToString("HH:mm:ss")));
+                html.Append("<td align=\"center\">" + StringHelper.PrintText(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Today)) + " " + StringHelper.PrintText(DateTime.Now.ToString("HH:mm:ss")));
             }
             html.Append("</tr>");
             html.Append("</table>");
@@ -580,11 +579,11 @@ namespace EasyTaxpayer.Printing
             // labels and values pass through the same text conversion as the other shown text.
             if (info.FactorNumber == 2)
             {
-                html.Append(NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(numberLabel) + " " + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(number) + "<br>");
+                html.Append(StringHelper.PrintText(numberLabel) + " " + StringHelper.PrintText(number) + "<br>");
             }
             if (info.FactorDate == 2)
             {
-                html.Append(NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(dateLabel) + " " + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(date));
+                html.Append(StringHelper.PrintText(dateLabel) + " " + StringHelper.PrintText(date));
             }
             html.Append("</td>");
             html.Append("</tr>");
@@ -663,10 +662,10 @@ namespace EasyTaxpayer.Printing
                 switch (info.Logo)
                 {
                     case 1:
-                        logo += GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "<BR>";
+                        logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "<BR>";
                         if (info.Tel == 2)
                         {
-                            logo += GetFontStyle(fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.TelText)) + "<BR>";
+                            logo += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText)) + "<BR>";
                         }
                         if (info.Address == 2)
                         {
@@ -675,10 +674,10 @@ namespace EasyTaxpayer.Printing
                         break;
                     case 2:
                         logo += "<img width=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "> ";
-                        logo += GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "<BR>";
+                        logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "<BR>";
                         if (info.Tel == 2)
                         {
-                            logo += GetFontStyle(fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.TelText)) + "<BR>";
+                            logo += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText)) + "<BR>";
                         }
                         if (info.Address == 2)
                         {
@@ -686,11 +685,11 @@ namespace EasyTaxpayer.Printing
                         }
                         break;
                     case 3:
-                        logo += GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "<br>";
+                        logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "<br>";
                         logo += "<img height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "><br>";
                         if (info.Tel == 2)
                         {
-                            logo += GetFontStyle(fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.TelText)) + "<BR>";
+                            logo += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText)) + "<BR>";
                         }
                         if (info.Address == 2)
                         {
@@ -700,7 +699,7 @@ namespace EasyTaxpayer.Printing
                     case 4:
                         logo += "<table width=100% border=\"0\"><tr>";
                         logo += "<td width=22%>" + GetFontStyle(fonts[0],
-                            NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "</td>";
+                            StringHelper.PrintText(info.NameText)) + "</td>";
                         logo += "<td width=5% align=center valign=top>" +
                             "<img height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "</td>";
                         logo += "<td width=73%></td></tr>";
@@ -711,7 +710,7 @@ namespace EasyTaxpayer.Printing
                             logo += "<tr>";
                             if (info.Tel == 2)
                             {
-                                logo += GetFontStyle(fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.TelText));
+                                logo += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText));
                             }
                             if (info.Tel == 2
                                 && info.Address == 2)
@@ -729,14 +728,14 @@ namespace EasyTaxpayer.Printing
                     case 5:
                         logo += "<div align=center>";
                         logo += "<img height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "> ";
-                        logo += "<br>" + GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "<br>";
+                        logo += "<br>" + GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "<br>";
                         logo += "<br>";
                         if (info.Tel == 2 || info.Address == 2)
                         {
                             logo += "<span>";
                             if (info.Tel == 2)
                             {
-                                logo += GetFontStyle(fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.TelText));
+                                logo += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText));
                             }
                             if (info.Tel == 2
                                 && info.Address == 2)
@@ -763,7 +762,7 @@ namespace EasyTaxpayer.Printing
                 }
                 if (info.Tel == 2)
                 {
-                    logo += GetFontStyle(fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.TelText))
+                    logo += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText))
                     + "<BR>";
                 }
                 if (info.Address == 2)
@@ -789,26 +788,26 @@ namespace EasyTaxpayer.Printing
                 switch (info.Logo)
                 {
                     case 1:
-                        logo += GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "";
+                        logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "";
                         break;
                     case 2:
                         logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "";
-                        logo += GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText));
+                        logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText));
                         break;
                     case 3:
-                        logo += GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText))+ "<br>";
+                        logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText))+ "<br>";
                         logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">";
                         break;
                     case 4:
                         logo += "";
-                        logo += "" + GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "";
+                        logo += "" + GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "";
                         logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "";
                         logo += "";
                         break;
                     case 5:
                         logo += "";
                         logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + " ";
-                        logo += "" + GetFontStyle(fonts[0], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.NameText)) + "";
+                        logo += "" + GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "";
                         logo += "";
                         break;
                     default:
@@ -872,13 +871,13 @@ namespace EasyTaxpayer.Printing
             html.Append("<style type=\"text/css\">" + GetCellStyle(fonts[4]) + "</style>");
             html.Append("<tr class=\"header\">");
             html.Append("<td align=\"center\" colspan=\"" + count +
-                "\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(title)) +
+                "\">" + GetFontStyle(fonts[3], StringHelper.PrintText(title)) +
                 "</td>");
             html.Append("</tr>");
             html.Append("<tr class=\"first\">");
             foreach (string s in columns)
             {
-                html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(s)) + "</td>");
+                html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], StringHelper.PrintText(s)) + "</td>");
             }
             html.Append("</tr>");
             html.Append("<tr class=\"line2\"><td colspan=\"$A$\"></td></tr>");
@@ -894,10 +893,10 @@ namespace EasyTaxpayer.Printing
                 {
                     html.Append("<tr class=\"first\">");
                     html.Append("<td align=\"center\" colspan=\"" + (count - cellCount) +
-                        "\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(headerCells[0])) + "</td>");
+                        "\">" + GetFontStyle(fonts[3], StringHelper.PrintText(headerCells[0])) + "</td>");
                     for (int i = 1; i < headerCells.Length; i++)
                     {
-                        html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(headerCells[i])) + "</td>");
+                        html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], StringHelper.PrintText(headerCells[i])) + "</td>");
                     }
                     html.Append("</tr>");
                 }
@@ -920,7 +919,7 @@ namespace EasyTaxpayer.Printing
                     }
                     else
                     {
-                        html.Append("<td align=\"center\">" + NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(row[i]) + "</td>");
+                        html.Append("<td align=\"center\">" + StringHelper.PrintText(row[i]) + "</td>");
                     }
                 }
                 html.Append("</tr>");
@@ -943,12 +942,12 @@ namespace EasyTaxpayer.Printing
                 {
                     html.Append("<tr class=\"com\">");
                     html.Append("<td align=\"center\" colspan=\"" + (count - filled) +
-                        "\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(comment[0])) + "</td>");
+                        "\">" + GetFontStyle(fonts[3], StringHelper.PrintText(comment[0])) + "</td>");
                     for (int i = 1; i < comment.Length; i++)
                     {
                         if (comment[i] != "")
                         {
-                            html.Append("<td align=\"left\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(comment[i])) + "</td>");
+                            html.Append("<td align=\"left\">" + GetFontStyle(fonts[3], StringHelper.PrintText(comment[i])) + "</td>");
                         }
                     }
                     html.Append("</tr>");
@@ -964,10 +963,10 @@ namespace EasyTaxpayer.Printing
                 {
                     html.Append("<tr class=\"sum\">");
                     html.Append("<td align=\"center\" colspan=\"" + (count - cellCount) +
-                        "\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(totalCells[0])) + "</td>");
+                        "\">" + GetFontStyle(fonts[3], StringHelper.PrintText(totalCells[0])) + "</td>");
                     for (int i = 1; i < totalCells.Length; i++)
                     {
-                        html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(totalCells[i])) + "</td>");
+                        html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], StringHelper.PrintText(totalCells[i])) + "</td>");
                     }
                     html.Append("</tr>");
                 }
@@ -980,10 +979,10 @@ namespace EasyTaxpayer.Printing
                 {
                     html.Append("<tr class=\"com\">");
                     html.Append("<td align=\"center\" colspan=\"" + (count - cellCount) +
-                        "\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(extraCells[0])) + "</td>");
+                        "\">" + GetFontStyle(fonts[3], StringHelper.PrintText(extraCells[0])) + "</td>");
                     for (int i = 1; i < extraCells.Length; i++)
                     {
-                        html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(extraCells[i])) + "</td>");
+                        html.Append("<td align=\"center\">" + GetFontStyle(fonts[3], StringHelper.PrintText(extraCells[i])) + "</td>");
                     }
                     html.Append("</tr>");
                 }
@@ -996,7 +995,7 @@ namespace EasyTaxpayer.Printing
                 html.Append("<tr>" +
                     "<td colspan=\"" + count.ToString() +
                     "\" class=\"com\">" + "<font color=\"#000000\">" +
-                     NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(info.SignDescList[4].Desc).Replace("\r\n", "<br>") +
+                     StringHelper.PrintText(info.SignDescList[4].Desc).Replace("\r\n", "<br>") +
                     "</font>" + "</td></tr>");
             }
             if (info.SignDescList[4].SignEnable)
@@ -1076,7 +1075,7 @@ namespace EasyTaxpayer.Printing
                 string contact = "";
                 if (info.Tel == 3)
                 {
-                    contact += GetFontStyle(fonts[1], NbgkwAMLvMX5h8g54wv.Xp0lm8Of1U(info.TelText)) + ";";
+                    contact += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText)) + ";";
                 }
                 if (info.Address == 3)
                 {

@@ -201,12 +201,12 @@ namespace EasyTaxpayer.Report
 			
 			if (_BillDate1.HasValue)
 			{
-				_Title = _Title + " [BillDate>=" + JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(_BillDate1.Value));
+				_Title = _Title + " [BillDate>=" + StringHelper.PrintText(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(_BillDate1.Value));
 			}
 			
 			if (_BillDate2.HasValue)
 			{
-				_Title = _Title + " [BillDate<=" + JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(_BillDate2.Value));
+				_Title = _Title + " [BillDate<=" + StringHelper.PrintText(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(_BillDate2.Value));
 			}
 			
 			bool _ShowPrintTitle = true;
@@ -285,15 +285,15 @@ namespace EasyTaxpayer.Report
 				string[] _Rows=new string[ detailColumnsCheckedListBox.Items.Count];
 				_Rows[_No++] = (i+1).ToString();
 				_Rows[_No++] = (_Data[i].ReferenceNumber);
-				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.uPclIMfmua(_Data[i].PeriodStart));
+				_Rows[_No++] = (EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(_Data[i].PeriodStart));
 				_Rows[_No++] = (_Data[i].Note);
 				_Rows[_No++] = (_Data[i].Status);
 				_Rows[_No++] = (_Data[i].PatternType);
 				_Rows[_No++] = (_Data[i].FactorType);
 				_Rows[_No++] = (_Data[i].FactorSerial);
 				_Rows[_No++] = (_Data[i].FactorNumber);
-				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(_Data[i].FactorDate));
-				_Rows[_No++] = (JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.YmJljbWU9s(_Data[i].PeriodEnd));
+				_Rows[_No++] = (EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(_Data[i].FactorDate));
+				_Rows[_No++] = (EasyTaxpayer.Utilities.PersianConvert.ToDisplayDate(_Data[i].PeriodEnd));
 				_Rows[_No++] = (_Data[i].SubjectType);
 				_Rows[_No++] = (_Data[i].BuyerName);
 				_Rows[_No++] = (_Data[i].BuyerCode);

@@ -79,11 +79,11 @@ namespace EasyTaxpayer.Report
             string title = GetDocTypeNameFa() + title1 + title2 + title3;
             if (fromDate.HasValue)
             {
-                title += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1498465706 ^ 1498713178) + JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(fromDate.Value));
+                title += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1498465706 ^ 1498713178) + StringHelper.PrintText(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(fromDate.Value));
             }
             if (toDate.HasValue)
             {
-                title += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-290327379 ^ -290079071) + JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.QWZlxKbpe1(JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(toDate.Value));
+                title += mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-290327379 ^ -290079071) + StringHelper.PrintText(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(toDate.Value));
             }
             // Only the second entry of this list turns the mode off. Any other index, including
             // none selected, keeps the default.
@@ -132,15 +132,15 @@ namespace EasyTaxpayer.Report
                 string[] row = new string[columnsCheckedListBox.Items.Count];
                 row[index++] = rowNumber.ToString();
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(389814765 ^ 389572177)].ToString();
-                row[index++] = JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.uPclIMfmua(DateTime.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(446740806 - -1340782928) ^ 1787770900)].ToString()));
+                row[index++] = EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(446740806 - -1340782928) ^ 1787770900)].ToString()));
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1419149554)].ToString();
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1728507783 ^ 1728212989)].ToString();
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1126625654 ^ 1126330866)].ToString();
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-837651287 - 802002767) ^ -1639702558)].ToString();
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434055307)].ToString();
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -952572)].ToString();
-                row[index++] = JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.cbslfLH1FD(DateTime.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185852621)].ToString()));
-                row[index++] = JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.YmJljbWU9s(DateTime.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31053487)].ToString()));
+                row[index++] = EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185852621)].ToString()));
+                row[index++] = EasyTaxpayer.Utilities.PersianConvert.ToDisplayDate(DateTime.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31053487)].ToString()));
                 row[index++] = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375804694)].ToString();
                 row[index++] = Utils.ToNumberString(double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1677180004 ^ -1676885185)].ToString()), true);
                 row[index++] = Utils.ToNumberString(double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943816878 ^ 1943587435)].ToString()), true);

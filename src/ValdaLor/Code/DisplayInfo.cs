@@ -251,7 +251,7 @@ namespace ValdaLor.Code
             BackupPath = Backup[2];
             // A null, empty or unparsable last-backup value falls back to 1 January 2017. That
             // keeps the date usable in day-interval checks instead of aborting the load.
-            try { LastBackup = ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057007829)] == DBNull.Value || string.IsNullOrEmpty(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943681907 ^ 1943538926)].ToString()) ? new DateTime(2017, 1, 1) : JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.MO9lPVMCH4(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1238528071 ^ -1238386651)].ToString()); }
+            try { LastBackup = ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057007829)] == DBNull.Value || string.IsNullOrEmpty(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943681907 ^ 1943538926)].ToString()) ? new DateTime(2017, 1, 1) : EasyTaxpayer.Utilities.PersianConvert.ParsePersianDate(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1238528071 ^ -1238386651)].ToString()); }
             catch { LastBackup = new DateTime(2017, 1, 1); }
             ConnectionReader.Read();
             RoundText = ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522372132)].ToString();
@@ -325,7 +325,7 @@ namespace ValdaLor.Code
             ConnectionReader.Read();
             // The last-update-check date has no fallback, unlike the two backup dates. A value
             // that cannot be parsed throws out of Read().
-            LastCheckUpdate = JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.MO9lPVMCH4(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2106859521)].ToString());
+            LastCheckUpdate = EasyTaxpayer.Utilities.PersianConvert.ParsePersianDate(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2106906013 ^ -2106859521)].ToString());
             ConnectionReader.Read();
             SoftwareFontIndex = int.Parse(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897802179)].ToString());
             // The stored index picks the application font through Utils.GetSoftwareFont. It
@@ -367,7 +367,7 @@ namespace ValdaLor.Code
             BackupWebMailPass = tBackupWeb[10];
             BackupWebMailSender = tBackupWeb[11];
             BackupWebMailReceiver = tBackupWeb[12];
-            try { LastBackupWeb = ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058454055)] == DBNull.Value || string.IsNullOrEmpty(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1804261329 - -94669506) ^ -1709472403)].ToString()) ? new DateTime(2017, 1, 1) : JA2vALMzwF8eWaHVwvu.NbgkwAMLvMX5h8g54wv.MO9lPVMCH4(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522486308)].ToString()); }
+            try { LastBackupWeb = ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1058311611 ^ -1058454055)] == DBNull.Value || string.IsNullOrEmpty(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1804261329 - -94669506) ^ -1709472403)].ToString()) ? new DateTime(2017, 1, 1) : EasyTaxpayer.Utilities.PersianConvert.ParsePersianDate(ConnectionReader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522486308)].ToString()); }
             catch { LastBackupWeb = new DateTime(2017, 1, 1); }
             ConnectionReader.Read();
             // The bill row needs five parts. The two date values are read only when more than five
