@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using ValdaLor.Code;
-using wTsb7claefxbfDuGoWr;
 using FormatHelpers;
 using TextLookup;
 using YhgAnSTj5n5ouqXIsrT;

@@ -13,7 +13,7 @@ internal static class FactorHtml
     public static string RollFactorModelThermal(string title, List<string> columns, List<string[]> rows, List<string> labels, List<string> values, string extra) => App.Printing.FactorReportBuilder.FormatInvoice(title, columns, rows, labels, values, extra);
     public static string RollFactorModelThermalA(string title, List<string> columns, List<string[]> rows, List<string> labels, List<string> values, string extra) => TicketPrinting.MonthlyQuotaTicketPrinter.GetPrintHtml(title, columns, rows, labels, values, extra);
     public static string RollFactorModel(string title, List<string> columns, List<string[]> rows, bool a4, List<string> labels, List<string> values, string extra) => EasyPrint_Template.RemoteMultipleA45(title, columns, rows, a4, labels, values, extra);
-    public static string RollFactorModelA(string title, List<string> columns, List<string[]> rows, bool a4, List<string> labels, List<string> values, string extra) => OvxVOkTn19lP6SIOlkw.r2AlMOTJn1QFA29xPWU.xcJTEm9Jdb(title, columns, rows, a4, labels, values, extra);
+    public static string RollFactorModelA(string title, List<string> columns, List<string[]> rows, bool a4, List<string> labels, List<string> values, string extra) => EasyTaxpayer.Printing.PageInvoiceHtml.BuildInvoice(title, columns, rows, a4, labels, values, extra);
 
     // The same builders under the names the factor settings page calls.
     public static string BuildOfficial(string title, List<string> columns, List<string[]> rows, bool a4, List<string> labels, List<string> values, string extra) => RasmiFactor(title, columns, rows, a4, labels, values, extra);

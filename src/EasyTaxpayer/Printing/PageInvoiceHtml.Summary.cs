@@ -1,16 +1,15 @@
 using System.Data.OleDb;
 using ValdaLor.Code;
-using wTsb7claefxbfDuGoWr;
 
-namespace OvxVOkTn19lP6SIOlkw
+namespace EasyTaxpayer.Printing
 {
-    internal partial class r2AlMOTJn1QFA29xPWU : avdKQKluOEhu7rVyfa4
+    internal partial class PageInvoiceHtml : ReportHtml
     {
         /// <summary>
         /// Builds a summary of the rows matching id in the table chosen by type: one "name:amount
         /// SEPARATOR column" line per row, with a leading newline.
         /// </summary>
-        public static string dgXTfk7tm1(int id, int type)
+        public static string BuildSummaryText(int id, int type)
         {
             string text = "";
             string sql = "";
@@ -61,29 +60,29 @@ namespace OvxVOkTn19lP6SIOlkw
             return text;
         }
 
-        private class eyAZCo9a2SDyUJAWDOOZ
+        private class ItemRow
         {
-            public int g5w9aD5JHCU;
-            public string roQ9amwYR99;
-            public string eVw9af0WEmb;
-            public string oyD9aI6qhjB;
-            public string aOv9ajDWpJe;
-            public string KEm9axAwUbH;
-            public string VCN9ayg1wHd;
-            public string Esb9aVcR4ta;
-            public double iso9aWNvBQs;
-            public double PPF9a4K8Ayx;
-            public double xJI9aboclPt;
-            public double dMR9aSQprvl;
-            public double eag9aYVsRyx;
-            public double OSE9aidZAA0;
-            public double ggj9ahEvhCf;
-            public double hw99asN1Euh;
-            public double zEZ9aTqnnIv;
-            public double XEo9aeruZm7;
-            public double y8Z9aM2hVUT;
-            public string Alb9alZVOZE;
-            public string uAf9awGg8XF;
+            public int Code;
+            public string Group;
+            public string SubGroup;
+            public string Description;
+            public string Serial;
+            public string TableNumber;
+            public string FullName;
+            public string Unit;
+            public double Count;
+            public double Price;
+            public double Discount;
+            public double DiscountPercent;
+            public double UnitDiscount;
+            public double NetUnitPrice;
+            public double Tax;
+            public double TaxPercent;
+            public double Gross;
+            public double Net;
+            public double WithTax;
+            public string DiscountPercentText;
+            public string TaxPercentText;
         }
     }
 }

@@ -3,12 +3,11 @@ using ValdaLor.Controls;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
-using wTsb7claefxbfDuGoWr;
 using YhgAnSTj5n5ouqXIsrT;
 
-namespace OvxVOkTn19lP6SIOlkw
+namespace EasyTaxpayer.Printing
 {
-    internal partial class r2AlMOTJn1QFA29xPWU : avdKQKluOEhu7rVyfa4
+    internal partial class PageInvoiceHtml : ReportHtml
     {
         /// <summary>
         /// Returns the invoice markup as one string. The values list must hold at least 17 entries,
@@ -16,7 +15,7 @@ namespace OvxVOkTn19lP6SIOlkw
         /// and index 5 in every case. The rows list may be empty, and then only the header and
         /// summary parts are written.
         /// </summary>
-        public static string xcJTEm9Jdb(
+        public static string BuildInvoice(
           string caption,
           List<string> columns,
           List<string[]> rows,
@@ -43,14 +42,14 @@ namespace OvxVOkTn19lP6SIOlkw
             FontLuxi1 = "";
             Fonts = new Font[5];
             StringBuilder stringBuilder = new StringBuilder();
-            // cJflC7MFbb writes the opening markup and fills both Fonts and FontLuxi1 through out
+            // GetReportHeader writes the opening markup and fills both Fonts and FontLuxi1 through out
             // parameters. The values set just above are replaced here. Fonts[3] is used for
             // headers and Fonts[4] for body cells.
-            stringBuilder.Append(avdKQKluOEhu7rVyfa4.cJflC7MFbb(isA4, out Fonts, out FontLuxi1));
-            stringBuilder.Append("    </thead>    <tbody>      <tr>        <td" + Y6Il3gbgsW(Fonts[4]) + ">");
+            stringBuilder.Append(ReportHtml.GetReportHeader(isA4, out Fonts, out FontLuxi1));
+            stringBuilder.Append("    </thead>    <tbody>      <tr>        <td" + GetCellStyle(Fonts[4]) + ">");
             stringBuilder.Append("          <thead>            <tr>");
             stringBuilder.Append("              <th style='text-align:right;'>مشخصات کالا یا خدمات مورد معامله</th>");
-            stringBuilder.Append("              <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(caption)) + "            </th>");
+            stringBuilder.Append("              <th style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText(caption)) + "            </th>");
             stringBuilder.Append("          </tr>");
             stringBuilder.Append("          <tr>");
             int numberColumnWidth = 5;
@@ -65,9 +64,9 @@ namespace OvxVOkTn19lP6SIOlkw
             // The header for FactorNumber prints values[0], and the one for FactorDate prints
             // values[1].
             if (displayData1.FactorNumber == 2)
-                stringBuilder.Append("              <th style='text-align:right;width:" + numberColumnWidth.ToString() + "%'>تاریخ فاکتور" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("(ش.خ)")) + StringHelper.PrintText(values[0]) + "            </th>");
+                stringBuilder.Append("              <th style='text-align:right;width:" + numberColumnWidth.ToString() + "%'>تاریخ فاکتور" + GetFontStyle(Fonts[3], StringHelper.PrintText("(ش.خ)")) + StringHelper.PrintText(values[0]) + "            </th>");
             if (displayData1.FactorDate == 2)
-                stringBuilder.Append("              <th style='text-align:right;width:" + dateColumnWidth.ToString() + "%'>شماره فاکتور" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("(فش)")) + StringHelper.PrintText(values[1]) + "            </th>");
+                stringBuilder.Append("              <th style='text-align:right;width:" + dateColumnWidth.ToString() + "%'>شماره فاکتور" + GetFontStyle(Fonts[3], StringHelper.PrintText("(فش)")) + StringHelper.PrintText(values[1]) + "            </th>");
             stringBuilder.Append("          </tr>");
             // The caption is "6" when labels[2] is "2", and "7" otherwise.
             string captionLabel = "7";
@@ -75,7 +74,7 @@ namespace OvxVOkTn19lP6SIOlkw
                 captionLabel = "6";
             stringBuilder.Append("          <tr>");
             // Forward and back slashes are removed from values[2] before it is printed.
-            stringBuilder.Append("            <th style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(captionLabel)) + StringHelper.PrintText(values[2].Replace("/", "").Replace("\\", "")) + "            </th>");
+            stringBuilder.Append("            <th style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText(captionLabel)) + StringHelper.PrintText(values[2].Replace("/", "").Replace("\\", "")) + "            </th>");
             stringBuilder.Append("          </tr>");
             // The description cell starts at one cell and gains one for each hidden column, so the
             // row width stays the same whatever is hidden. For example, with row number and unit
@@ -126,39 +125,39 @@ namespace OvxVOkTn19lP6SIOlkw
                 if (key == "شماره ردیف")
                 {
                     if (displayData1.FactorRow == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شماره ردیف")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("شماره ردیف")) + "            </th>");
                 }
                 else if (key == "کد کالا")
                 {
                     if (displayData1.FactorProductCode == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("کد کالا")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("کد کالا")) + "            </th>");
                 }
                 else if (key == "شرح کالا / خدمات" || key == "شرح کالا" || key == "شرح کالا / خدمات بیمه" || key == "شرح کالا / خدمات پتروشیمی")
                 {
                     // The description header is always shown and uses the computed span.
-                    stringBuilder.Append("            <th colspan='" + descriptionColSpan.ToString() + "' style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شرح کالا / خدمات")) + "            </th>");
+                    stringBuilder.Append("            <th colspan='" + descriptionColSpan.ToString() + "' style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("شرح کالا / خدمات")) + "            </th>");
                 }
                 else if (key == "تعداد مقدار" || key == "تعداد")
                 {
                     if (displayData1.FactorCount == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("تعداد مقدار")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("تعداد مقدار")) + "            </th>");
                 }
                 else if (key == "واحد")
                 {
                     if (displayData1.FactorUnit == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("واحد")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("واحد")) + "            </th>");
                 }
                 else if (key == "مبلغ واحد")
                 {
                     if (displayData1.FactorAmountFi == 2)
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("مبلغ واحد")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("مبلغ واحد")) + "            </th>");
                 }
                 else if (key == "شروع خدمات")
                 {
                     // The start header needs FactorStartTime equal to 2 and StringHelper.IsEmpty false for
                     // values[11] or values[14], matching the span test.
                     if (displayData1.FactorStartTime == 2 && (!StringHelper.IsEmpty(values[11]) || !StringHelper.IsEmpty(values[14])))
-                        stringBuilder.Append("            <th style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شروع خدمات")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("شروع خدمات")) + "            </th>");
                 }
                 else
                 {
@@ -171,7 +170,7 @@ namespace OvxVOkTn19lP6SIOlkw
                         {
                             if (displayData1.FactorEndTime != 2 || StringHelper.IsEmpty(values[11]))
                                 continue;
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("پایان خدمات")) + "            </th>");
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("پایان خدمات")) + "            </th>");
                             continue;
                         }
                     }
@@ -181,7 +180,7 @@ namespace OvxVOkTn19lP6SIOlkw
                         {
                             if (displayData1.DiscountUnit != 2 || StringHelper.IsEmpty(values[11]))
                                 continue;
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("تخفیف")) + "            </th>");
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("تخفیف")) + "            </th>");
                             continue;
                         }
                     }
@@ -191,7 +190,7 @@ namespace OvxVOkTn19lP6SIOlkw
                         {
                             if (displayData1.ShopPrice != 2 || StringHelper.IsEmpty(values[11]))
                                 continue;
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("مبلغ فروش")) + "            </th>");
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("مبلغ فروش")) + "            </th>");
                             continue;
                         }
                     }
@@ -202,25 +201,25 @@ namespace OvxVOkTn19lP6SIOlkw
                         if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                         {
                             if (displayData1.FactorEndTime == 2 && !StringHelper.IsEmpty(values[11]))
-                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("پایان خدمات")) + "            </th>");
+                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("پایان خدمات")) + "            </th>");
                         }
                         else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                         {
                             if (displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
-                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("تخفیف")) + "            </th>");
+                                stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("تخفیف")) + "            </th>");
                         }
                         else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && (displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11])))
-                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("مبلغ فروش")) + "            </th>");
+                            stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("مبلغ فروش")) + "            </th>");
                     }
                     else if (key == Utils.DisplayData.TaxText)
                     {
                         // The service-fee column is keyed by the configurable TaxText, so it is
                         // matched against settings rather than against a fixed name.
                         if (displayData1.FactorServiceFi == 2 && !StringHelper.IsEmpty(values[14]))
-                            stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(key)) + "            </th>");
+                            stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + GetFontStyle(Fonts[3], StringHelper.PrintText(key)) + "            </th>");
                     }
                     else if (key == "خالص فروش (" + CurrencyLabel.Currency + ")")
-                        stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("خالص فروش (" + CurrencyLabel.Currency + ")")) + "            </th>");
+                        stringBuilder.Append("            <th style='text-align:center' dir='rtl'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("خالص فروش (" + CurrencyLabel.Currency + ")")) + "            </th>");
                 }
             }
             stringBuilder.Append("          </tr>");
@@ -237,36 +236,36 @@ namespace OvxVOkTn19lP6SIOlkw
                     if (columns[columnIndex] == "شماره ردیف")
                     {
                         if (displayData1.FactorRow == 2)
-                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:center'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "کد کالا")
                     {
                         if (displayData1.FactorProductCode == 2)
-                            stringBuilder.Append("          <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "          </td>");
+                            stringBuilder.Append("          <td style='text-align:center'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "          </td>");
                     }
                     else if (columns[columnIndex] == "شرح کالا / خدمات" || columns[columnIndex] == "شرح کالا" || columns[columnIndex] == "شرح کالا / خدمات بیمه" || columns[columnIndex] == "شرح کالا / خدمات پتروشیمی")
                     {
-                        stringBuilder.Append("              <td style='text-align:right;' colspan='" + descriptionColSpan.ToString() + "'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
+                        stringBuilder.Append("              <td style='text-align:right;' colspan='" + descriptionColSpan.ToString() + "'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "تعداد مقدار" || columns[columnIndex] == "تعداد")
                     {
                         if (displayData1.FactorCount == 2)
-                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:center'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "واحد")
                     {
                         if (displayData1.FactorUnit == 2)
-                            stringBuilder.Append("              <td style='text-align:center'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:center'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                     else if (columns[columnIndex] == "مبلغ واحد")
                     {
                         if (displayData1.FactorAmountFi == 2)
-                            stringBuilder.Append("            <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "            </td>");
+                            stringBuilder.Append("            <td style='text-align:left'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "            </td>");
                     }
                     else if (columns[columnIndex] == "شروع خدمات")
                     {
                         if (displayData1.FactorStartTime == 2 && (!StringHelper.IsEmpty(values[11]) || !StringHelper.IsEmpty(values[14])))
-                            stringBuilder.Append("            <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "            </td>");
+                            stringBuilder.Append("            <td style='text-align:left'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "            </td>");
                     }
                     else
                     {
@@ -279,7 +278,7 @@ namespace OvxVOkTn19lP6SIOlkw
                             {
                                 if (displayData1.FactorEndTime != 2 || StringHelper.IsEmpty(values[11]))
                                     continue;
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                                 continue;
                             }
                         }
@@ -289,7 +288,7 @@ namespace OvxVOkTn19lP6SIOlkw
                             {
                                 if (displayData1.DiscountUnit != 2 || StringHelper.IsEmpty(values[11]))
                                     continue;
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                                 continue;
                             }
                         }
@@ -299,7 +298,7 @@ namespace OvxVOkTn19lP6SIOlkw
                             {
                                 if (displayData1.ShopPrice != 2 || StringHelper.IsEmpty(values[11]))
                                     continue;
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                                 continue;
                             }
                         }
@@ -308,23 +307,23 @@ namespace OvxVOkTn19lP6SIOlkw
                             if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                             {
                                 if (displayData1.FactorEndTime == 2 && !StringHelper.IsEmpty(values[11]))
-                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
+                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                             }
                             else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                             {
                                 if (displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
-                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
+                                    stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                             }
                             else if ((isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7) && (displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11])))
-                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
+                                stringBuilder.Append("                <td style='text-align:left' colspan='2'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "                </td>");
                         }
                         else if (columns[columnIndex] == Utils.DisplayData.TaxText)
                         {
                             if (displayData1.FactorServiceFi == 2 && !StringHelper.IsEmpty(values[14]))
-                                stringBuilder.Append("              <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
+                                stringBuilder.Append("              <td style='text-align:left'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                         }
                         else if (columns[columnIndex] == "خالص فروش (" + CurrencyLabel.Currency + ")")
-                            stringBuilder.Append("              <td style='text-align:left'>" + anYlgYSU8m(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
+                            stringBuilder.Append("              <td style='text-align:left'>" + GetFontStyle(Fonts[4], StringHelper.PrintText(rows[rowIndex][columnIndex])) + "              </td>");
                     }
                 }
                 stringBuilder.Append("          </tr>");
@@ -414,12 +413,12 @@ namespace OvxVOkTn19lP6SIOlkw
                 // The summary row has a fixed height and a top border that separate it from the
                 // item rows.
                 stringBuilder.Append("            <tr style=\"height: 50px; border-top:2px solid;\">");
-                stringBuilder.Append("              <th colspan='" + colSpan.ToString() + "' style='text-align: right; text-indent: 5px; font-weight: bold; color: rgb(91, 155, 213);'>" + anYlgYSU8m(Fonts[3], "موارد زیر قبل از صدور صورتحساب مشخص می شود") + "            </th>");
+                stringBuilder.Append("              <th colspan='" + colSpan.ToString() + "' style='text-align: right; text-indent: 5px; font-weight: bold; color: rgb(91, 155, 213);'>" + GetFontStyle(Fonts[3], "موارد زیر قبل از صدور صورتحساب مشخص می شود") + "            </th>");
                 // The count total cell is followed by a caption cell. Its wording depends on the
                 // layout and on which of unit, unit price and discount or sale price are visible.
                 if (displayData1.FactorCount == 2 && displayData1.FactorDuration == 2 && !StringHelper.IsEmpty(values[9]))
                 {
-                    stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[9])) + "            </th>");
+                    stringBuilder.Append("            <th>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[9])) + "            </th>");
                     if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                     {
                         if (displayData1.FactorUnit == 2 && displayData1.FactorAmountFi == 2)
@@ -451,7 +450,7 @@ namespace OvxVOkTn19lP6SIOlkw
                     // The start total is values[10], but its visibility is tested on values[11]
                     // and values[14], as for the start column.
                     if (!StringHelper.IsEmpty(values[11]) || !StringHelper.IsEmpty(values[14]))
-                        stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[10])) + "            </th>");
+                        stringBuilder.Append("            <th>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[10])) + "            </th>");
                 }
                 if (isA4 && Utils.DisplayData.FactorA4 == 5 || !isA4 && Utils.DisplayData.FactorA5 == 5)
                 {
@@ -459,47 +458,47 @@ namespace OvxVOkTn19lP6SIOlkw
                     {
                         // Under layout 5 the end pair gets two cells of two columns each:
                         // values[11] and then values[13].
-                        stringBuilder.Append("            <th colspan='2'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[11])) + "            </th>");
-                        stringBuilder.Append("            <th colspan='2'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
+                        stringBuilder.Append("            <th colspan='2'>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[11])) + "            </th>");
+                        stringBuilder.Append("            <th colspan='2'>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
                     }
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 6 || !isA4 && Utils.DisplayData.FactorA5 == 6)
                 {
                     if (displayData1.DiscountUnit == 2 && !StringHelper.IsEmpty(values[11]))
-                        stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
+                        stringBuilder.Append("            <th>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
                 }
                 else if (isA4 && Utils.DisplayData.FactorA4 == 7 || !isA4 && Utils.DisplayData.FactorA5 == 7)
                 {
                     if (displayData1.ShopPrice == 2 && !StringHelper.IsEmpty(values[11]))
-                        stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
+                        stringBuilder.Append("            <th colspan='2' style='text-align:center'>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[13])) + "            </th>");
                 }
                 if (displayData1.FactorServiceFi == 2 && !StringHelper.IsEmpty(values[14]))
-                    stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[14])) + "            </th>");
+                    stringBuilder.Append("            <th>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[14])) + "            </th>");
                 // values[3] is always the last cell of the summary row, whatever else is shown.
-                stringBuilder.Append("            <th>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(values[3])) + "            </th>");
+                stringBuilder.Append("            <th>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(values[3])) + "            </th>");
                 stringBuilder.Append("          </tr>");
             }
             // Discount, second-total, net-sale and profit rows follow in a fixed order after the
             // summary. The second-total row takes its caption from labels[5].
             if (!StringHelper.IsEmpty(values[4]))
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue("تخفیف (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + StringHelper.PrintValue(values[4]) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintValue("تخفیف (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + StringHelper.PrintValue(values[4]) + "                </td>            </tr>");
             if (!StringHelper.IsEmpty(values[5]))
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue(labels[5])) + "                </td>                <td style='text-align:left;'>" + StringHelper.PrintValue(values[5]) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintValue(labels[5])) + "                </td>                <td style='text-align:left;'>" + StringHelper.PrintValue(values[5]) + "                </td>            </tr>");
             // The net-sale row is always printed, even when values[6] is empty.
-            stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("خالص فروش (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(values[6])) + "                </td>            </tr>");
+            stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("خالص فروش (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText(values[6])) + "                </td>            </tr>");
             if (displayData1.ShowYourProfit == 2 && !StringHelper.IsEmpty(values[12]))
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintValue("سود شما (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(values[12])) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintValue("سود شما (" + CurrencyLabel.Currency + ")")) + "                </td>                <td style='text-align:left;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText(values[12])) + "                </td>            </tr>");
             // extraHtml is appended exactly as given, between the profit row and the debtor row.
             // It must be table-row markup that fits this table.
             stringBuilder.Append(extraHtml);
             // The debtor row needs at least 17 labels, yet it prints values[16]. A short labels
             // list hides the row even when the value is present.
             if (labels.Count > 16 && displayData1.FactorDebtor == 2)
-                stringBuilder.Append("<tr>    <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("جمع :")) + "    </td>    <td>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(values[16])) + "                </td>            </tr>");
+                stringBuilder.Append("<tr>    <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("جمع :")) + "    </td>    <td>" + GetFontStyle(Fonts[3], StringHelper.PrintText(values[16])) + "                </td>            </tr>");
             // Backslashes are removed from the invoice description before it is written.
             if (displayData1.FactorDesc == 2 && values[8] != "")
             {
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText("شرح فاکتور:")) + "                </td>                <td>                </td>                <td align='justify' style='padding-bottom: 10px; padding-top: 10px; padding-right: 15px; padding-left: 15px;'>" + StringHelper.PrintText(values[8].Replace("\\", "")) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText("شرح فاکتور:")) + "                </td>                <td>                </td>                <td align='justify' style='padding-bottom: 10px; padding-top: 10px; padding-right: 15px; padding-left: 15px;'>" + StringHelper.PrintText(values[8].Replace("\\", "")) + "                </td>            </tr>");
             }
             // Only entry 1 of SignDescList is used here, so the list needs at least two entries.
             // Tabs in the text are widened to six spaces.
@@ -508,7 +507,7 @@ namespace OvxVOkTn19lP6SIOlkw
             // The note row is printed only when TpUID is 2 and values[15] is not empty. Its
             // caption is labels[15].
             if (displayData1.TpUID == 2 && values[15] != "")
-                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + anYlgYSU8m(Fonts[3], StringHelper.PrintText(labels[15])) + "                </td>                <td>" + StringHelper.PrintText(values[15]) + "                </td>            </tr>");
+                stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText(labels[15])) + "                </td>                <td>" + StringHelper.PrintText(values[15]) + "                </td>            </tr>");
             if (displayData1.SignDescList[1].SignEnable)
             {
                 // The separator becomes the parenthesized LjsT4y8KqA text when digital signing is
@@ -522,33 +521,33 @@ namespace OvxVOkTn19lP6SIOlkw
                 if (caption.Contains("امضا ديجيتال"))
                 {
                     if (displayData1.SignDescList[1].SignCount == 1)
-                        stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "هر۲۰۰هزار" + signSeparator + "سند خزانه                </td>            </tr>");
+                        stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "هر۲۰۰هزار" + signSeparator + "سند خزانه                </td>            </tr>");
                     else if (displayData1.SignDescList[1].SignCount == 2)
-                        stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "سند خزانه و مهلت" + signSeparator + "هر۲۰۰هزار" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign2) + "<br>پرداخت                </td>            </tr>");
+                        stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "سند خزانه و مهلت" + signSeparator + "هر۲۰۰هزار" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign2) + "<br>پرداخت                </td>            </tr>");
                     else if (displayData1.SignDescList[1].SignCount == 3)
                     {
-                        stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "هر۲۰۰هزار" + signSeparator + "سند خزانه\"" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign2) + "پرداخت<br>مبلغ");
-                        stringBuilder.Append("\"" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign3) + "<br>");
+                        stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "هر۲۰۰هزار" + signSeparator + "سند خزانه\"" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign2) + "پرداخت<br>مبلغ");
+                        stringBuilder.Append("\"" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign3) + "<br>");
                     }
                     else if (displayData1.SignDescList[1].SignCount == 4)
                     {
-                        stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "هر۲۰۰هزار" + signSeparator + "سند خزانه\"" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign2) + "پرداخت<br>مبلغ");
-                        stringBuilder.Append("\"" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign3) + "مبلغ" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign4) + "مبلغ            </th>");
+                        stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "هر۲۰۰هزار" + signSeparator + "سند خزانه\"" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign2) + "پرداخت<br>مبلغ");
+                        stringBuilder.Append("\"" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign3) + "مبلغ" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign4) + "مبلغ            </th>");
                     }
                 }
                 else if (displayData1.SignDescList[1].SignCount == 1)
-                    stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + signSeparator + "سند خزانه                </td>            </tr>");
+                    stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + signSeparator + "سند خزانه                </td>            </tr>");
                 else if (displayData1.SignDescList[1].SignCount == 2)
-                    stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign2) + "سند خزانه" + signSeparator + "                </td>            </tr>");
+                    stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign2) + "سند خزانه" + signSeparator + "                </td>            </tr>");
                 else if (displayData1.SignDescList[1].SignCount == 3)
                 {
-                    stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign2) + "مبلغ" + signSeparator + "                </td>            </tr>");
-                    stringBuilder.Append("            <tr>                <td align='right'>مبلغ" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign3) + "<br>");
+                    stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign2) + "مبلغ" + signSeparator + "                </td>            </tr>");
+                    stringBuilder.Append("            <tr>                <td align='right'>مبلغ" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign3) + "<br>");
                 }
                 else if (displayData1.SignDescList[1].SignCount == 4)
                 {
-                    stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign2) + "هر۲۰۰هزار" + signSeparator + "                </td>            </tr>");
-                    stringBuilder.Append("            <tr>                <td align='right'>" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign3) + "مبلغ" + anYlgYSU8m(Fonts[3], displayData1.SignDescList[1].Sign4) + "            </th>");
+                    stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign1) + "مبلغ" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign2) + "هر۲۰۰هزار" + signSeparator + "                </td>            </tr>");
+                    stringBuilder.Append("            <tr>                <td align='right'>" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign3) + "مبلغ" + GetFontStyle(Fonts[3], displayData1.SignDescList[1].Sign4) + "            </th>");
                 }
             }
             // This closes the item table. The contact lines and the closing markup below are
@@ -560,17 +559,17 @@ namespace OvxVOkTn19lP6SIOlkw
             {
                 string contactLine = "";
                 if (displayData1.Tel == 3)
-                    contactLine = contactLine + anYlgYSU8m(Fonts[1], StringHelper.PrintText(displayData1.TelText)) + "<br>";
+                    contactLine = contactLine + GetFontStyle(Fonts[1], StringHelper.PrintText(displayData1.TelText)) + "<br>";
                 if (displayData1.Address == 3)
-                    contactLine = contactLine + anYlgYSU8m(Fonts[2], displayData1.AddressText) + "<br>";
+                    contactLine = contactLine + GetFontStyle(Fonts[2], displayData1.AddressText) + "<br>";
                 // The contact cell spans two columns and joins the enabled lines with line breaks.
                 stringBuilder.Append("        <tr>");
                 stringBuilder.Append("          <th colspan='2'>" + contactLine + "            </th>");
                 stringBuilder.Append("        ");
             }
-            // UIElz5ivNv receives the FontLuxi1 text produced by cJflC7MFbb, so that call must
+            // GetFooter receives the FontLuxi1 text produced by GetReportHeader, so that call must
             // come first.
-            stringBuilder.Append(avdKQKluOEhu7rVyfa4.UIElz5ivNv(FontLuxi1));
+            stringBuilder.Append(ReportHtml.GetFooter(FontLuxi1));
             stringBuilder.Append("  </td>        </tr>      </tbody>    </table>  </body>");
             return stringBuilder.ToString();
         }

@@ -4,19 +4,18 @@ using mDS7yi9RToVOr8Jc7FRd;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Text;
-using wTsb7claefxbfDuGoWr;
 using Str = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm;
 
-namespace OvxVOkTn19lP6SIOlkw
+namespace EasyTaxpayer.Printing
 {
-	internal partial class r2AlMOTJn1QFA29xPWU : avdKQKluOEhu7rVyfa4
+	internal partial class PageInvoiceHtml : ReportHtml
 	{
 		/// <summary>
 		/// Returns markup for record cid. qnow picks the source query and the column prefix used by
 		/// the totals query; only 1, 2, 3 and 19 are handled. Any other value leaves query empty,
 		/// so the first ExecuteReader fails.
 		/// </summary>
-		public static string bthTm2wNmk(int cid, int qnow)
+		public static string BuildDocumentItems(int cid, int qnow)
 		{
 			// fmHeadCol fixes the column order. cells[0..12] below are filled by position, so
 			// adding or moving a header means renumbering those cells too.
@@ -70,73 +69,73 @@ namespace OvxVOkTn19lP6SIOlkw
 				condition = Str.kgV9RaqNnpX(638049983 ^ 637962153);
 			}
 
-			List<eyAZCo9a2SDyUJAWDOOZ> items = new List<eyAZCo9a2SDyUJAWDOOZ>();
+			List<ItemRow> items = new List<ItemRow>();
 			// The query is built by concatenating cid as an int. Because cid is numeric, no text
 			// from outside is spliced into the SQL.
 			OleDbCommand command = new OleDbCommand(query, EasyTaxpayer.DataAccess.Connection);
 			OleDbDataReader reader = command.ExecuteReader();
 			while (reader.Read())
 			{
-				eyAZCo9a2SDyUJAWDOOZ item = new eyAZCo9a2SDyUJAWDOOZ();
-				item.g5w9aD5JHCU = int.Parse(reader[Str.kgV9RaqNnpX(-626495939 ^ -626370189)].ToString());
+				ItemRow item = new ItemRow();
+				item.Code = int.Parse(reader[Str.kgV9RaqNnpX(-626495939 ^ -626370189)].ToString());
 				// For qnow 19 the description comes from a different column than in the other
 				// record kinds.
 				if (qnow == 19)
 				{
-					item.oyD9aI6qhjB = reader[Str.kgV9RaqNnpX(-1238528071 ^ -1238426473)].ToString();
+					item.Description = reader[Str.kgV9RaqNnpX(-1238528071 ^ -1238426473)].ToString();
 				}
 				else
 				{
-					item.oyD9aI6qhjB = reader[Str.kgV9RaqNnpX(-523651032 ^ -523538838)].ToString();
+					item.Description = reader[Str.kgV9RaqNnpX(-523651032 ^ -523538838)].ToString();
 				}
-				item.roQ9amwYR99 = reader[Str.kgV9RaqNnpX(877042967 ^ 876890979)].ToString();
-				item.eVw9af0WEmb = reader[Str.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784175496)].ToString();
-				item.aOv9ajDWpJe = reader[Str.kgV9RaqNnpX(-1238528071 ^ -1238386489)].ToString().Trim();
-				item.KEm9axAwUbH = reader[Str.kgV9RaqNnpX(1498465706 ^ 1498551058)].ToString().Trim();
+				item.Group = reader[Str.kgV9RaqNnpX(877042967 ^ 876890979)].ToString();
+				item.SubGroup = reader[Str.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784175496)].ToString();
+				item.Serial = reader[Str.kgV9RaqNnpX(-1238528071 ^ -1238386489)].ToString().Trim();
+				item.TableNumber = reader[Str.kgV9RaqNnpX(1498465706 ^ 1498551058)].ToString().Trim();
 				// The display name is composed from the raw description and four other fields read
 				// above. It must be built after all of them are assigned.
-				item.VCN9ayg1wHd = SalesData.SalesDataAccess.BuildFullItemName(item.oyD9aI6qhjB, item.eVw9af0WEmb, item.roQ9amwYR99, item.aOv9ajDWpJe, item.KEm9axAwUbH);
-				item.Esb9aVcR4ta = reader[Str.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267760693)].ToString();
+				item.FullName = SalesData.SalesDataAccess.BuildFullItemName(item.Description, item.SubGroup, item.Group, item.Serial, item.TableNumber);
+				item.Unit = reader[Str.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267760693)].ToString();
 				// The double.Parse calls use the current culture and throw on an empty or
 				// non-numeric field.
-				item.iso9aWNvBQs = double.Parse(reader[Str.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519068648)].ToString());
-				item.PPF9a4K8Ayx = double.Parse(reader[Str.kgV9RaqNnpX(-523651032 ^ -523556010)].ToString());
-				item.xJI9aboclPt = double.Parse(reader[Str.kgV9RaqNnpX(1105475957 ^ 1105636055)].ToString());
-				item.ggj9ahEvhCf = double.Parse(reader[Str.kgV9RaqNnpX(-1878725489 ^ -1878622363)].ToString());
+				item.Count = double.Parse(reader[Str.kgV9RaqNnpX(unchecked(-(-519227530)) ^ 519068648)].ToString());
+				item.Price = double.Parse(reader[Str.kgV9RaqNnpX(-523651032 ^ -523556010)].ToString());
+				item.Discount = double.Parse(reader[Str.kgV9RaqNnpX(1105475957 ^ 1105636055)].ToString());
+				item.Tax = double.Parse(reader[Str.kgV9RaqNnpX(-1878725489 ^ -1878622363)].ToString());
 
 				// Gross equals count times price. Example: 4 × 2.5 = 10. Net is gross minus
 				// discount: 10 − 1 = 9. The with-tax value adds tax: 9 + 0.9 = 9.9.
-				item.zEZ9aTqnnIv = item.iso9aWNvBQs * item.PPF9a4K8Ayx;
-				item.XEo9aeruZm7 = item.zEZ9aTqnnIv - item.xJI9aboclPt;
-				item.y8Z9aM2hVUT = item.zEZ9aTqnnIv - item.xJI9aboclPt + item.ggj9ahEvhCf;
+				item.Gross = item.Count * item.Price;
+				item.Net = item.Gross - item.Discount;
+				item.WithTax = item.Gross - item.Discount + item.Tax;
 				// Discount % is computed against gross and tax % against net. Example: 1×100/10 =
 				// 10 and 0.9×100/9 = 10. A zero gross or zero net gives NaN or infinity here. That
 				// value is only shown when the matching amount is above zero.
-				item.dMR9aSQprvl = item.xJI9aboclPt * 100d / item.zEZ9aTqnnIv;
-				item.hw99asN1Euh = item.ggj9ahEvhCf * 100d / item.XEo9aeruZm7;
-				item.eag9aYVsRyx = 0d;
-				item.OSE9aidZAA0 = 0d;
+				item.DiscountPercent = item.Discount * 100d / item.Gross;
+				item.TaxPercent = item.Tax * 100d / item.Net;
+				item.UnitDiscount = 0d;
+				item.NetUnitPrice = 0d;
 				// Unit discount and net unit price stay 0 when count is zero or negative, so the
 				// division below can never be by zero.
-				if (item.iso9aWNvBQs > 0d)
+				if (item.Count > 0d)
 				{
-					item.eag9aYVsRyx = item.xJI9aboclPt / item.iso9aWNvBQs;
-					item.OSE9aidZAA0 = item.PPF9a4K8Ayx - item.eag9aYVsRyx;
+					item.UnitDiscount = item.Discount / item.Count;
+					item.NetUnitPrice = item.Price - item.UnitDiscount;
 				}
 
-				item.Alb9alZVOZE = "";
-				item.uAf9awGg8XF = "";
+				item.DiscountPercentText = "";
+				item.TaxPercentText = "";
 				// The percent suffixes are only built when ShowPercent is 2. Otherwise the
 				// suffixes stay empty and the cells show bare amounts.
 				if (Utils.DisplayData.ShowPercent == 2)
 				{
-					if (item.xJI9aboclPt > 0d)
+					if (item.Discount > 0d)
 					{
-						item.Alb9alZVOZE = Str.kgV9RaqNnpX(252993003 ^ 252995729) + Utils.ToNumberString(item.dMR9aSQprvl, false) + Str.kgV9RaqNnpX(-626495939 ^ -626500673);
+						item.DiscountPercentText = Str.kgV9RaqNnpX(252993003 ^ 252995729) + Utils.ToNumberString(item.DiscountPercent, false) + Str.kgV9RaqNnpX(-626495939 ^ -626500673);
 					}
-					if (item.ggj9ahEvhCf > 0d)
+					if (item.Tax > 0d)
 					{
-						item.uAf9awGg8XF = Str.kgV9RaqNnpX(689304853 ^ 689291375) + Utils.ToNumberString(item.hw99asN1Euh, false) + Str.kgV9RaqNnpX(-1427746452 >> 1 ^ -713876172);
+						item.TaxPercentText = Str.kgV9RaqNnpX(689304853 ^ 689291375) + Utils.ToNumberString(item.TaxPercent, false) + Str.kgV9RaqNnpX(-1427746452 >> 1 ^ -713876172);
 					}
 				}
 				items.Add(item);
@@ -154,39 +153,39 @@ namespace OvxVOkTn19lP6SIOlkw
 			string firstUnit = "";
 			for (int index = 0; index < items.Count; index++)
 			{
-				eyAZCo9a2SDyUJAWDOOZ item = items[index];
+				ItemRow item = items[index];
 				string[] cells = new string[fmHeadCol.Count];
 				cells[0] = (index + 1).ToString();
-				cells[1] = item.g5w9aD5JHCU.ToString();
-				cells[2] = item.VCN9ayg1wHd;
-				cells[3] = Utils.ToNumberString(item.iso9aWNvBQs, false);
-				cells[4] = item.Esb9aVcR4ta;
-				cells[5] = Utils.ToNumberString(item.PPF9a4K8Ayx, true);
+				cells[1] = item.Code.ToString();
+				cells[2] = item.FullName;
+				cells[3] = Utils.ToNumberString(item.Count, false);
+				cells[4] = item.Unit;
+				cells[5] = Utils.ToNumberString(item.Price, true);
 				// The same discount-percent suffix is attached to both the unit discount cell and
 				// the total discount cell.
-				cells[6] = Utils.ToNumberString(item.eag9aYVsRyx, true) + item.Alb9alZVOZE;
-				cells[7] = Utils.ToNumberString(item.OSE9aidZAA0, true);
-				cells[8] = Utils.ToNumberString(item.zEZ9aTqnnIv, true);
-				cells[9] = Utils.ToNumberString(item.xJI9aboclPt, true) + item.Alb9alZVOZE;
-				cells[10] = Utils.ToNumberString(item.XEo9aeruZm7, true);
-				cells[11] = Utils.ToNumberString(item.ggj9ahEvhCf, true) + item.uAf9awGg8XF;
-				cells[12] = Utils.ToNumberString(item.y8Z9aM2hVUT, true);
+				cells[6] = Utils.ToNumberString(item.UnitDiscount, true) + item.DiscountPercentText;
+				cells[7] = Utils.ToNumberString(item.NetUnitPrice, true);
+				cells[8] = Utils.ToNumberString(item.Gross, true);
+				cells[9] = Utils.ToNumberString(item.Discount, true) + item.DiscountPercentText;
+				cells[10] = Utils.ToNumberString(item.Net, true);
+				cells[11] = Utils.ToNumberString(item.Tax, true) + item.TaxPercentText;
+				cells[12] = Utils.ToNumberString(item.WithTax, true);
 
-				totalCount += item.iso9aWNvBQs;
-				totalAmount += item.zEZ9aTqnnIv;
-				totalDiscount += item.xJI9aboclPt;
-				totalNet += item.XEo9aeruZm7;
-				totalTax += item.ggj9ahEvhCf;
-				totalWithTax += item.y8Z9aM2hVUT;
+				totalCount += item.Count;
+				totalAmount += item.Gross;
+				totalDiscount += item.Discount;
+				totalNet += item.Net;
+				totalTax += item.Tax;
+				totalWithTax += item.WithTax;
 
 				// The first row's unit becomes the reference for the whole record. Every later row
 				// is compared against it.
 				if (firstRow)
 				{
-					firstUnit = item.Esb9aVcR4ta;
+					firstUnit = item.Unit;
 					firstRow = false;
 				}
-				if (firstUnit != item.Esb9aVcR4ta)
+				if (firstUnit != item.Unit)
 				{
 					sameUnit = false;
 				}
