@@ -177,11 +177,11 @@ namespace DCjsdgh5FMNXLJDF8k9
                 // the block are skipped once one throws.
                 try
                 {
-                    File.Copy(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306264926), YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784338968), true);
-                    File.Copy(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993635646), YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997362793), true);
-                    File.Copy(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063654622), YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1009884075 ^ -1009896595), true);
-                    File.Copy(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779361394), YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418876878), true);
-                    File.Copy(YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-179160584 ^ -179069770), YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418255374), true);
+                    File.Copy(ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306264926), ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1784319248)) ^ 1784338968), true);
+                    File.Copy(ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993635646), ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997362793), true);
+                    File.Copy(ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063654622), ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1009884075 ^ -1009896595), true);
+                    File.Copy(ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779361394), ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-1418854558)) ^ 1418876878), true);
+                    File.Copy(ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-179160584 ^ -179069770), ValdaLor.Code.SharedSettings.ProgramFolder + aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418255374), true);
                 }
                 catch { }
             }

@@ -60,12 +60,12 @@ namespace DevLibrary
             // The checks in this group run for the general accounting editions. Each IsCodeExist
             // call is given a pair of strings and the account id. A true result stops the
             // deletion.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Accounting ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Factor ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Asset ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Taxpayer ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Accounting ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Factor ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Asset ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Taxpayer ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340216525), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -920482), IdCompt))
                 {
@@ -94,9 +94,9 @@ namespace DevLibrary
 
             // This group runs for the editions that carry stock data. AccountingPlus and AS reach
             // it only after passing every check in the group above.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Inventory ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Inventory ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779403910), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(37272560 + 636417719) ^ 673638393), IdCompt))
                 {
@@ -160,7 +160,7 @@ namespace DevLibrary
             }
 
             // The Order edition gets only this one check and none of the accounting checks above.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Order)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Order)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 897107548), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 398895650), IdCompt))
                 {
@@ -170,7 +170,7 @@ namespace DevLibrary
             }
 
             // The Bourse edition skips the accounting groups and has only these two checks.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Bourse)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Bourse)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239111345), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1342114320 << 4 ^ -920482), IdCompt))
                 {
@@ -186,7 +186,7 @@ namespace DevLibrary
             }
 
             // The Coin edition has its own four checks, run in the order written.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Coin)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375620814), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~1688578207 ^ -1688534466), IdCompt))
                 {
@@ -215,8 +215,8 @@ namespace DevLibrary
 
             // Asset and AS also passed the first group. This block adds one more check for them.
             // Since it runs last, its message shows only when every earlier check found nothing.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Asset ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Asset ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-523651032 ^ -523706956), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169632058 ^ -169686120), IdCompt))
                 {
@@ -283,13 +283,13 @@ namespace DevLibrary
         /// </summary>
         public static void ProcessBaseTables()
         {
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Bourse ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Coin)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Bourse ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
             {
                 // Bourse and Coin share this branch. Coin replaces only the first table name, and
                 // both then run the same two further tables.
                 string strSearchTable = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87808914);
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Coin)
+                if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Coin)
                     strSearchTable = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897875287);
 
                 setCommand(strSearchTable);
@@ -300,7 +300,7 @@ namespace DevLibrary
                 strSearchTable = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1046221530);
                 setCommand(strSearchTable);
             }
-            else if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Order)
+            else if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Order)
             {
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-102562382 ^ -102589954));
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195213177));
@@ -316,9 +316,9 @@ namespace DevLibrary
 
                 // Inventory, AccountingPlus and AS run the four common tables first and then these
                 // three.
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Inventory ||
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AS)
+                if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Inventory ||
+                    ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
+                    ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AS)
 
                 {
                     setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897874259));
@@ -334,9 +334,9 @@ namespace DevLibrary
         public static void ProcessExtraTables()
         {
             setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1971775148 ^ 1971812628));
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Inventory ||
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Inventory ||
+                    ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus ||
+                    ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.AS)
 
             {
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 556174309));

@@ -34,7 +34,7 @@ namespace EasyTaxpayer
 
             // Every edition condition below reads the same installed-edition value. Adding an
             // edition to a group means adding it to that group's condition list.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(389814765 ^ 389893405), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(877042967 ^ 877119903), c))
                 {
@@ -43,12 +43,12 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Inventory || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Factor || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Order|| YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Inventory || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Factor || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Asset || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Taxpayer || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Order|| ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -290946708), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1155296156 >> 2 ^ -288771695), c))
                 {
@@ -57,10 +57,10 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Finance || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Check || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Finance || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Check || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(252820772 - -1247354900) ^ 1500219638), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434114243), c))
                 {
@@ -73,7 +73,7 @@ namespace EasyTaxpayer
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Finance || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Finance || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(922532578 ^ 922610724), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -395210518), c))
                 {
@@ -82,7 +82,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Factor || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Factor || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Asset || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Taxpayer || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
 
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1727221994 ^ 1727137700), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1424633563 ^ 1424718419), c))
@@ -129,7 +129,7 @@ namespace EasyTaxpayer
 
 
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Finance || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Finance || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(1196461108 + 1591928269) ^ -1506662353), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-2114272913 >> 1 ^ -1057213377), c))
                 {
@@ -163,7 +163,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Check || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Check || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2036036656 ^ 2035951854), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(922532578 ^ 922611306), c))
                 {
@@ -177,7 +177,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Inventory || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Inventory || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1046271198), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -530563471), c))
                 {
@@ -223,7 +223,7 @@ namespace EasyTaxpayer
             }
             // Only the Order edition runs this check. Order also takes part in the shared group
             // further up.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Order)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Order)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-993527924 ^ -993618326), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(638049983 ^ 637962807), c))
                 {
@@ -233,7 +233,7 @@ namespace EasyTaxpayer
             }
             // Bourse and Coin share this group. The last two checks in it split by edition, so
             // each one runs for one product only.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Bourse || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Coin)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Bourse || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Coin)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1661614910 ^ -1661693540), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-832449603 << 4 ^ -434344104), c))
                 {
@@ -262,12 +262,12 @@ namespace EasyTaxpayer
                 }
                 // The edition test comes first in the && expression, so Coin installations skip
                 // this lookup entirely.
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Bourse && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87761476), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375621384), c))
+                if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Bourse && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(87703860 ^ 87761476), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-525134180 << 5 ^ 375621384), c))
                 {
                     MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1875180391 ^ -1875220711), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1865058428 ^ -1865060202), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Coin && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195199463), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 556171115), c))
+                if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Coin && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195199463), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 556171115), c))
                 {
                     MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1878725489 ^ -1878683793), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(736303597)) ^ -736304895), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
@@ -275,7 +275,7 @@ namespace EasyTaxpayer
             }
 
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1498465706 ^ 1498522088), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2141997030), c))
                 {
@@ -283,7 +283,7 @@ namespace EasyTaxpayer
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-579709162 >> 2 ^ -144838285), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-209592927 - 398702956) ^ -608210755), c))
                 {
@@ -298,7 +298,7 @@ namespace EasyTaxpayer
                 MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105550413), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1454333678 << 2 ^ 1522367658), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return false;
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Asset || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792556041), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-764111676 ^ -764034996), c))
                 {
@@ -338,7 +338,7 @@ namespace EasyTaxpayer
 
             // Loan skips the record-1 guard. For Loan, deleting record 1 then depends only on the
             // lookups below.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != Constants.Softwares.Loan)
+            if (ValdaLor.Code.Settings.thisSoftware != Constants.Softwares.Loan)
             {
                 if (c == 1)
                 {
@@ -347,11 +347,11 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Factor || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Taxpayer || 
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Factor || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Asset || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Taxpayer || 
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(2068499489 ^ 2068552559), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1892821475 << 2 ^ -1018665832), c))
                 {
@@ -391,7 +391,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Finance || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Finance || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(398983036 ^ 398894418), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-530486535 ^ -530470419), c))
                 {
@@ -424,7 +424,7 @@ namespace EasyTaxpayer
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Check || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Check || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
 
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1185557651 ^ 1185640525), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169632058 ^ -169648686), c))
@@ -439,7 +439,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Finance|| YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Finance|| ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 // Counted with a direct query rather than the generic lookup, and run only for
                 // Finance, the Accounting editions and AS.
@@ -449,7 +449,7 @@ namespace EasyTaxpayer
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Inventory || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Inventory || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -290944530), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1727221994 ^ 1727239166), c))
                 {
@@ -475,14 +475,14 @@ namespace EasyTaxpayer
 
             // For Order the edition test and the lookup are combined, so the lookup runs only when
             // the edition matches.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Order && 
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Order && 
                 IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1202682982 >> 1 ^ -601284565), 
                 mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1105548925), c))
             {
                 MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-652837429 >> 4 ^ -40892224), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-213113162 ^ -213114460), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 return false;
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Bourse || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Coin)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Bourse || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Coin)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1728507783 ^ 1728559305), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-790525756 >> 1 ^ -395311242), c))
                 {
@@ -507,13 +507,13 @@ namespace EasyTaxpayer
                 }
                 // Bourse-only check. Coin installations return true after the shared Bourse/Coin
                 // checks.
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Bourse && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434119995), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169427773 ^ -169443369), c))
+                if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Bourse && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1434160203 ^ -1434119995), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169427773 ^ -169443369), c))
                 {
                     MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1892821475 << 2 ^ -1018571004), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-169632058 ^ -169633324), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-487238272 - -305327631) ^ -181852211), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1877128828 ^ -1877112176), c))
                 {
@@ -521,7 +521,7 @@ namespace EasyTaxpayer
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1126625654 ^ 1126667712), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1950927088 ^ 1950878692), c))
                 {
@@ -529,7 +529,7 @@ namespace EasyTaxpayer
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Asset || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1335598123 - 806451011) ^ -2142008666), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-670686362 ^ -670637966), c))
                 {
@@ -580,7 +580,7 @@ namespace EasyTaxpayer
                 return false;
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Finance || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Finance || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578797746), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(10044955 ^ 9966549), c))
                 {
@@ -614,7 +614,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Check || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Check || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 if (IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829249329), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1878791230 ^ 1878868467), c))
                 {
@@ -628,7 +628,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Finance || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Check || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Finance || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Check || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 // The document count also runs for Check and Loan, which are a wider set of
                 // editions than the lookup groups above.
@@ -638,7 +638,7 @@ namespace EasyTaxpayer
                     return false;
                 }
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Bourse || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Coin)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Bourse || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Coin)
             {
                 // This second guard applies only to Bourse and Coin, so a Bourse or Coin
                 // installation protects both 0 and 1.
@@ -672,7 +672,7 @@ namespace EasyTaxpayer
                     return false;
                 }
                 // Bourse-only, with the edition test placed before the lookup.
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Bourse && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897905967), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2117006954), c))
+                if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Bourse && IsCodeExist(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-607685029 ^ -1428575740 ^ 1897905967), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2117006954), c))
                 {
                     MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1298923708 ^ 1034927164 ^ -1891814212), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779468334), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return false;
@@ -714,28 +714,28 @@ namespace EasyTaxpayer
             setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(-969286478)) ^ 969366116));
             // Exactly one of these two commands runs: the first for AS, the second for every other
             // edition.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1284161274 ^ -57267601 ^ 1340215829));
             else
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-131739161 ^ 1088828358 ^ -1195205689));
 
             // The commands below are added on top of the shared ones above and do not replace
             // them. AS matches every group, so it runs all of them.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1943816878 ^ 1943875837));
 
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Factor ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Asset ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Accounting ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AccountingPlus ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Order ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Factor ||
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Asset ||
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Accounting ||
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AccountingPlus ||
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Order ||
+                ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1192375127 ^ 484979451 ^ 1543207890));
             }
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.Loan || YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == Constants.Softwares.AS)
+            if (ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.Loan || ValdaLor.Code.Settings.thisSoftware == Constants.Softwares.AS)
             {
                 setCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(301366700 ^ 301401860));
             }

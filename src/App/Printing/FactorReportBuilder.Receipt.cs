@@ -5,7 +5,6 @@ using System.Text;
 using ValdaLor.Code;
 using FormatHelpers;
 using TextLookup;
-using YhgAnSTj5n5ouqXIsrT;
 
 namespace App.Printing
 {

@@ -3,7 +3,6 @@ using ValdaLor.Controls;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
-using YhgAnSTj5n5ouqXIsrT;
 
 namespace EasyTaxpayer.Printing
 {
@@ -514,7 +513,7 @@ namespace EasyTaxpayer.Printing
                 // enabled, and ":" otherwise.
                 string signSeparator = ":";
                 if (displayData1.SignDescList[1].SignDigitalEnable)
-                    signSeparator = "(" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ")";
+                    signSeparator = "(" + ValdaLor.Code.SharedSettings.ProgramFolder + ")";
                 // A caption containing "امضا ديجيتال" selects a second set of signature wordings.
                 // SignCount from 1 to 4 picks how many Sign fields are printed. Any other count
                 // prints no signature row.

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using ValdaLor.Code;
-using YhgAnSTj5n5ouqXIsrT;
 
 namespace EasyTaxpayer.Printing
 {
@@ -428,7 +427,7 @@ namespace EasyTaxpayer.Printing
             html.Append("<table width=\"100%\">");
             html.Append("<tr class=\"title_top\">");
             // The colspan is written as the literal token $A$ rather than a column count.
-            html.Append("<td align=\"center\" colspan=\"$A$\">" + image + "<br><span style=\"" + titleStyle + "\">" + l2GkdJTIgCocSnVhfPr.QVqThynqUC + "</span></td></tr>");
+            html.Append("<td align=\"center\" colspan=\"$A$\">" + image + "<br><span style=\"" + titleStyle + "\">" + ValdaLor.Code.SharedSettings.QVqThynqUC + "</span></td></tr>");
             html.Append("<tr class=\"title_bottom\"><td align=\"center\" colspan=\"$A$\">" + company + "</td></tr>");
             html.Append("<tr class=\"second\"><td align=\"center\" colspan=\"$A$\">" + image + "<span class=\"print\" style=\"" + titleStyle + "\">" + dateStyle + "</span></td>");
             // A setting of 2 adds a second cell with today's date and the current time, read when
@@ -501,7 +500,7 @@ namespace EasyTaxpayer.Printing
             }
             html.Append("<table width=\"100%\">");
             html.Append("<tr class=\"title_top\">");
-            html.Append("<td align=\"center\" colspan=\"$A$\" nowrap>" + image + "<br><br><span style=\"" + titleStyle + "\">" + l2GkdJTIgCocSnVhfPr.AuhTSKvKx5 + "</span></td></tr>");
+            html.Append("<td align=\"center\" colspan=\"$A$\" nowrap>" + image + "<br><br><span style=\"" + titleStyle + "\">" + ValdaLor.Code.SharedSettings.AuhTSKvKx5 + "</span></td></tr>");
             html.Append("<tr class=\"title_bottom\"><td align=\"center\" colspan=\"$A$\">" + company + "</td></tr>");
             html.Append("<tr class=\"second\"><td align=\"center\" colspan=\"$A$\">" + image + "<span class=\"print\" style=\"" + titleStyle + "\"><span style=\"" + dateStyle + "\">$</span></span></td>");
             if (info.PrintDate == 2)
@@ -572,7 +571,7 @@ namespace EasyTaxpayer.Printing
             html.Append(".print{font-weight:bold;}");
             html.Append("</style>");
             html.Append("<tr class=\"title_top\">");
-            html.Append("<td align=\"center\" colspan=\"$A$\">" + image + "<br><span style=\"" + titleStyle + "\">" + l2GkdJTIgCocSnVhfPr.QVqThynqUC + "</span></td></tr>");
+            html.Append("<td align=\"center\" colspan=\"$A$\">" + image + "<br><span style=\"" + titleStyle + "\">" + ValdaLor.Code.SharedSettings.QVqThynqUC + "</span></td></tr>");
             html.Append("<tr class=\"title_bottom\"><td align=\"center\" colspan=\"$A$\">" + company + "</td></tr>");
             html.Append("<tr class=\"second\"><td align=\"center\" colspan=\"$A$\">" + image + " " + smallLogo + "<br>");
             // The invoice number and date lines each appear only when their setting is 2. The
@@ -601,8 +600,8 @@ namespace EasyTaxpayer.Printing
             {
                 html.Append("<span ctxt=\"" + mark + "\">" + "$" + "</span>");
                 html.Append("$");
-                html.Append("$" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "$");
-                html.Append("$" + l2GkdJTIgCocSnVhfPr.S2aTYb7tOp + "$");
+                html.Append("$" + ValdaLor.Code.SharedSettings.ProgramFolder + "$");
+                html.Append("$" + ValdaLor.Code.SharedSettings.S2aTYb7tOp + "$");
                 html.Append("$");
                 html.Append("$");
                 html.Append("$");
@@ -673,7 +672,7 @@ namespace EasyTaxpayer.Printing
                         }
                         break;
                     case 2:
-                        logo += "<img width=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "> ";
+                        logo += "<img width=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + "> ";
                         logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "<BR>";
                         if (info.Tel == 2)
                         {
@@ -686,7 +685,7 @@ namespace EasyTaxpayer.Printing
                         break;
                     case 3:
                         logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "<br>";
-                        logo += "<img height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "><br>";
+                        logo += "<img height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + "><br>";
                         if (info.Tel == 2)
                         {
                             logo += GetFontStyle(fonts[1], StringHelper.PrintText(info.TelText)) + "<BR>";
@@ -701,7 +700,7 @@ namespace EasyTaxpayer.Printing
                         logo += "<td width=22%>" + GetFontStyle(fonts[0],
                             StringHelper.PrintText(info.NameText)) + "</td>";
                         logo += "<td width=5% align=center valign=top>" +
-                            "<img height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "</td>";
+                            "<img height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + ">" + "</td>";
                         logo += "<td width=73%></td></tr>";
                         // Layout 4 puts the phone and address together on one row, separated by a
                         // space only when both are present.
@@ -727,7 +726,7 @@ namespace EasyTaxpayer.Printing
                         break;
                     case 5:
                         logo += "<div align=center>";
-                        logo += "<img height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "> ";
+                        logo += "<img height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + "> ";
                         logo += "<br>" + GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "<br>";
                         logo += "<br>";
                         if (info.Tel == 2 || info.Address == 2)
@@ -758,7 +757,7 @@ namespace EasyTaxpayer.Printing
             {
                 if (info.Logo != 1)
                 {
-                    logo += "<img width=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "<BR>";
+                    logo += "<img width=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + ">" + "<BR>";
                 }
                 if (info.Tel == 2)
                 {
@@ -791,22 +790,22 @@ namespace EasyTaxpayer.Printing
                         logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "";
                         break;
                     case 2:
-                        logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "";
+                        logo += "<IMG height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + ">" + "";
                         logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText));
                         break;
                     case 3:
                         logo += GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText))+ "<br>";
-                        logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">";
+                        logo += "<IMG height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + ">";
                         break;
                     case 4:
                         logo += "";
                         logo += "" + GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "";
-                        logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "";
+                        logo += "<IMG height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + ">" + "";
                         logo += "";
                         break;
                     case 5:
                         logo += "";
-                        logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + " ";
+                        logo += "<IMG height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + ">" + " ";
                         logo += "" + GetFontStyle(fonts[0], StringHelper.PrintText(info.NameText)) + "";
                         logo += "";
                         break;
@@ -818,7 +817,7 @@ namespace EasyTaxpayer.Printing
             {
                 if (info.Logo != 1)
                 {
-                    logo += "<IMG height=" + logoSize + " src=" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + ">" + "";
+                    logo += "<IMG height=" + logoSize + " src=" + ValdaLor.Code.SharedSettings.ProgramFolder + ">" + "";
                 }
             }
             return logo;
@@ -1005,7 +1004,7 @@ namespace EasyTaxpayer.Printing
                 // the signature count is.
                 if (info.SignDescList[4].SignDigitalEnable)
                 {
-                    id = "<img height='20px' src='" + l2GkdJTIgCocSnVhfPr.LjsT4y8KqA + "'>";
+                    id = "<img height='20px' src='" + ValdaLor.Code.SharedSettings.ProgramFolder + "'>";
                 }
                 // Every signature cell is given colspan equal to the full column count, so a row
                 // with two or more signatures is wider than the table's column count. A signature

@@ -1,9 +1,9 @@
 namespace Signatures;
 
 /// <summary>
-/// The digital-signature markup under the name TaxpayerInvoiceHtml reads (l2GkdJTIgCocSnVhfPr.LjsT4y8KqA).
+/// The digital-signature markup under the name TaxpayerInvoiceHtml reads (ValdaLor.Code.SharedSettings.ProgramFolder).
 /// </summary>
 internal static class SignatureStore
 {
-    public static string DigitalSign => YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA;
+    public static string DigitalSign => ValdaLor.Code.SharedSettings.ProgramFolder;
 }

@@ -1,9 +1,9 @@
 namespace ValdaLor.Controls;
 
 /// <summary>
-/// The digital-signature markup under the name EasyPrint_Template reads (l2GkdJTIgCocSnVhfPr.LjsT4y8KqA).
+/// The digital-signature markup under the name EasyPrint_Template reads (ValdaLor.Code.SharedSettings.ProgramFolder).
 /// </summary>
 internal static class Signature
 {
-    public static string HuoMi => YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.LjsT4y8KqA;
+    public static string HuoMi => ValdaLor.Code.SharedSettings.ProgramFolder;
 }

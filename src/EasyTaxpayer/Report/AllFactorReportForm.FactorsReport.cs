@@ -104,9 +104,9 @@ namespace EasyTaxpayer.Report
             string query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1024794260 ^ -1024545974) + GetSelectFields() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(252993003 ^ 252712865) + filter1 + filter2 + filter3 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(606131670 - 149346909) ^ 457027865) + GetOrderBy();
             // These three software kinds replace the default query with their own select. The same
             // filters and the same tail are still applied.
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Factor ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Asset ||
-                YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 == ValdaLor.Classes.Constants.Softwares.Taxpayer)
+            if (ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Factor ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Asset ||
+                ValdaLor.Code.Settings.thisSoftware == ValdaLor.Classes.Constants.Softwares.Taxpayer)
             {
                 query = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(792467349 ^ 792223155) + GetSelectFields() + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408710189) + filter1 + filter2 + filter3 + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321305401) + GetOrderBy();
             }
@@ -152,9 +152,9 @@ namespace EasyTaxpayer.Report
                 // Status and amount cells exist only outside the three software kinds and outside
                 // pre-sell invoices. In that case the checklist is expected to hold two more items
                 // than otherwise.
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor &&
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset &&
+                if (ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Factor &&
+                    ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
+                    ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Asset &&
                     docType != DocTypes.PreSellFactor)
                 {
                     string type = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1427746452 >> 1 ^ -713578278)].ToString();
@@ -200,9 +200,9 @@ namespace EasyTaxpayer.Report
                 total1 += double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1408466023 ^ -1408761027)].ToString());
                 total2 += double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69467761)].ToString());
                 total3 += double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~290859981 ^ -290630436)].ToString());
-                if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor &&
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset &&
+                if (ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Factor &&
+                    ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
+                    ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Asset &&
                     docType != DocTypes.PreSellFactor)
                 {
                     // This total is only gathered in the mode that has the extra amount column.
@@ -212,9 +212,9 @@ namespace EasyTaxpayer.Report
             // The reader is closed before the connection so the connection can be released.
             reader.Close();
             DataAccess.Connection.Close();
-            if (YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Factor &&
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
-                    YhgAnSTj5n5ouqXIsrT.l2GkdJTIgCocSnVhfPr.hhjTZpe3I1 != ValdaLor.Classes.Constants.Softwares.Asset &&
+            if (ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Factor &&
+                    ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Taxpayer &&
+                    ValdaLor.Code.Settings.thisSoftware != ValdaLor.Classes.Constants.Softwares.Asset &&
                     docType != DocTypes.PreSellFactor)
             {
                 // Ten cells: a label, seven amount totals, one cell for the status column and one
