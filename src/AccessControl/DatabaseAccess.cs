@@ -1,6 +1,6 @@
 // DatabaseAccess and StatusKind: the names AccessFormLookup gives the program's data access (DataAccess) and its
 // backup kinds. Its upgrade batches have the
-// shape of the other upgrade steps (ClientManager.UpgradeDatabase, qQh3OBhnQaYQ2ugZNhW.UpgradeStartupAccess): a
+// shape of the other upgrade steps (ClientManager.UpgradeDatabase, DatabaseUpgrade.UpgradeStartupAccess): a
 // backup of the data file (kind, suffix, log), the statements, then the connection closed in finally.
 namespace DataModule;
 

@@ -1,9 +1,8 @@
-namespace DCjsdgh5FMNXLJDF8k9
+namespace EasyTaxpayer
 {
     using System;
     using System.Data.OleDb;
     using System.IO;
-    using EasyTaxpayer;
     using ValdaLor.Classes;
     using ValdaLor.Code;
     using mDS7yi9RToVOr8Jc7FRd;
@@ -11,12 +10,12 @@ namespace DCjsdgh5FMNXLJDF8k9
     /// <summary>
     /// 升级数据库相关方法，每个版本的升级方法都应该放在这个类里统一管理
     /// </summary>
-    internal partial class qQh3OBhnQaYQ2ugZNhW : DataAccess
+    internal partial class DatabaseUpgrade : DataAccess
     {
         /// <summary>
         /// 这里应该写入所有数据库升级需要用到的临时变量，请勿删除
         /// </summary>
-        public static void BfUhEbLOc8()
+        public static void PrepareUpgrade()
         {
 
         }
@@ -24,7 +23,7 @@ namespace DCjsdgh5FMNXLJDF8k9
         /// <summary>
         /// 通过判断所记录的版本信息，补充相关缺失的系统参数
         /// </summary>
-        public static void i1yhAqWwXJ()
+        public static void AddMissingSettings()
         {
             string s_data_ver = DataAccess.GetStoredVersion();
             // When the stored version equals this one value, another version string is used in its
@@ -37,26 +36,26 @@ namespace DCjsdgh5FMNXLJDF8k9
             // these steps one after another.
             if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-290327379 ^ -290433981)))
             {
-                ulHhxSCcrC();
+                SettingsStep1();
             }
             if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1306370068 ^ -1306263828)))
             {
-                twyhyBjH7N();
+                SettingsStep2();
             }
             if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-644059427 ^ 1061617128 ^ -421842393)))
             {
-                luQhV0TDvo();
+                SettingsStep3();
             }
             if (DataAccess.CheckNewVersionBool(s_data_ver, aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(321057113)) ^ -321081469)))
             {
-                cvihSVuVwN();
+                SettingsStep4();
             }
         }
 
         /// <summary>
         /// 这是下面自动化数据库升级方法，通过判断所记录的版本信息，做相关数据库结构更新，并修改数据库中记录的版本号
         /// </summary>
-        public static void h4lhrWIKIY()
+        public static void UpgradeDatabase()
         {
             // The connection opened here is shared by the three steps below through Connection,
             // and it is closed after the last one.
@@ -243,18 +242,18 @@ namespace DCjsdgh5FMNXLJDF8k9
         private static void MigrateAccessRights()
         {
             // 读取原始数据
-            System.Collections.Generic.List<marVQx9uXbjh8Q9jd3hH> oldRights = new System.Collections.Generic.List<marVQx9uXbjh8Q9jd3hH>();
+            System.Collections.Generic.List<OldAccessRight> oldRights = new System.Collections.Generic.List<OldAccessRight>();
             // All old rows are buffered into a list first, so the reader is closed before the
             // insert statements run on the same connection.
             OleDbCommand command = new OleDbCommand(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(140462912 ^ 140436444), DataAccess.Connection);
             OleDbDataReader reader = command.ExecuteReader();
             while (reader.Read())
             {
-                oldRights.Add(new marVQx9uXbjh8Q9jd3hH()
+                oldRights.Add(new OldAccessRight()
                 {
-                    IH79uujUwqq = int.Parse(reader[aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799672399)].ToString()),
-                    fds9uaEHOZF = int.Parse(reader[aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063710356)].ToString()),
-                    ves9ug4ten1 = reader[aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418376814)].ToString()
+                    Id = int.Parse(reader[aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(799776955 ^ 799672399)].ToString()),
+                    UserId = int.Parse(reader[aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(515923684 << 2 ^ 2063710356)].ToString()),
+                    ShortName = reader[aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1293717103 ^ -1441975049 ^ 418376814)].ToString()
                 });
             }
             reader.Close();
@@ -262,10 +261,10 @@ namespace DCjsdgh5FMNXLJDF8k9
             // 同步数据到功能权限中
             int migratedCount = 0;
             // The loop runs over the buffered list, so the writes never overlap an open reader.
-            foreach (qQh3OBhnQaYQ2ugZNhW.marVQx9uXbjh8Q9jd3hH oldRight in oldRights)
+            foreach (DatabaseUpgrade.OldAccessRight oldRight in oldRights)
             {
                 // 寻找有没有对应的有效权限数据，找到了迁移成功
-                int formIndex = NpihIi7GNJ(oldRight.ves9ug4ten1);
+                int formIndex = MapFormIndex(oldRight.ShortName);
                 // A negative index means no matching form was found. That old right is dropped and
                 // is not counted.
                 if (formIndex >= 0)
@@ -275,7 +274,7 @@ namespace DCjsdgh5FMNXLJDF8k9
                     // The counter is raised before use, so the first value written is 1 and values
                     // stay consecutive across the rights that do migrate.
                     migratedCount++;
-                    DataAccess.setCommand(string.Format(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239098377), migratedCount, oldRight.fds9uaEHOZF, accessForm.Id, accessForm.Tag, 1));
+                    DataAccess.setCommand(string.Format(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1913624744 >> 3 ^ 239098377), migratedCount, oldRight.UserId, accessForm.Id, accessForm.Tag, 1));
                 }
             }
         }
