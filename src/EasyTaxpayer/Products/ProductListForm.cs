@@ -798,7 +798,7 @@ namespace EasyTaxpayer.Products
             {
                 return;
             }
-            l36nlXsJaviQptS9aYI.Ug4BU0sObJjHTjqHrHq.HqQsn8sQ3e();
+            ProductExcelImport.ShowImportWizard();
             LoadData();
         }
         /// <summary>

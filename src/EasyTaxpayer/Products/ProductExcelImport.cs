@@ -7,15 +7,15 @@ using ValdaLor.Forms;
 using ValdaLor.Classes;
 using Str = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm;
 
-namespace l36nlXsJaviQptS9aYI
+namespace EasyTaxpayer.Products
 {
-	internal class Ug4BU0sObJjHTjqHrHq
+	internal class ProductExcelImport
 	{
 		/// <summary>
 		/// Picks the wizard layout and the row handler from the installed edition. Editions not
 		/// listed fall back to the standard layout.
 		/// </summary>
-		public static void HqQsn8sQ3e()
+		public static void ShowImportWizard()
 		{
             if (EasyTaxpayer.Program.Software == Softwares.AccountingPlus ||
                 EasyTaxpayer.Program.Software == Softwares.AS)
