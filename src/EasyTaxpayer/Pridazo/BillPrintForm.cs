@@ -196,10 +196,10 @@ namespace EasyTaxpayer.Pridazo
                 values.Add(GetNumberText(Int32.Parse(reader["LSpaymentType"].ToString())));
 
                 keys.Add("false");
-                values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.hJoTk3GiFg(reader["LSContractor1National"].ToString()));
+                values.Add(BillPrintHtml.PrintedNationalId(reader["LSContractor1National"].ToString()));
 
                 keys.Add("false");
-                values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.oMlTQOp1QZ(reader["LSContractor2National"].ToString()));
+                values.Add(BillPrintHtml.PrintedBuyerNationalId(reader["LSContractor2National"].ToString()));
 
                 keys.Add("false");
                 values.Add(ValdaLor.Code.Utils.ToNumberStringList(Double.Parse(reader["CurSum1"].ToString()), true));
@@ -233,7 +233,7 @@ namespace EasyTaxpayer.Pridazo
             reader.Close();
             DataAccess.Connection.Close();
             
-            printView.DocumentText = ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.QVAszZcDMt("FactorPrint.aspx", keys, values, defualtData);
+            printView.DocumentText = BillPrintHtml.SaleBillPage("FactorPrint.aspx", keys, values, defualtData);
         }
 
         #endregion
@@ -273,11 +273,11 @@ namespace EasyTaxpayer.Pridazo
                 keys.Add("false");
                 values.Add(GetDeliveryTypeCode(reader["LSDescription"].ToString()));
                 keys.Add("false");
-                values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.hJoTk3GiFg(reader["LSContractor1National"].ToString()));
+                values.Add(BillPrintHtml.PrintedNationalId(reader["LSContractor1National"].ToString()));
                 keys.Add("false");
                 values.Add(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
                 keys.Add("false");
-                values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.oMlTQOp1QZ(reader["LSContractor2National"].ToString()));
+                values.Add(BillPrintHtml.PrintedBuyerNationalId(reader["LSContractor2National"].ToString()));
                 keys.Add("false");
                 values.Add(reader["LSFactorRef"].ToString());
                 keys.Add("false");
@@ -293,7 +293,7 @@ namespace EasyTaxpayer.Pridazo
             reader.Close();
             DataAccess.Connection.Close();
             
-            printView.DocumentText = ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.GoVT78BcQU("CostPrint.aspx", keys, values, defualtData);
+            printView.DocumentText = BillPrintHtml.CostPage("CostPrint.aspx", keys, values, defualtData);
 
         }
 
@@ -337,7 +337,7 @@ namespace EasyTaxpayer.Pridazo
                 keys.Add("false");
                 values.Add(EasyTaxpayer.Utilities.PersianConvert.ToPersianDateString(DateTime.Parse(reader["LSFirstDocDate"].ToString())));
                 keys.Add("false");
-                values.Add(ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.oMlTQOp1QZ(reader["LSContractor2National"].ToString()));
+                values.Add(BillPrintHtml.PrintedBuyerNationalId(reader["LSContractor2National"].ToString()));
                 keys.Add("false");
                 values.Add(reader["LSFactorRef"].ToString());
                 keys.Add("false");
@@ -351,7 +351,7 @@ namespace EasyTaxpayer.Pridazo
             reader.Close();
             DataAccess.Connection.Close();
             
-            printView.DocumentText = ohbnHisLwZtA0wEj3qJ.tHwMOEsCqfCXhOc7xeX.cpeT9wPgsF("CostUsedPrint.aspx", keys, values, defualtData);
+            printView.DocumentText = BillPrintHtml.UsedCostPage("CostUsedPrint.aspx", keys, values, defualtData);
 
         }
         #endregion

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.Text;
 
-namespace ohbnHisLwZtA0wEj3qJ;
+namespace EasyTaxpayer.Pridazo;
 
 /// <summary>
 /// Pages of BillPrintForm. The print templates it names (FactorPrint.aspx, CostPrint.aspx,
@@ -10,22 +10,22 @@ namespace ohbnHisLwZtA0wEj3qJ;
 /// each, on a right-to-left page; a key of "true" marks a value shown bold. halfPage true is the
 /// half A4 layout.
 /// </summary>
-public static class tHwMOEsCqfCXhOc7xeX
+public static class BillPrintHtml
 {
     /// <summary>A national code or id as printed: as stored, without blanks.</summary>
-    public static string hJoTk3GiFg(string code) => code.Trim();
+    public static string PrintedNationalId(string code) => code.Trim();
 
     /// <summary>The buyer's national code or id as printed: as stored, without blanks.</summary>
-    public static string oMlTQOp1QZ(string code) => code.Trim();
+    public static string PrintedBuyerNationalId(string code) => code.Trim();
 
     /// <summary>The sale bill page.</summary>
-    public static string QVAszZcDMt(string template, List<string> keys, List<string> values, bool halfPage) => Page(template, keys, values, halfPage);
+    public static string SaleBillPage(string template, List<string> keys, List<string> values, bool halfPage) => Page(template, keys, values, halfPage);
 
     /// <summary>The cost page.</summary>
-    public static string GoVT78BcQU(string template, List<string> keys, List<string> values, bool halfPage) => Page(template, keys, values, halfPage);
+    public static string CostPage(string template, List<string> keys, List<string> values, bool halfPage) => Page(template, keys, values, halfPage);
 
     /// <summary>The used-cost page.</summary>
-    public static string cpeT9wPgsF(string template, List<string> keys, List<string> values, bool halfPage) => Page(template, keys, values, halfPage);
+    public static string UsedCostPage(string template, List<string> keys, List<string> values, bool halfPage) => Page(template, keys, values, halfPage);
 
     private static string Page(string template, List<string> keys, List<string> values, bool halfPage)
     {

@@ -596,7 +596,7 @@ namespace EasyTaxpayer.Printing
             string mark)
         {
             StringBuilder html = new StringBuilder();
-            if (!MDRn21q8Wiy2HTTuoMw.bl0hc4qpS7jBnpHvFj0.LhYcQ7oyQW.K2xbDQGoty)
+            if (!ReportFooter.Hidden)
             {
                 html.Append("<span ctxt=\"" + mark + "\">" + "$" + "</span>");
                 html.Append("$");
