@@ -1,7 +1,7 @@
 using System.Data.OleDb;
 using EasyTaxpayer;
 
-// More names of the program's two connections, as the screens call them (gaps/start-and-mainform.md), in the
+// More names of the program's two connections, as the screens call them, in the
 // global namespace so every caller finds them (and ValdaLor.Code.Database, which some callers name so). Each
 // hands on to DataAccess.Database (Connection and its Execute helpers); LocalDatabase is DataAccess.LocalConnection.
 
