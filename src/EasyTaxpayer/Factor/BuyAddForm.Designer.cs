@@ -15,1190 +15,1190 @@ namespace EasyTaxpayer.Factor
             // This container owns the non-visual components created below: the two validator
             // extenders and the tooltip. Disposing the form disposes them through it, so each of
             // them must be given this container.
-            this.DTM9Fy7LqKE = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             // Used only to read the form icon from the form's resource file, near the end of this
             // method.
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BuyAddForm));
-            this.pFG9F3Wi4NG = new System.Windows.Forms.CheckBox();
-            this.ELy9FFSR2p1 = new System.Windows.Forms.GroupBox();
-            this.ln59dkP0EL0 = new System.Windows.Forms.Button();
-            this.FVy9PR5DxQQ = new System.Windows.Forms.TextBox();
-            this.ipc9P5KsgD0 = new System.Windows.Forms.Label();
-            this.xoS9PVJ9JAU = new ValdaLor.Controls.NumericTextBox();
-            this.a7d9PWh4gly = new System.Windows.Forms.Label();
-            this.rO09P4c7S62 = new ValdaLor.Controls.NumericTextBox();
-            this.tIu9PbjiDvx = new System.Windows.Forms.Label();
-            this.WCG9PEX6Yib = new ValdaLor.Controls.NumericTextBox();
-            this.L399PAmGM3c = new System.Windows.Forms.Label();
-            this.eLe9P99GLQN = new ValdaLor.EasyDateTime();
-            this.vx59FCkbYSF = new System.Windows.Forms.RadioButton();
-            this.b629FRo5NaY = new System.Windows.Forms.TextBox();
-            this.dEb9FNOmuUl = new System.Windows.Forms.Label();
-            this.hoe9FGCFKrC = new System.Windows.Forms.Label();
-            this.AFK9FvoVJ7w = new System.Windows.Forms.Label();
-            this.o6q9P76tV7j = new System.Windows.Forms.Button();
-            this.rWG9PQiMyRs = new System.Windows.Forms.Button();
-            this.CIs9POwOULp = new System.Windows.Forms.Button();
-            this.Aoi9PJB3j5X = new System.Windows.Forms.Button();
-            this.U2D9Pn9nu77 = new System.Windows.Forms.Button();
-            this.YpY9F8wkgwB = new System.Windows.Forms.Button();
-            this.BFA9FptVbC0 = new System.Windows.Forms.Button();
-            this.yNl9FXKQmX2 = new System.Windows.Forms.RadioButton();
-            this.Hgw9FueYyXg = new System.Windows.Forms.RadioButton();
-            this.nhe9FagvgO4 = new System.Windows.Forms.Label();
-            this.dCx9Ftv2Pip = new ValdaLor.Controls.EasyCompletionComboBox();
-            this.O3y9FZxeaCy = new ValdaLor.Controls.EasyCompletionComboBox();
-            this.HPo9FHEqJSc = new ValdaLor.Controls.EasyCompletionComboBox();
-            this.jvr9F0ffWn4 = new ValdaLor.Controls.NumericTextBox();
-            this.Ag29PCr17y4 = new ValdaLor.Controls.NumericTextBox();
-            this.SNb9Pewbg1l = new ValdaLor.Controls.NumericTextBox();
-            this.goL9PLyekf0 = new System.Windows.Forms.Label();
-            this.pQ59PMv55yY = new System.Windows.Forms.Label();
-            this.T959PzIHVBP = new ValdaLor.Controls.NumericTextBox();
-            this.Gfh9PSusGeC = new ValdaLor.Controls.NumericTextBox();
-            this.FbH9FPACvtM = new ValdaLor.Controls.NumericTextBox();
-            this.J6t9PY8cmZr = new System.Windows.Forms.Button();
-            this.srl9F6mGTOy = new System.Windows.Forms.Button();
-            this.KKy9F1Ipqfk = new System.Windows.Forms.Button();
-            this.zNE9FoNSpTq = new System.Windows.Forms.TextBox();
-            this.tMy9FlSPTsN = new System.Windows.Forms.TextBox();
-            this.FkT9FMBnROa = new System.Windows.Forms.Label();
-            this.p9f9FeBi1Pg = new System.Windows.Forms.Label();
-            this.xHp9FT1TAVa = new System.Windows.Forms.Label();
-            this.n239d7bc4jF = new System.Windows.Forms.Label();
-            this.RkG9FsS1NUl = new System.Windows.Forms.Label();
-            this.fPW9PiWvPMq = new System.Windows.Forms.Label();
-            this.KGo9P2dQTjg = new System.Windows.Forms.ListView();
-            this.X1k9PDHD5rP = new System.Windows.Forms.ColumnHeader();
-            this.oDi9PmiuFAZ = new System.Windows.Forms.ColumnHeader();
-            this.Qc59PfYXglf = new System.Windows.Forms.ColumnHeader();
-            this.pGf9PI8U16F = new System.Windows.Forms.ColumnHeader();
-            this.ES39PjovTw7 = new System.Windows.Forms.ColumnHeader();
-            this.PUq9Pxj9slv = new System.Windows.Forms.ColumnHeader();
-            this.F3n9PydDRCa = new System.Windows.Forms.ColumnHeader();
-            this.UgX9PvH8LlP = new System.Windows.Forms.ColumnHeader();
-            this.XdA9PhEQkl4 = new System.Windows.Forms.ColumnHeader();
-            this.CKf9PsJje9u = new System.Windows.Forms.ColumnHeader();
-            this.uLN9FYuZHPZ = new System.Windows.Forms.Label();
-            this.f1N9PrOZytm = new System.Windows.Forms.Label();
-            this.gxi9FSrLlRJ = new System.Windows.Forms.Label();
-            this.UT39Plms1P6 = new System.Windows.Forms.GroupBox();
-            this.i999Pwk81Zh = new System.Windows.Forms.Panel();
-            this.CiB9Po8pnTw = new System.Windows.Forms.ListView();
-            this.DKn9P1LlohM = new System.Windows.Forms.ColumnHeader();
-            this.D9X9P6Sn5Wq = new System.Windows.Forms.ColumnHeader();
-            this.xlC9PKKLvNf = new System.Windows.Forms.ColumnHeader();
-            this.FnY9PF9LZrm = new System.Windows.Forms.ColumnHeader();
-            this.vgq9PPCvMNH = new System.Windows.Forms.ColumnHeader();
-            this.Brw9Pdb1w6D = new System.Windows.Forms.ColumnHeader();
-            this.AJP9Pq9XumN = new System.Windows.Forms.ToolStrip();
-            this.O9C9Pc8xhjU = new System.Windows.Forms.ToolStripButton();
-            this.llf9PBUXarB = new System.Windows.Forms.ToolStripButton();
-            this.px29P0iMobI = new System.Windows.Forms.ToolStripButton();
-            this.kFd9PH2mri1 = new System.Windows.Forms.StatusStrip();
-            this.Lju9PtVh0g2 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.PZQ9PZIZiQO = new System.Windows.Forms.ToolStripStatusLabel();
-            this.rpg9PXTqriB = new System.Windows.Forms.ToolStripStatusLabel();
-            this.sX49PuN7W3W = new System.Windows.Forms.ToolStripStatusLabel();
-            this.c2m9PNpWrjs = new System.Windows.Forms.ToolStripStatusLabel();
-            this.VDQ9PG7CxE9 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.flG9PaSBd3j = new System.Windows.Forms.TextBox();
-            this.ksQ9PU4VkBo = new System.Windows.Forms.Label();
-            this.Ygr9PgbfwFG = new System.Windows.Forms.ComboBox();
-            this.tlB9P30H7Nd = new System.Windows.Forms.ComboBox();
-            this.u8x9PpxigMT = new System.Windows.Forms.Label();
-            this.htY9P8xqg7D = new System.Windows.Forms.Panel();
-            this.Hk79FBMU8lx = new ValdaLor.Controls.NumericTextBox();
-            this.nt29FiGeGeW = new System.Windows.Forms.Label();
-            this.hrS9FhDwMfd = new System.Windows.Forms.Label();
-            this.Oos9FwFlG7t = new System.Windows.Forms.Label();
-            this.Itv9FKrLFpy = new System.Windows.Forms.Label();
-            this.CSd9FgKfmii = new System.Windows.Forms.Label();
-            this.VT89FdaCgWa = new ValdaLor.Controls.NumericTextBox();
-            this.HV09FqkinC0 = new ValdaLor.Controls.NumericTextBox();
-            this.UHj9FUe9gwE = new ValdaLor.Controls.NumericTextBox();
-            this.b979FcxQloP = new ValdaLor.Controls.NumericTextBox();
-            this.UUI9FLirTtI = new ValdaLor.Controls.NumericTextBox();
-            this.u1v9Fz9dYPF = new System.Windows.Forms.Label();
-            this.S0E9FVIcVlg = new System.Windows.Forms.Button();
-            this.dQr9F4q5urM = new System.Windows.Forms.Button();
+            this.chkAfterSave = new System.Windows.Forms.CheckBox();
+            this.grpMain = new System.Windows.Forms.GroupBox();
+            this.btnPartyInfo = new System.Windows.Forms.Button();
+            this.txtItemDescription = new System.Windows.Forms.TextBox();
+            this.lblItemDescription = new System.Windows.Forms.Label();
+            this.txtItemTotal = new ValdaLor.Controls.NumericTextBox();
+            this.lblItemTotal = new System.Windows.Forms.Label();
+            this.txtItemAmount = new ValdaLor.Controls.NumericTextBox();
+            this.lblItemAmount = new System.Windows.Forms.Label();
+            this.txtRemaining = new ValdaLor.Controls.NumericTextBox();
+            this.lblRemaining = new System.Windows.Forms.Label();
+            this.dtpDate = new ValdaLor.EasyDateTime();
+            this.rdoOther = new System.Windows.Forms.RadioButton();
+            this.txtOtherItem = new System.Windows.Forms.TextBox();
+            this.lblService = new System.Windows.Forms.Label();
+            this.lblGoods = new System.Windows.Forms.Label();
+            this.lblOtherItem = new System.Windows.Forms.Label();
+            this.btnEditItem = new System.Windows.Forms.Button();
+            this.btnMoveBottom = new System.Windows.Forms.Button();
+            this.btnMoveDown = new System.Windows.Forms.Button();
+            this.btnMoveUp = new System.Windows.Forms.Button();
+            this.btnMoveTop = new System.Windows.Forms.Button();
+            this.btnNewItem = new System.Windows.Forms.Button();
+            this.btnAddParty = new System.Windows.Forms.Button();
+            this.rdoService = new System.Windows.Forms.RadioButton();
+            this.rdoGoods = new System.Windows.Forms.RadioButton();
+            this.lblItemKind = new System.Windows.Forms.Label();
+            this.cmbGoods = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.cmbService = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.cmbParty = new ValdaLor.Controls.EasyCompletionComboBox();
+            this.txtItemQuantity = new ValdaLor.Controls.NumericTextBox();
+            this.txtItemTaxPercent = new ValdaLor.Controls.NumericTextBox();
+            this.txtItemDiscountPercent = new ValdaLor.Controls.NumericTextBox();
+            this.lblItemTaxPercentSign = new System.Windows.Forms.Label();
+            this.lblItemDiscountPercentSign = new System.Windows.Forms.Label();
+            this.txtItemTax = new ValdaLor.Controls.NumericTextBox();
+            this.txtItemDiscount = new ValdaLor.Controls.NumericTextBox();
+            this.txtItemUnitPrice = new ValdaLor.Controls.NumericTextBox();
+            this.btnEditRow = new System.Windows.Forms.Button();
+            this.btnDeleteRow = new System.Windows.Forms.Button();
+            this.btnAddItem = new System.Windows.Forms.Button();
+            this.txtNumber = new System.Windows.Forms.TextBox();
+            this.txtDescription = new System.Windows.Forms.TextBox();
+            this.lblDescription = new System.Windows.Forms.Label();
+            this.lblParty = new System.Windows.Forms.Label();
+            this.lblDate = new System.Windows.Forms.Label();
+            this.lblItemTax = new System.Windows.Forms.Label();
+            this.lblNumber = new System.Windows.Forms.Label();
+            this.lblItemDiscount = new System.Windows.Forms.Label();
+            this.lvItems = new System.Windows.Forms.ListView();
+            this.colItem1 = new System.Windows.Forms.ColumnHeader();
+            this.colItem2 = new System.Windows.Forms.ColumnHeader();
+            this.colItem3 = new System.Windows.Forms.ColumnHeader();
+            this.colItem4 = new System.Windows.Forms.ColumnHeader();
+            this.colItem5 = new System.Windows.Forms.ColumnHeader();
+            this.colItem6 = new System.Windows.Forms.ColumnHeader();
+            this.colItem7 = new System.Windows.Forms.ColumnHeader();
+            this.colItem8 = new System.Windows.Forms.ColumnHeader();
+            this.colItem9 = new System.Windows.Forms.ColumnHeader();
+            this.colItem10 = new System.Windows.Forms.ColumnHeader();
+            this.lblItemUnitPrice = new System.Windows.Forms.Label();
+            this.lblRemainingUnit = new System.Windows.Forms.Label();
+            this.lblItemQuantity = new System.Windows.Forms.Label();
+            this.grpPayment = new System.Windows.Forms.GroupBox();
+            this.pnlPayments = new System.Windows.Forms.Panel();
+            this.lvPayments = new System.Windows.Forms.ListView();
+            this.colPayment1 = new System.Windows.Forms.ColumnHeader();
+            this.colPayment2 = new System.Windows.Forms.ColumnHeader();
+            this.colPayment3 = new System.Windows.Forms.ColumnHeader();
+            this.colPayment4 = new System.Windows.Forms.ColumnHeader();
+            this.colPayment5 = new System.Windows.Forms.ColumnHeader();
+            this.colPayment6 = new System.Windows.Forms.ColumnHeader();
+            this.tsPayments = new System.Windows.Forms.ToolStrip();
+            this.tsbAddPayment = new System.Windows.Forms.ToolStripButton();
+            this.tsbDeletePayment = new System.Windows.Forms.ToolStripButton();
+            this.tsbResizePayments = new System.Windows.Forms.ToolStripButton();
+            this.ssPayments = new System.Windows.Forms.StatusStrip();
+            this.statusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusLabel3 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusLabel4 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusLabel5 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusLabel6 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.txtPaymentDescription = new System.Windows.Forms.TextBox();
+            this.lblPaymentDescription = new System.Windows.Forms.Label();
+            this.cmbPaymentAccount = new System.Windows.Forms.ComboBox();
+            this.cmbPaymentType = new System.Windows.Forms.ComboBox();
+            this.lblPaymentType = new System.Windows.Forms.Label();
+            this.pnlTotals = new System.Windows.Forms.Panel();
+            this.txtTotal = new ValdaLor.Controls.NumericTextBox();
+            this.lblTotal = new System.Windows.Forms.Label();
+            this.lblDiscount = new System.Windows.Forms.Label();
+            this.lblTax = new System.Windows.Forms.Label();
+            this.lblTaxPercentSign = new System.Windows.Forms.Label();
+            this.lblDiscountPercentSign = new System.Windows.Forms.Label();
+            this.txtDiscount = new ValdaLor.Controls.NumericTextBox();
+            this.txtTaxPercent = new ValdaLor.Controls.NumericTextBox();
+            this.txtDiscountPercent = new ValdaLor.Controls.NumericTextBox();
+            this.txtTax = new ValdaLor.Controls.NumericTextBox();
+            this.txtPayable = new ValdaLor.Controls.NumericTextBox();
+            this.lblPayable = new System.Windows.Forms.Label();
+            this.btnOk = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             // Two separate validator extenders split the required fields into two groups. This one
             // covers the date, the licence number, the status-change combo, the details combo and
             // the two tax-code boxes. Each extender raises its own ValidatePro handler, so the
             // groups can be checked at different moments.
-            this.zKg9FWnY8mb = new ValdaLor.Controls.ValidatorExtender(this.DTM9Fy7LqKE);
+            this.validatorHeader = new ValdaLor.Controls.ValidatorExtender(this.components);
             // This second extender covers the seller fields, the rate, the unit price and the two
-            // count boxes. It reports through OrV9Ky9p3JI rather than c1S9KxcaeaK.
-            this.LLq9Fb0aK72 = new ValdaLor.Controls.ValidatorExtender(this.DTM9Fy7LqKE);
+            // count boxes. It reports through validatorItem_ValidatePro rather than validatorHeader_ValidatePro.
+            this.validatorItem = new ValdaLor.Controls.ValidatorExtender(this.components);
             // One tooltip serves all the small icon buttons. Tooltip text is attached per control
             // with SetToolTip, not through a property of the button.
-            this.VQ59PksHql7 = new System.Windows.Forms.ToolTip(this.DTM9Fy7LqKE);
-            this.L6x9PTPLPeb = new System.Windows.Forms.Label();
-            this.kmp9d9qNggV = new System.Windows.Forms.Label();
+            this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.lblBottomLine = new System.Windows.Forms.Label();
+            this.lblHint = new System.Windows.Forms.Label();
             // Layout is suspended on every container before its children are added and positioned.
             // Otherwise each Controls.Add and each Location or Size change would trigger a
             // relayout. Every SuspendLayout here is matched by a ResumeLayout at the end of the
             // method.
-            this.ELy9FFSR2p1.SuspendLayout();
-            this.UT39Plms1P6.SuspendLayout();
-            this.i999Pwk81Zh.SuspendLayout();
-            this.AJP9Pq9XumN.SuspendLayout();
-            this.kFd9PH2mri1.SuspendLayout();
-            this.htY9P8xqg7D.SuspendLayout();
+            this.grpMain.SuspendLayout();
+            this.grpPayment.SuspendLayout();
+            this.pnlPayments.SuspendLayout();
+            this.tsPayments.SuspendLayout();
+            this.ssPayments.SuspendLayout();
+            this.pnlTotals.SuspendLayout();
             this.SuspendLayout();
-            // pFG9F3Wi4NG
-            this.pFG9F3Wi4NG.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            // chkAfterSave
+            this.chkAfterSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             // AutoSize lets the check box grow to fit its long caption, so the Size below is only
             // the starting value.
-            this.pFG9F3Wi4NG.AutoSize = true;
+            this.chkAfterSave.AutoSize = true;
             // Checked and CheckState are both set to the same state. Changing only one of them in
             // the designer would leave the other to be resynchronised at run time.
-            this.pFG9F3Wi4NG.Checked = true;
-            this.pFG9F3Wi4NG.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.pFG9F3Wi4NG.Location = new System.Drawing.Point(18, 516);
-            this.pFG9F3Wi4NG.Name = "pFG9F3Wi4NG";
-            this.pFG9F3Wi4NG.Size = new System.Drawing.Size(215, 17);
-            this.pFG9F3Wi4NG.TabIndex = 4;
-            this.pFG9F3Wi4NG.Text = "برای مشاهده نحوه چرخه فاکتورخرید که نماینده ویشتااست کلیک سمت چپ کنید.";
-            this.pFG9F3Wi4NG.UseVisualStyleBackColor = true;
-            // ELy9FFSR2p1
-            this.ELy9FFSR2p1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.chkAfterSave.Checked = true;
+            this.chkAfterSave.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkAfterSave.Location = new System.Drawing.Point(18, 516);
+            this.chkAfterSave.Name = "chkAfterSave";
+            this.chkAfterSave.Size = new System.Drawing.Size(215, 17);
+            this.chkAfterSave.TabIndex = 4;
+            this.chkAfterSave.Text = "برای مشاهده نحوه چرخه فاکتورخرید که نماینده ویشتااست کلیک سمت چپ کنید.";
+            this.chkAfterSave.UseVisualStyleBackColor = true;
+            // grpMain
+            this.grpMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             // The order of these Add calls sets the z-order: earlier calls sit in front. Several
             // controls below share one location, and which one is drawn on top depends on this
             // order together with their Visible flags.
-            this.ELy9FFSR2p1.Controls.Add(this.ln59dkP0EL0);
-            this.ELy9FFSR2p1.Controls.Add(this.FVy9PR5DxQQ);
-            this.ELy9FFSR2p1.Controls.Add(this.ipc9P5KsgD0);
-            this.ELy9FFSR2p1.Controls.Add(this.xoS9PVJ9JAU);
-            this.ELy9FFSR2p1.Controls.Add(this.a7d9PWh4gly);
-            this.ELy9FFSR2p1.Controls.Add(this.rO09P4c7S62);
-            this.ELy9FFSR2p1.Controls.Add(this.tIu9PbjiDvx);
-            this.ELy9FFSR2p1.Controls.Add(this.WCG9PEX6Yib);
-            this.ELy9FFSR2p1.Controls.Add(this.L399PAmGM3c);
-            this.ELy9FFSR2p1.Controls.Add(this.eLe9P99GLQN);
-            this.ELy9FFSR2p1.Controls.Add(this.vx59FCkbYSF);
-            this.ELy9FFSR2p1.Controls.Add(this.b629FRo5NaY);
-            this.ELy9FFSR2p1.Controls.Add(this.dEb9FNOmuUl);
-            this.ELy9FFSR2p1.Controls.Add(this.hoe9FGCFKrC);
-            this.ELy9FFSR2p1.Controls.Add(this.AFK9FvoVJ7w);
-            this.ELy9FFSR2p1.Controls.Add(this.o6q9P76tV7j);
-            this.ELy9FFSR2p1.Controls.Add(this.rWG9PQiMyRs);
-            this.ELy9FFSR2p1.Controls.Add(this.CIs9POwOULp);
-            this.ELy9FFSR2p1.Controls.Add(this.Aoi9PJB3j5X);
-            this.ELy9FFSR2p1.Controls.Add(this.U2D9Pn9nu77);
-            this.ELy9FFSR2p1.Controls.Add(this.YpY9F8wkgwB);
-            this.ELy9FFSR2p1.Controls.Add(this.BFA9FptVbC0);
-            this.ELy9FFSR2p1.Controls.Add(this.yNl9FXKQmX2);
-            this.ELy9FFSR2p1.Controls.Add(this.Hgw9FueYyXg);
-            this.ELy9FFSR2p1.Controls.Add(this.nhe9FagvgO4);
-            this.ELy9FFSR2p1.Controls.Add(this.dCx9Ftv2Pip);
-            this.ELy9FFSR2p1.Controls.Add(this.O3y9FZxeaCy);
-            this.ELy9FFSR2p1.Controls.Add(this.HPo9FHEqJSc);
-            this.ELy9FFSR2p1.Controls.Add(this.jvr9F0ffWn4);
-            this.ELy9FFSR2p1.Controls.Add(this.Ag29PCr17y4);
-            this.ELy9FFSR2p1.Controls.Add(this.SNb9Pewbg1l);
-            this.ELy9FFSR2p1.Controls.Add(this.goL9PLyekf0);
-            this.ELy9FFSR2p1.Controls.Add(this.pQ59PMv55yY);
-            this.ELy9FFSR2p1.Controls.Add(this.T959PzIHVBP);
-            this.ELy9FFSR2p1.Controls.Add(this.Gfh9PSusGeC);
-            this.ELy9FFSR2p1.Controls.Add(this.FbH9FPACvtM);
-            this.ELy9FFSR2p1.Controls.Add(this.J6t9PY8cmZr);
-            this.ELy9FFSR2p1.Controls.Add(this.srl9F6mGTOy);
-            this.ELy9FFSR2p1.Controls.Add(this.KKy9F1Ipqfk);
-            this.ELy9FFSR2p1.Controls.Add(this.zNE9FoNSpTq);
-            this.ELy9FFSR2p1.Controls.Add(this.tMy9FlSPTsN);
-            this.ELy9FFSR2p1.Controls.Add(this.FkT9FMBnROa);
-            this.ELy9FFSR2p1.Controls.Add(this.p9f9FeBi1Pg);
-            this.ELy9FFSR2p1.Controls.Add(this.xHp9FT1TAVa);
-            this.ELy9FFSR2p1.Controls.Add(this.n239d7bc4jF);
-            this.ELy9FFSR2p1.Controls.Add(this.RkG9FsS1NUl);
-            this.ELy9FFSR2p1.Controls.Add(this.fPW9PiWvPMq);
-            this.ELy9FFSR2p1.Controls.Add(this.KGo9P2dQTjg);
-            this.ELy9FFSR2p1.Controls.Add(this.uLN9FYuZHPZ);
-            this.ELy9FFSR2p1.Controls.Add(this.f1N9PrOZytm);
-            this.ELy9FFSR2p1.Controls.Add(this.gxi9FSrLlRJ);
-            this.ELy9FFSR2p1.Controls.Add(this.UT39Plms1P6);
-            this.ELy9FFSR2p1.Controls.Add(this.htY9P8xqg7D);
-            this.ELy9FFSR2p1.Location = new System.Drawing.Point(12, 12);
-            this.ELy9FFSR2p1.Name = "ELy9FFSR2p1";
-            this.ELy9FFSR2p1.Size = new System.Drawing.Size(870, 494);
-            this.ELy9FFSR2p1.TabIndex = 0;
-            this.ELy9FFSR2p1.TabStop = false;
-            this.ELy9FFSR2p1.Text = "فاکتور خرید";
-            // ln59dkP0EL0
-            this.ln59dkP0EL0.Enabled = false;
-            this.ln59dkP0EL0.Image = global::EasyTaxpayer.Properties.Resources.InfoBlue_13;
-            this.ln59dkP0EL0.Location = new System.Drawing.Point(478, 302);
-            this.ln59dkP0EL0.Name = "ln59dkP0EL0";
-            this.ln59dkP0EL0.Size = new System.Drawing.Size(21, 21);
-            this.ln59dkP0EL0.TabIndex = 401;
-            this.VQ59PksHql7.SetToolTip(this.ln59dkP0EL0, "این کادر صرفا در حالتی که خرید مشمول ارزش افزوده نیست ارائه می شود در سایر موارد خ" +
+            this.grpMain.Controls.Add(this.btnPartyInfo);
+            this.grpMain.Controls.Add(this.txtItemDescription);
+            this.grpMain.Controls.Add(this.lblItemDescription);
+            this.grpMain.Controls.Add(this.txtItemTotal);
+            this.grpMain.Controls.Add(this.lblItemTotal);
+            this.grpMain.Controls.Add(this.txtItemAmount);
+            this.grpMain.Controls.Add(this.lblItemAmount);
+            this.grpMain.Controls.Add(this.txtRemaining);
+            this.grpMain.Controls.Add(this.lblRemaining);
+            this.grpMain.Controls.Add(this.dtpDate);
+            this.grpMain.Controls.Add(this.rdoOther);
+            this.grpMain.Controls.Add(this.txtOtherItem);
+            this.grpMain.Controls.Add(this.lblService);
+            this.grpMain.Controls.Add(this.lblGoods);
+            this.grpMain.Controls.Add(this.lblOtherItem);
+            this.grpMain.Controls.Add(this.btnEditItem);
+            this.grpMain.Controls.Add(this.btnMoveBottom);
+            this.grpMain.Controls.Add(this.btnMoveDown);
+            this.grpMain.Controls.Add(this.btnMoveUp);
+            this.grpMain.Controls.Add(this.btnMoveTop);
+            this.grpMain.Controls.Add(this.btnNewItem);
+            this.grpMain.Controls.Add(this.btnAddParty);
+            this.grpMain.Controls.Add(this.rdoService);
+            this.grpMain.Controls.Add(this.rdoGoods);
+            this.grpMain.Controls.Add(this.lblItemKind);
+            this.grpMain.Controls.Add(this.cmbGoods);
+            this.grpMain.Controls.Add(this.cmbService);
+            this.grpMain.Controls.Add(this.cmbParty);
+            this.grpMain.Controls.Add(this.txtItemQuantity);
+            this.grpMain.Controls.Add(this.txtItemTaxPercent);
+            this.grpMain.Controls.Add(this.txtItemDiscountPercent);
+            this.grpMain.Controls.Add(this.lblItemTaxPercentSign);
+            this.grpMain.Controls.Add(this.lblItemDiscountPercentSign);
+            this.grpMain.Controls.Add(this.txtItemTax);
+            this.grpMain.Controls.Add(this.txtItemDiscount);
+            this.grpMain.Controls.Add(this.txtItemUnitPrice);
+            this.grpMain.Controls.Add(this.btnEditRow);
+            this.grpMain.Controls.Add(this.btnDeleteRow);
+            this.grpMain.Controls.Add(this.btnAddItem);
+            this.grpMain.Controls.Add(this.txtNumber);
+            this.grpMain.Controls.Add(this.txtDescription);
+            this.grpMain.Controls.Add(this.lblDescription);
+            this.grpMain.Controls.Add(this.lblParty);
+            this.grpMain.Controls.Add(this.lblDate);
+            this.grpMain.Controls.Add(this.lblItemTax);
+            this.grpMain.Controls.Add(this.lblNumber);
+            this.grpMain.Controls.Add(this.lblItemDiscount);
+            this.grpMain.Controls.Add(this.lvItems);
+            this.grpMain.Controls.Add(this.lblItemUnitPrice);
+            this.grpMain.Controls.Add(this.lblRemainingUnit);
+            this.grpMain.Controls.Add(this.lblItemQuantity);
+            this.grpMain.Controls.Add(this.grpPayment);
+            this.grpMain.Controls.Add(this.pnlTotals);
+            this.grpMain.Location = new System.Drawing.Point(12, 12);
+            this.grpMain.Name = "grpMain";
+            this.grpMain.Size = new System.Drawing.Size(870, 494);
+            this.grpMain.TabIndex = 0;
+            this.grpMain.TabStop = false;
+            this.grpMain.Text = "فاکتور خرید";
+            // btnPartyInfo
+            this.btnPartyInfo.Enabled = false;
+            this.btnPartyInfo.Image = global::EasyTaxpayer.Properties.Resources.InfoBlue_13;
+            this.btnPartyInfo.Location = new System.Drawing.Point(478, 302);
+            this.btnPartyInfo.Name = "btnPartyInfo";
+            this.btnPartyInfo.Size = new System.Drawing.Size(21, 21);
+            this.btnPartyInfo.TabIndex = 401;
+            this.toolTip.SetToolTip(this.btnPartyInfo, "این کادر صرفا در حالتی که خرید مشمول ارزش افزوده نیست ارائه می شود در سایر موارد خ" +
         "الی است.");
-            this.ln59dkP0EL0.UseVisualStyleBackColor = true;
-            // Clicking the info button runs Ev69K3kUjmk. This cannot happen until something
+            this.btnPartyInfo.UseVisualStyleBackColor = true;
+            // Clicking the info button runs btnPartyInfo_Click. This cannot happen until something
             // enables the button.
-            this.ln59dkP0EL0.Click += new System.EventHandler(this.Ev69K3kUjmk);
-            // FVy9PR5DxQQ
-            this.FVy9PR5DxQQ.AccessibleName = "غیرفعال";
-            this.FVy9PR5DxQQ.Location = new System.Drawing.Point(505, 83);
-            this.FVy9PR5DxQQ.Multiline = true;
-            this.FVy9PR5DxQQ.Name = "FVy9PR5DxQQ";
-            this.FVy9PR5DxQQ.Size = new System.Drawing.Size(280, 33);
-            this.FVy9PR5DxQQ.TabIndex = 14;
-            // ipc9P5KsgD0
-            this.ipc9P5KsgD0.AutoSize = true;
-            this.ipc9P5KsgD0.Location = new System.Drawing.Point(791, 86);
-            this.ipc9P5KsgD0.Name = "ipc9P5KsgD0";
-            this.ipc9P5KsgD0.Size = new System.Drawing.Size(51, 13);
-            this.ipc9P5KsgD0.TabIndex = 125;
-            this.ipc9P5KsgD0.Text = "توضیحات";
-            // xoS9PVJ9JAU
-            this.xoS9PVJ9JAU.AcceptNegative = false;
-            this.xoS9PVJ9JAU.AccessibleName = "مشمول نیست - معاف";
-            this.xoS9PVJ9JAU.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnPartyInfo.Click += new System.EventHandler(this.btnPartyInfo_Click);
+            // txtItemDescription
+            this.txtItemDescription.AccessibleName = "غیرفعال";
+            this.txtItemDescription.Location = new System.Drawing.Point(505, 83);
+            this.txtItemDescription.Multiline = true;
+            this.txtItemDescription.Name = "txtItemDescription";
+            this.txtItemDescription.Size = new System.Drawing.Size(280, 33);
+            this.txtItemDescription.TabIndex = 14;
+            // lblItemDescription
+            this.lblItemDescription.AutoSize = true;
+            this.lblItemDescription.Location = new System.Drawing.Point(791, 86);
+            this.lblItemDescription.Name = "lblItemDescription";
+            this.lblItemDescription.Size = new System.Drawing.Size(51, 13);
+            this.lblItemDescription.TabIndex = 125;
+            this.lblItemDescription.Text = "توضیحات";
+            // txtItemTotal
+            this.txtItemTotal.AcceptNegative = false;
+            this.txtItemTotal.AccessibleName = "مشمول نیست - معاف";
+            this.txtItemTotal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             // Every numeric box here pairs Format "N0" with HasDecimal true and MaxLength 17.
             // Seventeen characters, including group separators, caps the magnitude a user can
             // type.
-            this.xoS9PVJ9JAU.Format = "N0";
-            this.xoS9PVJ9JAU.HasDecimal = true;
-            this.xoS9PVJ9JAU.Location = new System.Drawing.Point(17, 83);
-            this.xoS9PVJ9JAU.MaxLength = 17;
-            this.xoS9PVJ9JAU.Name = "xoS9PVJ9JAU";
-            this.xoS9PVJ9JAU.ReadOnly = true;
-            this.xoS9PVJ9JAU.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.xoS9PVJ9JAU.Size = new System.Drawing.Size(133, 21);
-            this.xoS9PVJ9JAU.TabIndex = 13;
-            this.xoS9PVJ9JAU.Text = "0";
-            // a7d9PWh4gly
-            this.a7d9PWh4gly.AutoSize = true;
-            this.a7d9PWh4gly.Location = new System.Drawing.Point(156, 86);
-            this.a7d9PWh4gly.Name = "a7d9PWh4gly";
-            this.a7d9PWh4gly.Size = new System.Drawing.Size(53, 13);
-            this.a7d9PWh4gly.TabIndex = 122;
-            this.a7d9PWh4gly.Text = "نوع مشمول";
-            // rO09P4c7S62
-            this.rO09P4c7S62.AcceptNegative = false;
-            this.rO09P4c7S62.AccessibleName = "مشمول";
-            this.rO09P4c7S62.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.rO09P4c7S62.Format = "N0";
-            this.rO09P4c7S62.HasDecimal = true;
-            this.rO09P4c7S62.Location = new System.Drawing.Point(276, 83);
-            this.rO09P4c7S62.MaxLength = 17;
-            this.rO09P4c7S62.Name = "rO09P4c7S62";
-            this.rO09P4c7S62.ReadOnly = true;
-            this.rO09P4c7S62.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.rO09P4c7S62.Size = new System.Drawing.Size(90, 21);
-            this.rO09P4c7S62.TabIndex = 12;
-            this.rO09P4c7S62.Text = "0";
+            this.txtItemTotal.Format = "N0";
+            this.txtItemTotal.HasDecimal = true;
+            this.txtItemTotal.Location = new System.Drawing.Point(17, 83);
+            this.txtItemTotal.MaxLength = 17;
+            this.txtItemTotal.Name = "txtItemTotal";
+            this.txtItemTotal.ReadOnly = true;
+            this.txtItemTotal.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemTotal.Size = new System.Drawing.Size(133, 21);
+            this.txtItemTotal.TabIndex = 13;
+            this.txtItemTotal.Text = "0";
+            // lblItemTotal
+            this.lblItemTotal.AutoSize = true;
+            this.lblItemTotal.Location = new System.Drawing.Point(156, 86);
+            this.lblItemTotal.Name = "lblItemTotal";
+            this.lblItemTotal.Size = new System.Drawing.Size(53, 13);
+            this.lblItemTotal.TabIndex = 122;
+            this.lblItemTotal.Text = "نوع مشمول";
+            // txtItemAmount
+            this.txtItemAmount.AcceptNegative = false;
+            this.txtItemAmount.AccessibleName = "مشمول";
+            this.txtItemAmount.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtItemAmount.Format = "N0";
+            this.txtItemAmount.HasDecimal = true;
+            this.txtItemAmount.Location = new System.Drawing.Point(276, 83);
+            this.txtItemAmount.MaxLength = 17;
+            this.txtItemAmount.Name = "txtItemAmount";
+            this.txtItemAmount.ReadOnly = true;
+            this.txtItemAmount.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemAmount.Size = new System.Drawing.Size(90, 21);
+            this.txtItemAmount.TabIndex = 12;
+            this.txtItemAmount.Text = "0";
             // The read-only taxable total shares its TextChanged handler with the two count boxes.
             // Any change to one of the three reruns the same recalculation.
-            this.rO09P4c7S62.TextChanged += new System.EventHandler(this.ofC9KthZ6TC);
-            // tIu9PbjiDvx
-            this.tIu9PbjiDvx.AutoSize = true;
-            this.tIu9PbjiDvx.Location = new System.Drawing.Point(372, 86);
-            this.tIu9PbjiDvx.Name = "tIu9PbjiDvx";
-            this.tIu9PbjiDvx.Size = new System.Drawing.Size(60, 13);
-            this.tIu9PbjiDvx.TabIndex = 122;
-            this.tIu9PbjiDvx.Text = "جمع مشمول";
-            // WCG9PEX6Yib
-            this.WCG9PEX6Yib.AcceptNegative = true;
-            this.WCG9PEX6Yib.AccessibleName = "بیمه";
-            this.WCG9PEX6Yib.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.WCG9PEX6Yib.Format = "N0";
-            this.WCG9PEX6Yib.HasDecimal = true;
-            this.WCG9PEX6Yib.Location = new System.Drawing.Point(652, 120);
-            this.WCG9PEX6Yib.MaxLength = 17;
-            this.WCG9PEX6Yib.Name = "WCG9PEX6Yib";
-            this.WCG9PEX6Yib.ReadOnly = true;
-            this.WCG9PEX6Yib.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.WCG9PEX6Yib.Size = new System.Drawing.Size(133, 21);
-            this.WCG9PEX6Yib.TabIndex = 15;
-            // L399PAmGM3c
-            this.L399PAmGM3c.AutoSize = true;
-            this.L399PAmGM3c.Location = new System.Drawing.Point(791, 123);
-            this.L399PAmGM3c.Name = "L399PAmGM3c";
-            this.L399PAmGM3c.Size = new System.Drawing.Size(49, 13);
-            this.L399PAmGM3c.TabIndex = 122;
-            this.L399PAmGM3c.Text = "مبلغ بیمه";
-            // eLe9P99GLQN
-            this.eLe9P99GLQN.AccessibleName = "ت";
-            this.eLe9P99GLQN.CalendarRightToLeft = System.Windows.Forms.RightToLeft.Yes;
-            this.eLe9P99GLQN.CalendarTitleBackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.eLe9P99GLQN.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.eLe9P99GLQN.Location = new System.Drawing.Point(505, 276);
-            this.eLe9P99GLQN.Name = "eLe9P99GLQN";
+            this.txtItemAmount.TextChanged += new System.EventHandler(this.txtItemAmounts_TextChanged);
+            // lblItemAmount
+            this.lblItemAmount.AutoSize = true;
+            this.lblItemAmount.Location = new System.Drawing.Point(372, 86);
+            this.lblItemAmount.Name = "lblItemAmount";
+            this.lblItemAmount.Size = new System.Drawing.Size(60, 13);
+            this.lblItemAmount.TabIndex = 122;
+            this.lblItemAmount.Text = "جمع مشمول";
+            // txtRemaining
+            this.txtRemaining.AcceptNegative = true;
+            this.txtRemaining.AccessibleName = "بیمه";
+            this.txtRemaining.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtRemaining.Format = "N0";
+            this.txtRemaining.HasDecimal = true;
+            this.txtRemaining.Location = new System.Drawing.Point(652, 120);
+            this.txtRemaining.MaxLength = 17;
+            this.txtRemaining.Name = "txtRemaining";
+            this.txtRemaining.ReadOnly = true;
+            this.txtRemaining.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtRemaining.Size = new System.Drawing.Size(133, 21);
+            this.txtRemaining.TabIndex = 15;
+            // lblRemaining
+            this.lblRemaining.AutoSize = true;
+            this.lblRemaining.Location = new System.Drawing.Point(791, 123);
+            this.lblRemaining.Name = "lblRemaining";
+            this.lblRemaining.Size = new System.Drawing.Size(49, 13);
+            this.lblRemaining.TabIndex = 122;
+            this.lblRemaining.Text = "مبلغ بیمه";
+            // dtpDate
+            this.dtpDate.AccessibleName = "ت";
+            this.dtpDate.CalendarRightToLeft = System.Windows.Forms.RightToLeft.Yes;
+            this.dtpDate.CalendarTitleBackColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.dtpDate.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpDate.Location = new System.Drawing.Point(505, 276);
+            this.dtpDate.Name = "dtpDate";
             // The date is required by the first validator group. It is shown in the Persian
             // calendar format with a right-to-left calendar while the text itself stays
             // left-to-right.
-            this.zKg9FWnY8mb.SetRequired(this.eLe9P99GLQN, true);
-            this.eLe9P99GLQN.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.eLe9P99GLQN.Size = new System.Drawing.Size(108, 22);
-            this.eLe9P99GLQN.TabIndex = 202;
-            this.eLe9P99GLQN.UsePersianFormat = true;
-            // vx59FCkbYSF
-            this.vx59FCkbYSF.AccessibleName = "استفاده کننده از خدمات";
-            this.vx59FCkbYSF.AutoSize = true;
-            this.vx59FCkbYSF.Location = new System.Drawing.Point(505, 30);
-            this.vx59FCkbYSF.Name = "vx59FCkbYSF";
-            this.vx59FCkbYSF.Size = new System.Drawing.Size(64, 17);
-            this.vx59FCkbYSF.TabIndex = 2;
-            this.vx59FCkbYSF.Text = "مصرف کننده";
-            this.vx59FCkbYSF.UseVisualStyleBackColor = true;
-            // b629FRo5NaY
-            this.b629FRo5NaY.AccessibleName = "false";
-            // This box, the two combos dCx9Ftv2Pip and O3y9FZxeaCy all sit at (505, 57) with the
+            this.validatorHeader.SetRequired(this.dtpDate, true);
+            this.dtpDate.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.dtpDate.Size = new System.Drawing.Size(108, 22);
+            this.dtpDate.TabIndex = 202;
+            this.dtpDate.UsePersianFormat = true;
+            // rdoOther
+            this.rdoOther.AccessibleName = "استفاده کننده از خدمات";
+            this.rdoOther.AutoSize = true;
+            this.rdoOther.Location = new System.Drawing.Point(505, 30);
+            this.rdoOther.Name = "rdoOther";
+            this.rdoOther.Size = new System.Drawing.Size(64, 17);
+            this.rdoOther.TabIndex = 2;
+            this.rdoOther.Text = "مصرف کننده";
+            this.rdoOther.UseVisualStyleBackColor = true;
+            // txtOtherItem
+            this.txtOtherItem.AccessibleName = "false";
+            // This box, the two combos cmbGoods and cmbService all sit at (505, 57) with the
             // same size and TabIndex 3. Only one of them should be visible at a time. Initially
             // the first combo is the visible one, and the seller-type handler switches among them.
-            this.b629FRo5NaY.Enabled = false;
-            this.b629FRo5NaY.Location = new System.Drawing.Point(505, 57);
-            this.b629FRo5NaY.Name = "b629FRo5NaY";
+            this.txtOtherItem.Enabled = false;
+            this.txtOtherItem.Location = new System.Drawing.Point(505, 57);
+            this.txtOtherItem.Name = "txtOtherItem";
             // All three overlapping seller inputs are marked required in the second validator
             // group. The validation handler therefore has to skip whichever of them is hidden.
-            this.LLq9Fb0aK72.SetRequired(this.b629FRo5NaY, true);
-            this.b629FRo5NaY.Size = new System.Drawing.Size(280, 21);
-            this.b629FRo5NaY.TabIndex = 3;
-            this.b629FRo5NaY.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.b629FRo5NaY.Visible = false;
+            this.validatorItem.SetRequired(this.txtOtherItem, true);
+            this.txtOtherItem.Size = new System.Drawing.Size(280, 21);
+            this.txtOtherItem.TabIndex = 3;
+            this.txtOtherItem.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtOtherItem.Visible = false;
             // The key-up handler reacts to typing in the hidden entry box, so it only has an
             // effect once that box is made visible and enabled.
-            this.b629FRo5NaY.KeyUp += new System.Windows.Forms.KeyEventHandler(this.WVL9K4gtlcA);
-            // dEb9FNOmuUl
-            this.dEb9FNOmuUl.AutoSize = true;
-            this.dEb9FNOmuUl.Location = new System.Drawing.Point(791, 59);
-            this.dEb9FNOmuUl.Name = "dEb9FNOmuUl";
-            this.dEb9FNOmuUl.Size = new System.Drawing.Size(58, 13);
-            this.dEb9FNOmuUl.TabIndex = 100;
-            this.dEb9FNOmuUl.Text = "شماره ملی :";
-            this.dEb9FNOmuUl.Visible = false;
-            // hoe9FGCFKrC
-            this.hoe9FGCFKrC.AutoSize = true;
+            this.txtOtherItem.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtOtherItem_KeyUp);
+            // lblService
+            this.lblService.AutoSize = true;
+            this.lblService.Location = new System.Drawing.Point(791, 59);
+            this.lblService.Name = "lblService";
+            this.lblService.Size = new System.Drawing.Size(58, 13);
+            this.lblService.TabIndex = 100;
+            this.lblService.Text = "شماره ملی :";
+            this.lblService.Visible = false;
+            // lblGoods
+            this.lblGoods.AutoSize = true;
             // Three labels share location (791, 59), and only the postal-code label starts
             // visible. They pair with the three overlapping inputs to the left and have to be
             // shown and hidden together with them.
-            this.hoe9FGCFKrC.Location = new System.Drawing.Point(791, 59);
-            this.hoe9FGCFKrC.Name = "hoe9FGCFKrC";
-            this.hoe9FGCFKrC.Size = new System.Drawing.Size(42, 13);
-            this.hoe9FGCFKrC.TabIndex = 99;
-            this.hoe9FGCFKrC.Text = "کد پستی";
-            // AFK9FvoVJ7w
-            this.AFK9FvoVJ7w.AutoSize = true;
-            this.AFK9FvoVJ7w.Location = new System.Drawing.Point(791, 59);
-            this.AFK9FvoVJ7w.Name = "AFK9FvoVJ7w";
-            this.AFK9FvoVJ7w.Size = new System.Drawing.Size(50, 13);
-            this.AFK9FvoVJ7w.TabIndex = 101;
-            this.AFK9FvoVJ7w.Text = "شماره ثبت";
-            this.AFK9FvoVJ7w.Visible = false;
-            // o6q9P76tV7j
-            this.o6q9P76tV7j.Enabled = false;
-            this.o6q9P76tV7j.Image = global::EasyTaxpayer.Properties.Resources.Edit_13;
-            this.o6q9P76tV7j.Location = new System.Drawing.Point(451, 56);
-            this.o6q9P76tV7j.Name = "o6q9P76tV7j";
-            this.o6q9P76tV7j.Size = new System.Drawing.Size(21, 21);
-            this.o6q9P76tV7j.TabIndex = 17;
-            this.VQ59PksHql7.SetToolTip(this.o6q9P76tV7j, "ویرایش");
-            this.o6q9P76tV7j.UseVisualStyleBackColor = true;
-            this.o6q9P76tV7j.Click += new System.EventHandler(this.TVx9K12Ty7r);
-            // rWG9PQiMyRs
-            this.rWG9PQiMyRs.Enabled = false;
-            this.rWG9PQiMyRs.Image = global::EasyTaxpayer.Properties.Resources.down_2;
-            this.rWG9PQiMyRs.Location = new System.Drawing.Point(17, 239);
-            this.rWG9PQiMyRs.Name = "rWG9PQiMyRs";
-            this.rWG9PQiMyRs.Size = new System.Drawing.Size(21, 21);
-            this.rWG9PQiMyRs.TabIndex = 105;
-            this.rWG9PQiMyRs.UseVisualStyleBackColor = true;
-            this.rWG9PQiMyRs.Click += new System.EventHandler(this.GD49KdnKP6a);
-            // CIs9POwOULp
-            this.CIs9POwOULp.Enabled = false;
-            this.CIs9POwOULp.Image = global::EasyTaxpayer.Properties.Resources.down_1;
-            this.CIs9POwOULp.Location = new System.Drawing.Point(17, 209);
-            this.CIs9POwOULp.Name = "CIs9POwOULp";
-            this.CIs9POwOULp.Size = new System.Drawing.Size(21, 21);
-            this.CIs9POwOULp.TabIndex = 104;
-            this.CIs9POwOULp.UseVisualStyleBackColor = true;
-            this.CIs9POwOULp.Click += new System.EventHandler(this.BQ79KF6G9kV);
-            // Aoi9PJB3j5X
-            this.Aoi9PJB3j5X.Enabled = false;
-            this.Aoi9PJB3j5X.Image = global::EasyTaxpayer.Properties.Resources.up_1;
-            this.Aoi9PJB3j5X.Location = new System.Drawing.Point(17, 179);
-            this.Aoi9PJB3j5X.Name = "Aoi9PJB3j5X";
-            this.Aoi9PJB3j5X.Size = new System.Drawing.Size(21, 21);
-            this.Aoi9PJB3j5X.TabIndex = 103;
-            this.Aoi9PJB3j5X.UseVisualStyleBackColor = true;
-            this.Aoi9PJB3j5X.Click += new System.EventHandler(this.cnk9KK3tYgN);
-            // U2D9Pn9nu77
-            this.U2D9Pn9nu77.Enabled = false;
-            this.U2D9Pn9nu77.Image = global::EasyTaxpayer.Properties.Resources.up_2;
-            this.U2D9Pn9nu77.Location = new System.Drawing.Point(17, 149);
-            this.U2D9Pn9nu77.Name = "U2D9Pn9nu77";
-            this.U2D9Pn9nu77.Size = new System.Drawing.Size(21, 21);
-            this.U2D9Pn9nu77.TabIndex = 102;
-            this.U2D9Pn9nu77.UseVisualStyleBackColor = true;
-            this.U2D9Pn9nu77.Click += new System.EventHandler(this.VYA9KP3VsWc);
-            // YpY9F8wkgwB
-            this.YpY9F8wkgwB.Image = global::EasyTaxpayer.Properties.Resources.plus;
-            this.YpY9F8wkgwB.Location = new System.Drawing.Point(478, 56);
-            this.YpY9F8wkgwB.Name = "YpY9F8wkgwB";
-            this.YpY9F8wkgwB.Size = new System.Drawing.Size(21, 21);
-            this.YpY9F8wkgwB.TabIndex = 16;
-            this.VQ59PksHql7.SetToolTip(this.YpY9F8wkgwB, "افزودن");
-            this.YpY9F8wkgwB.UseVisualStyleBackColor = true;
-            this.YpY9F8wkgwB.Click += new System.EventHandler(this.jwy9KotEt6H);
-            // BFA9FptVbC0
-            this.BFA9FptVbC0.Image = global::EasyTaxpayer.Properties.Resources.plus;
-            this.BFA9FptVbC0.Location = new System.Drawing.Point(505, 302);
-            this.BFA9FptVbC0.Name = "BFA9FptVbC0";
-            this.BFA9FptVbC0.Size = new System.Drawing.Size(21, 21);
-            this.BFA9FptVbC0.TabIndex = 204;
-            this.VQ59PksHql7.SetToolTip(this.BFA9FptVbC0, "افزودن");
-            this.BFA9FptVbC0.UseVisualStyleBackColor = true;
-            this.BFA9FptVbC0.Click += new System.EventHandler(this.wpe9KTk1nUy);
-            // yNl9FXKQmX2
-            this.yNl9FXKQmX2.AccessibleName = "اشخاص حقوقی";
-            this.yNl9FXKQmX2.AutoSize = true;
-            this.yNl9FXKQmX2.Location = new System.Drawing.Point(613, 30);
-            this.yNl9FXKQmX2.Name = "yNl9FXKQmX2";
-            this.yNl9FXKQmX2.Size = new System.Drawing.Size(72, 17);
-            this.yNl9FXKQmX2.TabIndex = 1;
-            this.yNl9FXKQmX2.Text = "اشخاص حقوقی";
-            this.yNl9FXKQmX2.UseVisualStyleBackColor = true;
+            this.lblGoods.Location = new System.Drawing.Point(791, 59);
+            this.lblGoods.Name = "lblGoods";
+            this.lblGoods.Size = new System.Drawing.Size(42, 13);
+            this.lblGoods.TabIndex = 99;
+            this.lblGoods.Text = "کد پستی";
+            // lblOtherItem
+            this.lblOtherItem.AutoSize = true;
+            this.lblOtherItem.Location = new System.Drawing.Point(791, 59);
+            this.lblOtherItem.Name = "lblOtherItem";
+            this.lblOtherItem.Size = new System.Drawing.Size(50, 13);
+            this.lblOtherItem.TabIndex = 101;
+            this.lblOtherItem.Text = "شماره ثبت";
+            this.lblOtherItem.Visible = false;
+            // btnEditItem
+            this.btnEditItem.Enabled = false;
+            this.btnEditItem.Image = global::EasyTaxpayer.Properties.Resources.Edit_13;
+            this.btnEditItem.Location = new System.Drawing.Point(451, 56);
+            this.btnEditItem.Name = "btnEditItem";
+            this.btnEditItem.Size = new System.Drawing.Size(21, 21);
+            this.btnEditItem.TabIndex = 17;
+            this.toolTip.SetToolTip(this.btnEditItem, "ویرایش");
+            this.btnEditItem.UseVisualStyleBackColor = true;
+            this.btnEditItem.Click += new System.EventHandler(this.btnEditItem_Click);
+            // btnMoveBottom
+            this.btnMoveBottom.Enabled = false;
+            this.btnMoveBottom.Image = global::EasyTaxpayer.Properties.Resources.down_2;
+            this.btnMoveBottom.Location = new System.Drawing.Point(17, 239);
+            this.btnMoveBottom.Name = "btnMoveBottom";
+            this.btnMoveBottom.Size = new System.Drawing.Size(21, 21);
+            this.btnMoveBottom.TabIndex = 105;
+            this.btnMoveBottom.UseVisualStyleBackColor = true;
+            this.btnMoveBottom.Click += new System.EventHandler(this.btnMoveBottom_Click);
+            // btnMoveDown
+            this.btnMoveDown.Enabled = false;
+            this.btnMoveDown.Image = global::EasyTaxpayer.Properties.Resources.down_1;
+            this.btnMoveDown.Location = new System.Drawing.Point(17, 209);
+            this.btnMoveDown.Name = "btnMoveDown";
+            this.btnMoveDown.Size = new System.Drawing.Size(21, 21);
+            this.btnMoveDown.TabIndex = 104;
+            this.btnMoveDown.UseVisualStyleBackColor = true;
+            this.btnMoveDown.Click += new System.EventHandler(this.btnMoveDown_Click);
+            // btnMoveUp
+            this.btnMoveUp.Enabled = false;
+            this.btnMoveUp.Image = global::EasyTaxpayer.Properties.Resources.up_1;
+            this.btnMoveUp.Location = new System.Drawing.Point(17, 179);
+            this.btnMoveUp.Name = "btnMoveUp";
+            this.btnMoveUp.Size = new System.Drawing.Size(21, 21);
+            this.btnMoveUp.TabIndex = 103;
+            this.btnMoveUp.UseVisualStyleBackColor = true;
+            this.btnMoveUp.Click += new System.EventHandler(this.btnMoveUp_Click);
+            // btnMoveTop
+            this.btnMoveTop.Enabled = false;
+            this.btnMoveTop.Image = global::EasyTaxpayer.Properties.Resources.up_2;
+            this.btnMoveTop.Location = new System.Drawing.Point(17, 149);
+            this.btnMoveTop.Name = "btnMoveTop";
+            this.btnMoveTop.Size = new System.Drawing.Size(21, 21);
+            this.btnMoveTop.TabIndex = 102;
+            this.btnMoveTop.UseVisualStyleBackColor = true;
+            this.btnMoveTop.Click += new System.EventHandler(this.btnMoveTop_Click);
+            // btnNewItem
+            this.btnNewItem.Image = global::EasyTaxpayer.Properties.Resources.plus;
+            this.btnNewItem.Location = new System.Drawing.Point(478, 56);
+            this.btnNewItem.Name = "btnNewItem";
+            this.btnNewItem.Size = new System.Drawing.Size(21, 21);
+            this.btnNewItem.TabIndex = 16;
+            this.toolTip.SetToolTip(this.btnNewItem, "افزودن");
+            this.btnNewItem.UseVisualStyleBackColor = true;
+            this.btnNewItem.Click += new System.EventHandler(this.btnNewItem_Click);
+            // btnAddParty
+            this.btnAddParty.Image = global::EasyTaxpayer.Properties.Resources.plus;
+            this.btnAddParty.Location = new System.Drawing.Point(505, 302);
+            this.btnAddParty.Name = "btnAddParty";
+            this.btnAddParty.Size = new System.Drawing.Size(21, 21);
+            this.btnAddParty.TabIndex = 204;
+            this.toolTip.SetToolTip(this.btnAddParty, "افزودن");
+            this.btnAddParty.UseVisualStyleBackColor = true;
+            this.btnAddParty.Click += new System.EventHandler(this.btnAddParty_Click);
+            // rdoService
+            this.rdoService.AccessibleName = "اشخاص حقوقی";
+            this.rdoService.AutoSize = true;
+            this.rdoService.Location = new System.Drawing.Point(613, 30);
+            this.rdoService.Name = "rdoService";
+            this.rdoService.Size = new System.Drawing.Size(72, 17);
+            this.rdoService.TabIndex = 1;
+            this.rdoService.Text = "اشخاص حقوقی";
+            this.rdoService.UseVisualStyleBackColor = true;
             // Both radio buttons share one handler. It fires twice per switch, once for the button
             // that becomes unchecked and once for the one that becomes checked, so the handler
             // must give the same result whichever call runs last.
-            this.yNl9FXKQmX2.CheckedChanged += new System.EventHandler(this.zyh9KiqpA5I);
-            // Hgw9FueYyXg
-            this.Hgw9FueYyXg.AccessibleName = "اشخاص حقیقی";
-            this.Hgw9FueYyXg.AutoSize = true;
+            this.rdoService.CheckedChanged += new System.EventHandler(this.rdoItemKind_CheckedChanged);
+            // rdoGoods
+            this.rdoGoods.AccessibleName = "اشخاص حقیقی";
+            this.rdoGoods.AutoSize = true;
             // Checked true makes the first seller type the default when the form opens. TabStop is
             // set explicitly because only the checked radio button in a group takes a tab stop.
-            this.Hgw9FueYyXg.Checked = true;
-            this.Hgw9FueYyXg.Location = new System.Drawing.Point(729, 30);
-            this.Hgw9FueYyXg.Name = "Hgw9FueYyXg";
-            this.Hgw9FueYyXg.Size = new System.Drawing.Size(56, 17);
-            this.Hgw9FueYyXg.TabIndex = 0;
-            this.Hgw9FueYyXg.TabStop = true;
-            this.Hgw9FueYyXg.Text = "اشخاص";
-            this.Hgw9FueYyXg.UseVisualStyleBackColor = true;
-            this.Hgw9FueYyXg.CheckedChanged += new System.EventHandler(this.zyh9KiqpA5I);
-            // nhe9FagvgO4
-            this.nhe9FagvgO4.AutoSize = true;
-            this.nhe9FagvgO4.Location = new System.Drawing.Point(791, 32);
-            this.nhe9FagvgO4.Name = "nhe9FagvgO4";
-            this.nhe9FagvgO4.Size = new System.Drawing.Size(58, 13);
-            this.nhe9FagvgO4.TabIndex = 88;
-            this.nhe9FagvgO4.Text = "مصرف کننده";
-            // dCx9Ftv2Pip
-            this.dCx9Ftv2Pip.AccessibleName = "کد";
+            this.rdoGoods.Checked = true;
+            this.rdoGoods.Location = new System.Drawing.Point(729, 30);
+            this.rdoGoods.Name = "rdoGoods";
+            this.rdoGoods.Size = new System.Drawing.Size(56, 17);
+            this.rdoGoods.TabIndex = 0;
+            this.rdoGoods.TabStop = true;
+            this.rdoGoods.Text = "اشخاص";
+            this.rdoGoods.UseVisualStyleBackColor = true;
+            this.rdoGoods.CheckedChanged += new System.EventHandler(this.rdoItemKind_CheckedChanged);
+            // lblItemKind
+            this.lblItemKind.AutoSize = true;
+            this.lblItemKind.Location = new System.Drawing.Point(791, 32);
+            this.lblItemKind.Name = "lblItemKind";
+            this.lblItemKind.Size = new System.Drawing.Size(58, 13);
+            this.lblItemKind.TabIndex = 88;
+            this.lblItemKind.Text = "مصرف کننده";
+            // cmbGoods
+            this.cmbGoods.AccessibleName = "کد";
             // The drop-down is 390 pixels wide, wider than the 280-pixel box, so long entries are
             // not cut off. Matching uses regular expressions, so characters typed by the user are
             // read as a pattern.
-            this.dCx9Ftv2Pip.DropDownWidth = 390;
-            this.dCx9Ftv2Pip.FormattingEnabled = true;
-            this.dCx9Ftv2Pip.HighlightMatches = false;
-            this.dCx9Ftv2Pip.Location = new System.Drawing.Point(505, 57);
-            this.dCx9Ftv2Pip.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.dCx9Ftv2Pip.Name = "dCx9Ftv2Pip";
-            this.LLq9Fb0aK72.SetRequired(this.dCx9Ftv2Pip, true);
-            this.dCx9Ftv2Pip.Size = new System.Drawing.Size(280, 21);
-            this.dCx9Ftv2Pip.TabIndex = 3;
-            this.dCx9Ftv2Pip.SelectedIndexChanged += new System.EventHandler(this.Ir29KhwoIoN);
-            // O3y9FZxeaCy
-            this.O3y9FZxeaCy.AccessibleName = "نام";
-            this.O3y9FZxeaCy.Enabled = false;
-            this.O3y9FZxeaCy.FormattingEnabled = true;
-            this.O3y9FZxeaCy.HighlightMatches = false;
-            this.O3y9FZxeaCy.Location = new System.Drawing.Point(505, 57);
-            this.O3y9FZxeaCy.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.O3y9FZxeaCy.Name = "O3y9FZxeaCy";
-            this.LLq9Fb0aK72.SetRequired(this.O3y9FZxeaCy, true);
-            this.O3y9FZxeaCy.Size = new System.Drawing.Size(280, 21);
-            this.O3y9FZxeaCy.TabIndex = 3;
-            this.O3y9FZxeaCy.Visible = false;
-            this.O3y9FZxeaCy.SelectedIndexChanged += new System.EventHandler(this.moW9Ksxbgj7);
-            // HPo9FHEqJSc
-            this.HPo9FHEqJSc.AccessibleName = "تغییر وضعیت مالیاتی";
-            this.HPo9FHEqJSc.DropDownHeight = 300;
-            this.HPo9FHEqJSc.FormattingEnabled = true;
-            this.HPo9FHEqJSc.HighlightMatches = false;
-            this.HPo9FHEqJSc.IntegralHeight = false;
-            this.HPo9FHEqJSc.Location = new System.Drawing.Point(532, 303);
-            this.HPo9FHEqJSc.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
-            this.HPo9FHEqJSc.Name = "HPo9FHEqJSc";
-            this.zKg9FWnY8mb.SetRequired(this.HPo9FHEqJSc, true);
-            this.HPo9FHEqJSc.Size = new System.Drawing.Size(253, 21);
-            this.HPo9FHEqJSc.TabIndex = 203;
-            this.HPo9FHEqJSc.SelectedIndexChanged += new System.EventHandler(this.Owp9Kpy1MS8);
-            // jvr9F0ffWn4
-            this.jvr9F0ffWn4.AcceptNegative = false;
-            this.jvr9F0ffWn4.AccessibleName = "نرخ";
-            this.jvr9F0ffWn4.Format = "N0";
-            this.jvr9F0ffWn4.HasDecimal = true;
-            this.jvr9F0ffWn4.Location = new System.Drawing.Point(276, 30);
-            this.jvr9F0ffWn4.MaxLength = 17;
-            this.jvr9F0ffWn4.Name = "jvr9F0ffWn4";
-            this.LLq9Fb0aK72.SetRequired(this.jvr9F0ffWn4, true);
-            this.jvr9F0ffWn4.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.jvr9F0ffWn4.Size = new System.Drawing.Size(90, 21);
-            this.jvr9F0ffWn4.TabIndex = 6;
-            this.jvr9F0ffWn4.Text = "0";
+            this.cmbGoods.DropDownWidth = 390;
+            this.cmbGoods.FormattingEnabled = true;
+            this.cmbGoods.HighlightMatches = false;
+            this.cmbGoods.Location = new System.Drawing.Point(505, 57);
+            this.cmbGoods.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
+            this.cmbGoods.Name = "cmbGoods";
+            this.validatorItem.SetRequired(this.cmbGoods, true);
+            this.cmbGoods.Size = new System.Drawing.Size(280, 21);
+            this.cmbGoods.TabIndex = 3;
+            this.cmbGoods.SelectedIndexChanged += new System.EventHandler(this.cmbGoods_SelectedIndexChanged);
+            // cmbService
+            this.cmbService.AccessibleName = "نام";
+            this.cmbService.Enabled = false;
+            this.cmbService.FormattingEnabled = true;
+            this.cmbService.HighlightMatches = false;
+            this.cmbService.Location = new System.Drawing.Point(505, 57);
+            this.cmbService.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
+            this.cmbService.Name = "cmbService";
+            this.validatorItem.SetRequired(this.cmbService, true);
+            this.cmbService.Size = new System.Drawing.Size(280, 21);
+            this.cmbService.TabIndex = 3;
+            this.cmbService.Visible = false;
+            this.cmbService.SelectedIndexChanged += new System.EventHandler(this.cmbService_SelectedIndexChanged);
+            // cmbParty
+            this.cmbParty.AccessibleName = "تغییر وضعیت مالیاتی";
+            this.cmbParty.DropDownHeight = 300;
+            this.cmbParty.FormattingEnabled = true;
+            this.cmbParty.HighlightMatches = false;
+            this.cmbParty.IntegralHeight = false;
+            this.cmbParty.Location = new System.Drawing.Point(532, 303);
+            this.cmbParty.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
+            this.cmbParty.Name = "cmbParty";
+            this.validatorHeader.SetRequired(this.cmbParty, true);
+            this.cmbParty.Size = new System.Drawing.Size(253, 21);
+            this.cmbParty.TabIndex = 203;
+            this.cmbParty.SelectedIndexChanged += new System.EventHandler(this.cmbParty_SelectedIndexChanged);
+            // txtItemQuantity
+            this.txtItemQuantity.AcceptNegative = false;
+            this.txtItemQuantity.AccessibleName = "نرخ";
+            this.txtItemQuantity.Format = "N0";
+            this.txtItemQuantity.HasDecimal = true;
+            this.txtItemQuantity.Location = new System.Drawing.Point(276, 30);
+            this.txtItemQuantity.MaxLength = 17;
+            this.txtItemQuantity.Name = "txtItemQuantity";
+            this.validatorItem.SetRequired(this.txtItemQuantity, true);
+            this.txtItemQuantity.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemQuantity.Size = new System.Drawing.Size(90, 21);
+            this.txtItemQuantity.TabIndex = 6;
+            this.txtItemQuantity.Text = "0";
             // Rate edits run a separate handler from the unit-price edits below it.
-            this.jvr9F0ffWn4.TextChanged += new System.EventHandler(this.tIP9K0nn1ix);
-            // Ag29PCr17y4
-            this.Ag29PCr17y4.AcceptNegative = false;
-            this.Ag29PCr17y4.AccessibleName = "1=فروشنده مشمول است2=شامل نیست3=معاف است.";
-            this.Ag29PCr17y4.Format = "N0";
-            this.Ag29PCr17y4.HasDecimal = true;
-            this.Ag29PCr17y4.Location = new System.Drawing.Point(120, 57);
-            this.Ag29PCr17y4.MaxLength = 17;
-            this.Ag29PCr17y4.Name = "Ag29PCr17y4";
-            this.Ag29PCr17y4.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.Ag29PCr17y4.Size = new System.Drawing.Size(30, 21);
-            this.Ag29PCr17y4.TabIndex = 10;
-            this.Ag29PCr17y4.Text = "1";
-            this.Ag29PCr17y4.TextChanged += new System.EventHandler(this.PcO9Kg7xRt1);
-            // SNb9Pewbg1l
-            this.SNb9Pewbg1l.AcceptNegative = false;
-            this.SNb9Pewbg1l.AccessibleName = "1=ایرانی است2=خارجی است.";
-            this.SNb9Pewbg1l.Format = "N0";
-            this.SNb9Pewbg1l.HasDecimal = true;
-            this.SNb9Pewbg1l.Location = new System.Drawing.Point(120, 30);
-            this.SNb9Pewbg1l.MaxLength = 17;
-            this.SNb9Pewbg1l.Name = "SNb9Pewbg1l";
-            this.SNb9Pewbg1l.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.SNb9Pewbg1l.Size = new System.Drawing.Size(30, 21);
-            this.SNb9Pewbg1l.TabIndex = 8;
-            this.SNb9Pewbg1l.Text = "1";
-            this.SNb9Pewbg1l.TextChanged += new System.EventHandler(this.Jfw9KZnvZwT);
-            // goL9PLyekf0
-            this.goL9PLyekf0.AutoSize = true;
-            this.goL9PLyekf0.Location = new System.Drawing.Point(96, 60);
-            this.goL9PLyekf0.Name = "goL9PLyekf0";
-            this.goL9PLyekf0.Size = new System.Drawing.Size(18, 13);
-            this.goL9PLyekf0.TabIndex = 84;
-            this.goL9PLyekf0.Text = "نوع";
-            // pQ59PMv55yY
-            this.pQ59PMv55yY.AutoSize = true;
-            this.pQ59PMv55yY.Location = new System.Drawing.Point(96, 33);
-            this.pQ59PMv55yY.Name = "pQ59PMv55yY";
-            this.pQ59PMv55yY.Size = new System.Drawing.Size(18, 13);
-            this.pQ59PMv55yY.TabIndex = 84;
-            this.pQ59PMv55yY.Text = "نوع";
-            // T959PzIHVBP
-            this.T959PzIHVBP.AcceptNegative = false;
-            this.T959PzIHVBP.AccessibleName = "تعدادواحد";
-            this.T959PzIHVBP.Format = "N0";
-            this.T959PzIHVBP.HasDecimal = true;
-            this.T959PzIHVBP.Location = new System.Drawing.Point(17, 56);
-            this.T959PzIHVBP.MaxLength = 17;
-            this.T959PzIHVBP.Name = "T959PzIHVBP";
-            this.LLq9Fb0aK72.SetRequired(this.T959PzIHVBP, true);
-            this.T959PzIHVBP.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.T959PzIHVBP.Size = new System.Drawing.Size(73, 21);
-            this.T959PzIHVBP.TabIndex = 11;
-            this.T959PzIHVBP.Text = "0";
-            this.T959PzIHVBP.TextChanged += new System.EventHandler(this.ofC9KthZ6TC);
-            // Gfh9PSusGeC
-            this.Gfh9PSusGeC.AcceptNegative = false;
-            this.Gfh9PSusGeC.AccessibleName = "تعدادکالا";
-            this.Gfh9PSusGeC.Format = "N0";
-            this.Gfh9PSusGeC.HasDecimal = true;
-            this.Gfh9PSusGeC.Location = new System.Drawing.Point(17, 29);
-            this.Gfh9PSusGeC.MaxLength = 17;
-            this.Gfh9PSusGeC.Name = "Gfh9PSusGeC";
-            this.LLq9Fb0aK72.SetRequired(this.Gfh9PSusGeC, true);
-            this.Gfh9PSusGeC.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.Gfh9PSusGeC.Size = new System.Drawing.Size(73, 21);
-            this.Gfh9PSusGeC.TabIndex = 9;
-            this.Gfh9PSusGeC.Text = "0";
-            this.Gfh9PSusGeC.TextChanged += new System.EventHandler(this.ofC9KthZ6TC);
-            // FbH9FPACvtM
-            this.FbH9FPACvtM.AcceptNegative = false;
-            this.FbH9FPACvtM.AccessibleName = "مبلغ واحد";
-            this.FbH9FPACvtM.Format = "N0";
-            this.FbH9FPACvtM.HasDecimal = true;
-            this.FbH9FPACvtM.Location = new System.Drawing.Point(276, 57);
-            this.FbH9FPACvtM.MaxLength = 17;
-            this.FbH9FPACvtM.Name = "FbH9FPACvtM";
-            this.LLq9Fb0aK72.SetRequired(this.FbH9FPACvtM, true);
-            this.FbH9FPACvtM.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.FbH9FPACvtM.Size = new System.Drawing.Size(90, 21);
-            this.FbH9FPACvtM.TabIndex = 7;
-            this.FbH9FPACvtM.Text = "0";
-            this.FbH9FPACvtM.TextChanged += new System.EventHandler(this.XnE9KHPLQvs);
-            // J6t9PY8cmZr
-            this.J6t9PY8cmZr.BackColor = System.Drawing.SystemColors.Control;
-            this.J6t9PY8cmZr.Enabled = false;
-            this.J6t9PY8cmZr.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.J6t9PY8cmZr.Location = new System.Drawing.Point(99, 110);
-            this.J6t9PY8cmZr.Name = "J6t9PY8cmZr";
-            this.J6t9PY8cmZr.Size = new System.Drawing.Size(76, 31);
-            this.J6t9PY8cmZr.TabIndex = 21;
-            this.J6t9PY8cmZr.Text = "جمع";
-            this.VQ59PksHql7.SetToolTip(this.J6t9PY8cmZr, "جمع ردیف ها");
-            this.J6t9PY8cmZr.UseVisualStyleBackColor = false;
-            this.J6t9PY8cmZr.Click += new System.EventHandler(this.ybW9KY2xrKK);
-            // srl9F6mGTOy
-            this.srl9F6mGTOy.BackColor = System.Drawing.SystemColors.Control;
-            this.srl9F6mGTOy.Enabled = false;
-            this.srl9F6mGTOy.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.srl9F6mGTOy.Location = new System.Drawing.Point(17, 110);
-            this.srl9F6mGTOy.Name = "srl9F6mGTOy";
-            this.srl9F6mGTOy.Size = new System.Drawing.Size(76, 31);
-            this.srl9F6mGTOy.TabIndex = 22;
-            this.srl9F6mGTOy.Text = "حذف";
-            this.VQ59PksHql7.SetToolTip(this.srl9F6mGTOy, "حذف ردیف");
-            this.srl9F6mGTOy.UseVisualStyleBackColor = false;
-            this.srl9F6mGTOy.Click += new System.EventHandler(this.JgT9KbKPENM);
-            // KKy9F1Ipqfk
-            this.KKy9F1Ipqfk.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.KKy9F1Ipqfk.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.KKy9F1Ipqfk.Location = new System.Drawing.Point(181, 110);
-            this.KKy9F1Ipqfk.Name = "KKy9F1Ipqfk";
-            this.KKy9F1Ipqfk.Size = new System.Drawing.Size(184, 31);
-            this.KKy9F1Ipqfk.TabIndex = 20;
-            this.KKy9F1Ipqfk.Text = "ثبت در تاریخچه";
-            this.KKy9F1Ipqfk.UseVisualStyleBackColor = false;
-            this.KKy9F1Ipqfk.Click += new System.EventHandler(this.NDS9KWHUS3B);
-            // zNE9FoNSpTq
-            this.zNE9FoNSpTq.AccessibleName = "شماره پروانه صادره توسط معاونت علمی و فناوری رئیس جمهوری";
-            this.zNE9FoNSpTq.Location = new System.Drawing.Point(677, 276);
-            this.zNE9FoNSpTq.Name = "zNE9FoNSpTq";
-            this.zKg9FWnY8mb.SetRequired(this.zNE9FoNSpTq, true);
-            this.zNE9FoNSpTq.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.zNE9FoNSpTq.Size = new System.Drawing.Size(108, 21);
-            this.zNE9FoNSpTq.TabIndex = 201;
-            // tMy9FlSPTsN
-            this.tMy9FlSPTsN.AccessibleName = "شرح";
-            this.tMy9FlSPTsN.Location = new System.Drawing.Point(505, 330);
-            this.tMy9FlSPTsN.Multiline = true;
-            this.tMy9FlSPTsN.Name = "tMy9FlSPTsN";
-            this.tMy9FlSPTsN.Size = new System.Drawing.Size(280, 33);
-            this.tMy9FlSPTsN.TabIndex = 205;
-            // FkT9FMBnROa
-            this.FkT9FMBnROa.AutoSize = true;
-            this.FkT9FMBnROa.Location = new System.Drawing.Point(791, 333);
-            this.FkT9FMBnROa.Name = "FkT9FMBnROa";
-            this.FkT9FMBnROa.Size = new System.Drawing.Size(51, 13);
-            this.FkT9FMBnROa.TabIndex = 76;
-            this.FkT9FMBnROa.Text = "توضیحات";
-            // p9f9FeBi1Pg
-            this.p9f9FeBi1Pg.AutoSize = true;
-            this.p9f9FeBi1Pg.Location = new System.Drawing.Point(790, 306);
-            this.p9f9FeBi1Pg.Name = "p9f9FeBi1Pg";
-            this.p9f9FeBi1Pg.Size = new System.Drawing.Size(68, 13);
-            this.p9f9FeBi1Pg.TabIndex = 70;
-            this.p9f9FeBi1Pg.Text = "تغییر وضعیت";
-            // xHp9FT1TAVa
-            this.xHp9FT1TAVa.AutoSize = true;
-            this.xHp9FT1TAVa.Location = new System.Drawing.Point(619, 279);
-            this.xHp9FT1TAVa.Name = "xHp9FT1TAVa";
-            this.xHp9FT1TAVa.Size = new System.Drawing.Size(32, 13);
-            this.xHp9FT1TAVa.TabIndex = 67;
-            this.xHp9FT1TAVa.Text = "معاف";
-            // n239d7bc4jF
-            this.n239d7bc4jF.AutoSize = true;
-            this.n239d7bc4jF.Location = new System.Drawing.Point(156, 60);
-            this.n239d7bc4jF.Name = "n239d7bc4jF";
-            this.n239d7bc4jF.Size = new System.Drawing.Size(39, 13);
-            this.n239d7bc4jF.TabIndex = 57;
-            this.n239d7bc4jF.Text = "نرخ ارز";
-            // RkG9FsS1NUl
-            this.RkG9FsS1NUl.AutoSize = true;
-            this.RkG9FsS1NUl.Location = new System.Drawing.Point(791, 279);
-            this.RkG9FsS1NUl.Name = "RkG9FsS1NUl";
-            this.RkG9FsS1NUl.Size = new System.Drawing.Size(70, 13);
-            this.RkG9FsS1NUl.TabIndex = 72;
-            this.RkG9FsS1NUl.Text = "شماره پروانه";
-            // fPW9PiWvPMq
-            this.fPW9PiWvPMq.AutoSize = true;
-            this.fPW9PiWvPMq.Location = new System.Drawing.Point(156, 33);
-            this.fPW9PiWvPMq.Name = "fPW9PiWvPMq";
-            this.fPW9PiWvPMq.Size = new System.Drawing.Size(41, 13);
-            this.fPW9PiWvPMq.TabIndex = 57;
-            this.fPW9PiWvPMq.Text = "فعالیت2";
-            // KGo9P2dQTjg
-            this.KGo9P2dQTjg.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtItemQuantity.TextChanged += new System.EventHandler(this.txtItemQuantity_TextChanged);
+            // txtItemTaxPercent
+            this.txtItemTaxPercent.AcceptNegative = false;
+            this.txtItemTaxPercent.AccessibleName = "1=فروشنده مشمول است2=شامل نیست3=معاف است.";
+            this.txtItemTaxPercent.Format = "N0";
+            this.txtItemTaxPercent.HasDecimal = true;
+            this.txtItemTaxPercent.Location = new System.Drawing.Point(120, 57);
+            this.txtItemTaxPercent.MaxLength = 17;
+            this.txtItemTaxPercent.Name = "txtItemTaxPercent";
+            this.txtItemTaxPercent.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemTaxPercent.Size = new System.Drawing.Size(30, 21);
+            this.txtItemTaxPercent.TabIndex = 10;
+            this.txtItemTaxPercent.Text = "1";
+            this.txtItemTaxPercent.TextChanged += new System.EventHandler(this.txtItemTaxPercent_TextChanged);
+            // txtItemDiscountPercent
+            this.txtItemDiscountPercent.AcceptNegative = false;
+            this.txtItemDiscountPercent.AccessibleName = "1=ایرانی است2=خارجی است.";
+            this.txtItemDiscountPercent.Format = "N0";
+            this.txtItemDiscountPercent.HasDecimal = true;
+            this.txtItemDiscountPercent.Location = new System.Drawing.Point(120, 30);
+            this.txtItemDiscountPercent.MaxLength = 17;
+            this.txtItemDiscountPercent.Name = "txtItemDiscountPercent";
+            this.txtItemDiscountPercent.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemDiscountPercent.Size = new System.Drawing.Size(30, 21);
+            this.txtItemDiscountPercent.TabIndex = 8;
+            this.txtItemDiscountPercent.Text = "1";
+            this.txtItemDiscountPercent.TextChanged += new System.EventHandler(this.txtItemDiscountPercent_TextChanged);
+            // lblItemTaxPercentSign
+            this.lblItemTaxPercentSign.AutoSize = true;
+            this.lblItemTaxPercentSign.Location = new System.Drawing.Point(96, 60);
+            this.lblItemTaxPercentSign.Name = "lblItemTaxPercentSign";
+            this.lblItemTaxPercentSign.Size = new System.Drawing.Size(18, 13);
+            this.lblItemTaxPercentSign.TabIndex = 84;
+            this.lblItemTaxPercentSign.Text = "نوع";
+            // lblItemDiscountPercentSign
+            this.lblItemDiscountPercentSign.AutoSize = true;
+            this.lblItemDiscountPercentSign.Location = new System.Drawing.Point(96, 33);
+            this.lblItemDiscountPercentSign.Name = "lblItemDiscountPercentSign";
+            this.lblItemDiscountPercentSign.Size = new System.Drawing.Size(18, 13);
+            this.lblItemDiscountPercentSign.TabIndex = 84;
+            this.lblItemDiscountPercentSign.Text = "نوع";
+            // txtItemTax
+            this.txtItemTax.AcceptNegative = false;
+            this.txtItemTax.AccessibleName = "تعدادواحد";
+            this.txtItemTax.Format = "N0";
+            this.txtItemTax.HasDecimal = true;
+            this.txtItemTax.Location = new System.Drawing.Point(17, 56);
+            this.txtItemTax.MaxLength = 17;
+            this.txtItemTax.Name = "txtItemTax";
+            this.validatorItem.SetRequired(this.txtItemTax, true);
+            this.txtItemTax.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemTax.Size = new System.Drawing.Size(73, 21);
+            this.txtItemTax.TabIndex = 11;
+            this.txtItemTax.Text = "0";
+            this.txtItemTax.TextChanged += new System.EventHandler(this.txtItemAmounts_TextChanged);
+            // txtItemDiscount
+            this.txtItemDiscount.AcceptNegative = false;
+            this.txtItemDiscount.AccessibleName = "تعدادکالا";
+            this.txtItemDiscount.Format = "N0";
+            this.txtItemDiscount.HasDecimal = true;
+            this.txtItemDiscount.Location = new System.Drawing.Point(17, 29);
+            this.txtItemDiscount.MaxLength = 17;
+            this.txtItemDiscount.Name = "txtItemDiscount";
+            this.validatorItem.SetRequired(this.txtItemDiscount, true);
+            this.txtItemDiscount.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemDiscount.Size = new System.Drawing.Size(73, 21);
+            this.txtItemDiscount.TabIndex = 9;
+            this.txtItemDiscount.Text = "0";
+            this.txtItemDiscount.TextChanged += new System.EventHandler(this.txtItemAmounts_TextChanged);
+            // txtItemUnitPrice
+            this.txtItemUnitPrice.AcceptNegative = false;
+            this.txtItemUnitPrice.AccessibleName = "مبلغ واحد";
+            this.txtItemUnitPrice.Format = "N0";
+            this.txtItemUnitPrice.HasDecimal = true;
+            this.txtItemUnitPrice.Location = new System.Drawing.Point(276, 57);
+            this.txtItemUnitPrice.MaxLength = 17;
+            this.txtItemUnitPrice.Name = "txtItemUnitPrice";
+            this.validatorItem.SetRequired(this.txtItemUnitPrice, true);
+            this.txtItemUnitPrice.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtItemUnitPrice.Size = new System.Drawing.Size(90, 21);
+            this.txtItemUnitPrice.TabIndex = 7;
+            this.txtItemUnitPrice.Text = "0";
+            this.txtItemUnitPrice.TextChanged += new System.EventHandler(this.txtItemUnitPrice_TextChanged);
+            // btnEditRow
+            this.btnEditRow.BackColor = System.Drawing.SystemColors.Control;
+            this.btnEditRow.Enabled = false;
+            this.btnEditRow.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnEditRow.Location = new System.Drawing.Point(99, 110);
+            this.btnEditRow.Name = "btnEditRow";
+            this.btnEditRow.Size = new System.Drawing.Size(76, 31);
+            this.btnEditRow.TabIndex = 21;
+            this.btnEditRow.Text = "جمع";
+            this.toolTip.SetToolTip(this.btnEditRow, "جمع ردیف ها");
+            this.btnEditRow.UseVisualStyleBackColor = false;
+            this.btnEditRow.Click += new System.EventHandler(this.btnEditRow_Click);
+            // btnDeleteRow
+            this.btnDeleteRow.BackColor = System.Drawing.SystemColors.Control;
+            this.btnDeleteRow.Enabled = false;
+            this.btnDeleteRow.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDeleteRow.Location = new System.Drawing.Point(17, 110);
+            this.btnDeleteRow.Name = "btnDeleteRow";
+            this.btnDeleteRow.Size = new System.Drawing.Size(76, 31);
+            this.btnDeleteRow.TabIndex = 22;
+            this.btnDeleteRow.Text = "حذف";
+            this.toolTip.SetToolTip(this.btnDeleteRow, "حذف ردیف");
+            this.btnDeleteRow.UseVisualStyleBackColor = false;
+            this.btnDeleteRow.Click += new System.EventHandler(this.btnDeleteRow_Click);
+            // btnAddItem
+            this.btnAddItem.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.btnAddItem.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAddItem.Location = new System.Drawing.Point(181, 110);
+            this.btnAddItem.Name = "btnAddItem";
+            this.btnAddItem.Size = new System.Drawing.Size(184, 31);
+            this.btnAddItem.TabIndex = 20;
+            this.btnAddItem.Text = "ثبت در تاریخچه";
+            this.btnAddItem.UseVisualStyleBackColor = false;
+            this.btnAddItem.Click += new System.EventHandler(this.btnAddItem_Click);
+            // txtNumber
+            this.txtNumber.AccessibleName = "شماره پروانه صادره توسط معاونت علمی و فناوری رئیس جمهوری";
+            this.txtNumber.Location = new System.Drawing.Point(677, 276);
+            this.txtNumber.Name = "txtNumber";
+            this.validatorHeader.SetRequired(this.txtNumber, true);
+            this.txtNumber.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtNumber.Size = new System.Drawing.Size(108, 21);
+            this.txtNumber.TabIndex = 201;
+            // txtDescription
+            this.txtDescription.AccessibleName = "شرح";
+            this.txtDescription.Location = new System.Drawing.Point(505, 330);
+            this.txtDescription.Multiline = true;
+            this.txtDescription.Name = "txtDescription";
+            this.txtDescription.Size = new System.Drawing.Size(280, 33);
+            this.txtDescription.TabIndex = 205;
+            // lblDescription
+            this.lblDescription.AutoSize = true;
+            this.lblDescription.Location = new System.Drawing.Point(791, 333);
+            this.lblDescription.Name = "lblDescription";
+            this.lblDescription.Size = new System.Drawing.Size(51, 13);
+            this.lblDescription.TabIndex = 76;
+            this.lblDescription.Text = "توضیحات";
+            // lblParty
+            this.lblParty.AutoSize = true;
+            this.lblParty.Location = new System.Drawing.Point(790, 306);
+            this.lblParty.Name = "lblParty";
+            this.lblParty.Size = new System.Drawing.Size(68, 13);
+            this.lblParty.TabIndex = 70;
+            this.lblParty.Text = "تغییر وضعیت";
+            // lblDate
+            this.lblDate.AutoSize = true;
+            this.lblDate.Location = new System.Drawing.Point(619, 279);
+            this.lblDate.Name = "lblDate";
+            this.lblDate.Size = new System.Drawing.Size(32, 13);
+            this.lblDate.TabIndex = 67;
+            this.lblDate.Text = "معاف";
+            // lblItemTax
+            this.lblItemTax.AutoSize = true;
+            this.lblItemTax.Location = new System.Drawing.Point(156, 60);
+            this.lblItemTax.Name = "lblItemTax";
+            this.lblItemTax.Size = new System.Drawing.Size(39, 13);
+            this.lblItemTax.TabIndex = 57;
+            this.lblItemTax.Text = "نرخ ارز";
+            // lblNumber
+            this.lblNumber.AutoSize = true;
+            this.lblNumber.Location = new System.Drawing.Point(791, 279);
+            this.lblNumber.Name = "lblNumber";
+            this.lblNumber.Size = new System.Drawing.Size(70, 13);
+            this.lblNumber.TabIndex = 72;
+            this.lblNumber.Text = "شماره پروانه";
+            // lblItemDiscount
+            this.lblItemDiscount.AutoSize = true;
+            this.lblItemDiscount.Location = new System.Drawing.Point(156, 33);
+            this.lblItemDiscount.Name = "lblItemDiscount";
+            this.lblItemDiscount.Size = new System.Drawing.Size(41, 13);
+            this.lblItemDiscount.TabIndex = 57;
+            this.lblItemDiscount.Text = "فعالیت2";
+            // lvItems
+            this.lvItems.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             // The order of columns in this array fixes each column's index. Code that reads or
             // writes sub-items of a row depends on this order, so inserting a column shifts every
             // later index.
-            this.KGo9P2dQTjg.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.X1k9PDHD5rP,
-            this.oDi9PmiuFAZ,
-            this.Qc59PfYXglf,
-            this.pGf9PI8U16F,
-            this.ES39PjovTw7,
-            this.PUq9Pxj9slv,
-            this.F3n9PydDRCa,
-            this.UgX9PvH8LlP,
-            this.XdA9PhEQkl4,
-            this.CKf9PsJje9u});
+            this.lvItems.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.colItem1,
+            this.colItem2,
+            this.colItem3,
+            this.colItem4,
+            this.colItem5,
+            this.colItem6,
+            this.colItem7,
+            this.colItem8,
+            this.colItem9,
+            this.colItem10});
             // Only one row can be selected, and the whole row is highlighted. HideSelection false
             // keeps the highlight visible while focus moves to the move and delete buttons.
-            this.KGo9P2dQTjg.FullRowSelect = true;
-            this.KGo9P2dQTjg.GridLines = true;
-            this.KGo9P2dQTjg.HideSelection = false;
-            this.KGo9P2dQTjg.Location = new System.Drawing.Point(44, 147);
-            this.KGo9P2dQTjg.MultiSelect = false;
-            this.KGo9P2dQTjg.Name = "KGo9P2dQTjg";
+            this.lvItems.FullRowSelect = true;
+            this.lvItems.GridLines = true;
+            this.lvItems.HideSelection = false;
+            this.lvItems.Location = new System.Drawing.Point(44, 147);
+            this.lvItems.MultiSelect = false;
+            this.lvItems.Name = "lvItems";
             // RightToLeftLayout mirrors the list only when its RightToLeft property resolves to
             // Yes, which here is inherited from the parent.
-            this.KGo9P2dQTjg.RightToLeftLayout = true;
-            this.KGo9P2dQTjg.Size = new System.Drawing.Size(826, 113);
-            this.KGo9P2dQTjg.TabIndex = 101;
-            this.KGo9P2dQTjg.UseCompatibleStateImageBehavior = false;
-            this.KGo9P2dQTjg.View = System.Windows.Forms.View.Details;
-            // Clicking a header runs pPJ9K6XKjXZ. If that sorts the rows, row numbers and the up
+            this.lvItems.RightToLeftLayout = true;
+            this.lvItems.Size = new System.Drawing.Size(826, 113);
+            this.lvItems.TabIndex = 101;
+            this.lvItems.UseCompatibleStateImageBehavior = false;
+            this.lvItems.View = System.Windows.Forms.View.Details;
+            // Clicking a header runs lvItems_ColumnClick. If that sorts the rows, row numbers and the up
             // and down moves work against the new visual order.
-            this.KGo9P2dQTjg.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.pPJ9K6XKjXZ);
-            this.KGo9P2dQTjg.SelectedIndexChanged += new System.EventHandler(this.KYb9KVBvNoV);
-            this.KGo9P2dQTjg.DoubleClick += new System.EventHandler(this.ybW9KY2xrKK);
-            // X1k9PDHD5rP
-            this.X1k9PDHD5rP.Text = "ردیف";
-            this.X1k9PDHD5rP.Width = 35;
-            // oDi9PmiuFAZ
-            this.oDi9PmiuFAZ.Text = "شرح";
-            this.oDi9PmiuFAZ.Width = 180;
-            // Qc59PfYXglf
-            this.Qc59PfYXglf.Text = "تعدادو مقدار";
-            this.Qc59PfYXglf.Width = 50;
-            // pGf9PI8U16F
-            this.pGf9PI8U16F.Text = "تعدادکالا";
-            this.pGf9PI8U16F.Width = 50;
-            // ES39PjovTw7
-            this.ES39PjovTw7.Text = "نرخ واحد";
-            this.ES39PjovTw7.Width = 70;
-            // PUq9Pxj9slv
-            this.PUq9Pxj9slv.Text = "نرخ ارز";
-            this.PUq9Pxj9slv.Width = 80;
-            // F3n9PydDRCa
-            this.F3n9PydDRCa.Text = "ارزش ریالی";
-            // UgX9PvH8LlP
-            this.UgX9PvH8LlP.Text = "ارزش ارزی";
-            // XdA9PhEQkl4
-            this.XdA9PhEQkl4.Text = "شماره گمرکی";
-            this.XdA9PhEQkl4.Width = 90;
-            // CKf9PsJje9u
-            this.CKf9PsJje9u.Text = "مبلغ تخفیف";
-            this.CKf9PsJje9u.Width = 120;
-            // uLN9FYuZHPZ
-            this.uLN9FYuZHPZ.AutoSize = true;
-            this.uLN9FYuZHPZ.Location = new System.Drawing.Point(372, 60);
-            this.uLN9FYuZHPZ.Name = "uLN9FYuZHPZ";
-            this.uLN9FYuZHPZ.Size = new System.Drawing.Size(61, 13);
-            this.uLN9FYuZHPZ.TabIndex = 57;
-            this.uLN9FYuZHPZ.Text = "شماره ارزی";
-            // f1N9PrOZytm
-            this.f1N9PrOZytm.Location = new System.Drawing.Point(591, 123);
-            this.f1N9PrOZytm.Name = "f1N9PrOZytm";
-            this.f1N9PrOZytm.Size = new System.Drawing.Size(55, 13);
-            this.f1N9PrOZytm.TabIndex = 56;
-            // gxi9FSrLlRJ
-            this.gxi9FSrLlRJ.AutoSize = true;
-            this.gxi9FSrLlRJ.Location = new System.Drawing.Point(372, 33);
-            this.gxi9FSrLlRJ.Name = "gxi9FSrLlRJ";
-            this.gxi9FSrLlRJ.Size = new System.Drawing.Size(66, 13);
-            this.gxi9FSrLlRJ.TabIndex = 56;
-            this.gxi9FSrLlRJ.Text = "مبلغ نهایی";
-            // UT39Plms1P6
-            this.UT39Plms1P6.Controls.Add(this.i999Pwk81Zh);
-            this.UT39Plms1P6.Controls.Add(this.flG9PaSBd3j);
-            this.UT39Plms1P6.Controls.Add(this.ksQ9PU4VkBo);
-            this.UT39Plms1P6.Controls.Add(this.Ygr9PgbfwFG);
-            this.UT39Plms1P6.Controls.Add(this.tlB9P30H7Nd);
-            this.UT39Plms1P6.Controls.Add(this.u8x9PpxigMT);
-            this.UT39Plms1P6.Location = new System.Drawing.Point(8, 260);
-            this.UT39Plms1P6.Name = "UT39Plms1P6";
-            this.UT39Plms1P6.Size = new System.Drawing.Size(464, 225);
-            this.UT39Plms1P6.TabIndex = 400;
-            this.UT39Plms1P6.TabStop = false;
-            // i999Pwk81Zh
-            this.i999Pwk81Zh.Controls.Add(this.CiB9Po8pnTw);
-            this.i999Pwk81Zh.Controls.Add(this.AJP9Pq9XumN);
-            this.i999Pwk81Zh.Controls.Add(this.kFd9PH2mri1);
-            this.i999Pwk81Zh.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.i999Pwk81Zh.Location = new System.Drawing.Point(3, 73);
-            this.i999Pwk81Zh.Name = "i999Pwk81Zh";
-            this.i999Pwk81Zh.Size = new System.Drawing.Size(458, 149);
-            this.i999Pwk81Zh.TabIndex = 311;
-            // CiB9Po8pnTw
-            this.CiB9Po8pnTw.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.DKn9P1LlohM,
-            this.D9X9P6Sn5Wq,
-            this.xlC9PKKLvNf,
-            this.FnY9PF9LZrm,
-            this.vgq9PPCvMNH,
-            this.Brw9Pdb1w6D});
+            this.lvItems.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lvItems_ColumnClick);
+            this.lvItems.SelectedIndexChanged += new System.EventHandler(this.lvItems_SelectedIndexChanged);
+            this.lvItems.DoubleClick += new System.EventHandler(this.btnEditRow_Click);
+            // colItem1
+            this.colItem1.Text = "ردیف";
+            this.colItem1.Width = 35;
+            // colItem2
+            this.colItem2.Text = "شرح";
+            this.colItem2.Width = 180;
+            // colItem3
+            this.colItem3.Text = "تعدادو مقدار";
+            this.colItem3.Width = 50;
+            // colItem4
+            this.colItem4.Text = "تعدادکالا";
+            this.colItem4.Width = 50;
+            // colItem5
+            this.colItem5.Text = "نرخ واحد";
+            this.colItem5.Width = 70;
+            // colItem6
+            this.colItem6.Text = "نرخ ارز";
+            this.colItem6.Width = 80;
+            // colItem7
+            this.colItem7.Text = "ارزش ریالی";
+            // colItem8
+            this.colItem8.Text = "ارزش ارزی";
+            // colItem9
+            this.colItem9.Text = "شماره گمرکی";
+            this.colItem9.Width = 90;
+            // colItem10
+            this.colItem10.Text = "مبلغ تخفیف";
+            this.colItem10.Width = 120;
+            // lblItemUnitPrice
+            this.lblItemUnitPrice.AutoSize = true;
+            this.lblItemUnitPrice.Location = new System.Drawing.Point(372, 60);
+            this.lblItemUnitPrice.Name = "lblItemUnitPrice";
+            this.lblItemUnitPrice.Size = new System.Drawing.Size(61, 13);
+            this.lblItemUnitPrice.TabIndex = 57;
+            this.lblItemUnitPrice.Text = "شماره ارزی";
+            // lblRemainingUnit
+            this.lblRemainingUnit.Location = new System.Drawing.Point(591, 123);
+            this.lblRemainingUnit.Name = "lblRemainingUnit";
+            this.lblRemainingUnit.Size = new System.Drawing.Size(55, 13);
+            this.lblRemainingUnit.TabIndex = 56;
+            // lblItemQuantity
+            this.lblItemQuantity.AutoSize = true;
+            this.lblItemQuantity.Location = new System.Drawing.Point(372, 33);
+            this.lblItemQuantity.Name = "lblItemQuantity";
+            this.lblItemQuantity.Size = new System.Drawing.Size(66, 13);
+            this.lblItemQuantity.TabIndex = 56;
+            this.lblItemQuantity.Text = "مبلغ نهایی";
+            // grpPayment
+            this.grpPayment.Controls.Add(this.pnlPayments);
+            this.grpPayment.Controls.Add(this.txtPaymentDescription);
+            this.grpPayment.Controls.Add(this.lblPaymentDescription);
+            this.grpPayment.Controls.Add(this.cmbPaymentAccount);
+            this.grpPayment.Controls.Add(this.cmbPaymentType);
+            this.grpPayment.Controls.Add(this.lblPaymentType);
+            this.grpPayment.Location = new System.Drawing.Point(8, 260);
+            this.grpPayment.Name = "grpPayment";
+            this.grpPayment.Size = new System.Drawing.Size(464, 225);
+            this.grpPayment.TabIndex = 400;
+            this.grpPayment.TabStop = false;
+            // pnlPayments
+            this.pnlPayments.Controls.Add(this.lvPayments);
+            this.pnlPayments.Controls.Add(this.tsPayments);
+            this.pnlPayments.Controls.Add(this.ssPayments);
+            this.pnlPayments.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlPayments.Location = new System.Drawing.Point(3, 73);
+            this.pnlPayments.Name = "pnlPayments";
+            this.pnlPayments.Size = new System.Drawing.Size(458, 149);
+            this.pnlPayments.TabIndex = 311;
+            // lvPayments
+            this.lvPayments.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.colPayment1,
+            this.colPayment2,
+            this.colPayment3,
+            this.colPayment4,
+            this.colPayment5,
+            this.colPayment6});
             // Fill means the Location and Size below are overwritten by layout.
-            this.CiB9Po8pnTw.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CiB9Po8pnTw.FullRowSelect = true;
-            this.CiB9Po8pnTw.GridLines = true;
-            this.CiB9Po8pnTw.HideSelection = false;
-            this.CiB9Po8pnTw.Location = new System.Drawing.Point(0, 25);
-            this.CiB9Po8pnTw.Name = "CiB9Po8pnTw";
-            this.CiB9Po8pnTw.RightToLeftLayout = true;
-            this.CiB9Po8pnTw.Size = new System.Drawing.Size(458, 102);
-            this.CiB9Po8pnTw.TabIndex = 69;
-            this.CiB9Po8pnTw.UseCompatibleStateImageBehavior = false;
-            this.CiB9Po8pnTw.View = System.Windows.Forms.View.Details;
-            // Selecting a row here runs KbZ9KuMsVB0, which is expected to enable the delete
+            this.lvPayments.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvPayments.FullRowSelect = true;
+            this.lvPayments.GridLines = true;
+            this.lvPayments.HideSelection = false;
+            this.lvPayments.Location = new System.Drawing.Point(0, 25);
+            this.lvPayments.Name = "lvPayments";
+            this.lvPayments.RightToLeftLayout = true;
+            this.lvPayments.Size = new System.Drawing.Size(458, 102);
+            this.lvPayments.TabIndex = 69;
+            this.lvPayments.UseCompatibleStateImageBehavior = false;
+            this.lvPayments.View = System.Windows.Forms.View.Details;
+            // Selecting a row here runs lvPayments_SelectedIndexChanged, which is expected to enable the delete
             // button, since that button starts disabled.
-            this.CiB9Po8pnTw.SelectedIndexChanged += new System.EventHandler(this.KbZ9KuMsVB0);
-            // DKn9P1LlohM
-            this.DKn9P1LlohM.Text = "قیمت کل";
-            // D9X9P6Sn5Wq
-            this.D9X9P6Sn5Wq.Text = "جمع تخفیف";
-            this.D9X9P6Sn5Wq.Width = 70;
-            // xlC9PKKLvNf
-            this.xlC9PKKLvNf.Text = "جمع مالیات و عوارض";
-            this.xlC9PKKLvNf.Width = 80;
-            // FnY9PF9LZrm
-            this.FnY9PF9LZrm.Text = "جمع کل";
-            this.FnY9PF9LZrm.Width = 70;
-            // vgq9PPCvMNH
-            this.vgq9PPCvMNH.Text = "جمع گمرکی";
-            this.vgq9PPCvMNH.Width = 80;
-            // Brw9Pdb1w6D
-            this.Brw9Pdb1w6D.Text = "جمع ارزی";
-            this.Brw9Pdb1w6D.Width = 80;
-            // AJP9Pq9XumN
-            this.AJP9Pq9XumN.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.AJP9Pq9XumN.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.O9C9Pc8xhjU,
-            this.llf9PBUXarB,
-            this.px29P0iMobI});
+            this.lvPayments.SelectedIndexChanged += new System.EventHandler(this.lvPayments_SelectedIndexChanged);
+            // colPayment1
+            this.colPayment1.Text = "قیمت کل";
+            // colPayment2
+            this.colPayment2.Text = "جمع تخفیف";
+            this.colPayment2.Width = 70;
+            // colPayment3
+            this.colPayment3.Text = "جمع مالیات و عوارض";
+            this.colPayment3.Width = 80;
+            // colPayment4
+            this.colPayment4.Text = "جمع کل";
+            this.colPayment4.Width = 70;
+            // colPayment5
+            this.colPayment5.Text = "جمع گمرکی";
+            this.colPayment5.Width = 80;
+            // colPayment6
+            this.colPayment6.Text = "جمع ارزی";
+            this.colPayment6.Width = 80;
+            // tsPayments
+            this.tsPayments.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tsPayments.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsbAddPayment,
+            this.tsbDeletePayment,
+            this.tsbResizePayments});
             // The tool strip docks to the top of its panel by default.
-            this.AJP9Pq9XumN.Location = new System.Drawing.Point(0, 0);
-            this.AJP9Pq9XumN.Name = "AJP9Pq9XumN";
-            this.AJP9Pq9XumN.Size = new System.Drawing.Size(458, 25);
-            this.AJP9Pq9XumN.TabIndex = 68;
-            this.AJP9Pq9XumN.Text = "toolStrip2";
-            // O9C9Pc8xhjU
-            this.O9C9Pc8xhjU.Image = global::EasyTaxpayer.Properties.Resources.Add_16;
-            this.O9C9Pc8xhjU.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.O9C9Pc8xhjU.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.O9C9Pc8xhjU.Name = "O9C9Pc8xhjU";
-            this.O9C9Pc8xhjU.Size = new System.Drawing.Size(52, 22);
-            this.O9C9Pc8xhjU.Text = "افزودن";
-            this.O9C9Pc8xhjU.ToolTipText = "افزودن جزئیات";
-            this.O9C9Pc8xhjU.Click += new System.EventHandler(this.E1n9KaeSODr);
-            // llf9PBUXarB
-            this.llf9PBUXarB.Enabled = false;
-            this.llf9PBUXarB.Image = global::EasyTaxpayer.Properties.Resources.Delete_16;
-            this.llf9PBUXarB.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.llf9PBUXarB.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.llf9PBUXarB.Name = "llf9PBUXarB";
-            this.llf9PBUXarB.Size = new System.Drawing.Size(52, 22);
-            this.llf9PBUXarB.Text = "حذف";
-            this.llf9PBUXarB.ToolTipText = "حذف سطر جاری";
-            this.llf9PBUXarB.Click += new System.EventHandler(this.Q799KUrGEWk);
-            // px29P0iMobI
-            this.px29P0iMobI.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.px29P0iMobI.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.px29P0iMobI.Image = global::EasyTaxpayer.Properties.Resources.Resize_16;
-            this.px29P0iMobI.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.px29P0iMobI.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.px29P0iMobI.Name = "px29P0iMobI";
-            this.px29P0iMobI.Size = new System.Drawing.Size(23, 22);
-            this.px29P0iMobI.Text = "تغییر اندازه";
-            this.px29P0iMobI.Click += new System.EventHandler(this.Uiu9KXnVsE9);
-            // kFd9PH2mri1
-            this.kFd9PH2mri1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tsPayments.Location = new System.Drawing.Point(0, 0);
+            this.tsPayments.Name = "tsPayments";
+            this.tsPayments.Size = new System.Drawing.Size(458, 25);
+            this.tsPayments.TabIndex = 68;
+            this.tsPayments.Text = "toolStrip2";
+            // tsbAddPayment
+            this.tsbAddPayment.Image = global::EasyTaxpayer.Properties.Resources.Add_16;
+            this.tsbAddPayment.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbAddPayment.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbAddPayment.Name = "tsbAddPayment";
+            this.tsbAddPayment.Size = new System.Drawing.Size(52, 22);
+            this.tsbAddPayment.Text = "افزودن";
+            this.tsbAddPayment.ToolTipText = "افزودن جزئیات";
+            this.tsbAddPayment.Click += new System.EventHandler(this.tsbAddPayment_Click);
+            // tsbDeletePayment
+            this.tsbDeletePayment.Enabled = false;
+            this.tsbDeletePayment.Image = global::EasyTaxpayer.Properties.Resources.Delete_16;
+            this.tsbDeletePayment.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbDeletePayment.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbDeletePayment.Name = "tsbDeletePayment";
+            this.tsbDeletePayment.Size = new System.Drawing.Size(52, 22);
+            this.tsbDeletePayment.Text = "حذف";
+            this.tsbDeletePayment.ToolTipText = "حذف سطر جاری";
+            this.tsbDeletePayment.Click += new System.EventHandler(this.tsbDeletePayment_Click);
+            // tsbResizePayments
+            this.tsbResizePayments.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+            this.tsbResizePayments.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsbResizePayments.Image = global::EasyTaxpayer.Properties.Resources.Resize_16;
+            this.tsbResizePayments.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.tsbResizePayments.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tsbResizePayments.Name = "tsbResizePayments";
+            this.tsbResizePayments.Size = new System.Drawing.Size(23, 22);
+            this.tsbResizePayments.Text = "تغییر اندازه";
+            this.tsbResizePayments.Click += new System.EventHandler(this.tsbResizePayments_Click);
+            // ssPayments
+            this.ssPayments.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             // The order of these labels is their display order. The empty label and the dash
             // labels act as value slots that code fills in beside their captions.
-            this.kFd9PH2mri1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.Lju9PtVh0g2,
-            this.PZQ9PZIZiQO,
-            this.rpg9PXTqriB,
-            this.sX49PuN7W3W,
-            this.c2m9PNpWrjs,
-            this.VDQ9PG7CxE9});
-            this.kFd9PH2mri1.Location = new System.Drawing.Point(0, 127);
-            this.kFd9PH2mri1.Name = "kFd9PH2mri1";
-            this.kFd9PH2mri1.Size = new System.Drawing.Size(458, 22);
-            this.kFd9PH2mri1.TabIndex = 70;
-            this.kFd9PH2mri1.Text = "statusStrip1";
-            // Lju9PtVh0g2
-            this.Lju9PtVh0g2.Name = "Lju9PtVh0g2";
-            this.Lju9PtVh0g2.Size = new System.Drawing.Size(36, 17);
-            this.Lju9PtVh0g2.Text = "جمع:";
-            // PZQ9PZIZiQO
-            this.PZQ9PZIZiQO.Name = "PZQ9PZIZiQO";
+            this.ssPayments.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.statusLabel1,
+            this.statusLabel2,
+            this.statusLabel3,
+            this.statusLabel4,
+            this.statusLabel5,
+            this.statusLabel6});
+            this.ssPayments.Location = new System.Drawing.Point(0, 127);
+            this.ssPayments.Name = "ssPayments";
+            this.ssPayments.Size = new System.Drawing.Size(458, 22);
+            this.ssPayments.TabIndex = 70;
+            this.ssPayments.Text = "statusStrip1";
+            // statusLabel1
+            this.statusLabel1.Name = "statusLabel1";
+            this.statusLabel1.Size = new System.Drawing.Size(36, 17);
+            this.statusLabel1.Text = "جمع:";
+            // statusLabel2
+            this.statusLabel2.Name = "statusLabel2";
             // Starts at zero width with no text. It grows when code sets its text, because status
             // labels size to their content.
-            this.PZQ9PZIZiQO.Size = new System.Drawing.Size(0, 17);
-            // rpg9PXTqriB
-            this.rpg9PXTqriB.Name = "rpg9PXTqriB";
-            this.rpg9PXTqriB.Size = new System.Drawing.Size(12, 17);
-            this.rpg9PXTqriB.Text = "-";
-            // sX49PuN7W3W
-            this.sX49PuN7W3W.Name = "sX49PuN7W3W";
-            this.sX49PuN7W3W.Size = new System.Drawing.Size(52, 17);
-            this.sX49PuN7W3W.Text = "موسسه :";
-            // c2m9PNpWrjs
-            this.c2m9PNpWrjs.Name = "c2m9PNpWrjs";
-            this.c2m9PNpWrjs.Size = new System.Drawing.Size(12, 17);
-            this.c2m9PNpWrjs.Text = "-";
-            // VDQ9PG7CxE9
-            this.VDQ9PG7CxE9.Name = "VDQ9PG7CxE9";
-            this.VDQ9PG7CxE9.Size = new System.Drawing.Size(54, 17);
-            this.VDQ9PG7CxE9.Text = "توضیحات";
-            // flG9PaSBd3j
-            this.flG9PaSBd3j.AccessibleName = "توضیحات";
-            this.flG9PaSBd3j.Location = new System.Drawing.Point(36, 44);
-            this.flG9PaSBd3j.Multiline = true;
-            this.flG9PaSBd3j.Name = "flG9PaSBd3j";
-            this.flG9PaSBd3j.Size = new System.Drawing.Size(322, 20);
-            this.flG9PaSBd3j.TabIndex = 310;
-            // ksQ9PU4VkBo
-            this.ksQ9PU4VkBo.AutoSize = true;
-            this.ksQ9PU4VkBo.Location = new System.Drawing.Point(364, 45);
-            this.ksQ9PU4VkBo.Name = "ksQ9PU4VkBo";
-            this.ksQ9PU4VkBo.Size = new System.Drawing.Size(51, 13);
-            this.ksQ9PU4VkBo.TabIndex = 307;
-            this.ksQ9PU4VkBo.Text = "توضیحات";
-            // Ygr9PgbfwFG
-            this.Ygr9PgbfwFG.AccessibleName = "نوع اطلاعات";
-            this.Ygr9PgbfwFG.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+            this.statusLabel2.Size = new System.Drawing.Size(0, 17);
+            // statusLabel3
+            this.statusLabel3.Name = "statusLabel3";
+            this.statusLabel3.Size = new System.Drawing.Size(12, 17);
+            this.statusLabel3.Text = "-";
+            // statusLabel4
+            this.statusLabel4.Name = "statusLabel4";
+            this.statusLabel4.Size = new System.Drawing.Size(52, 17);
+            this.statusLabel4.Text = "موسسه :";
+            // statusLabel5
+            this.statusLabel5.Name = "statusLabel5";
+            this.statusLabel5.Size = new System.Drawing.Size(12, 17);
+            this.statusLabel5.Text = "-";
+            // statusLabel6
+            this.statusLabel6.Name = "statusLabel6";
+            this.statusLabel6.Size = new System.Drawing.Size(54, 17);
+            this.statusLabel6.Text = "توضیحات";
+            // txtPaymentDescription
+            this.txtPaymentDescription.AccessibleName = "توضیحات";
+            this.txtPaymentDescription.Location = new System.Drawing.Point(36, 44);
+            this.txtPaymentDescription.Multiline = true;
+            this.txtPaymentDescription.Name = "txtPaymentDescription";
+            this.txtPaymentDescription.Size = new System.Drawing.Size(322, 20);
+            this.txtPaymentDescription.TabIndex = 310;
+            // lblPaymentDescription
+            this.lblPaymentDescription.AutoSize = true;
+            this.lblPaymentDescription.Location = new System.Drawing.Point(364, 45);
+            this.lblPaymentDescription.Name = "lblPaymentDescription";
+            this.lblPaymentDescription.Size = new System.Drawing.Size(51, 13);
+            this.lblPaymentDescription.TabIndex = 307;
+            this.lblPaymentDescription.Text = "توضیحات";
+            // cmbPaymentAccount
+            this.cmbPaymentAccount.AccessibleName = "نوع اطلاعات";
+            this.cmbPaymentAccount.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
             // DropDownList allows only values from the list. No items are added here, so the list
             // has to be filled at run time before the required check can pass.
-            this.Ygr9PgbfwFG.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.Ygr9PgbfwFG.FormattingEnabled = true;
-            this.Ygr9PgbfwFG.Location = new System.Drawing.Point(36, 15);
-            this.Ygr9PgbfwFG.Name = "Ygr9PgbfwFG";
-            this.zKg9FWnY8mb.SetRequired(this.Ygr9PgbfwFG, true);
-            this.Ygr9PgbfwFG.Size = new System.Drawing.Size(158, 21);
-            this.Ygr9PgbfwFG.TabIndex = 309;
-            // tlB9P30H7Nd
-            this.tlB9P30H7Nd.AccessibleName = "نوع شخص خریدارکلی";
-            this.tlB9P30H7Nd.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
-            this.tlB9P30H7Nd.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.tlB9P30H7Nd.FormattingEnabled = true;
+            this.cmbPaymentAccount.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPaymentAccount.FormattingEnabled = true;
+            this.cmbPaymentAccount.Location = new System.Drawing.Point(36, 15);
+            this.cmbPaymentAccount.Name = "cmbPaymentAccount";
+            this.validatorHeader.SetRequired(this.cmbPaymentAccount, true);
+            this.cmbPaymentAccount.Size = new System.Drawing.Size(158, 21);
+            this.cmbPaymentAccount.TabIndex = 309;
+            // cmbPaymentType
+            this.cmbPaymentType.AccessibleName = "نوع شخص خریدارکلی";
+            this.cmbPaymentType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.CustomSource;
+            this.cmbPaymentType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbPaymentType.FormattingEnabled = true;
             // SelectedIndex follows the order of these four entries, index 0 to 3. Code that reads
             // the index depends on this order.
-            this.tlB9P30H7Nd.Items.AddRange(new object[] {
+            this.cmbPaymentType.Items.AddRange(new object[] {
             "شخصی طبیعی",
             "شخصی غیر طبیعی",
             "اتباع یک کشور غیرمسلمان",
             "اتباع یک کشور مسلمان"});
-            this.tlB9P30H7Nd.Location = new System.Drawing.Point(200, 15);
-            this.tlB9P30H7Nd.Name = "tlB9P30H7Nd";
-            this.tlB9P30H7Nd.Size = new System.Drawing.Size(158, 21);
-            this.tlB9P30H7Nd.TabIndex = 308;
-            this.tlB9P30H7Nd.SelectedIndexChanged += new System.EventHandler(this.kiu9KSBtlMl);
-            // u8x9PpxigMT
-            this.u8x9PpxigMT.AutoSize = true;
-            this.u8x9PpxigMT.Location = new System.Drawing.Point(364, 18);
-            this.u8x9PpxigMT.Name = "u8x9PpxigMT";
-            this.u8x9PpxigMT.Size = new System.Drawing.Size(62, 13);
-            this.u8x9PpxigMT.TabIndex = 306;
-            this.u8x9PpxigMT.Text = "مشخصات *";
-            // htY9P8xqg7D
-            this.htY9P8xqg7D.Controls.Add(this.Hk79FBMU8lx);
-            this.htY9P8xqg7D.Controls.Add(this.nt29FiGeGeW);
-            this.htY9P8xqg7D.Controls.Add(this.hrS9FhDwMfd);
-            this.htY9P8xqg7D.Controls.Add(this.Oos9FwFlG7t);
-            this.htY9P8xqg7D.Controls.Add(this.Itv9FKrLFpy);
-            this.htY9P8xqg7D.Controls.Add(this.CSd9FgKfmii);
-            this.htY9P8xqg7D.Controls.Add(this.VT89FdaCgWa);
-            this.htY9P8xqg7D.Controls.Add(this.HV09FqkinC0);
-            this.htY9P8xqg7D.Controls.Add(this.UHj9FUe9gwE);
-            this.htY9P8xqg7D.Controls.Add(this.b979FcxQloP);
-            this.htY9P8xqg7D.Controls.Add(this.UUI9FLirTtI);
-            this.htY9P8xqg7D.Controls.Add(this.u1v9Fz9dYPF);
+            this.cmbPaymentType.Location = new System.Drawing.Point(200, 15);
+            this.cmbPaymentType.Name = "cmbPaymentType";
+            this.cmbPaymentType.Size = new System.Drawing.Size(158, 21);
+            this.cmbPaymentType.TabIndex = 308;
+            this.cmbPaymentType.SelectedIndexChanged += new System.EventHandler(this.cmbPaymentType_SelectedIndexChanged);
+            // lblPaymentType
+            this.lblPaymentType.AutoSize = true;
+            this.lblPaymentType.Location = new System.Drawing.Point(364, 18);
+            this.lblPaymentType.Name = "lblPaymentType";
+            this.lblPaymentType.Size = new System.Drawing.Size(62, 13);
+            this.lblPaymentType.TabIndex = 306;
+            this.lblPaymentType.Text = "مشخصات *";
+            // pnlTotals
+            this.pnlTotals.Controls.Add(this.txtTotal);
+            this.pnlTotals.Controls.Add(this.lblTotal);
+            this.pnlTotals.Controls.Add(this.lblDiscount);
+            this.pnlTotals.Controls.Add(this.lblTax);
+            this.pnlTotals.Controls.Add(this.lblTaxPercentSign);
+            this.pnlTotals.Controls.Add(this.lblDiscountPercentSign);
+            this.pnlTotals.Controls.Add(this.txtDiscount);
+            this.pnlTotals.Controls.Add(this.txtTaxPercent);
+            this.pnlTotals.Controls.Add(this.txtDiscountPercent);
+            this.pnlTotals.Controls.Add(this.txtTax);
+            this.pnlTotals.Controls.Add(this.txtPayable);
+            this.pnlTotals.Controls.Add(this.lblPayable);
             // This panel holds the weight, volume and tax-code fields. Its controls keep their own
             // tab indices, 206 to 211, which continue after the status-change row.
-            this.htY9P8xqg7D.Location = new System.Drawing.Point(523, 357);
-            this.htY9P8xqg7D.Name = "htY9P8xqg7D";
-            this.htY9P8xqg7D.Size = new System.Drawing.Size(330, 135);
-            this.htY9P8xqg7D.TabIndex = 300;
-            // Hk79FBMU8lx
-            this.Hk79FBMU8lx.AcceptNegative = false;
-            this.Hk79FBMU8lx.AccessibleName = "نقص وزن بدون مجوز";
-            this.Hk79FBMU8lx.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
-            this.Hk79FBMU8lx.Format = "N0";
-            this.Hk79FBMU8lx.HasDecimal = true;
-            this.Hk79FBMU8lx.Location = new System.Drawing.Point(77, 12);
-            this.Hk79FBMU8lx.MaxLength = 17;
-            this.Hk79FBMU8lx.Name = "Hk79FBMU8lx";
-            this.Hk79FBMU8lx.ReadOnly = true;
-            this.Hk79FBMU8lx.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.Hk79FBMU8lx.Size = new System.Drawing.Size(185, 21);
-            this.Hk79FBMU8lx.TabIndex = 206;
-            this.Hk79FBMU8lx.Text = "0";
-            // nt29FiGeGeW
-            this.nt29FiGeGeW.AutoSize = true;
-            this.nt29FiGeGeW.Location = new System.Drawing.Point(268, 15);
-            this.nt29FiGeGeW.Name = "nt29FiGeGeW";
-            this.nt29FiGeGeW.Size = new System.Drawing.Size(60, 13);
-            this.nt29FiGeGeW.TabIndex = 59;
-            this.nt29FiGeGeW.Text = "وزن ناخالص";
-            // hrS9FhDwMfd
-            this.hrS9FhDwMfd.AutoSize = true;
-            this.hrS9FhDwMfd.Location = new System.Drawing.Point(268, 42);
-            this.hrS9FhDwMfd.Name = "hrS9FhDwMfd";
-            this.hrS9FhDwMfd.Size = new System.Drawing.Size(41, 13);
-            this.hrS9FhDwMfd.TabIndex = 72;
-            this.hrS9FhDwMfd.Text = "حجم ال22";
-            // Oos9FwFlG7t
-            this.Oos9FwFlG7t.AutoSize = true;
-            this.Oos9FwFlG7t.Location = new System.Drawing.Point(268, 69);
-            this.Oos9FwFlG7t.Name = "Oos9FwFlG7t";
-            this.Oos9FwFlG7t.Size = new System.Drawing.Size(39, 13);
-            this.Oos9FwFlG7t.TabIndex = 75;
-            this.Oos9FwFlG7t.Text = "وزن خ23";
-            // Itv9FKrLFpy
-            this.Itv9FKrLFpy.AutoSize = true;
-            this.Itv9FKrLFpy.Location = new System.Drawing.Point(201, 69);
-            this.Itv9FKrLFpy.Name = "Itv9FKrLFpy";
-            this.Itv9FKrLFpy.Size = new System.Drawing.Size(18, 13);
-            this.Itv9FKrLFpy.TabIndex = 84;
-            this.Itv9FKrLFpy.Text = "کد";
-            // CSd9FgKfmii
-            this.CSd9FgKfmii.AutoSize = true;
-            this.CSd9FgKfmii.Location = new System.Drawing.Point(201, 42);
-            this.CSd9FgKfmii.Name = "CSd9FgKfmii";
-            this.CSd9FgKfmii.Size = new System.Drawing.Size(18, 13);
-            this.CSd9FgKfmii.TabIndex = 84;
-            this.CSd9FgKfmii.Text = "کد";
-            // VT89FdaCgWa
-            this.VT89FdaCgWa.AcceptNegative = false;
-            this.VT89FdaCgWa.AccessibleName = "کد مالیاتی مالک";
-            this.VT89FdaCgWa.Format = "N0";
-            this.VT89FdaCgWa.HasDecimal = true;
-            this.VT89FdaCgWa.Location = new System.Drawing.Point(77, 39);
-            this.VT89FdaCgWa.MaxLength = 17;
-            this.VT89FdaCgWa.Name = "VT89FdaCgWa";
-            this.zKg9FWnY8mb.SetRequired(this.VT89FdaCgWa, true);
-            this.VT89FdaCgWa.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.VT89FdaCgWa.Size = new System.Drawing.Size(118, 21);
-            this.VT89FdaCgWa.TabIndex = 208;
-            this.VT89FdaCgWa.Text = "0";
-            // The owner tax-code box and the goods tax-code box share the Itk9Kl49pfv handler, so
+            this.pnlTotals.Location = new System.Drawing.Point(523, 357);
+            this.pnlTotals.Name = "pnlTotals";
+            this.pnlTotals.Size = new System.Drawing.Size(330, 135);
+            this.pnlTotals.TabIndex = 300;
+            // txtTotal
+            this.txtTotal.AcceptNegative = false;
+            this.txtTotal.AccessibleName = "نقص وزن بدون مجوز";
+            this.txtTotal.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtTotal.Format = "N0";
+            this.txtTotal.HasDecimal = true;
+            this.txtTotal.Location = new System.Drawing.Point(77, 12);
+            this.txtTotal.MaxLength = 17;
+            this.txtTotal.Name = "txtTotal";
+            this.txtTotal.ReadOnly = true;
+            this.txtTotal.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtTotal.Size = new System.Drawing.Size(185, 21);
+            this.txtTotal.TabIndex = 206;
+            this.txtTotal.Text = "0";
+            // lblTotal
+            this.lblTotal.AutoSize = true;
+            this.lblTotal.Location = new System.Drawing.Point(268, 15);
+            this.lblTotal.Name = "lblTotal";
+            this.lblTotal.Size = new System.Drawing.Size(60, 13);
+            this.lblTotal.TabIndex = 59;
+            this.lblTotal.Text = "وزن ناخالص";
+            // lblDiscount
+            this.lblDiscount.AutoSize = true;
+            this.lblDiscount.Location = new System.Drawing.Point(268, 42);
+            this.lblDiscount.Name = "lblDiscount";
+            this.lblDiscount.Size = new System.Drawing.Size(41, 13);
+            this.lblDiscount.TabIndex = 72;
+            this.lblDiscount.Text = "حجم ال22";
+            // lblTax
+            this.lblTax.AutoSize = true;
+            this.lblTax.Location = new System.Drawing.Point(268, 69);
+            this.lblTax.Name = "lblTax";
+            this.lblTax.Size = new System.Drawing.Size(39, 13);
+            this.lblTax.TabIndex = 75;
+            this.lblTax.Text = "وزن خ23";
+            // lblTaxPercentSign
+            this.lblTaxPercentSign.AutoSize = true;
+            this.lblTaxPercentSign.Location = new System.Drawing.Point(201, 69);
+            this.lblTaxPercentSign.Name = "lblTaxPercentSign";
+            this.lblTaxPercentSign.Size = new System.Drawing.Size(18, 13);
+            this.lblTaxPercentSign.TabIndex = 84;
+            this.lblTaxPercentSign.Text = "کد";
+            // lblDiscountPercentSign
+            this.lblDiscountPercentSign.AutoSize = true;
+            this.lblDiscountPercentSign.Location = new System.Drawing.Point(201, 42);
+            this.lblDiscountPercentSign.Name = "lblDiscountPercentSign";
+            this.lblDiscountPercentSign.Size = new System.Drawing.Size(18, 13);
+            this.lblDiscountPercentSign.TabIndex = 84;
+            this.lblDiscountPercentSign.Text = "کد";
+            // txtDiscount
+            this.txtDiscount.AcceptNegative = false;
+            this.txtDiscount.AccessibleName = "کد مالیاتی مالک";
+            this.txtDiscount.Format = "N0";
+            this.txtDiscount.HasDecimal = true;
+            this.txtDiscount.Location = new System.Drawing.Point(77, 39);
+            this.txtDiscount.MaxLength = 17;
+            this.txtDiscount.Name = "VT89FdaCgWa";
+            this.validatorHeader.SetRequired(this.txtDiscount, true);
+            this.txtDiscount.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtDiscount.Size = new System.Drawing.Size(118, 21);
+            this.txtDiscount.TabIndex = 208;
+            this.txtDiscount.Text = "0";
+            // The owner tax-code box and the goods tax-code box share the txtHeaderAmounts_TextChanged handler, so
             // an edit to either one reruns the same logic.
-            this.VT89FdaCgWa.TextChanged += new System.EventHandler(this.Itk9Kl49pfv);
-            // HV09FqkinC0
-            this.HV09FqkinC0.AcceptNegative = false;
-            this.HV09FqkinC0.AccessibleName = "حجم ال";
-            this.HV09FqkinC0.Format = "N0";
-            this.HV09FqkinC0.HasDecimal = true;
-            this.HV09FqkinC0.Location = new System.Drawing.Point(225, 66);
-            this.HV09FqkinC0.MaxLength = 17;
-            this.HV09FqkinC0.Name = "HV09FqkinC0";
-            this.HV09FqkinC0.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.HV09FqkinC0.Size = new System.Drawing.Size(37, 21);
-            this.HV09FqkinC0.TabIndex = 209;
-            this.HV09FqkinC0.Text = "0";
-            this.HV09FqkinC0.TextChanged += new System.EventHandler(this.rXQ9KeHweuJ);
-            // UHj9FUe9gwE
-            this.UHj9FUe9gwE.AcceptNegative = false;
-            this.UHj9FUe9gwE.AccessibleName = "ارتفاع الی";
-            this.UHj9FUe9gwE.Format = "N0";
-            this.UHj9FUe9gwE.HasDecimal = true;
-            this.UHj9FUe9gwE.Location = new System.Drawing.Point(225, 40);
-            this.UHj9FUe9gwE.MaxLength = 17;
-            this.UHj9FUe9gwE.Name = "UHj9FUe9gwE";
-            this.UHj9FUe9gwE.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.UHj9FUe9gwE.Size = new System.Drawing.Size(37, 21);
-            this.UHj9FUe9gwE.TabIndex = 207;
-            this.UHj9FUe9gwE.Text = "0";
-            this.UHj9FUe9gwE.TextChanged += new System.EventHandler(this.tjl9KMvV4C7);
-            // b979FcxQloP
-            this.b979FcxQloP.AcceptNegative = false;
-            this.b979FcxQloP.AccessibleName = "کد مالیاتی کالا";
-            this.b979FcxQloP.Format = "N0";
-            this.b979FcxQloP.HasDecimal = true;
-            this.b979FcxQloP.Location = new System.Drawing.Point(77, 66);
-            this.b979FcxQloP.MaxLength = 17;
-            this.b979FcxQloP.Name = "b979FcxQloP";
-            this.zKg9FWnY8mb.SetRequired(this.b979FcxQloP, true);
-            this.b979FcxQloP.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.b979FcxQloP.Size = new System.Drawing.Size(118, 21);
-            this.b979FcxQloP.TabIndex = 210;
-            this.b979FcxQloP.Text = "0";
-            this.b979FcxQloP.TextChanged += new System.EventHandler(this.Itk9Kl49pfv);
-            // UUI9FLirTtI
-            this.UUI9FLirTtI.AcceptNegative = false;
-            this.UUI9FLirTtI.AccessibleName = "کد  ملی";
-            this.UUI9FLirTtI.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.txtDiscount.TextChanged += new System.EventHandler(this.txtHeaderAmounts_TextChanged);
+            // txtTaxPercent
+            this.txtTaxPercent.AcceptNegative = false;
+            this.txtTaxPercent.AccessibleName = "حجم ال";
+            this.txtTaxPercent.Format = "N0";
+            this.txtTaxPercent.HasDecimal = true;
+            this.txtTaxPercent.Location = new System.Drawing.Point(225, 66);
+            this.txtTaxPercent.MaxLength = 17;
+            this.txtTaxPercent.Name = "txtTaxPercent";
+            this.txtTaxPercent.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtTaxPercent.Size = new System.Drawing.Size(37, 21);
+            this.txtTaxPercent.TabIndex = 209;
+            this.txtTaxPercent.Text = "0";
+            this.txtTaxPercent.TextChanged += new System.EventHandler(this.txtTaxPercent_TextChanged);
+            // txtDiscountPercent
+            this.txtDiscountPercent.AcceptNegative = false;
+            this.txtDiscountPercent.AccessibleName = "ارتفاع الی";
+            this.txtDiscountPercent.Format = "N0";
+            this.txtDiscountPercent.HasDecimal = true;
+            this.txtDiscountPercent.Location = new System.Drawing.Point(225, 40);
+            this.txtDiscountPercent.MaxLength = 17;
+            this.txtDiscountPercent.Name = "txtDiscountPercent";
+            this.txtDiscountPercent.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtDiscountPercent.Size = new System.Drawing.Size(37, 21);
+            this.txtDiscountPercent.TabIndex = 207;
+            this.txtDiscountPercent.Text = "0";
+            this.txtDiscountPercent.TextChanged += new System.EventHandler(this.txtDiscountPercent_TextChanged);
+            // txtTax
+            this.txtTax.AcceptNegative = false;
+            this.txtTax.AccessibleName = "کد مالیاتی کالا";
+            this.txtTax.Format = "N0";
+            this.txtTax.HasDecimal = true;
+            this.txtTax.Location = new System.Drawing.Point(77, 66);
+            this.txtTax.MaxLength = 17;
+            this.txtTax.Name = "txtTax";
+            this.validatorHeader.SetRequired(this.txtTax, true);
+            this.txtTax.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtTax.Size = new System.Drawing.Size(118, 21);
+            this.txtTax.TabIndex = 210;
+            this.txtTax.Text = "0";
+            this.txtTax.TextChanged += new System.EventHandler(this.txtHeaderAmounts_TextChanged);
+            // txtPayable
+            this.txtPayable.AcceptNegative = false;
+            this.txtPayable.AccessibleName = "کد  ملی";
+            this.txtPayable.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
             // The large font makes this read-only field much taller than the other numeric boxes,
             // 33 pixels against 21. The panel's row spacing allows for that.
-            this.UUI9FLirTtI.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.UUI9FLirTtI.Format = "N0";
-            this.UUI9FLirTtI.HasDecimal = true;
-            this.UUI9FLirTtI.Location = new System.Drawing.Point(77, 93);
-            this.UUI9FLirTtI.MaxLength = 17;
-            this.UUI9FLirTtI.Name = "UUI9FLirTtI";
-            this.UUI9FLirTtI.ReadOnly = true;
-            this.UUI9FLirTtI.RightToLeft = System.Windows.Forms.RightToLeft.No;
-            this.UUI9FLirTtI.Size = new System.Drawing.Size(185, 33);
-            this.UUI9FLirTtI.TabIndex = 211;
-            this.UUI9FLirTtI.Text = "02232342134";
-            // u1v9Fz9dYPF
-            this.u1v9Fz9dYPF.AutoSize = true;
-            this.u1v9Fz9dYPF.Location = new System.Drawing.Point(268, 96);
-            this.u1v9Fz9dYPF.Name = "u1v9Fz9dYPF";
-            this.u1v9Fz9dYPF.Size = new System.Drawing.Size(60, 13);
-            this.u1v9Fz9dYPF.TabIndex = 103;
-            this.u1v9Fz9dYPF.Text = "ممیزکل 12";
-            // S0E9FVIcVlg
-            this.S0E9FVIcVlg.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.S0E9FVIcVlg.Location = new System.Drawing.Point(726, 512);
-            this.S0E9FVIcVlg.Name = "S0E9FVIcVlg";
-            this.S0E9FVIcVlg.Size = new System.Drawing.Size(75, 23);
-            this.S0E9FVIcVlg.TabIndex = 1;
-            this.S0E9FVIcVlg.Text = "ذخیره";
-            this.S0E9FVIcVlg.UseVisualStyleBackColor = true;
-            this.S0E9FVIcVlg.Click += new System.EventHandler(this.obS9KfqkcvJ);
-            // dQr9F4q5urM
-            this.dQr9F4q5urM.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.txtPayable.Font = new System.Drawing.Font("Tahoma", 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPayable.Format = "N0";
+            this.txtPayable.HasDecimal = true;
+            this.txtPayable.Location = new System.Drawing.Point(77, 93);
+            this.txtPayable.MaxLength = 17;
+            this.txtPayable.Name = "txtPayable";
+            this.txtPayable.ReadOnly = true;
+            this.txtPayable.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.txtPayable.Size = new System.Drawing.Size(185, 33);
+            this.txtPayable.TabIndex = 211;
+            this.txtPayable.Text = "02232342134";
+            // lblPayable
+            this.lblPayable.AutoSize = true;
+            this.lblPayable.Location = new System.Drawing.Point(268, 96);
+            this.lblPayable.Name = "lblPayable";
+            this.lblPayable.Size = new System.Drawing.Size(60, 13);
+            this.lblPayable.TabIndex = 103;
+            this.lblPayable.Text = "ممیزکل 12";
+            // btnOk
+            this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnOk.Location = new System.Drawing.Point(726, 512);
+            this.btnOk.Name = "btnOk";
+            this.btnOk.Size = new System.Drawing.Size(75, 23);
+            this.btnOk.TabIndex = 1;
+            this.btnOk.Text = "ذخیره";
+            this.btnOk.UseVisualStyleBackColor = true;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            // btnCancel
+            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             // DialogResult Cancel closes a modal form when clicked, after its Click handler
-            // CkS9KjUoxIG has run. The FormClosing handler still runs, and it can cancel the
+            // btnCancel_Click has run. The FormClosing handler still runs, and it can cancel the
             // close.
-            this.dQr9F4q5urM.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.dQr9F4q5urM.Location = new System.Drawing.Point(807, 512);
-            this.dQr9F4q5urM.Name = "dQr9F4q5urM";
-            this.dQr9F4q5urM.Size = new System.Drawing.Size(75, 23);
-            this.dQr9F4q5urM.TabIndex = 2;
-            this.dQr9F4q5urM.Text = "بازگشت";
-            this.dQr9F4q5urM.UseVisualStyleBackColor = true;
-            this.dQr9F4q5urM.Click += new System.EventHandler(this.CkS9KjUoxIG);
-            // zKg9FWnY8mb
-            this.zKg9FWnY8mb.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.c1S9KxcaeaK);
-            // LLq9Fb0aK72
-            this.LLq9Fb0aK72.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.OrV9Ky9p3JI);
-            // L6x9PTPLPeb
-            this.L6x9PTPLPeb.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(807, 512);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 23);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "بازگشت";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // validatorHeader
+            this.validatorHeader.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.validatorHeader_ValidatePro);
+            // validatorItem
+            this.validatorItem.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.validatorItem_ValidatePro);
+            // lblBottomLine
+            this.lblBottomLine.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(128)))));
             // A 5-pixel coloured strip docked to the bottom edge. It is added to the form first,
             // so other bottom-anchored controls keep their own positions above it.
-            this.L6x9PTPLPeb.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.L6x9PTPLPeb.Location = new System.Drawing.Point(0, 542);
-            this.L6x9PTPLPeb.Name = "L6x9PTPLPeb";
-            this.L6x9PTPLPeb.Size = new System.Drawing.Size(894, 5);
-            this.L6x9PTPLPeb.TabIndex = 15;
-            this.L6x9PTPLPeb.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // kmp9d9qNggV
-            this.kmp9d9qNggV.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.kmp9d9qNggV.AutoSize = true;
-            this.kmp9d9qNggV.ForeColor = System.Drawing.Color.Blue;
-            this.kmp9d9qNggV.Location = new System.Drawing.Point(365, 517);
-            this.kmp9d9qNggV.Name = "kmp9d9qNggV";
-            this.kmp9d9qNggV.Size = new System.Drawing.Size(164, 13);
-            this.kmp9d9qNggV.TabIndex = 307;
-            this.kmp9d9qNggV.Text = "این به منزله پرداخت عوارض نیست.";
+            this.lblBottomLine.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.lblBottomLine.Location = new System.Drawing.Point(0, 542);
+            this.lblBottomLine.Name = "lblBottomLine";
+            this.lblBottomLine.Size = new System.Drawing.Size(894, 5);
+            this.lblBottomLine.TabIndex = 15;
+            this.lblBottomLine.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // lblHint
+            this.lblHint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblHint.AutoSize = true;
+            this.lblHint.ForeColor = System.Drawing.Color.Blue;
+            this.lblHint.Location = new System.Drawing.Point(365, 517);
+            this.lblHint.Name = "lblHint";
+            this.lblHint.Size = new System.Drawing.Size(164, 13);
+            this.lblHint.TabIndex = 307;
+            this.lblHint.Text = "این به منزله پرداخت عوارض نیست.";
             // BuyAddForm
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             // With this setting the Escape key triggers the return button.
-            this.CancelButton = this.dQr9F4q5urM;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(894, 547);
-            this.Controls.Add(this.L6x9PTPLPeb);
-            this.Controls.Add(this.pFG9F3Wi4NG);
-            this.Controls.Add(this.kmp9d9qNggV);
-            this.Controls.Add(this.ELy9FFSR2p1);
-            this.Controls.Add(this.S0E9FVIcVlg);
-            this.Controls.Add(this.dQr9F4q5urM);
+            this.Controls.Add(this.lblBottomLine);
+            this.Controls.Add(this.chkAfterSave);
+            this.Controls.Add(this.lblHint);
+            this.Controls.Add(this.grpMain);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
             // A fixed border with no maximize or minimize button keeps the form at its designed
             // size. The all-sides anchor on the main group therefore has no effect in practice.
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -1210,23 +1210,23 @@ namespace EasyTaxpayer.Factor
             this.MinimizeBox = false;
             this.Name = "BuyAddForm";
             this.Text = "عنوان فرم";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ptq9KBrhKY6);
-            this.Load += new System.EventHandler(this.au09KmdhbEs);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Kbw9KwgYYt6);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BuyAddForm_FormClosing);
+            this.Load += new System.EventHandler(this.BuyAddForm_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.BuyAddForm_KeyDown);
             // Child containers are resumed before the form itself, without forcing layout, and
             // then PerformLayout applies all the pending changes in one pass.
-            this.ELy9FFSR2p1.ResumeLayout(false);
-            this.ELy9FFSR2p1.PerformLayout();
-            this.UT39Plms1P6.ResumeLayout(false);
-            this.UT39Plms1P6.PerformLayout();
-            this.i999Pwk81Zh.ResumeLayout(false);
-            this.i999Pwk81Zh.PerformLayout();
-            this.AJP9Pq9XumN.ResumeLayout(false);
-            this.AJP9Pq9XumN.PerformLayout();
-            this.kFd9PH2mri1.ResumeLayout(false);
-            this.kFd9PH2mri1.PerformLayout();
-            this.htY9P8xqg7D.ResumeLayout(false);
-            this.htY9P8xqg7D.PerformLayout();
+            this.grpMain.ResumeLayout(false);
+            this.grpMain.PerformLayout();
+            this.grpPayment.ResumeLayout(false);
+            this.grpPayment.PerformLayout();
+            this.pnlPayments.ResumeLayout(false);
+            this.pnlPayments.PerformLayout();
+            this.tsPayments.ResumeLayout(false);
+            this.tsPayments.PerformLayout();
+            this.ssPayments.ResumeLayout(false);
+            this.ssPayments.PerformLayout();
+            this.pnlTotals.ResumeLayout(false);
+            this.pnlTotals.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -15,15 +15,15 @@ public partial class BuyAddForm : LocalForm
 	/// accounts, then the invoice being edited. The edit step looks people up in the lists filled
 	/// earlier, so the earlier loads must run first.
 	/// </summary>
-	private void au09KmdhbEs(object sender, EventArgs e)
+	private void BuyAddForm_Load(object sender, EventArgs e)
 	{
-		eLe9P99GLQN.Value = DateTime.Today;
+		dtpDate.Value = DateTime.Today;
 		// The Persian date format is turned off only when the setting is 1.
 		if (Utils.DisplayData.EnterDateLanguage == 1)
 		{
-			eLe9P99GLQN.UsePersianFormat = false;
+			dtpDate.UsePersianFormat = false;
 		}
-		tlB9P30H7Nd.SelectedIndex = 0;
+		cmbPaymentType.SelectedIndex = 0;
 		Utils.OpenConnection();
 		OleDbCommand oleDbCommand = new OleDbCommand(EncodedStrings.Get(779467068 ^ 780008946), DataAccess.Connection);
 		OleDbDataReader sqlDataReader = oleDbCommand.ExecuteReader();
@@ -43,11 +43,11 @@ public partial class BuyAddForm : LocalForm
 			factorItem.SellPrice = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(113631615 ^ 113734331)].ToString());
 			factorItem.Note = sqlDataReader[EncodedStrings.Get(unchecked(-1076981933 - 652191835) ^ -1729351638)].ToString();
 			ProductList.Add(factorItem);
-			dCx9Ftv2Pip.Items.Add(factorItem);
+			cmbGoods.Items.Add(factorItem);
 			// Only non-empty values are added to this list, and repeated values are added again.
 			if (sqlDataReader[EncodedStrings.Get(799776955 ^ 799643589)].ToString() != "")
 			{
-				O3y9FZxeaCy.Items.Add(sqlDataReader[EncodedStrings.Get(-735261332 ^ -735118830)].ToString());
+				cmbService.Items.Add(sqlDataReader[EncodedStrings.Get(-735261332 ^ -735118830)].ToString());
 			}
 		}
 		sqlDataReader.Close();
@@ -70,12 +70,12 @@ public partial class BuyAddForm : LocalForm
 			}
 			factorItem2.Group = sqlDataReader[EncodedStrings.Get(-1306370068 ^ -1306293816)].ToString();
 			PersonList.Add(factorItem2);
-			HPo9FHEqJSc.Items.Add(factorItem2);
+			cmbParty.Items.Add(factorItem2);
 		}
 		sqlDataReader.Close();
 		// The proposed number is set before the edit branch, which overwrites it with the stored
 		// number when editing.
-		zNE9FoNSpTq.Text = DataAccess.GetFactorNumber(EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1913949180), EncodedStrings.Get(689304853 ^ 689765547), EncodedStrings.Get(800672461 ^ 801096581), EncodedStrings.Get(~-1943681907 ^ 1943220926), Constants.FactorPatterns.Buy);
+		txtNumber.Text = DataAccess.GetFactorNumber(EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1913949180), EncodedStrings.Get(689304853 ^ 689765547), EncodedStrings.Get(800672461 ^ 801096581), EncodedStrings.Get(~-1943681907 ^ 1943220926), Constants.FactorPatterns.Buy);
 		if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
 		{
 			oleDbCommand = new OleDbCommand(EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914039272), DataAccess.Connection);
@@ -86,11 +86,11 @@ public partial class BuyAddForm : LocalForm
 				factorItem3.Id = (int)sqlDataReader[EncodedStrings.Get(-954538416 ^ -955085794)];
 				factorItem3.Name = sqlDataReader[EncodedStrings.Get(-954538416 ^ -955085810)].ToString();
 				PatternList.Add(factorItem3);
-				Ygr9PgbfwFG.Items.Add(factorItem3);
+				cmbPaymentAccount.Items.Add(factorItem3);
 			}
 			sqlDataReader.Close();
 			// Setting SelectedIndex to 0 throws if the account query returned no rows.
-			Ygr9PgbfwFG.SelectedIndex = 0;
+			cmbPaymentAccount.SelectedIndex = 0;
 		}
 		// A nonzero id means an existing invoice is being opened, and its lines are loaded in both
 		// edit modes.
@@ -104,14 +104,14 @@ public partial class BuyAddForm : LocalForm
 				// The result of Read is not checked, so this branch relies on the record for this
 				// id existing.
 				sqlDataReader.Read();
-				zNE9FoNSpTq.Text = sqlDataReader[EncodedStrings.Get(1831332090 ^ 1831788854)].ToString();
+				txtNumber.Text = sqlDataReader[EncodedStrings.Get(1831332090 ^ 1831788854)].ToString();
 				// Find returns default(FactorItem) when no loaded person matches, so the box then
 				// gets that item's Title rather than an exception being raised.
-				HPo9FHEqJSc.Text = PersonList.Find(item => IsLoadedPerson(item, sqlDataReader)).Name;
-				eLe9P99GLQN.Value = (DateTime)sqlDataReader[EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914374936)];
-				VT89FdaCgWa.Text = sqlDataReader[EncodedStrings.Get(unchecked(1196461108 + 1591928269) ^ -1506117585)].ToString();
-				b979FcxQloP.Text = sqlDataReader[EncodedStrings.Get(1342114320 << 4 ^ -414904)].ToString();
-				tMy9FlSPTsN.Text = sqlDataReader[EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 70153455)].ToString();
+				cmbParty.Text = PersonList.Find(item => IsLoadedPerson(item, sqlDataReader)).Name;
+				dtpDate.Value = (DateTime)sqlDataReader[EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914374936)];
+				txtDiscount.Text = sqlDataReader[EncodedStrings.Get(unchecked(1196461108 + 1591928269) ^ -1506117585)].ToString();
+				txtTax.Text = sqlDataReader[EncodedStrings.Get(1342114320 << 4 ^ -414904)].ToString();
+				txtDescription.Text = sqlDataReader[EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 70153455)].ToString();
 				PersonId = int.Parse(sqlDataReader[EncodedStrings.Get(-1873149943 ^ -1873029639)].ToString());
 				UnitPrice = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(-1408466023 ^ -1408923149)].ToString());
 				FactorDate = DateTime.Parse(sqlDataReader[EncodedStrings.Get(unchecked(1849873819 - -1697387370) ^ -748134323)].ToString());
@@ -133,7 +133,7 @@ public partial class BuyAddForm : LocalForm
 				double tax = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(2136201073 ^ 2136032411)].ToString());
 				// The array is sized to the column count so every column gets a cell. Cell 0 stays
 				// empty here and is filled with the row number after loading.
-				string[] cells = new string[KGo9P2dQTjg.Columns.Count];
+				string[] cells = new string[lvItems.Columns.Count];
 				cells[1] = SalesData.SalesDataAccess.AppendSelectedFactors(sqlDataReader[EncodedStrings.Get(-530486535 ^ -530334533)].ToString(), sqlDataReader[EncodedStrings.Get(-102562382 ^ -102640854)].ToString(), sqlDataReader[EncodedStrings.Get(-102562382 ^ -102640698)].ToString());
 				cells[2] = sqlDataReader[EncodedStrings.Get(-1873149943 ^ -1873226021)].ToString();
 				cells[3] = count.ToString();
@@ -148,7 +148,7 @@ public partial class BuyAddForm : LocalForm
 				cells[9] = sqlDataReader[EncodedStrings.Get(-652837429 >> 4 ^ -40652444)].ToString();
 				ListViewItem listViewItem = new ListViewItem(cells);
 				listViewItem.Tag = sqlDataReader[EncodedStrings.Get(2068499489 ^ 2068380527)].ToString();
-				KGo9P2dQTjg.Items.Add(listViewItem);
+				lvItems.Items.Add(listViewItem);
 				ProductItem factorItem4 = default(ProductItem);
 				factorItem4.Id = (int)sqlDataReader[EncodedStrings.Get(897139590 ^ 897283272)];
 				factorItem4.Price = Numeral.ToDouble(sqlDataReader[EncodedStrings.Get(87703860 ^ 87609942)].ToString());
@@ -158,12 +158,12 @@ public partial class BuyAddForm : LocalForm
 				TotalAmount += count * price - discount + tax;
 			}
 			sqlDataReader.Close();
-			Hk79FBMU8lx.Text = TotalAmount.ToString();
+			txtTotal.Text = TotalAmount.ToString();
 			// Net total is the line sum minus the value in the first header box plus the value in
 			// the second. For example, lines summing to 1000 with 50 and 90 give 1040.
 			// double.Parse throws if either box holds non-numeric text.
-			TaxAmount = TotalAmount - double.Parse(VT89FdaCgWa.Text) + double.Parse(b979FcxQloP.Text);
-			UUI9FLirTtI.Text = TaxAmount.ToString();
+			TaxAmount = TotalAmount - double.Parse(txtDiscount.Text) + double.Parse(txtTax.Text);
+			txtPayable.Text = TaxAmount.ToString();
 		}
 		else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
 		{
@@ -171,19 +171,19 @@ public partial class BuyAddForm : LocalForm
 			// only filled for the softwares excluded above.
 			if (PatternList[0].Id != 0)
 			{
-				Ygr9PgbfwFG.Text = PatternList[0].Name;
+				cmbPaymentAccount.Text = PatternList[0].Name;
 			}
-			else if (Ygr9PgbfwFG.Items.Count > 0)
+			else if (cmbPaymentAccount.Items.Count > 0)
 			{
-				Ygr9PgbfwFG.SelectedIndex = 0;
+				cmbPaymentAccount.SelectedIndex = 0;
 			}
 		}
 		// The connection is closed only after every reader has been closed.
 		DataAccess.Connection.Close();
 		// Rows are numbered from 1 in the first column after all lines are in place.
-		for (int i = 0; i < KGo9P2dQTjg.Items.Count; i++)
+		for (int i = 0; i < lvItems.Items.Count; i++)
 		{
-			KGo9P2dQTjg.Items[i].SubItems[0].Text = (i + 1).ToString();
+			lvItems.Items[i].SubItems[0].Text = (i + 1).ToString();
 		}
 		// For this mode the id is cleared after the lines are loaded. The lines then come from an
 		// existing invoice but are saved as a new one.
@@ -194,7 +194,7 @@ public partial class BuyAddForm : LocalForm
 		// Columns are auto-sized unless the setting is 2.
 		if (Utils.DisplayData.AutoSizeList != 2)
 		{
-			ControlTools.ListAutoSizeColumns(KGo9P2dQTjg);
+			ControlTools.ListAutoSizeColumns(lvItems);
 		}
 	}
 }

@@ -10,20 +10,20 @@ namespace EasyTaxpayer.Factor
 {
 	public partial class BuyAddForm : LocalForm
 	{
-		private void obS9KfqkcvJ(object c, EventArgs e)
+		private void btnOk_Click(object c, EventArgs e)
 		{
-			if (KGo9P2dQTjg.Items.Count == 0)
+			if (lvItems.Items.Count == 0)
 			{
 				MessageBoxFa.Show(EncodedStrings.Get(~-1943681907 ^ 1943172992), EncodedStrings.Get(unchecked(-1804261329 - -94669506) ^ -1709584603), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 				return;
 			}
 			else
 			{
-				if (!zKg9FWnY8mb.Validate())
+				if (!validatorHeader.Validate())
 				{
 					return;
 				}
-				if (DataAccess.Exists(EncodedStrings.Get(-1873149943 ^ -1873606235), EncodedStrings.Get(-179160584 ^ -178573260), zNE9FoNSpTq.Text.Trim(), EncodedStrings.Get(-(-1418854558) ^ 1419446560), FactorId) && MessageBoxFa.Show(EncodedStrings.Get(-620133225 + -178137946 ^ -798813057), EncodedStrings.Get(589613812 ^ 589614566), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == ValdaLor.Controls.MBFDialogResult.No)
+				if (DataAccess.Exists(EncodedStrings.Get(-1873149943 ^ -1873606235), EncodedStrings.Get(-179160584 ^ -178573260), txtNumber.Text.Trim(), EncodedStrings.Get(-(-1418854558) ^ 1419446560), FactorId) && MessageBoxFa.Show(EncodedStrings.Get(-620133225 + -178137946 ^ -798813057), EncodedStrings.Get(589613812 ^ 589614566), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == ValdaLor.Controls.MBFDialogResult.No)
 				{
 					return;
 				}
@@ -35,7 +35,7 @@ namespace EasyTaxpayer.Factor
 				string refName;
 				bool isNew;
 				bool updatePattern;
-				DateTime? buyDate = eLe9P99GLQN.Value;
+				DateTime? buyDate = dtpDate.Value;
 				DateTime today = DateTime.Today;
 				// The lifted comparison is null when there is no date, and null == true is false,
 				// so a missing date never prompts.
@@ -48,16 +48,16 @@ namespace EasyTaxpayer.Factor
 				refKind = 0;
 				// Index 0 means no reference; any higher index is stored as index plus one, so
 				// index 1 becomes 2.
-				if (tlB9P30H7Nd.SelectedIndex > 0)
+				if (cmbPaymentType.SelectedIndex > 0)
 				{
-					refKind = tlB9P30H7Nd.SelectedIndex + 1;
+					refKind = cmbPaymentType.SelectedIndex + 1;
 				}
 				refId = -1;
 				refName = "";
 				// A party row with Id 0 overrides the kind to 1 while keeping refId 0.
-				if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && tlB9P30H7Nd.SelectedIndex == 1)
+				if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && cmbPaymentType.SelectedIndex == 1)
 				{
-					ProductItem selectedItem = (ProductItem)Ygr9PgbfwFG.SelectedItem;
+					ProductItem selectedItem = (ProductItem)cmbPaymentAccount.SelectedItem;
 					refId = selectedItem.Id;
 					refName = selectedItem.Name;
 					if (selectedItem.Id == 0)
@@ -94,14 +94,14 @@ namespace EasyTaxpayer.Factor
 					// OleDb binds parameters by position, not by name, so the order of
 					// AddWithValue calls must match the placeholder order in the chosen SQL text.
 					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(1219332125 - -2030293457) ^ -1044886778), (object)newId);
-					command.Parameters.AddWithValue(EncodedStrings.Get(2084580326 ^ 2085173534), (object)zNE9FoNSpTq.Text);
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 69633299), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Id);
-					command.Parameters.AddWithValue(EncodedStrings.Get(1903225014 ^ 1903237364), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Name);
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(321057113)) ^ -321643081), (object)eLe9P99GLQN.Value);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-1024794260 ^ -1025248696), (object)double.Parse(((System.Windows.Forms.Control)VT89FdaCgWa).Text));
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(1849873819 - -1697387370) ^ -748160443), (object)double.Parse(((System.Windows.Forms.Control)b979FcxQloP).Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(2084580326 ^ 2085173534), (object)txtNumber.Text);
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 69633299), (object)PersonList[cmbParty.SelectedIndex].Id);
+					command.Parameters.AddWithValue(EncodedStrings.Get(1903225014 ^ 1903237364), (object)PersonList[cmbParty.SelectedIndex].Name);
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(321057113)) ^ -321643081), (object)dtpDate.Value);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-1024794260 ^ -1025248696), (object)double.Parse(((System.Windows.Forms.Control)txtDiscount).Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(1849873819 - -1697387370) ^ -748160443), (object)double.Parse(((System.Windows.Forms.Control)txtTax).Text));
 					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(446740806 - -1340782928) ^ 1786929604), (object)TaxAmount);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-626495939 ^ -626950827), (object)tMy9FlSPTsN.Text);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-626495939 ^ -626950827), (object)txtDescription.Text);
 					// The extra reference parameters are added only under the same software check
 					// that picked the longer SQL, keeping the parameter count matched to the
 					// placeholders.
@@ -126,14 +126,14 @@ namespace EasyTaxpayer.Factor
 						sql = EncodedStrings.Get(-607685029 ^ -1428575740 ^ 1897384393);
 					}
 					command = new OleDbCommand(sql, DataAccess.Connection);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-607685029 ^ -1428575740 ^ 1897385639), (object)zNE9FoNSpTq.Text);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-670686362 ^ -670574398), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Id);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-468178020 << 6 ^ 101390146), (object)PersonList[HPo9FHEqJSc.SelectedIndex].Name);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-832449603 << 4 ^ -434886464), (object)eLe9P99GLQN.Value);
-					command.Parameters.AddWithValue(EncodedStrings.Get(~1688578207 ^ -1689041852), (object)double.Parse(((System.Windows.Forms.Control)VT89FdaCgWa).Text));
-					command.Parameters.AddWithValue(EncodedStrings.Get(922532578 ^ 922069410), (object)double.Parse(((System.Windows.Forms.Control)b979FcxQloP).Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(-607685029 ^ -1428575740 ^ 1897385639), (object)txtNumber.Text);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-670686362 ^ -670574398), (object)PersonList[cmbParty.SelectedIndex].Id);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-468178020 << 6 ^ 101390146), (object)PersonList[cmbParty.SelectedIndex].Name);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-832449603 << 4 ^ -434886464), (object)dtpDate.Value);
+					command.Parameters.AddWithValue(EncodedStrings.Get(~1688578207 ^ -1689041852), (object)double.Parse(((System.Windows.Forms.Control)txtDiscount).Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(922532578 ^ 922069410), (object)double.Parse(((System.Windows.Forms.Control)txtTax).Text));
 					command.Parameters.AddWithValue(EncodedStrings.Get(-579709162 >> 2 ^ -145389929), (object)TaxAmount);
-					command.Parameters.AddWithValue(EncodedStrings.Get(-1018651077 ^ -1019114157), (object)tMy9FlSPTsN.Text);
+					command.Parameters.AddWithValue(EncodedStrings.Get(-1018651077 ^ -1019114157), (object)txtDescription.Text);
 					if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer)
 					{
 						command.Parameters.AddWithValue(EncodedStrings.Get(-1306370068 ^ -1305785200), (object)refKind);
@@ -166,7 +166,7 @@ namespace EasyTaxpayer.Factor
 				catch
 				{
 				}
-				for (int i = 0; i < KGo9P2dQTjg.Items.Count; i++)
+				for (int i = 0; i < lvItems.Items.Count; i++)
 				{
 					detailId++;
 					sql = EncodedStrings.Get(398983036 ^ 399435708);
@@ -178,15 +178,15 @@ namespace EasyTaxpayer.Factor
 					// The row Tag must hold an integer string; a null Tag or non-numeric text
 					// throws here after the header is already written, and nothing here undoes
 					// that earlier write.
-					command.Parameters.AddWithValue(EncodedStrings.Get(800672461 ^ 800814787), (object)int.Parse(KGo9P2dQTjg.Items[i].Tag.ToString()));
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(267870951)) ^ -267736533), (object)KGo9P2dQTjg.Items[i].SubItems[1].Text);
+					command.Parameters.AddWithValue(EncodedStrings.Get(800672461 ^ 800814787), (object)int.Parse(lvItems.Items[i].Tag.ToString()));
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(267870951)) ^ -267736533), (object)lvItems.Items[i].SubItems[1].Text);
 					// Sub-item columns 3, 4, 6 and 7 are parsed as doubles with the current
 					// culture, so their text must match the regional number format.
-					command.Parameters.AddWithValue(EncodedStrings.Get(301366700 ^ 301869598), (object)double.Parse(KGo9P2dQTjg.Items[i].SubItems[3].Text));
-					command.Parameters.AddWithValue(EncodedStrings.Get(-213113162 ^ -213618330), (object)double.Parse(KGo9P2dQTjg.Items[i].SubItems[4].Text));
-					command.Parameters.AddWithValue(EncodedStrings.Get(113631615 ^ 114144905), (object)double.Parse(KGo9P2dQTjg.Items[i].SubItems[6].Text));
-					command.Parameters.AddWithValue(EncodedStrings.Get(-2106906013 ^ -2107411847), (object)KGo9P2dQTjg.Items[i].SubItems[9].Text);
-					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-1377605543 + -1450149701) ^ 1467726114), (object)double.Parse(KGo9P2dQTjg.Items[i].SubItems[7].Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(301366700 ^ 301869598), (object)double.Parse(lvItems.Items[i].SubItems[3].Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(-213113162 ^ -213618330), (object)double.Parse(lvItems.Items[i].SubItems[4].Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(113631615 ^ 114144905), (object)double.Parse(lvItems.Items[i].SubItems[6].Text));
+					command.Parameters.AddWithValue(EncodedStrings.Get(-2106906013 ^ -2107411847), (object)lvItems.Items[i].SubItems[9].Text);
+					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-1377605543 + -1450149701) ^ 1467726114), (object)double.Parse(lvItems.Items[i].SubItems[7].Text));
 					command.ExecuteNonQuery();
 					// Pauses 10 ms after each row, so 50 rows add about half a second to saving.
 					Thread.Sleep(10);
@@ -213,7 +213,7 @@ namespace EasyTaxpayer.Factor
 		private void SendBuySms(int c)
 		{
 			// An empty mobile string skips sending, but a null string does not.
-			if (PersonList[HPo9FHEqJSc.SelectedIndex].Group == "")
+			if (PersonList[cmbParty.SelectedIndex].Group == "")
 			{
 				return;
 			}
@@ -232,12 +232,12 @@ namespace EasyTaxpayer.Factor
 				ValdaLor.Code.SMS.SendAutoSectionSMS(37, message, recipients, out result);
 			}
 		}
-		private void CkS9KjUoxIG(object sender, EventArgs e)
+		private void btnCancel_Click(object sender, EventArgs e)
 		{
 			this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			Close();
 		}
-		private void c1S9KxcaeaK(object c, ValdaLor.Controls.ValidateProEventArgs e)
+		private void validatorHeader_ValidatePro(object c, ValdaLor.Controls.ValidateProEventArgs e)
 		{
 			double value;
 			// Each branch turns off default validation for its control and reports only the checks
@@ -245,7 +245,7 @@ namespace EasyTaxpayer.Factor
 			if (e.Control.Name == EncodedStrings.Get(~-2013173701 ^ 2012837532))
 			{
 				e.PerformDefault = false;
-				if (zNE9FoNSpTq.Text == "")
+				if (txtNumber.Text == "")
 				{
 					e.ErrorString = EncodedStrings.Get(821390274 ^ 821118146);
 					e.ValidateOK = false;
@@ -254,12 +254,12 @@ namespace EasyTaxpayer.Factor
 			else if (e.Control.Name == EncodedStrings.Get(unchecked(-1155296156 >> 2) ^ -289358331))
 			{
 				e.PerformDefault = false;
-				if (HPo9FHEqJSc.Text == "")
+				if (cmbParty.Text == "")
 				{
 					e.ErrorString = EncodedStrings.Get(unchecked(-(-969286478)) ^ 969018446);
 					e.ValidateOK = false;
 				}
-				else if (HPo9FHEqJSc.SelectedIndex == -1)
+				else if (cmbParty.SelectedIndex == -1)
 				{
 					e.ErrorString = EncodedStrings.Get(~-1878791230 ^ 1878539129);
 					e.ValidateOK = false;
@@ -268,7 +268,7 @@ namespace EasyTaxpayer.Factor
 			else if (e.Control.Name == EncodedStrings.Get(-1018651077 ^ -1018651929))
 			{
 				e.PerformDefault = false;
-				if (!eLe9P99GLQN.Value.HasValue)
+				if (!dtpDate.Value.HasValue)
 				{
 					e.ErrorString = EncodedStrings.Get(1185557651 ^ 1185031269);
 					e.ValidateOK = false;
@@ -277,17 +277,17 @@ namespace EasyTaxpayer.Factor
 			else if (e.Control.Name == EncodedStrings.Get(-1018651077 ^ -1018200507))
 			{
 				e.PerformDefault = false;
-				if (((System.Windows.Forms.Control)VT89FdaCgWa).Text == "")
+				if (((System.Windows.Forms.Control)txtDiscount).Text == "")
 				{
 					e.ErrorString = EncodedStrings.Get(unchecked(-(183600308)) ^ -183872436);
 					e.ValidateOK = false;
 				}
-				else if (!double.TryParse(((System.Windows.Forms.Control)VT89FdaCgWa).Text, out value))
+				else if (!double.TryParse(((System.Windows.Forms.Control)txtDiscount).Text, out value))
 				{
 					e.ErrorString = EncodedStrings.Get(-102562382 ^ -102561332);
 					e.ValidateOK = false;
 				}
-				else if (double.Parse(((System.Windows.Forms.Control)VT89FdaCgWa).Text) > TotalAmount)
+				else if (double.Parse(((System.Windows.Forms.Control)txtDiscount).Text) > TotalAmount)
 				{
 					e.ErrorString = EncodedStrings.Get(unchecked(-1517629072 + 1587326279) ^ 69694153);
 					e.ValidateOK = false;
@@ -296,12 +296,12 @@ namespace EasyTaxpayer.Factor
 			else if (e.Control.Name == EncodedStrings.Get(unchecked(-950109222 + -1430321546) ^ 1914547370))
 			{
 				e.PerformDefault = false;
-				if (((System.Windows.Forms.Control)b979FcxQloP).Text == "")
+				if (((System.Windows.Forms.Control)txtTax).Text == "")
 				{
 					e.ErrorString = EncodedStrings.Get(unchecked(446740806 - -1340782928) ^ 1787780502);
 					e.ValidateOK = false;
 				}
-				else if (!double.TryParse(((System.Windows.Forms.Control)b979FcxQloP).Text, out value))
+				else if (!double.TryParse(((System.Windows.Forms.Control)txtTax).Text, out value))
 				{
 					e.ErrorString = EncodedStrings.Get(unchecked(-837651287 - 802002767) ^ -1639657180);
 					e.ValidateOK = false;
@@ -310,7 +310,7 @@ namespace EasyTaxpayer.Factor
 			else if (e.Control.Name == EncodedStrings.Get(-131739161 ^ 1088828358 ^ -1195118595))
 			{
 				e.PerformDefault = false;
-				if (Ygr9PgbfwFG.SelectedIndex == -1)
+				if (cmbPaymentAccount.SelectedIndex == -1)
 				{
 					e.ErrorString = EncodedStrings.Get(10044955 ^ 10316127);
 					e.ValidateOK = false;

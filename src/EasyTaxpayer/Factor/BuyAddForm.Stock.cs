@@ -27,9 +27,9 @@ namespace EasyTaxpayer.Factor
 				// flag stays true only when every listed line maps to an item whose eWL9GgX2aja is
 				// zero or less; the first positive one clears it.
 				bool flag = true;
-				for (int i = 0; i < KGo9P2dQTjg.Items.Count; i++)
+				for (int i = 0; i < lvItems.Items.Count; i++)
 				{
-					if (ProductList.Find((ProductItem o) => o.Id == int.Parse(KGo9P2dQTjg.Items[i].Tag.ToString())).Count > 0)
+					if (ProductList.Find((ProductItem o) => o.Id == int.Parse(lvItems.Items[i].Tag.ToString())).Count > 0)
 					{
 						flag = false;
 						break;
@@ -85,9 +85,9 @@ namespace EasyTaxpayer.Factor
 					OleDbCommand oleDbCommand = new OleDbCommand(cmdText, OleDbFa.Connection);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.No, num3);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.Date, value);
-					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, PersonList[HPo9FHEqJSc.SelectedIndex].Id);
-					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, PersonList[HPo9FHEqJSc.SelectedIndex].Group);
-					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, eLe9P99GLQN.Value);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, PersonList[cmbParty.SelectedIndex].Id);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, PersonList[cmbParty.SelectedIndex].Group);
+					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, dtpDate.Value);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.BranchID, FactorId);
 					oleDbCommand.Parameters.AddWithValue(Constants.UrduSqlParameters.EmployeeID, User.CurrentUser.ID);
 					oleDbCommand.ExecuteNonQuery();
@@ -101,10 +101,10 @@ namespace EasyTaxpayer.Factor
 					// key.
 					cmdText = Constants.SqlPatterns.UpdateBuy;
 					OleDbCommand oleDbCommand2 = new OleDbCommand(cmdText, OleDbFa.Connection);
-					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, PersonList[HPo9FHEqJSc.SelectedIndex].Id);
-					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, PersonList[HPo9FHEqJSc.SelectedIndex].Group);
-					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, eLe9P99GLQN.Value);
-					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.Description, tMy9FlSPTsN.Text);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.DepotCode, PersonList[cmbParty.SelectedIndex].Id);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, PersonList[cmbParty.SelectedIndex].Group);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.RegisterDate, dtpDate.Value);
+					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.Description, txtDescription.Text);
 					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.EmployeeID, User.CurrentUser.ID);
 					oleDbCommand2.Parameters.AddWithValue(Constants.UrduSqlParameters.No, num);
 					oleDbCommand2.ExecuteNonQuery();
@@ -119,11 +119,11 @@ namespace EasyTaxpayer.Factor
 				catch
 				{
 				}
-				for (int j = 0; j < KGo9P2dQTjg.Items.Count; j++)
+				for (int j = 0; j < lvItems.Items.Count; j++)
 				{
 					// The test here is != 0, while the test above is > 0; items with a negative
 					// eWL9GgX2aja are skipped by the first test but get a detail row here.
-					if (ProductList.Find((ProductItem x) => x.Id == int.Parse(KGo9P2dQTjg.Items[j].Tag.ToString())).Count != 0)
+					if (ProductList.Find((ProductItem x) => x.Id == int.Parse(lvItems.Items[j].Tag.ToString())).Count != 0)
 					{
 						// Incremented per written row only, so codes stay consecutive, e.g.
 						// maximum 10 with three qualifying lines gives 11, 12 and 13.
@@ -132,12 +132,12 @@ namespace EasyTaxpayer.Factor
 						OleDbCommand oleDbCommand3 = new OleDbCommand(cmdText, OleDbFa.Connection);
 						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Code, num4);
 						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.No, num);
-						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, KGo9P2dQTjg.Items[j].Tag);
-						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsName, KGo9P2dQTjg.Items[j].SubItems[1].Text);
-						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Count, double.Parse(KGo9P2dQTjg.Items[j].SubItems[3].Text));
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsCode, lvItems.Items[j].Tag);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.GoodsName, lvItems.Items[j].SubItems[1].Text);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Count, double.Parse(lvItems.Items[j].SubItems[3].Text));
 						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.BuyAmountOfItem, num2);
 						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.BuyAmount, text);
-						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Description, KGo9P2dQTjg.Items[j].SubItems[8].Text);
+						oleDbCommand3.Parameters.AddWithValue(Constants.UrduSqlParameters.Description, lvItems.Items[j].SubItems[8].Text);
 						oleDbCommand3.ExecuteNonQuery();
 						Thread.Sleep(10);
 					}
@@ -146,67 +146,67 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void ptq9KBrhKY6(object c, FormClosingEventArgs e)
+		private void BuyAddForm_FormClosing(object c, FormClosingEventArgs e)
 		{
 			// Asks only for a form with RBp9FOGN0RM equal to 0 and at least one line; answering No
 			// keeps the form open.
-			if (FactorId == 0 && KGo9P2dQTjg.Items.Count > 0 && MessageBoxFa.Show("اطلاعات وارد شده قبل از پایان شدن ذخیره نخواهد شد." + Environment.NewLine + "آیا مایل به خروج از این برنامه هستید؟" + Environment.NewLine + "(در صورت انتخاب گزینه خیر اطلاعات وارد شده حفظ خواهد شد)", Constants.FarsiTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
+			if (FactorId == 0 && lvItems.Items.Count > 0 && MessageBoxFa.Show("اطلاعات وارد شده قبل از پایان شدن ذخیره نخواهد شد." + Environment.NewLine + "آیا مایل به خروج از این برنامه هستید؟" + Environment.NewLine + "(در صورت انتخاب گزینه خیر اطلاعات وارد شده حفظ خواهد شد)", Constants.FarsiTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
 			{
 				e.Cancel = true;
 			}
 		}
 
-		private void tIP9K0nn1ix(object c, EventArgs e)
+		private void txtItemQuantity_TextChanged(object c, EventArgs e)
 		{
 			double result = 0.0;
-			if (double.TryParse(this.jvr9F0ffWn4.Text, out result) && double.TryParse(this.FbH9FPACvtM.Text, out result))
+			if (double.TryParse(this.txtItemQuantity.Text, out result) && double.TryParse(this.txtItemUnitPrice.Text, out result))
 			{
 				try
 				{
-					this.rO09P4c7S62.Text = (double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text)).ToString();
+					this.txtItemAmount.Text = (double.Parse(this.txtItemQuantity.Text) * double.Parse(this.txtItemUnitPrice.Text)).ToString();
 				}
 				catch
 				{
 				}
 			}
-			if (double.TryParse(this.jvr9F0ffWn4.Text, out result))
+			if (double.TryParse(this.txtItemQuantity.Text, out result))
 			{
 				try
 				{
-					this.SNb9Pewbg1l.Text = "0";
+					this.txtItemDiscountPercent.Text = "0";
 					// Typing a new quantity resets the discount percent to 0 and sets the discount
 					// to quantity times the selected item's nTt9GaZaIpO.
-					this.Gfh9PSusGeC.Text = (double.Parse(this.jvr9F0ffWn4.Text) * this.ProductList[this.dCx9Ftv2Pip.SelectedIndex].BuyPrice).ToString();
+					this.txtItemDiscount.Text = (double.Parse(this.txtItemQuantity.Text) * this.ProductList[this.cmbGoods.SelectedIndex].BuyPrice).ToString();
 				}
 				catch
 				{
 				}
 			}
-			if (!double.TryParse(this.jvr9F0ffWn4.Text, out result) || !double.TryParse(this.Ag29PCr17y4.Text, out result) || !double.TryParse(this.Gfh9PSusGeC.Text, out result))
+			if (!double.TryParse(this.txtItemQuantity.Text, out result) || !double.TryParse(this.txtItemTaxPercent.Text, out result) || !double.TryParse(this.txtItemDiscount.Text, out result))
 			{
 				return;
 			}
 			try
 			{
-				double num = double.Parse(this.Ag29PCr17y4.Text);
+				double num = double.Parse(this.txtItemTaxPercent.Text);
 				// Tax is charged on the amount after discount, e.g. 10 × 500 - 200 = 4800 at 9%
 				// gives 432.
-				double num2 = double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text) - double.Parse(this.Gfh9PSusGeC.Text);
-				this.T959PzIHVBP.Text = (num2 * num / 100.0).ToString();
+				double num2 = double.Parse(this.txtItemQuantity.Text) * double.Parse(this.txtItemUnitPrice.Text) - double.Parse(this.txtItemDiscount.Text);
+				this.txtItemTax.Text = (num2 * num / 100.0).ToString();
 			}
 			catch
 			{
 			}
 		}
 
-		private void XnE9KHPLQvs(object c, EventArgs e)
+		private void txtItemUnitPrice_TextChanged(object c, EventArgs e)
 		{
 			double result = 0.0;
 			try
 			{
-				if (double.TryParse(this.jvr9F0ffWn4.Text, out result) && double.TryParse(this.FbH9FPACvtM.Text, out result))
+				if (double.TryParse(this.txtItemQuantity.Text, out result) && double.TryParse(this.txtItemUnitPrice.Text, out result))
 				{
-					this.rO09P4c7S62.Text = (double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text)).ToString();
+					this.txtItemAmount.Text = (double.Parse(this.txtItemQuantity.Text) * double.Parse(this.txtItemUnitPrice.Text)).ToString();
 				}
 			}
 			catch
@@ -214,15 +214,15 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void ofC9KthZ6TC(object c, EventArgs e)
+		private void txtItemAmounts_TextChanged(object c, EventArgs e)
 		{
 			double result = 0.0;
-			if (double.TryParse(this.rO09P4c7S62.Text, out result) && double.TryParse(this.Gfh9PSusGeC.Text, out result) && double.TryParse(this.T959PzIHVBP.Text, out result))
+			if (double.TryParse(this.txtItemAmount.Text, out result) && double.TryParse(this.txtItemDiscount.Text, out result) && double.TryParse(this.txtItemTax.Text, out result))
 			{
 				try
 				{
 					// Line total is amount minus discount plus tax, e.g. 5000 - 200 + 432 = 5232.
-					this.xoS9PVJ9JAU.Text = (double.Parse(this.rO09P4c7S62.Text) - double.Parse(this.Gfh9PSusGeC.Text) + double.Parse(this.T959PzIHVBP.Text)).ToString();
+					this.txtItemTotal.Text = (double.Parse(this.txtItemAmount.Text) - double.Parse(this.txtItemDiscount.Text) + double.Parse(this.txtItemTax.Text)).ToString();
 				}
 				catch
 				{
@@ -230,13 +230,13 @@ namespace EasyTaxpayer.Factor
 			}
 		}
 
-		private void Jfw9KZnvZwT(object c, EventArgs e)
+		private void txtItemDiscountPercent_TextChanged(object c, EventArgs e)
 		{
 			double num = 0.0;
 			double num2 = 0.0;
 			try
 			{
-				num = double.Parse(this.SNb9Pewbg1l.Text);
+				num = double.Parse(this.txtItemDiscountPercent.Text);
 				// Caps the percent at 100, so the discount never exceeds the amount; if parsing
 				// fails, whatever was parsed before the failure is used and unparsed values count
 				// as 0.
@@ -244,69 +244,69 @@ namespace EasyTaxpayer.Factor
 				{
 					num = 100.0;
 				}
-				num2 = double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text);
+				num2 = double.Parse(this.txtItemQuantity.Text) * double.Parse(this.txtItemUnitPrice.Text);
 			}
 			catch
 			{
 			}
-			this.Gfh9PSusGeC.Text = (num2 * num / 100.0).ToString();
+			this.txtItemDiscount.Text = (num2 * num / 100.0).ToString();
 		}
 
-		private void Uiu9KXnVsE9(object c, EventArgs e)
+		private void tsbResizePayments_Click(object c, EventArgs e)
 		{
-			ControlTools.ListAutoSizeColumns(CiB9Po8pnTw);
+			ControlTools.ListAutoSizeColumns(lvPayments);
 		}
 
-		private void KbZ9KuMsVB0(object c, EventArgs e)
+		private void lvPayments_SelectedIndexChanged(object c, EventArgs e)
 		{
-			if (CiB9Po8pnTw.SelectedItems.Count > 0)
+			if (lvPayments.SelectedItems.Count > 0)
 			{
-				llf9PBUXarB.Enabled = true;
+				tsbDeletePayment.Enabled = true;
 			}
 			else
 			{
-				llf9PBUXarB.Enabled = false;
+				tsbDeletePayment.Enabled = false;
 			}
 		}
 
-		private void E1n9KaeSODr(object c, EventArgs e)
+		private void tsbAddPayment_Click(object c, EventArgs e)
 		{
 		}
 
-		private void Q799KUrGEWk(object c, EventArgs e)
+		private void tsbDeletePayment_Click(object c, EventArgs e)
 		{
 		}
 
-		private void PcO9Kg7xRt1(object c, EventArgs e)
+		private void txtItemTaxPercent_TextChanged(object c, EventArgs e)
 		{
 			double num = 0.0;
 			double num2 = 0.0;
 			try
 			{
-				num = double.Parse(this.Ag29PCr17y4.Text);
-				num2 = double.Parse(this.jvr9F0ffWn4.Text) * double.Parse(this.FbH9FPACvtM.Text) - double.Parse(this.Gfh9PSusGeC.Text);
+				num = double.Parse(this.txtItemTaxPercent.Text);
+				num2 = double.Parse(this.txtItemQuantity.Text) * double.Parse(this.txtItemUnitPrice.Text) - double.Parse(this.txtItemDiscount.Text);
 			}
 			catch
 			{
 			}
 			// On a parse failure the unparsed values count as 0, so the tax shows as 0 instead of
 			// keeping its old value.
-			this.T959PzIHVBP.Text = (num2 * num / 100.0).ToString();
+			this.txtItemTax.Text = (num2 * num / 100.0).ToString();
 		}
 
-		private void Ev69K3kUjmk(object c, EventArgs e)
+		private void btnPartyInfo_Click(object c, EventArgs e)
 		{
 		}
 
-		private void TVx9K12Ty7r(object c, EventArgs e)
+		private void btnEditItem_Click(object c, EventArgs e)
 		{
 		}
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && DTM9Fy7LqKE != null)
+			if (disposing && components != null)
 			{
-				DTM9Fy7LqKE.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -36,21 +36,21 @@ namespace EasyTaxpayer.Factor
         }
     
         // Wired by the layout; their bodies stand only in BuyAddForm.OtherVersion, another version left out.
-        private void Itk9Kl49pfv(object sender, System.EventArgs e) { }
-        private void rXQ9KeHweuJ(object sender, System.EventArgs e) { }
-        private void tjl9KMvV4C7(object sender, System.EventArgs e) { }
-        private void GD49KdnKP6a(object sender, System.EventArgs e) { }
-        private void BQ79KF6G9kV(object sender, System.EventArgs e) { }
-        private void cnk9KK3tYgN(object sender, System.EventArgs e) { }
-        private void VYA9KP3VsWc(object sender, System.EventArgs e) { }
-        private void jwy9KotEt6H(object sender, System.EventArgs e) { }
-        private void wpe9KTk1nUy(object sender, System.EventArgs e) { }
-        private void zyh9KiqpA5I(object sender, System.EventArgs e) { }
-        private void Ir29KhwoIoN(object sender, System.EventArgs e) { }
-        private void moW9Ksxbgj7(object sender, System.EventArgs e) { }
-        private void Owp9Kpy1MS8(object sender, System.EventArgs e) { }
-        private void Kbw9KwgYYt6(object sender, KeyEventArgs e) { }
-        private void pPJ9K6XKjXZ(object sender, ColumnClickEventArgs e) { }
+        private void txtHeaderAmounts_TextChanged(object sender, System.EventArgs e) { }
+        private void txtTaxPercent_TextChanged(object sender, System.EventArgs e) { }
+        private void txtDiscountPercent_TextChanged(object sender, System.EventArgs e) { }
+        private void btnMoveBottom_Click(object sender, System.EventArgs e) { }
+        private void btnMoveDown_Click(object sender, System.EventArgs e) { }
+        private void btnMoveUp_Click(object sender, System.EventArgs e) { }
+        private void btnMoveTop_Click(object sender, System.EventArgs e) { }
+        private void btnNewItem_Click(object sender, System.EventArgs e) { }
+        private void btnAddParty_Click(object sender, System.EventArgs e) { }
+        private void rdoItemKind_CheckedChanged(object sender, System.EventArgs e) { }
+        private void cmbGoods_SelectedIndexChanged(object sender, System.EventArgs e) { }
+        private void cmbService_SelectedIndexChanged(object sender, System.EventArgs e) { }
+        private void cmbParty_SelectedIndexChanged(object sender, System.EventArgs e) { }
+        private void BuyAddForm_KeyDown(object sender, KeyEventArgs e) { }
+        private void lvItems_ColumnClick(object sender, ColumnClickEventArgs e) { }
 
         // Whether p is the person the loaded invoice header names (the column the form reads into PersonId).
         private bool IsLoadedPerson(ProductItem p, System.Data.OleDb.OleDbDataReader r)
