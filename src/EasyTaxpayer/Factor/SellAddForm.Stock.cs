@@ -28,9 +28,9 @@ namespace EasyTaxpayer.Factor
 					bool noStoredItems = true;
 					for (int i = 0; i < itemsListView.Items.Count; i++)
 					{
-						cz match = new cz();
-						match.a839v3ojO8j = int.Parse(itemsListView.Items[i].Tag.ToString());
-						if (ProductList.Find(match.wG69vgRxaIt).IsNull > 0)
+						CreateExitMatch match = new CreateExitMatch();
+						match.ProductId = int.Parse(itemsListView.Items[i].Tag.ToString());
+						if (ProductList.Find(match.MatchesProductId).IsNull > 0)
 						{
 							noStoredItems = false;
 							break;
@@ -79,11 +79,11 @@ namespace EasyTaxpayer.Factor
 						}
 						for (int j = 0; j < itemsListView.Items.Count; j++)
 						{
-							da rowMatch = new da();
-							rowMatch.QAm9v86axPv = int.Parse(itemsListView.Items[j].Tag.ToString());
+							CreateExitRowMatch rowMatch = new CreateExitRowMatch();
+							rowMatch.ProductId = int.Parse(itemsListView.Items[j].Tag.ToString());
 							// Only list items whose match in AXW9q2IiiUy has a nonzero CJI9verEsab
 							// get a stock-exit row; the rest are skipped without advancing rowId.
-							if (ProductList.Find(rowMatch.jME9vpXiub8).IsNull != 0)
+							if (ProductList.Find(rowMatch.MatchesProductId).IsNull != 0)
 							{
 								// Row ids continue from the value read just above, or from 0 when
 								// that read fails, so the first inserted row gets that value plus
@@ -126,9 +126,9 @@ namespace EasyTaxpayer.Factor
 					bool noStoredItems = true;
 					for (int i = 0; i < itemsListView.Items.Count; i++)
 					{
-						db match = new db();
-						match.Qm59vGOhUsV = int.Parse(itemsListView.Items[i].Tag.ToString());
-						if (ProductList.Find(match.OgT9vNUQTRI).IsNull > 0)
+						UpdateExitMatch match = new UpdateExitMatch();
+						match.ProductId = int.Parse(itemsListView.Items[i].Tag.ToString());
+						if (ProductList.Find(match.MatchesProductId).IsNull > 0)
 						{
 							noStoredItems = false;
 							break;
@@ -212,9 +212,9 @@ namespace EasyTaxpayer.Factor
 						}
 						for (int j = 0; j < itemsListView.Items.Count; j++)
 						{
-							dc rowMatch = new dc();
-							rowMatch.RP59vR4fb1V = int.Parse(itemsListView.Items[j].Tag.ToString());
-							if (ProductList.Find(rowMatch.Xnn9vvxgaCI).IsNull != 0)
+							UpdateExitRowMatch rowMatch = new UpdateExitRowMatch();
+							rowMatch.ProductId = int.Parse(itemsListView.Items[j].Tag.ToString());
+							if (ProductList.Find(rowMatch.MatchesProductId).IsNull != 0)
 							{
 								rowId++;
 								query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(412483290)) ^ -412977926);

@@ -59,15 +59,15 @@ public override string ToString() {
 		}
 	
 		// The lookup objects the stock-exit and load code builds: each matches a product by id.
-		private class cx
+		private class ReaderMatchClosure
 		{
-			public OleDbDataReader pdm9v6taNAr;
-			public bool ls59v1POCOs(ProductCombo p) { return p.idProduct.ToString() == pdm9v6taNAr["TList1_Code"].ToString(); }
+			public OleDbDataReader Reader;
+			public bool MatchesReaderProduct(ProductCombo p) { return p.idProduct.ToString() == Reader["TList1_Code"].ToString(); }
 		}
-		private class cz { public int a839v3ojO8j; public bool wG69vgRxaIt(ProductCombo p) { return p.idProduct == a839v3ojO8j; } }
-		private class da { public int QAm9v86axPv; public bool jME9vpXiub8(ProductCombo p) { return p.idProduct == QAm9v86axPv; } }
-		private class db { public int Qm59vGOhUsV; public bool OgT9vNUQTRI(ProductCombo p) { return p.idProduct == Qm59vGOhUsV; } }
-		private class dc { public int RP59vR4fb1V; public bool Xnn9vvxgaCI(ProductCombo p) { return p.idProduct == RP59vR4fb1V; } }
+		private class CreateExitMatch { public int ProductId; public bool MatchesProductId(ProductCombo p) { return p.idProduct == ProductId; } }
+		private class CreateExitRowMatch { public int ProductId; public bool MatchesProductId(ProductCombo p) { return p.idProduct == ProductId; } }
+		private class UpdateExitMatch { public int ProductId; public bool MatchesProductId(ProductCombo p) { return p.idProduct == ProductId; } }
+		private class UpdateExitRowMatch { public int ProductId; public bool MatchesProductId(ProductCombo p) { return p.idProduct == ProductId; } }
 
 		// The code without its last n characters, as a price barcode carries it.
 		private static string CutEnd(string code, int n) { return code.Length > n ? code.Substring(0, code.Length - n) : ""; }
