@@ -90,7 +90,7 @@ namespace EasyTaxpayer.Factor
             }
         }
 
-        private void SelectFoundProduct(object c, EventArgs e) {cmbGoods.SelectedItem =      ProductList.Find(UKL9oMa2bNl);
+        private void SelectFoundProduct(object c, EventArgs e) {cmbGoods.SelectedItem =      ProductList.Find(IsGoodsNameMatch);
         }
 
         private void btnAddParty_Click(object c, EventArgs e) {
@@ -337,11 +337,11 @@ namespace EasyTaxpayer.Factor
             // A return made only of products with tax group 0 posts nothing.
             bool noTaxedProducts = true;
             for (int i = 0; i < lvItems.Items.Count; i++) {
-                var matcher = new cm();
+                var matcher = new StoreOutMatch();
                 // Each row's Tag holds the product id, and that id is used to find the product in
                 // wIg9oqT7NYm.
-                matcher.Do89G6RqZKh = int.Parse(lvItems.Items[i].Tag.ToString());
-                if (ProductList.Find(new Predicate<ProductRow>(matcher.dGv9G13luVV)).Quantity > 0) {
+                matcher.ProductId = int.Parse(lvItems.Items[i].Tag.ToString());
+                if (ProductList.Find(new Predicate<ProductRow>(matcher.MatchesProductId)).Quantity > 0) {
                     noTaxedProducts = false;
                     break;
                 }
@@ -393,11 +393,11 @@ namespace EasyTaxpayer.Factor
             }
 
             for (int i = 0; i < lvItems.Items.Count; i++) {
-                var matcher = new cn();
-                matcher.k499GFpHZeX = int.Parse(lvItems.Items[i].Tag.ToString());
+                var matcher = new StoreOutRowMatch();
+                matcher.ProductId = int.Parse(lvItems.Items[i].Tag.ToString());
                 // Only rows whose product has a nonzero tax group become lines of the output
                 // record, so skipped rows leave no gap in the numbering.
-                if (ProductList.Find(new Predicate<ProductRow>(matcher.MyP9GKtAggv)).Quantity != 0) {
+                if (ProductList.Find(new Predicate<ProductRow>(matcher.MatchesProductId)).Quantity != 0) {
                     index++;
                     strSql = "SU5TRVJUIElOVE8gRmFjdG9yX0JhY2tQcm9kdWN0KEZhY3Rvcl9CYWNrSWQsRm5vLCBPcmRlckluZGV4LCBQcm9kdWN0X0lkLCBQcm9kdWN0X05hbWUsIFByb2R1Y3RfVW5pdCwgUHJvZHVjdF9Db3VudCwgUHJvZHVjdF9Vbml0UHJpY2UsIFByb2R1Y3RfUHJpY2VUYXhJbmNsdWRlZCwgUHJvZHVjdF9OZXRQcmljZSwgUHJvZHVjdF9NYW5hZ2VtZW50RmVlcyk=";
                     var productCommand = new OleDbCommand(strSql, DataAccess.Connection);

@@ -38,11 +38,11 @@ namespace EasyTaxpayer.Factor
         }
     
         // The lookup objects the stock code builds: each matches a product by id.
-        private class cm { public int Do89G6RqZKh; public bool dGv9G13luVV(ProductRow p) { return p.ProductId == Do89G6RqZKh; } }
-        private class cn { public int k499GFpHZeX; public bool MyP9GKtAggv(ProductRow p) { return p.ProductId == k499GFpHZeX; } }
+        private class StoreOutMatch { public int ProductId; public bool MatchesProductId(ProductRow p) { return p.ProductId == ProductId; } }
+        private class StoreOutRowMatch { public int ProductId; public bool MatchesProductId(ProductRow p) { return p.ProductId == ProductId; } }
 
         // The product whose name is the text typed in the goods box.
-        private bool UKL9oMa2bNl(ProductRow p) { return p.Name == cmbGoods.Text; }
+        private bool IsGoodsNameMatch(ProductRow p) { return p.Name == cmbGoods.Text; }
 
         // Wired by the layout; no body for them stands anywhere in src.
         private void tsbAddPayment_Click(object sender, System.EventArgs e) { }
