@@ -253,10 +253,10 @@ namespace EasyTaxpayer.Factor
             if (this.FormType == DocTypes.PreSellFactor) { return; }
             if (Program.Software == Constants.Softwares.AccountingPlus || Program.Software == Constants.Softwares.AS)
             {
-                // If Gs29TXNPBoo matches none of the cases, mainTable stays empty and the SQL
+                // If StockDocumentKind matches none of the cases, mainTable stays empty and the SQL
                 // below has no table name.
                 string mainTable = "";
-                switch (Gs29TXNPBoo)
+                switch (StockDocumentKind)
                 {
                     case "出库单号": mainTable = "出库记录"; break;
                     case "入库单号": mainTable = "入库记录"; break;
@@ -296,7 +296,7 @@ namespace EasyTaxpayer.Factor
             string o1sq = StringTable.Get(821390274 ^ 821380012);
             for (var pqA = 0; pqA < lvResults.SelectedItems.Count; pqA++)
             {
-                o1sq = o1sq + Gs29TXNPBoo + StringTable.Get(unchecked(-(412483290)) ^ -412559250) +
+                o1sq = o1sq + StockDocumentKind + StringTable.Get(unchecked(-(412483290)) ^ -412559250) +
                     lvResults.SelectedItems[pqA].Tag?.ToString() + StringTable.Get(-644059427 ^ 1061617128 ^ -422023621);
             }
             // This drops the last three characters, which is the separator added after the final
@@ -304,7 +304,7 @@ namespace EasyTaxpayer.Factor
             o1sq = o1sq.Substring(0, o1sq.Length - 3);
 
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand(StringTable.Get(-1024794260 ^ -1025351792) + Gs29TXNPBoo + StringTable.Get(113631615 ^ 114106641) + Gs29TXNPBoo + StringTable.Get(-1205666649 ^ -1205191463) + Gs29TXNPBoo + StringTable.Get(~-1878791230 ^ 1878316205) + Gs29TXNPBoo + StringTable.Get(87703860 ^ 87196048) + Gs29TXNPBoo + StringTable.Get(1325540525 >> 3 ^ 166233365) + Gs29TXNPBoo + StringTable.Get(~-1943681907 ^ 1943206578) + o1sq, DataAccess.Connection);
+            OleDbCommand cmd = new OleDbCommand(StringTable.Get(-1024794260 ^ -1025351792) + StockDocumentKind + StringTable.Get(113631615 ^ 114106641) + StockDocumentKind + StringTable.Get(-1205666649 ^ -1205191463) + StockDocumentKind + StringTable.Get(~-1878791230 ^ 1878316205) + StockDocumentKind + StringTable.Get(87703860 ^ 87196048) + StockDocumentKind + StringTable.Get(1325540525 >> 3 ^ 166233365) + StockDocumentKind + StringTable.Get(~-1943681907 ^ 1943206578) + o1sq, DataAccess.Connection);
             OleDbDataReader rdr = cmd.ExecuteReader();
             while (rdr.Read())
             {
@@ -320,10 +320,10 @@ namespace EasyTaxpayer.Factor
                     msg = msg.Replace(StringTable.Get(-790525756 >> 1 ^ -395079268), rdr[StringTable.Get(1498465706 ^ 1498649530)].ToString());
                     msg = msg.Replace(StringTable.Get(87703860 ^ 87627566), rdr[StringTable.Get(unchecked(-(31300725)) ^ -31449733)].ToString());
                     msg = msg.Replace(StringTable.Get(-735261332 ^ -735077564), rdr[StringTable.Get(1950927088 ^ 1951053816)].ToString());
-                    msg = msg.Replace(StringTable.Get(unchecked(-(31300725)) ^ -31377981), PersianConvert.ToPersianDateString((DateTime)rdr[Gs29TXNPBoo + StringTable.Get(-2114272913 >> 1 ^ -1056966911)]));
-                    msg = msg.Replace(StringTable.Get(1454333678 << 2 ^ 1522413014), Utils.ToNumberString(Numeral.ToDouble(rdr[Gs29TXNPBoo + StringTable.Get(-1661614910 ^ -1661526622)].ToString()), true));
-                    msg = msg.Replace(StringTable.Get(589613812 ^ 589798496), rdr[Gs29TXNPBoo + StringTable.Get(1126625654 ^ 1126459088)].ToString());
-                    msg = msg.Replace(StringTable.Get(2084580326 ^ 2084797738), rdr[Gs29TXNPBoo + StringTable.Get(-954538416 ^ -955090138)].ToString());
+                    msg = msg.Replace(StringTable.Get(unchecked(-(31300725)) ^ -31377981), PersianConvert.ToPersianDateString((DateTime)rdr[StockDocumentKind + StringTable.Get(-2114272913 >> 1 ^ -1056966911)]));
+                    msg = msg.Replace(StringTable.Get(1454333678 << 2 ^ 1522413014), Utils.ToNumberString(Numeral.ToDouble(rdr[StockDocumentKind + StringTable.Get(-1661614910 ^ -1661526622)].ToString()), true));
+                    msg = msg.Replace(StringTable.Get(589613812 ^ 589798496), rdr[StockDocumentKind + StringTable.Get(1126625654 ^ 1126459088)].ToString());
+                    msg = msg.Replace(StringTable.Get(2084580326 ^ 2084797738), rdr[StockDocumentKind + StringTable.Get(-954538416 ^ -955090138)].ToString());
                     msg = msg.Replace(StringTable.Get(-1284161274 ^ -57267601 ^ 1340095903), PersianConvert.ToPersianDateString(DateTime.Today));
 
                     if (FormType == DocTypes.SellFactor)

@@ -199,8 +199,8 @@ namespace EasyTaxpayer.Factor
                 {
                     int RowId = (int)lvResults.SelectedItems[i].Tag;
                     删除库存记录(RowId);
-                    DataAccess.setCommand("DELETE FROM EasyFactor WHERE FactorType='PreSell' AND TRowId=" + Gs29TXNPBoo + "" + Gs29TXNPBoo + "" + RowId.ToString());
-                    DataAccess.setCommand("" + Gs29TXNPBoo + "" + Gs29TXNPBoo + "" + RowId.ToString());
+                    DataAccess.setCommand("DELETE FROM EasyFactor WHERE FactorType='PreSell' AND TRowId=" + StockDocumentKind + "" + StockDocumentKind + "" + RowId.ToString());
+                    DataAccess.setCommand("" + StockDocumentKind + "" + StockDocumentKind + "" + RowId.ToString());
                     if (Program.Software != Constants.Softwares.Factor)
                     {
                         if (FormType == DocTypes.SellFactor)

@@ -74,7 +74,7 @@ namespace EasyTaxpayer.Factor
         private string RemoteAccessName = Constants.Rights.Factor;
         private List<SMSMessage> MessageList = new List<SMSMessage>();
         private double ListTotal = 0d;
-        private string Gs29TXNPBoo = "";
+        private string StockDocumentKind = "";
         private string DocType => FormType.ToString();
 
         public FactorListForm(DocTypes fm)
