@@ -369,7 +369,7 @@ namespace EasyTaxpayer.Factor
         /// gives 540, and 540 at 9 percent gives 48.6. If a parse fails, the values parsed so far
         /// are kept and the rest stay 0.
         /// </summary>
-        private void SIl9iJYG07n(object sender, EventArgs e)
+        private void txtSLKDD_TextChanged(object sender, EventArgs e)
         {
             double percent = 0.0;
             double num = 0.0;
