@@ -49,12 +49,12 @@ namespace EasyTaxpayer.Factor
 
         private void cmbGoods_SelectedIndexChanged(object c, EventArgs e) {
 			
-            // When nothing is selected the index is -1, and wIg9oqT7NYm must not be read with it.
+            // When nothing is selected the index is -1, and ProductList must not be read with it.
             if (cmbGoods.SelectedIndex < 0) {
                 return;
             }
 
-            // wIg9oqT7NYm and the combo items are kept in the same order, so the combo's
+            // ProductList and the combo items are kept in the same order, so the combo's
             // SelectedIndex also indexes the product list.
             double             unitPrice =  ProductList[cmbGoods.SelectedIndex].Price;
             double discount =   ProductList[cmbGoods.SelectedIndex].Discount;
@@ -108,8 +108,8 @@ namespace EasyTaxpayer.Factor
                     ref var name = ref person.  Name;
                     name =  name + " " + reader[20].ToString();
                 }
-                // The person is appended to both KhP9oPounfm and the combo, which keeps the two in
-                // the same order. SelectedIndex is later used to index KhP9oPounfm.
+                // The person is appended to both PersonList and the combo, which keeps the two in
+                // the same order. SelectedIndex is later used to index PersonList.
                 PersonList.Add(     person);
                 cmbParty.Items.Add(person);
                 cmbParty.Text =  person.Name;
@@ -339,7 +339,7 @@ namespace EasyTaxpayer.Factor
             for (int i = 0; i < lvItems.Items.Count; i++) {
                 var matcher = new StoreOutMatch();
                 // Each row's Tag holds the product id, and that id is used to find the product in
-                // wIg9oqT7NYm.
+                // ProductList.
                 matcher.ProductId = int.Parse(lvItems.Items[i].Tag.ToString());
                 if (ProductList.Find(new Predicate<ProductRow>(matcher.MatchesProductId)).Quantity > 0) {
                     noTaxedProducts = false;

@@ -178,7 +178,7 @@ namespace EasyTaxpayer.Factor
                     e.ValidateOK = false;
                     return;
                 }
-                // EeL91HSckmf is parsed without a check, so this assumes the amount field always
+                // txtItemAmount is parsed without a check, so this assumes the amount field always
                 // holds a number.
                 if (Double.Parse(txtItemDiscount.Text) > Double.Parse(txtItemAmount.Text))
                 {
@@ -293,7 +293,7 @@ namespace EasyTaxpayer.Factor
             // rather than summed from the list, so every change to column 8 has to update it too.
             _totalAmount += Double.Parse(txtItemTotal.Text);
             txtTotal.Text = _totalAmount.ToString();
-            // Payable = total − l1691JxHdkp + wI091npRTNC. Example: 100 − 10 + 5 = 95.
+            // Payable = total − txtDiscount + txtTax. Example: 100 − 10 + 5 = 95.
             _totalTax = _totalAmount - Double.Parse(txtDiscount.Text) + Double.Parse(txtTax.Text);
             txtPayable.Text = _totalTax.ToString();
             // Clearing the fields and resetting the defaults happens after all values have been

@@ -116,7 +116,7 @@ namespace EasyTaxpayer.Factor
 
                 cmd.ExecuteNonQuery();
 
-                // From here on lwB9olPxJjj holds the new invoice number, so the item lines
+                // From here on _id holds the new invoice number, so the item lines
                 // inserted below are tied to the invoice that was just created.
                 _id = iNumber;
 
@@ -291,7 +291,7 @@ namespace EasyTaxpayer.Factor
                 }
 
                 // The customer text must match an item in the list, because saving indexes
-                // KhP9oPounfm by SelectedIndex.
+                // PersonList by SelectedIndex.
                 if(cmbParty.SelectedIndex == -1) {
                     e.ErrorString = StringTable.Get(589613812 ^ 589358512);
                     e.ValidateOK = false;
@@ -324,7 +324,7 @@ namespace EasyTaxpayer.Factor
                     return;
                 }
 
-                // The unit price must not exceed the limit held in XXL9oBoc3LW.
+                // The unit price must not exceed the limit held in _totalAmount.
                 if (double.Parse(txtDiscount.Text) > _totalAmount) {
                     e.ErrorString = StringTable.Get(2136201073 ^ 2136201999);
                     e.ValidateOK = false;

@@ -26,8 +26,8 @@ namespace EasyTaxpayer.Factor
 			{
 				return;
 			}
-			// The flag stays true only when every listed item has zero quantity in wIg9oqT7NYm. A
-			// list tag with no match in wIg9oqT7NYm makes Find return null and throws.
+			// The flag stays true only when every listed item has zero quantity in ProductList. A
+			// list tag with no match in ProductList makes Find return null and throws.
 			bool flag = true;
 			for (int i = 0; i < lvItems.Items.Count; i++)
 			{
@@ -140,7 +140,7 @@ namespace EasyTaxpayer.Factor
 
 		private void BackAddForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing with a zero lwB9olPxJjj and a non-empty list asks for confirmation.
+			// Closing with a zero _id and a non-empty list asks for confirmation.
 			// Answering No keeps the form open.
 			if (_id == 0 && lvItems.Items.Count > 0 && MessageBoxFa.Show("User exit after not saving the data. Is it true ?", "warning", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
 			{
@@ -297,7 +297,7 @@ namespace EasyTaxpayer.Factor
 
 		protected override void Dispose(bool disposing)
 		{
-			// lAP9otDIsej is disposed only on explicit disposal, before the base form releases its
+			// components is disposed only on explicit disposal, before the base form releases its
 			// own resources.
 			if (disposing && components != null)
 			{

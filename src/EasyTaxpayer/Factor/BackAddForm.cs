@@ -169,7 +169,7 @@ namespace EasyTaxpayer.Factor
                     dff.Price = Numeral.ToDouble(myDataReader["EachBuyPrice"].ToString());
                     OrgItemList.Add(dff);
 
-                    // The total is accumulated onto whatever XXL9oBoc3LW already holds. It is not
+                    // The total is accumulated onto whatever _totalAmount already holds. It is not
                     // reset here, so it is correct only if it starts at zero.
                     _totalAmount += ((num1 * num2) - num3 + num4);
                 }
@@ -184,7 +184,7 @@ namespace EasyTaxpayer.Factor
             }
             else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
-                // KLq9od1AJFG is filled above under the same product check, so index 0 exists only
+                // StoreList is filled above under the same product check, so index 0 exists only
                 // if at least one active store was read. Otherwise this throws. The same holds for
                 // SelectedIndex = 0 in the store block above.
                 if (StoreList[0].ProductId != 0)

@@ -146,7 +146,7 @@ namespace EasyTaxpayer.Factor
 					command.Parameters.AddWithValue(EncodedStrings.Get(unchecked(-(-1784319248)) ^ 1783865336), (object)FactorId);
 					command.ExecuteNonQuery();
 					// Runs after the header update and before the line items are reinserted, with
-					// the id appended directly to the SQL text; RBp9FOGN0RM is an int, so only
+					// the id appended directly to the SQL text; FactorId is an int, so only
 					// digits are appended.
 					DataAccess.setCommand(EncodedStrings.Get(2036036656 ^ 2035444772) + FactorId.ToString());
 					SaveStoreEntry();
@@ -172,7 +172,7 @@ namespace EasyTaxpayer.Factor
 					sql = EncodedStrings.Get(398983036 ^ 399435708);
 					command = new OleDbCommand(sql, DataAccess.Connection);
 					command.Parameters.AddWithValue(EncodedStrings.Get(-644059427 ^ 1061617128 ^ -422344249), (object)detailId);
-					// Every row is tied to the header through RBp9FOGN0RM, which by this point
+					// Every row is tied to the header through FactorId, which by this point
 					// holds the inserted or edited invoice id.
 					command.Parameters.AddWithValue(EncodedStrings.Get(-670686362 ^ -670092914), (object)FactorId);
 					// The row Tag must hold an integer string; a null Tag or non-numeric text

@@ -24,7 +24,7 @@ namespace EasyTaxpayer.Factor
 			}
 			if (DisplayData.AutoStore == 2)
 			{
-				// flag stays true only when every listed line maps to an item whose eWL9GgX2aja is
+				// flag stays true only when every listed line maps to an item whose Count is
 				// zero or less; the first positive one clears it.
 				bool flag = true;
 				for (int i = 0; i < lvItems.Items.Count; i++)
@@ -63,7 +63,7 @@ namespace EasyTaxpayer.Factor
 				int num2 = (int)OleDbFa.GetValue(cmdText);
 				cmdText = Constants.SqlPatterns.GetMaxCode;
 				string text = (string)OleDbFa.GetValue(cmdText);
-				// num is 0 when no entry was found for branch RBp9FOGN0RM: insert a new header;
+				// num is 0 when no entry was found for branch FactorId: insert a new header;
 				// otherwise update the existing one.
 				if (num == 0)
 				{
@@ -122,7 +122,7 @@ namespace EasyTaxpayer.Factor
 				for (int j = 0; j < lvItems.Items.Count; j++)
 				{
 					// The test here is != 0, while the test above is > 0; items with a negative
-					// eWL9GgX2aja are skipped by the first test but get a detail row here.
+					// Count are skipped by the first test but get a detail row here.
 					if (ProductList.Find((ProductItem x) => x.Id == int.Parse(lvItems.Items[j].Tag.ToString())).Count != 0)
 					{
 						// Incremented per written row only, so codes stay consecutive, e.g.
@@ -148,7 +148,7 @@ namespace EasyTaxpayer.Factor
 
 		private void BuyAddForm_FormClosing(object c, FormClosingEventArgs e)
 		{
-			// Asks only for a form with RBp9FOGN0RM equal to 0 and at least one line; answering No
+			// Asks only for a form with FactorId equal to 0 and at least one line; answering No
 			// keeps the form open.
 			if (FactorId == 0 && lvItems.Items.Count > 0 && MessageBoxFa.Show("اطلاعات وارد شده قبل از پایان شدن ذخیره نخواهد شد." + Environment.NewLine + "آیا مایل به خروج از این برنامه هستید؟" + Environment.NewLine + "(در صورت انتخاب گزینه خیر اطلاعات وارد شده حفظ خواهد شد)", Constants.FarsiTitle, MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
 			{
@@ -175,7 +175,7 @@ namespace EasyTaxpayer.Factor
 				{
 					this.txtItemDiscountPercent.Text = "0";
 					// Typing a new quantity resets the discount percent to 0 and sets the discount
-					// to quantity times the selected item's nTt9GaZaIpO.
+					// to quantity times the selected item's BuyPrice.
 					this.txtItemDiscount.Text = (double.Parse(this.txtItemQuantity.Text) * this.ProductList[this.cmbGoods.SelectedIndex].BuyPrice).ToString();
 				}
 				catch

@@ -100,7 +100,7 @@ namespace EasyTaxpayer.Factor
                         this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsBarcodeMatch2));
                         this.unitPriceNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].UnitPrice.ToString();
                         double TryD;
-                        // The discount is quantity times IY99psHU9c6. If the quantity text does
+                        // The discount is quantity times Amount. If the quantity text does
                         // not parse, the discount field is left as it was.
                         if (double.TryParse(this.sourceTaxablePriceNumberBox1.Text, out TryD))
                         {
@@ -184,7 +184,7 @@ namespace EasyTaxpayer.Factor
                     e.ValidateOK = false;
                     return;
                 }
-                // This value may not exceed VNT9WljNmmT. The comparison parses VNT9WljNmmT
+                // This value may not exceed itemTotalNumberBox. The comparison parses itemTotalNumberBox
                 // directly, so it must already hold a number here.
                 if (double.Parse(this.itemDiscountNumberBox.Text) > double.Parse(this.itemTotalNumberBox.Text))
                 {
@@ -227,8 +227,8 @@ namespace EasyTaxpayer.Factor
                 if (this.invoiceItemListView.Items.Count > 1)
                 {
                     this.btnMoveDown.Enabled = this.btnMoveLast.Enabled = this.btnMoveUp.Enabled = this.btnMoveFirst.Enabled = true;
-                    // On the first row, Hft9WSw3koF and trB9WYVrp5L are disabled. On the last row,
-                    // myE9WbShsWm and knh9W4pUTgs are disabled. A middle row keeps all four
+                    // On the first row, btnMoveUp and btnMoveFirst are disabled. On the last row,
+                    // btnMoveDown and btnMoveLast are disabled. A middle row keeps all four
                     // enabled.
                     if (this.invoiceItemListView.SelectedItems[0].Index == 0)
                     {
@@ -260,7 +260,7 @@ namespace EasyTaxpayer.Factor
         {
             // Nothing is added unless every input passes Vali_Validate.
             if (this.ValidatorExtender4.Validate() == false) { return; }
-            // The stock warning only runs in mode 2 and only for products whose sZM9pM0J9x2 is
+            // The stock warning only runs in mode 2 and only for products whose UnitId is
             // above zero. The user may choose to continue anyway.
             if (ValdaLor.Code.Utils.DisplayData.ProductAmountError == 2)
             {
@@ -283,7 +283,7 @@ namespace EasyTaxpayer.Factor
                 catch { }
             }
             bool needadd = true;
-            // A line is merged only when its Tag matches the product's NSU9p4Gjhgh and its price
+            // A line is merged only when its Tag matches the product's ProductId and its price
             // column equals the entered price. The same product at a different price gets its own
             // line. Only the first matching line is updated.
             if (this.checkBox1.Checked == true)//合并相同编号且单价相同行
@@ -326,7 +326,7 @@ namespace EasyTaxpayer.Factor
             // as a new line.
             total += double.Parse(this.invoicedVATTotalValueBox.Text);
             this.totalAmountOfItemType11.Text = total.ToString();
-            // The change is the total minus C2d9VvgcvYC plus whc9VCU4LVW. For example, 100 - 30 +
+            // The change is the total minus sourceTaxablePriceNumberBox plus additionsNumberBox. For example, 100 - 30 +
             // 5 gives 75. Both fields must hold numbers or this throws.
             payable = total - double.Parse(this.sourceTaxablePriceNumberBox.Text) + double.Parse(this.additionsNumberBox.Text);
             this.totalAmountOfItemType15.Text = payable.ToString();
@@ -381,7 +381,7 @@ namespace EasyTaxpayer.Factor
                     {
                         this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsBarcodeMatch4));
                         this.unitPriceNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].UnitPrice.ToString(); ;
-                        // Unlike validation, the discount is set to IY99psHU9c6 itself, not
+                        // Unlike validation, the discount is set to Amount itself, not
                         // multiplied by the quantity.
                         this.itemDiscountNumberBox.Text = productList[this.innerPurchaseCompleteDescriptionBox1.SelectedIndex].Amount.ToString();
                     }

@@ -31,7 +31,7 @@ namespace EasyTaxpayer.Factor
                         checkMatcher.ExpectedId = int.Parse(LV1_returnPays.Items[i].Tag.ToString());
                         // Find returns null when no ReturnItem matches the row's Tag, and reading
                         // DiscMblgh then throws. Every list row needs a matching entry in
-                        // SQ49MXJLi68.
+                        // ProductList.
                         if (ProductList.Find(new Predicate<ReturnItem>(checkMatcher.MatchesExpectedId)).Quantity > 0)
                         {
                             flag = false;
@@ -87,7 +87,7 @@ namespace EasyTaxpayer.Factor
                         // AddWithValue calls must match the placeholder order in the query text.
                         oleDbCommand.Parameters.AddWithValue("@d", newDocumentId);
                         oleDbCommand.Parameters.AddWithValue("@D2", patternText);
-                        // The taxpayer comes from mhs9Mtxcb6y at the combo box's selected index. A
+                        // The taxpayer comes from PersonList at the combo box's selected index. A
                         // SelectedIndex of -1 throws here.
                         oleDbCommand.Parameters.AddWithValue("@d3", PersonList[CMB3_codeTitle.SelectedIndex].Id);
                         oleDbCommand.Parameters.AddWithValue("@d4", PersonList[CMB3_codeTitle.SelectedIndex].Description);
@@ -104,7 +104,7 @@ namespace EasyTaxpayer.Factor
                         oleDbCommand2.Parameters.AddWithValue("@d3", PersonList[CMB3_codeTitle.SelectedIndex].Id);
                         oleDbCommand2.Parameters.AddWithValue("@d4", PersonList[CMB3_codeTitle.SelectedIndex].Description);
                         oleDbCommand2.Parameters.AddWithValue("@d5", DT6_dishesTaxDt.Value);
-                        // The update binds J4l9MCwGj7p.Text where the insert binds Uq69MPsBYKa.
+                        // The update binds TXT7_desc.Text where the insert binds FactorID.
                         // The two branches do not write the same value for @d6.
                         oleDbCommand2.Parameters.AddWithValue("@d6", TXT7_desc.Text);
                         oleDbCommand2.Parameters.AddWithValue("@d7", User.CurrentUser.ID);
@@ -155,8 +155,8 @@ namespace EasyTaxpayer.Factor
 
         private void ReturnAddForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Asks only when Uq69MPsBYKa is 0 and the list has items. Answering No cancels the
-            // close. Once Uq69MPsBYKa is non-zero the form closes without asking.
+            // Asks only when FactorID is 0 and the list has items. Answering No cancels the
+            // close. Once FactorID is non-zero the form closes without asking.
             if (FactorID == 0 && LV1_returnPays.Items.Count > 0 && MessageBoxFa.Show(StringTable.Get(821390274 ^ 821889308), StringTable.Get(unchecked(-620133225 + -178137946) ^ -798269905), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
             {
                 e.Cancel = true;
@@ -182,10 +182,10 @@ namespace EasyTaxpayer.Factor
             {
                 try
                 {
-                    // This overwrites the percent box with 0.25 on every change to oTL9lWlTkVB.
-                    // Percent_TextChanged may then recompute y8Z9lCWsBAO.
+                    // This overwrites the percent box with 0.25 on every change to TXT36_vaTaxOrImposeRid.
+                    // Percent_TextChanged may then recompute TXT8_points.
                     TXT6_year.Text = "0.25";
-                    // Multiplies oTL9lWlTkVB by the selected item's DiscPercent. The parsed
+                    // Multiplies TXT36_vaTaxOrImposeRid by the selected item's DiscPercent. The parsed
                     // multiplier text is not used here. A SelectedIndex of -1 lands in the empty
                     // catch and leaves the field unchanged.
                     TXT8_points.Text = (double.Parse(TXT36_vaTaxOrImposeRid.Text) * ProductList[CMB2_payId.SelectedIndex].Discount).ToString();
@@ -332,7 +332,7 @@ namespace EasyTaxpayer.Factor
 
         protected override void Dispose(bool disposing)
         {
-            // IkS9M3ehX7w is released only on explicit disposal, never during finalization.
+            // components is released only on explicit disposal, never during finalization.
             if (disposing && components != null)
             {
                 components.Dispose();

@@ -212,7 +212,7 @@ namespace EasyTaxpayer.Factor
 
         private bool MatchesSelectedId1(ReturnItem item)
         {
-            // This needs at least one selected row in kpR9lQeCffq, or SelectedItems[0] throws, and
+            // This needs at least one selected row in LV1_returnPays, or SelectedItems[0] throws, and
             // the row's Tag text must parse as an int.
             return item.Id == int.Parse(LV1_returnPays.SelectedItems[0].Tag.ToString());
         }
@@ -224,7 +224,7 @@ namespace EasyTaxpayer.Factor
 
         private bool MatchesProductName(ReturnItem item)
         {
-            // The name must equal kTD9li1G0p3.Text exactly, including case.
+            // The name must equal CMB3_codeTitle2.Text exactly, including case.
             return item.ProductName == CMB3_codeTitle2.Text;
         }
     

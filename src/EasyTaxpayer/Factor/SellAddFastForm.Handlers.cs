@@ -28,7 +28,7 @@ namespace EasyTaxpayer.Factor
                 {
                     double DummyValue;
                     // The embedded price is applied only when the list holds an entry whose
-                    // Yfn9paoFLbe is 0 and the middle segment parses as a number; otherwise
+                    // ID is 0 and the middle segment parses as a number; otherwise
                     // nothing is selected, but the insert below still runs.
                     if (products.Exists(x => x.ID == 0) && double.TryParse(textBox1.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out DummyValue))
                     {
@@ -41,14 +41,14 @@ namespace EasyTaxpayer.Factor
                 }
                 else
                 {
-                    // Ordinary barcodes are matched first against CQP9pU3Ji4T, then against
-                    // WJO9p35AXSF; the first match found by Find wins if several entries share the
+                    // Ordinary barcodes are matched first against Name, then against
+                    // ProduceBarcode; the first match found by Find wins if several entries share the
                     // value.
                     if (products.Exists(x => x.Name == textBox1.Text))
                     {
                         productComboBox.SelectedItem = products.Find(x => x.Name == textBox1.Text);
                         // This reads by SelectedIndex, so the combo items must stay in the same
-                        // order as dN29bAcDaUM.
+                        // order as products.
                         numericTextBox3.Text = products[productComboBox.SelectedIndex].PriceOne.ToString();
                         numericTextBox5.Text = products[productComboBox.SelectedIndex].BuyDiscountRate.ToString();
                     }
@@ -125,7 +125,7 @@ namespace EasyTaxpayer.Factor
             double mTaxKind = 0;
             try
             {
-                // Tax values come from the entry with Yfn9paoFLbe 0, not from the selected row. If
+                // Tax values come from the entry with ID 0, not from the selected row. If
                 // no such entry exists, Find returns null and the empty catch leaves both values
                 // at 0.
                 mTaxType = products.Find(x => x.ID == 0).BuyDiscountRate;
@@ -229,7 +229,7 @@ namespace EasyTaxpayer.Factor
             }
             label25.Text = products[productComboBox.SelectedIndex].Unit;
             numericTextBox1.Text = string.Empty;
-            // Return points are computed only for entries with a non-zero mHj9pRc6wMT; otherwise
+            // Return points are computed only for entries with a non-zero TaxKind; otherwise
             // the field stays empty.
             if (products[productComboBox.SelectedIndex].TaxKind != 0)
             {

@@ -70,7 +70,7 @@ namespace EasyTaxpayer.Factor
                     e.ValidateOK = false;
                     return;
                 }
-                // The entered value may not exceed bm89brsujmW, the running sum that grows with
+                // The entered value may not exceed totalTax, the running sum that grows with
                 // each added line. Until lines are added, only zero or less passes.
                 if (double.Parse(this.numericTextBox11.Text) > totalTax)
                 {
@@ -110,7 +110,7 @@ namespace EasyTaxpayer.Factor
 
         /// <summary>
         /// Second validation handler, following the same rules as the first. Besides checking, the
-        /// iih9bZtdBsu branch looks up the product and fills in the dependent fields.
+        /// textBox1 branch looks up the product and fills in the dependent fields.
         /// </summary>
         private void validatorExtender2_ValidatePro(object c, ValdaLor.Controls.ValidateProEventArgs e)
         {
@@ -166,17 +166,17 @@ namespace EasyTaxpayer.Factor
                 {
                     double db;
                     // The middle segment, Substring(pre, count), must match a product's
-                    // Yfn9paoFLbe and must also parse as a double. Exists and Find use the same
+                    // ID and must also parse as a double. Exists and Find use the same
                     // predicate, so the Find below returns a match whenever this test passes.
                     if (this.products.Exists(u => u.ID == int.Parse(this.textBox1.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount))) &&
                         double.TryParse(this.textBox1.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount,
                             ValdaLor.Classes.PriceBarcodes.BarcodeCount), out db))
                     {
                         productComboBox.SelectedItem = products.Find(x => x.ID == int.Parse(textBox1.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
-                        // On the barcode path, Emm9bC3crYn receives the code segment itself, not a
+                        // On the barcode path, numericTextBox3 receives the code segment itself, not a
                         // value from the product record.
                         numericTextBox3.Text = textBox1.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
-                        // On the barcode path, hPt9SnbKCeM is always reset to zero instead of
+                        // On the barcode path, numericTextBox5 is always reset to zero instead of
                         // being computed from the amount.
                         numericTextBox5.Text = 0.ToString();
                     }
@@ -190,12 +190,12 @@ namespace EasyTaxpayer.Factor
                 }
                 else
                 {
-                    // The numeric key on Yfn9paoFLbe is tried first, and a9d text equality second.
+                    // The numeric key on ID is tried first, and a9d text equality second.
                     // Input that matches both finds its product by the numeric key.
                     if (this.products.Exists(x => x.ID == int.Parse(this.textBox1.Text)))
                     {
                         productComboBox.SelectedItem = products.Find(x => x.ID == int.Parse(textBox1.Text));
-                        // Indexing dN29bAcDaUM by the combo's SelectedIndex relies on the combo
+                        // Indexing products by the combo's SelectedIndex relies on the combo
                         // items being in the same order as that list.
                         numericTextBox3.Text = products[productComboBox.SelectedIndex].PriceOne.ToString();
                         double db;
@@ -277,7 +277,7 @@ namespace EasyTaxpayer.Factor
                     e.ValidateOK = false;
                     return;
                 }
-                // hPt9SnbKCeM may not exceed XjQ9SE1Qa5G; for example, 120 against 100 fails.
+                // numericTextBox5 may not exceed numericTextBox4; for example, 120 against 100 fails.
                 if (double.Parse(this.numericTextBox5.Text) > double.Parse(this.numericTextBox4.Text))
                 {
                     e.ErrorString = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(0);
@@ -308,7 +308,7 @@ namespace EasyTaxpayer.Factor
         /// <summary>
         /// Keeps the buttons in step with the selection. The two edit buttons need any selected
         /// row. The four movement buttons need at least two rows. The first row disables
-        /// XSp9biCvuKN and Kpj9bYpXXVB, and the last row disables lkw9bh2Mhc2 and kEi9bs5GjU0.
+        /// toolStripButton4 and toolStripButton5, and the last row disables toolStripButton6 and toolStripButton7.
         /// </summary>
         private void itemsListView_SelectedIndexChanged(object c, System.EventArgs e)
         {
@@ -356,7 +356,7 @@ namespace EasyTaxpayer.Factor
             if (validatorExtender2.Validate())
             {
                 // The stock warning runs only when ProductAmountError is 2 and the product's
-                // mHj9pRc6wMT is positive. If the user answers No, nothing is added.
+                // TaxKind is positive. If the user answers No, nothing is added.
                 if (ValdaLor.Code.Utils.DisplayData.ProductAmountError == 2)
                 {
                     // Any parse or index failure inside the stock check is swallowed, so the line
@@ -377,8 +377,8 @@ namespace EasyTaxpayer.Factor
                     catch { }
                 }
                 bool addNew = true;
-                // Merging is done only when hal9beVT3M4 is checked. A row qualifies only if its
-                // Tag matches the product key and its column 4 equals Emm9bC3crYn, so the same
+                // Merging is done only when similarProductCheckBox is checked. A row qualifies only if its
+                // Tag matches the product key and its column 4 equals numericTextBox3, so the same
                 // product at a different value gets its own row. Columns 3 and 5–8 are summed into
                 // the first row that matches.
                 if (similarProductCheckBox.Checked)
@@ -436,7 +436,7 @@ namespace EasyTaxpayer.Factor
                 {
                     this.textBox6.Text = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(0);
                 }
-                // Amount due = running total − gJj9S9UnpLH + Lqa9SJr4sG9; for example, 1000 − 50 +
+                // Amount due = running total − numericTextBox11 + numericTextBox12; for example, 1000 − 50 +
                 // 20 = 970. The same figure is shown both in the label and in the window title.
                 this.totalAmount = this.totalTax - double.Parse(this.numericTextBox11.Text) + double.Parse(this.numericTextBox12.Text);
                 this.toolStripLabel1.Text = ValdaLor.Code.Utils.ToNumberStringList(totalAmount, true) + mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(0) + ValdaLor.Controls.CurrencyLabel.Currency;

@@ -10,7 +10,7 @@ namespace EasyTaxpayer.Factor
                 return;
             }
 
-            // The product id, group id, code and name all come from the entry in dN29bAcDaUM at
+            // The product id, group id, code and name all come from the entry in products at
             // the combo's selected index. The combo order and the list order must therefore stay
             // the same.
             int productId = products[productComboBox.SelectedIndex].ID;
@@ -95,8 +95,8 @@ namespace EasyTaxpayer.Factor
             bool enabled, state;
 
             // Every payment-related control is disabled first, and then only the ones that match
-            // the chosen index are enabled again. Index 1 enables w5E9Y9LGEi5, oka9SzZNlUx and
-            // qmk9Y7SpuKj; index 2 enables oka9SzZNlUx and qmk9Y7SpuKj; index 3 enables the panel
+            // the chosen index are enabled again. Index 1 enables accountComboBox, textBox4 and
+            // label22; index 2 enables textBox4 and label22; index 3 enables the panel
             // only.
             label22.Enabled = state = accountComboBox.Enabled = false;
 
@@ -214,8 +214,8 @@ namespace EasyTaxpayer.Factor
                         return;
                     }
 
-                    // The SQL text returned here is run with UPf9bJs08Mv appended, before any new
-                    // exit rows are written. The insert below also passes UPf9bJs08Mv, so this
+                    // The SQL text returned here is run with currentId appended, before any new
+                    // exit rows are written. The insert below also passes currentId, so this
                     // runs first and the new rows are not touched by it.
                     string sql = mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(113631615 ^ 114135283) + currentId.ToString();
 
@@ -256,8 +256,8 @@ namespace EasyTaxpayer.Factor
 
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1728507783 ^ 1729010391), (object)serial);
 
-                    // These two values come from the entry at iih9bZtdBsu.SelectedIndex in
-                    // qkh9b5gUbUA. Nothing here checks that index, so a value of -1 throws before
+                    // These two values come from the entry at personComboBox.SelectedIndex in
+                    // persons. Nothing here checks that index, so a value of -1 throws before
                     // the header is inserted.
                     command.Parameters.AddWithValue(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1956822186 << 1 ^ -381386000), (object)persons[personComboBox.SelectedIndex].ID);
 
@@ -294,7 +294,7 @@ namespace EasyTaxpayer.Factor
 
                         // This uses the same group id test as the earlier scan, so a row is
                         // written only for lines the earlier check counted. Each ListView item's
-                        // Tag holds the product id used to find its entry in dN29bAcDaUM.
+                        // Tag holds the product id used to find its entry in products.
                         if (products.Find(x => x.ID == productId).TaxKind != 0)
                         {
                             rowNumber++;
@@ -586,7 +586,7 @@ namespace EasyTaxpayer.Factor
 
         protected override void Dispose(bool disposing)
         {
-            // Only trF9bfl1FbR is disposed here, and only on an explicit dispose rather than from
+            // Only components is disposed here, and only on an explicit dispose rather than from
             // the finalizer.
             if (disposing && components != null)
             {

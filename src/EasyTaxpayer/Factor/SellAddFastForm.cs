@@ -335,7 +335,7 @@ namespace EasyTaxpayer.Factor
             {
                 // This block has the same edition condition as the loader above, so accounts[0]
                 // exists whenever the load above succeeded. A first account with a non-zero
-                // Yfn9paoFLbe moves the type to index 1 and shows that account's text; otherwise
+                // ID moves the type to index 1 and shows that account's text; otherwise
                 // the first item stays selected.
                 if (accounts[0].ID != 0) { typeComboBox.SelectedIndex = 1; accountComboBox.Text = accounts[0].Name; }
                 else if (accountComboBox.Items.Count > 0) { accountComboBox.SelectedIndex = 0; }

@@ -9,8 +9,8 @@ namespace EasyTaxpayer.Factor
     public partial class SellAddForm : LocalForm
     {
         /// <summary>
-        /// Handler for picking an item; the selected index is used as a position in AXW9q2IiiUy, so
-        /// that list must stay in the same order as the items shown in aQS9qZstlfC.
+        /// Handler for picking an item; the selected index is used as a position in ProductList, so
+        /// that list must stay in the same order as the items shown in personComboBox.
         /// </summary>
         void ApplySelectedItem(object c, EventArgs e)
         {

@@ -46,7 +46,7 @@ namespace EasyTaxpayer.Factor
                 this.sumOrgTF += double.Parse(detailEditForm.ReturnTotal);
                 this.balanceTextBox.Text = this.sumOrgTF.ToString();
 
-                // Invoice total is subtotal minus the khn9qdVIw3W amount plus the p3e9qcn4ghr
+                // Invoice total is subtotal minus the discountTextBox amount plus the taxTextBox
                 // amount; with 1000, 50 and 95 it is 1045. Both boxes must parse or this throws.
                 sumFina = this.sumOrgTF - double.Parse(this.discountTextBox.Text) + double.Parse(this.taxTextBox.Text);
                 this.totalTextBox.Text = sumFina.ToString();
@@ -243,7 +243,7 @@ namespace EasyTaxpayer.Factor
                 p.StartBalance = reader["StartBalance"].ToString();
                 ProductList.Add(p);
                 this.personComboBox.Items.Add(p);
-                // Only products pointing to a base product feed the rJT9qXimqc0 list.
+                // Only products pointing to a base product feed the otherPersonComboBox list.
                 if (reader["OverIdProduct"].ToString() != "")
                 {
                     this.otherPersonComboBox.Items.Add(reader["OverIdProduct"].ToString());
@@ -281,7 +281,7 @@ namespace EasyTaxpayer.Factor
             catch
             {
             }
-            // Discount is taken on the subtotal after the khn9qdVIw3W amount: subtotal 1000, that
+            // Discount is taken on the subtotal after the discountTextBox amount: subtotal 1000, that
             // amount 50, rate 10 gives 95.
             this.taxTextBox.Text = ((sumOrgTF - discount) * discountValueRate / 100).ToString();
         }
@@ -381,7 +381,7 @@ namespace EasyTaxpayer.Factor
                 ProductList[personComboBox.SelectedIndex] = pc;
 
                 weightTextBox.Text = reader["StartAmount"].ToString();
-                // Here the box shows Oour multiplied by the value in wQY9cams6k5, while the name
+                // Here the box shows Oour multiplied by the value in quantityTextBox, while the name
                 // handler shows Oour unscaled; Parse throws if that box does not hold a number.
                 firstValueTextBox.Text = (pc.Oour * double.Parse(quantityTextBox.Text)).ToString();
                 secondUnitTextBox.Text = reader["FactoryPrice"].ToString();

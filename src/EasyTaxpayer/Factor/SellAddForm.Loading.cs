@@ -12,7 +12,7 @@ namespace EasyTaxpayer.Factor
     {
         /// <summary>
         /// Fills the product, customer and optional third list, proposes an invoice number, and
-        /// when wqh9qkrU1Pt is non-zero loads that invoice's header and lines and recomputes the
+        /// when id is non-zero loads that invoice's header and lines and recomputes the
         /// totals. All readers share the one connection, which is closed once at the end, so each
         /// reader must be closed before the next command runs on it.
         /// </summary>
@@ -110,7 +110,7 @@ namespace EasyTaxpayer.Factor
                     query.Reader.Read();
                     codeTextBox.Text = query.Reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1238528071 ^ -1238443763)].ToString();
                     // Find is given the customer id from query, not a value read from this reader.
-                    // If no customer in fC99qAk2CFM matches, Find returns null and reading its
+                    // If no customer in PersonList matches, Find returns null and reading its
                     // name throws.
                     modelComboBox.Text = PersonList.Find(query.MatchesReaderProduct).ProductName;
                     dateTimePicker.Value = (DateTime)query.Reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(267870951)) ^ -267662525)];
@@ -162,15 +162,15 @@ namespace EasyTaxpayer.Factor
                     item.idProduct = (int)query.Reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-1517629072 + 1587326279) ^ 69552633)];
                     item.NowAmount = Numeral.ToDouble(query.Reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-556215268 ^ 556120193)].ToString());
                     OrgItemList.Add(item);
-                    // Accumulates with +=, so OnY9qmA2hQv must start at zero before the loop; the
+                    // Accumulates with +=, so sumOrgTF must start at zero before the loop; the
                     // per-line amount here matches column 8. For example, 3 × 100 − 20 + 27 adds
                     // 307.
                     sumOrgTF += (quantity * unitPrice - discount + tax);
                 }
                 query.Reader.Close();
                 ((Control)balanceTextBox).Text = sumOrgTF.ToString();
-                // Grand total is the line-item sum minus the header value shown in khn9qdVIw3W
-                // plus the one in p3e9qcn4ghr. double.Parse throws if either box holds text that
+                // Grand total is the line-item sum minus the header value shown in discountTextBox
+                // plus the one in taxTextBox. double.Parse throws if either box holds text that
                 // is not a number, for example an empty database field.
                 sumFina = sumOrgTF - double.Parse(((Control)discountTextBox).Text) + double.Parse(((Control)taxTextBox).Text);
                 ((Control)totalTextBox).Text = sumFina.ToString();
@@ -178,7 +178,7 @@ namespace EasyTaxpayer.Factor
             else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
                 // Only runs when no invoice was opened. It relies on the list filled above having
-                // at least one entry; an empty result makes Hdp9qryHppx[0] throw.
+                // at least one entry; an empty result makes PatternList[0] throw.
                 if (PatternList[0].idProduct != 0)
                 {
                     detailKindComboBox.Text = PatternList[0].ProductName;

@@ -24,7 +24,7 @@ namespace EasyTaxpayer.Factor
 				if (DisplayData.AutoStore == 2)
 				{
 					// The exit document is written only if at least one list item matches an entry
-					// whose CJI9verEsab is above zero; otherwise nothing is written.
+					// whose IsNull is above zero; otherwise nothing is written.
 					bool noStoredItems = true;
 					for (int i = 0; i < itemsListView.Items.Count; i++)
 					{
@@ -38,7 +38,7 @@ namespace EasyTaxpayer.Factor
 					}
 					if (!noStoredItems)
 					{
-						// Runs the query with wqh9qkrU1Pt appended before the exit header is
+						// Runs the query with id appended before the exit header is
 						// inserted, so this step always comes first.
 						string query = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(922532578 ^ 922012526) + id;
 						DataAccess.setCommand(query);
@@ -81,7 +81,7 @@ namespace EasyTaxpayer.Factor
 						{
 							CreateExitRowMatch rowMatch = new CreateExitRowMatch();
 							rowMatch.ProductId = int.Parse(itemsListView.Items[j].Tag.ToString());
-							// Only list items whose match in AXW9q2IiiUy has a nonzero CJI9verEsab
+							// Only list items whose match in ProductList has a nonzero IsNull
 							// get a stock-exit row; the rest are skipped without advancing rowId.
 							if (ProductList.Find(rowMatch.MatchesProductId).IsNull != 0)
 							{
@@ -240,7 +240,7 @@ namespace EasyTaxpayer.Factor
 
 		private void SellAddFormFormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Asks only for an unsaved invoice (wqh9qkrU1Pt is 0) that already has items;
+			// Asks only for an unsaved invoice (id is 0) that already has items;
 			// answering No keeps the form open.
 			if (id == 0 && itemsListView.Items.Count > 0 && MessageBoxFa.Show(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(638049983 ^ 638565473), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-626495939 ^ -626497233), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.No)
 			{
@@ -274,7 +274,7 @@ namespace EasyTaxpayer.Factor
 				try
 				{
 					firstUnitTextBox.Text = aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1829338223 ^ 1829338005);
-					// Recomputes the discount as quantity × M6v9vh2wjA7 of the selected entry, and
+					// Recomputes the discount as quantity × Oour of the selected entry, and
 					// sets the discount-percent field text first.
 					firstValueTextBox.Text = (double.Parse(quantityTextBox.Text) * ProductList[personComboBox.SelectedIndex].Oour).ToString();
 				}
@@ -425,7 +425,7 @@ namespace EasyTaxpayer.Factor
 
 		private void DetailListViewSelectedIndexChanged(object sender, EventArgs e)
 		{
-			// The FmP9csofF7l button is enabled only while at least one list row is selected.
+			// The deleteDetailToolButton button is enabled only while at least one list row is selected.
 			if (detailListView.SelectedItems.Count > 0)
 			{
 				deleteDetailToolButton.Enabled = true;
@@ -453,7 +453,7 @@ namespace EasyTaxpayer.Factor
 				MessageBoxFa.Show(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1105475957 ^ 1106008885), aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1011664942 ^ 1011660281), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 				return;
 			}
-			// The dialog gets the TUa9vW0yQN7 of the selected entry in AXW9q2IiiUy.
+			// The dialog gets the idProduct of the selected entry in ProductList.
 			ShowPriceForm showPriceForm = new ShowPriceForm(ProductList[personComboBox.SelectedIndex].idProduct);
 			showPriceForm.ShowDialog();
 		}

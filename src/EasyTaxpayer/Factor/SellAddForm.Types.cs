@@ -11,7 +11,7 @@ namespace EasyTaxpayer.Factor
 	{
 		/// <summary>
 		/// Each predicate is an exact, case-sensitive match against the current text of
-		/// KKA9qvbirun, so an empty box matches products whose barcode is empty.
+		/// personNameTextBox, so an empty box matches products whose barcode is empty.
 		/// </summary>
 		private bool BarcodeEquals1(Prd c) { return c.Barcode == personNameTextBox.Text; }
 		private bool BarcodeEquals2(Prd c) { return c.Barcode == personNameTextBox.Text; }

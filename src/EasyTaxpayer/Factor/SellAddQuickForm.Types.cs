@@ -57,7 +57,7 @@ namespace EasyTaxpayer.Factor
         }
 
         /// <summary>
-        /// Uses the first selected row of eni9hm7SGtc, so it throws when nothing is selected or
+        /// Uses the first selected row of listView1, so it throws when nothing is selected or
         /// when that row's Tag is null or not an integer.
         /// </summary>
         private bool IsSelectedProduct1(Customer c)
@@ -71,7 +71,7 @@ namespace EasyTaxpayer.Factor
         }
 
         /// <summary>
-        /// Exact string equality against rvU9hk0R10U's text; an empty box matches only records
+        /// Exact string equality against cmbBMBBBZL's text; an empty box matches only records
         /// whose group name is also empty.
         /// </summary>
         private bool MatchesGroupName(Customer c)
