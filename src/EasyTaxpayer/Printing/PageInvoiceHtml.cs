@@ -509,7 +509,7 @@ namespace EasyTaxpayer.Printing
                 stringBuilder.Append("            <tr>                <td style='text-align:right;'>" + GetFontStyle(Fonts[3], StringHelper.PrintText(labels[15])) + "                </td>                <td>" + StringHelper.PrintText(values[15]) + "                </td>            </tr>");
             if (displayData1.SignDescList[1].SignEnable)
             {
-                // The separator becomes the parenthesized LjsT4y8KqA text when digital signing is
+                // The separator becomes the parenthesized SharedSettings.ProgramFolder text when digital signing is
                 // enabled, and ":" otherwise.
                 string signSeparator = ":";
                 if (displayData1.SignDescList[1].SignDigitalEnable)
