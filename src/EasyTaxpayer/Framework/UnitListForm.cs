@@ -516,10 +516,10 @@ namespace EasyTaxpayer.Framework
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(434, 379);
-            this.Controls.Add((Control) this.lvMain);
-            this.Controls.Add((Control) this.tsMain2);
-            this.Controls.Add((Control) this.tsMain);
-            this.Controls.Add((Control) this.statusStrip1);
+            this.Controls.Add(this.lvMain);
+            this.Controls.Add(this.tsMain2);
+            this.Controls.Add(this.tsMain);
+            this.Controls.Add(this.statusStrip1);
             this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
             this.KeyPreview = true;
             this.Name = "HMTwvOg98E";
