@@ -1,5 +1,5 @@
 // Members of SellAddFastForm that its pieces use and none holds: the two payment totals of the Saving
-// piece, the names under which the Handlers piece reads hidden strings (each reads the hidden-string stand-in), and the
+// piece, the names under which .4 reads hidden strings (each reads the hidden-string stand-in), and the
 // shortcuts and the SMS-queue step whose bodies no piece holds (they do nothing).
 using System;
 
