@@ -146,8 +146,6 @@ namespace ValdaLor.Code
                         {
                             return await ConfirmAsync(inv, tdID, false);
                         }
-                        // Not reached; every branch above returns a message.
-                        return "";
                     }
                     catch
                     {
@@ -210,7 +208,6 @@ namespace ValdaLor.Code
                         {
                             return await ConfirmAsync(inv3, tdID, true);
                         }
-                        return "";
                     }
                     catch
                     {
