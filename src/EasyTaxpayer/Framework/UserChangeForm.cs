@@ -66,11 +66,6 @@ namespace EasyTaxpayer.Framework
                     e.ValidateOK = false;
                     return;
                 }
-                if (DataAccess.IsDuplicate(Files.USERS, Constant.Users.Passwd, this.passwordTextBox.Text.Trim(), Constant.Users.Id, this.userId))
-                {
-                    e.ErrorString = Constant.GetError(Constant.Err.repeatPassword);
-                    e.ValidateOK = false;
-                }
             }
         }
 
