@@ -20,6 +20,16 @@ public class InvoicesTests
     }
 
     [Fact]
+    public void SaveAndPrintOnTheFastFormWithNoLinePrintsNothing()
+    {
+        _ = TestApp.Main;
+        Factor.SellAddFastForm form = TestApp.Ui(() => new Factor.SellAddFastForm());
+        TestApp.Messages.Clear();
+        TestApp.Click(form, "SaveAndPrintButton_Click");
+        Assert.Single(TestApp.Messages);
+    }
+
+    [Fact]
     public void EditingALinesAmountOrDiscountGivesItsNewTotal()
     {
         _ = TestApp.Main;

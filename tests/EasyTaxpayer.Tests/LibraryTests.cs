@@ -53,6 +53,16 @@ public class LibraryTests
         Assert.Equal("1403/01/01", PersianConvert.ToPersianDateString(nowruz));
         Assert.Equal(nowruz, PersianConvert.ParsePersianDate(PersianConvert.ToPersianDateString(nowruz)));
         Assert.False(PersianConvert.IsValidPersianDate("1403/13/01"));
+        Assert.Equal("یک فروردین هزار و چهارصد و سه", PersianConvert.ToPersianDateInWords(nowruz));
+    }
+
+    [Fact]
+    public void AStoredFontTextGivesItsSizeAndStyles()
+    {
+        System.Drawing.Font plain = Printing.ReportHtml.ParseFont("Tahoma;10pt");
+        Assert.Equal((10f, System.Drawing.FontStyle.Regular), (plain.Size, plain.Style));
+        System.Drawing.Font styled = Printing.ReportHtml.ParseFont("Tahoma;9pt;font-style:Bold;Italic");
+        Assert.Equal((9f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic), (styled.Size, styled.Style));
     }
 
     [Fact]

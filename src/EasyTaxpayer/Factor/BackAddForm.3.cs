@@ -438,7 +438,7 @@ namespace EasyTaxpayer.Factor
             try
             {
                 shpzuprice = ProductList.Find(P => P.Barcode.Equals(lvItems.SelectedItems[0].SubItems[1].Text)).Discount;
-                taxStandard = ProductList.Find(P => P.Barcode.Equals(lvItems.SelectedItems[0].SubItems[4].Text)).Cost;
+                taxStandard = ProductList.Find(P => P.Barcode.Equals(lvItems.SelectedItems[0].SubItems[1].Text)).Cost;
             }
             catch {  }
             DetailEditForm dtls = new DetailEditForm(a, b, c, d, e1, f, g, h, shpzuprice, taxStandard);

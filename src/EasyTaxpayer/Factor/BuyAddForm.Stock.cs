@@ -57,12 +57,11 @@ namespace EasyTaxpayer.Factor
 					return;
 				}
 				cmdText = Constants.SqlPatterns.GetMaxNoEntry;
-				// Unlike the lookups around it, these two casts are unguarded, so a null or
-				// differently typed result throws out of the method after the log statement has
-				// run.
-				int num2 = (int)OleDbFa.GetValue(cmdText);
+				// Like the lookups around them, these two fall back when the entry table is still
+				// empty and the maximum comes back null: to 0 and to an empty code.
+				int num2 = OleDbFa.GetValue(cmdText) is int maxNo ? maxNo : 0;
 				cmdText = Constants.SqlPatterns.GetMaxCode;
-				string text = (string)OleDbFa.GetValue(cmdText);
+				string text = OleDbFa.GetValue(cmdText) as string ?? "";
 				// num is 0 when no entry was found for branch FactorId: insert a new header;
 				// otherwise update the existing one.
 				if (num == 0)

@@ -122,7 +122,7 @@ namespace EasyTaxpayer.Factor
             // The connection is opened once and shared by the insert and the archive step, then
             // closed before the list reloads.
             Utils.OpenConnection();
-            DataAccess.setCommand("INSERT INTO 删除 (用户ID,ID) values (" + User.CurrentUser.ID.ToString() + "," + guid.ToString());
+            DataAccess.setCommand("INSERT INTO 删除 (用户ID,ID) values (" + User.CurrentUser.ID.ToString() + "," + guid.ToString() + ")");
             存档删除订单();
             DataAccess.Connection.Close();
             LoadList();

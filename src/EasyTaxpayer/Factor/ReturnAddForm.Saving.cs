@@ -144,7 +144,6 @@ namespace EasyTaxpayer.Factor
 					command.Parameters.AddWithValue("CompanyID", companyId);
 					command.Parameters.AddWithValue("ScoreSource", scoreSource);
 				}
-				command.Parameters.AddWithValue("CreateUser", User.CurrentUser.ID);
 				command.Parameters.AddWithValue("ID", this.FactorID);
 				command.ExecuteNonQuery();
 

@@ -147,7 +147,9 @@ namespace EasyTaxpayer.Factor
 
         private void SaveAndPrintButton_Click(object d, EventArgs c)
         {
-            SaveFactor();
+            // Nothing is printed when the save stops early, for an empty list, a failed check or a
+            // refused future date.
+            if (!SaveFactor()) { return; }
             // The template combo is zero-based while the print form takes a one-based template
             // number. The invoice id comes from lastFactorId, set by the save.
             FactorPrintForm Form = new FactorPrintForm(currentId, toolStripComboBox1.SelectedIndex+1, ValdaLor.Code.DocTypes.SellFactor);
@@ -163,27 +165,27 @@ namespace EasyTaxpayer.Factor
 
         #endregion
 
-        private void SaveFactor()
+        private bool SaveFactor()
         {
             // An invoice with no item lines is never saved; the user is told and nothing touches
             // the database.
             if (itemsListView.Items.Count == 0)
             {
                 MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(589613812 ^ 590120454), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(351005270 ^ 350984066), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
-                return;
+                return false;
             }
 
             // The validator runs after the item check, so an empty list is reported first.
             if(validatorExtender1.Validate() == false)
             {
-                return;
+                return false;
             }
 
             // A future invoice date is allowed, but only after the user confirms it. Answering No
             // leaves the form unchanged.
             if (dateTimeBox.Value > DateTime.Today)
             {
-                if (MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1045808310), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1192375127 ^ 484979451 ^ 1543112382), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No) { return; }
+                if (MessageBoxFa.Show(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-1046317315 ^ 1045808310), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(1192375127 ^ 484979451 ^ 1543112382), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.No) { return false; }
             }
 
             ValdaLor.Code.Utils.OpenConnection();
@@ -352,6 +354,7 @@ namespace EasyTaxpayer.Factor
             // Resetting after a successful save clears the lines and payments and shows the next
             // invoice number.
             ResetForm();
+            return true;
         }
 
         private void sendSellSms(int ID)

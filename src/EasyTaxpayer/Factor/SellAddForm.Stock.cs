@@ -226,9 +226,7 @@ namespace EasyTaxpayer.Factor
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(897139590 ^ 896603188), double.Parse(itemsListView.Items[j].SubItems[3].Text));
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1449818423 ^ -1449663731), storeId);
 								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578346328), storeName);
-								// This uses column 8 of the item row, while CreateStoreExit sends
-								// column 9 for the parameter in the same position.
-								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-2013173701 ^ 2012663774), itemsListView.Items[j].SubItems[8].Text);
+								oleDbCommand3.Parameters.AddWithValue(aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~-2013173701 ^ 2012663774), itemsListView.Items[j].SubItems[9].Text);
 								oleDbCommand3.ExecuteNonQuery();
 								Thread.Sleep(10);
 							}

@@ -176,8 +176,8 @@ namespace EasyTaxpayer.Framework
             {
                 // The chosen file is copied over one fixed temporary name, so each new pick
                 // replaces the previous one. The path is stored for saving later.
-                File.Copy(openFileDialog.FileName, PathManagement.UploadPath + "tmp43>2", true);
-                selectedFilePath = photoPictureBox.ImageLocation = PathManagement.UploadPath + "tmp43>2";
+                File.Copy(openFileDialog.FileName, PathManagement.UploadPath + "tmp432", true);
+                selectedFilePath = photoPictureBox.ImageLocation = PathManagement.UploadPath + "tmp432";
             }
         }
         private void StopPictureBox_Click(object sender, EventArgs e)

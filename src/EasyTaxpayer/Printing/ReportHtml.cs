@@ -253,9 +253,10 @@ namespace EasyTaxpayer.Printing
                     if (styleText != null)
                     {
                         int styleIndex = styleText.IndexOf("font-style:");
-                        string styles = styleText.Substring(styleIndex + 1, styleText.Length - "pt;font-style:".Length);
+                        // Without a style part ("Tahoma;10pt") no style name is read.
+                        string styles = styleIndex < 0 ? "" : styleText.Substring(styleIndex + "font-style:".Length);
                         char[] splitChars = { separator };
-                        foreach (string item in styles.Split(splitChars))
+                        foreach (string item in styles.Split(splitChars, StringSplitOptions.RemoveEmptyEntries))
                         {
                             string name = item.Trim();
                             try

@@ -212,7 +212,7 @@ public class BackupReportForm : LocalForm
     }
     private string GetOrderClause()
     {
-        string text = " WHERE ";
+        string text = " ORDER BY ";
         text += GetColumnName(sortColumn1ComboBox.Text);
         if (!Asc1)
         {

@@ -476,31 +476,31 @@ namespace EasyTaxpayer.Utilities
                     b = "";
                     break;
                 case "1":
-                    b = "ف";
+                    b = "صد";
                     break;
                 case "2":
-                    b = "ا";
+                    b = "دویست";
                     break;
                 case "3":
-                    b = "خ";
+                    b = "سیصد";
                     break;
                 case "4":
-                    b = "ت";
+                    b = "چهارصد";
                     break;
                 case "5":
-                    b = "م";
+                    b = "پانصد";
                     break;
                 case "6":
-                    b = "ش";
+                    b = "ششصد";
                     break;
                 case "7":
-                    b = "م";
+                    b = "هفتصد";
                     break;
                 case "8":
-                    b = "آ";
+                    b = "هشتصد";
                     break;
                 case "9":
-                    b = "آ";
+                    b = "نهصد";
                     break;
             }
             return b;
