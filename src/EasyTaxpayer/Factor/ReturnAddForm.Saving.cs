@@ -178,8 +178,8 @@ namespace EasyTaxpayer.Factor
 				goodsCommand.Parameters.AddWithValue("grade", double.Parse(this.LV1_returnPays.Items[i].SubItems[3].Text));
 				goodsCommand.Parameters.AddWithValue("rasgrade", double.Parse(this.LV1_returnPays.Items[i].SubItems[4].Text));
 				goodsCommand.Parameters.AddWithValue("frate", double.Parse(this.LV1_returnPays.Items[i].SubItems[6].Text));
-				goodsCommand.Parameters.AddWithValue("remark", this.LV1_returnPays.Items[i].SubItems[9].Text);
 				goodsCommand.Parameters.AddWithValue("amount", double.Parse(this.LV1_returnPays.Items[i].SubItems[7].Text));
+				goodsCommand.Parameters.AddWithValue("remark", this.LV1_returnPays.Items[i].SubItems[9].Text);
 
 				goodsCommand.ExecuteNonQuery();
 				System.Threading.Thread.Sleep(10);
