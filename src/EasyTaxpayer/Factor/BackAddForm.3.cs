@@ -67,15 +67,15 @@ namespace EasyTaxpayer.Factor
                     txtOtherItem.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
                     // A price barcode is read as fixed-width slices: the middle BarcodeCount
-                    // characters after BarcodePreCount are matched against kcsl and must also
-                    // parse as a number. Example: with 2, 5 and 6 set as the three counts, only a
-                    // 13-character entry is treated this way, and characters 3 to 7 are the key.
-                    if (ProductList.Exists(P => P.Barcode.Equals(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount))) && 
+                    // characters after BarcodePreCount are the price and must parse as a number;
+                    // the goods are PriceBarcodes.ProductID. Example: with counts 2, 5 and 6, only
+                    // a 13-character entry is treated this way, and characters 3 to 7 the price.
+                    if (ProductList.Exists(P => P.ProductId == ValdaLor.Classes.PriceBarcodes.ProductID) && 
                         Double.TryParse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out _))
                     {
                         // The barcode's middle slice is also written into the conversion field,
                         // and the price is zeroed so it has to be entered by hand.
-                        cmbGoods.SelectedItem = ProductList.Find(P => P.Barcode.Equals(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
+                        cmbGoods.SelectedItem = ProductList.Find(P => P.ProductId == ValdaLor.Classes.PriceBarcodes.ProductID);
                         txtItemUnitPrice.Text = txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         txtItemDiscount.Text = 0.ToString();
                         return;
@@ -347,10 +347,10 @@ namespace EasyTaxpayer.Factor
                 if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable &&
                     txtOtherItem.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
-                    if (ProductList.Exists(P => P.Barcode.Equals(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount))) &&
+                    if (ProductList.Exists(P => P.ProductId == ValdaLor.Classes.PriceBarcodes.ProductID) &&
                         Double.TryParse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out _))
                     {
-                        cmbGoods.SelectedItem = ProductList.Find(P => P.Barcode.Equals(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
+                        cmbGoods.SelectedItem = ProductList.Find(P => P.ProductId == ValdaLor.Classes.PriceBarcodes.ProductID);
                         txtItemUnitPrice.Text = txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         txtItemDiscount.Text = 0.ToString();
                     }

@@ -56,12 +56,12 @@ namespace EasyTaxpayer.Factor
                     // could pass one and fail the other.
                     if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable && txtOtherItem.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                     {
-                        // Both checks read the middle segment, after the prefix and of
-                        // BarcodeCount characters. int.Parse throws if that segment is not a whole
-                        // number, before TryParse runs.
-                        if (ProductList.Exists(delegate (ProductItem i) { return i.Id == int.Parse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); }) && double.TryParse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
+                        // The product is PriceBarcodes.ProductID. The middle segment, after the
+                        // prefix and of BarcodeCount characters, is the price and must parse as a
+                        // number.
+                        if (ProductList.Exists(delegate (ProductItem i) { return i.Id == ValdaLor.Classes.PriceBarcodes.ProductID; }) && double.TryParse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
                         {
-                            cmbGoods.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Id == int.Parse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); });
+                            cmbGoods.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Id == ValdaLor.Classes.PriceBarcodes.ProductID; });
                             txtItemUnitPrice.Text = txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                             txtItemDiscount.Text = 0.ToString();
                         }
@@ -318,9 +318,9 @@ namespace EasyTaxpayer.Factor
                 if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable && txtOtherItem.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
                     double newPrice;
-                    if (ProductList.Exists(delegate (ProductItem i) { return i.Id == int.Parse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); }) && double.TryParse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
+                    if (ProductList.Exists(delegate (ProductItem i) { return i.Id == ValdaLor.Classes.PriceBarcodes.ProductID; }) && double.TryParse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out newPrice))
                     {
-                        cmbGoods.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Id == int.Parse(txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)); });
+                        cmbGoods.SelectedItem = ProductList.Find(delegate (ProductItem i) { return i.Id == ValdaLor.Classes.PriceBarcodes.ProductID; });
                         txtItemUnitPrice.Text = txtOtherItem.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         txtItemDiscount.Text = 0.ToString();
                     }

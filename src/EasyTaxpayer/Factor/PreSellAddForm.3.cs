@@ -76,9 +76,9 @@ namespace EasyTaxpayer.Factor
                     // The BarcodeCount characters after the first BarcodePreCount must parse as a
                     // number. That slice becomes the price, so a product match with a non-numeric
                     // middle still fails.
-                    if (productList.Exists(new Predicate<ProductEntry>(IsCodeMatch1)) == true && double.TryParse(this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
+                    if (productList.Exists(new Predicate<ProductEntry>(PredicateCache.Instance.IsPriceBarcodeProduct1)) == true && double.TryParse(this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
                     {
-                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsCodeMatch2));
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(PredicateCache.Instance.IsPriceBarcodeProduct2));
                         this.unitPriceNumberBox.Text = bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         // A price read from the barcode always gets a discount of zero.
                         this.itemDiscountNumberBox.Text = (0).ToString();
@@ -367,9 +367,9 @@ namespace EasyTaxpayer.Factor
                 if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable == true && this.bizNumberBox2.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
                     double TryD;
-                    if (productList.Exists(new Predicate<ProductEntry>(IsCodeMatch1)) == true && double.TryParse(this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
+                    if (productList.Exists(new Predicate<ProductEntry>(PredicateCache.Instance.IsPriceBarcodeProduct3)) == true && double.TryParse(this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out TryD))
                     {
-                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(IsCodeMatch2));
+                        this.innerPurchaseCompleteDescriptionBox1.SelectedItem = productList.Find(new Predicate<ProductEntry>(PredicateCache.Instance.IsPriceBarcodeProduct4));
                         this.unitPriceNumberBox.Text = this.bizNumberBox2.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         // Price barcodes set the discount to zero, as in validation.
                         this.itemDiscountNumberBox.Text = (0).ToString();

@@ -70,19 +70,19 @@ namespace EasyTaxpayer.Factor
                 // below.
                 if (PriceBarcodes.PriceBarcodeEnable && this.TXT7_serial.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
                 {
-                    // The product code is the BarcodeCount characters that start after the prefix.
-                    // It must match a product's main Barcode and also parse as a number.
-                    if (this.ProductList.Exists(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)) && double.TryParse(this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
+                    // The price is the BarcodeCount characters after the prefix and must parse as a
+                    // number. The product is PriceBarcodes.ProductID.
+                    if (this.ProductList.Exists(PredicateCache.Instance.IsProductIdMatchA) && double.TryParse(this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
                     {
-                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount));
-                        // The unit price is filled from that same middle segment, the one used as
-                        // the product code. The discount is set to zero for price barcodes.
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(PredicateCache.Instance.IsProductIdMatchB);
+                        // The unit price is filled from that middle segment. The discount is set to
+                        // zero for price barcodes.
                         this.TXT37_vaTaxOrImposePer.Text = this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
                         this.TXT8_points.Text = (0).ToString();
                         return;
                     }
-                    // A price-length barcode whose code segment is unknown is rejected here. It is
-                    // not tried against the plain or extra barcodes.
+                    // Otherwise the price-length barcode is rejected here. It is not tried against
+                    // the plain or extra barcodes.
                     e.ErrorString = "بارکد وارد شده در برنامه تعریف نشده است";
                     this.TXT7_serial.SelectAll();
                     e.ValidateOK = false;
@@ -397,9 +397,9 @@ namespace EasyTaxpayer.Factor
             {
                 if (PriceBarcodes.PriceBarcodeEnable && this.TXT7_serial.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
                 {
-                    if (this.ProductList.Exists(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)) && double.TryParse(this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
+                    if (this.ProductList.Exists(PredicateCache.Instance.IsProductIdMatchC) && double.TryParse(this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out _))
                     {
-                        this.CMB2_payId.SelectedItem = this.ProductList.Find(x => x.Barcode == this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount));
+                        this.CMB2_payId.SelectedItem = this.ProductList.Find(PredicateCache.Instance.IsProductIdMatchD);
                         this.TXT37_vaTaxOrImposePer.Text = this.TXT7_serial.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
                         this.TXT8_points.Text = (0).ToString();
                     }

@@ -165,15 +165,15 @@ namespace EasyTaxpayer.Factor
                                      ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
                 {
                     double db;
-                    // The middle segment, Substring(pre, count), must match a product's
-                    // ID and must also parse as a double. Exists and Find use the same
+                    // The product's ID must be PriceBarcodes.ProductID, and the middle segment,
+                    // Substring(pre, count), must parse as a double. Exists and Find use the same
                     // predicate, so the Find below returns a match whenever this test passes.
-                    if (this.products.Exists(u => u.ID == int.Parse(this.textBox1.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount))) &&
+                    if (this.products.Exists(u => u.ID == PriceBarcodes.ProductID) &&
                         double.TryParse(this.textBox1.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount,
                             ValdaLor.Classes.PriceBarcodes.BarcodeCount), out db))
                     {
-                        productComboBox.SelectedItem = products.Find(x => x.ID == int.Parse(textBox1.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
-                        // On the barcode path, numericTextBox3 receives the code segment itself, not a
+                        productComboBox.SelectedItem = products.Find(x => x.ID == ValdaLor.Classes.PriceBarcodes.ProductID);
+                        // On the barcode path, numericTextBox3 receives the price segment itself, not a
                         // value from the product record.
                         numericTextBox3.Text = textBox1.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                         // On the barcode path, numericTextBox5 is always reset to zero instead of

@@ -28,11 +28,11 @@ namespace EasyTaxpayer.Factor
                 {
                     double DummyValue;
                     // The embedded price is applied only when the list holds an entry whose
-                    // ID is 0 and the middle segment parses as a number; otherwise
-                    // nothing is selected, but the insert below still runs.
-                    if (products.Exists(x => x.ID == 0) && double.TryParse(textBox1.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out DummyValue))
+                    // ID is PriceBarcodes.ProductID and the middle segment parses as a number;
+                    // otherwise nothing is selected, but the insert below still runs.
+                    if (products.Exists(x => x.ID == PriceBarcodes.ProductID) && double.TryParse(textBox1.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out DummyValue))
                     {
-                        productComboBox.SelectedItem = products.Find(x => x.ID == 0);
+                        productComboBox.SelectedItem = products.Find(x => x.ID == PriceBarcodes.ProductID);
                         // The price segment is copied as text exactly as scanned, so its digits
                         // are used without any implied decimal shift.
                         numericTextBox3.Text = textBox1.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);

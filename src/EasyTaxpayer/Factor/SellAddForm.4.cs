@@ -71,19 +71,19 @@ namespace EasyTaxpayer.Factor
                     return;
                 }
 
-                // A price barcode is recognised only by its exact total length: prefix, item code
-                // and suffix counts added together. The middle segment is compared against each
-                // item's code shortened by the suffix count. The same segment is then parsed and
-                // written as the unit price, so it must be numeric. For example, with counts 2, 5
-                // and 1, an 8-character scan contributes characters 3 to 7.
+                // A price barcode is recognised only by its exact total length: prefix, price
+                // and suffix counts added together. The item is the one set as
+                // PriceBarcodes.ProductID. The middle segment is parsed and written as the unit
+                // price, so it must be numeric. For example, with counts 2, 5 and 1, an
+                // 8-character scan contributes characters 3 to 7.
                 if (PriceBarcodes.PriceBarcodeEnable && this.personNameTextBox.Text.Length == PriceBarcodes.BarcodePreCount + PriceBarcodes.BarcodeCount + PriceBarcodes.BarcodePostCount)
                 {
                     // The Exists and Find calls repeat the same predicate. If the matching rule
                     // changes, both must change together, along with the copies in
                     // BarcodeTextBoxKeyDown.
-                    if (this.ProductList.Exists(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); }) && double.TryParse(this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out d))
+                    if (this.ProductList.Exists(delegate (ProductCombo v) { return v.idProduct == PriceBarcodes.ProductID; }) && double.TryParse(this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out d))
                     {
-                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); });
+                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return v.idProduct == PriceBarcodes.ProductID; });
                         this.weightTextBox.Text = this.personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
                         // With a price-bearing barcode, the price already comes from the scan, so
                         // the discount is reset to zero and the item's stored discount is ignored.
@@ -397,9 +397,9 @@ namespace EasyTaxpayer.Factor
                 {
                     double temp;
 
-                    if (this.ProductList.Exists(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); }) && double.TryParse(personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out temp))
+                    if (this.ProductList.Exists(delegate (ProductCombo v) { return v.idProduct == PriceBarcodes.ProductID; }) && double.TryParse(personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount), out temp))
                     {
-                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return CutEnd(v.ProductCode, PriceBarcodes.BarcodePostCount).Equals(personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount)); });
+                        this.personComboBox.SelectedItem = this.ProductList.Find(delegate (ProductCombo v) { return v.idProduct == PriceBarcodes.ProductID; });
                         this.weightTextBox.Text = personNameTextBox.Text.Substring(PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount);
                         this.firstValueTextBox.Text = 0.ToString();
                     }

@@ -69,9 +69,6 @@ public override string ToString() {
 		private class UpdateExitMatch { public int ProductId; public bool MatchesProductId(ProductCombo p) { return p.idProduct == ProductId; } }
 		private class UpdateExitRowMatch { public int ProductId; public bool MatchesProductId(ProductCombo p) { return p.idProduct == ProductId; } }
 
-		// The code without its last n characters, as a price barcode carries it.
-		private static string CutEnd(string code, int n) { return code.Length > n ? code.Substring(0, code.Length - n) : ""; }
-
 		// Wired by the layout; no body for them stands anywhere in src.
 		private void SaveAndNewButtonClick(object sender, System.EventArgs e) { }
 		private void AddDetailToolButtonClick(object sender, System.EventArgs e) { }

@@ -209,9 +209,9 @@ namespace EasyTaxpayer.Factor
                 double num;
                 // The price part has to parse as a number. A matching-length code with non-numeric
                 // middle digits leaves the product and price fields as they were.
-                if (ceHistory.Exists(c => c.idPerson == int.Parse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount))) && double.TryParse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount), out num))
+                if (ceHistory.Exists(c => c.idPerson == global::ValdaLor.Classes.PriceBarcodes.ProductID) && double.TryParse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount), out num))
                 {
-                    cmbDJLXDM.SelectedItem = ceHistory.Find(c => c.idPerson == int.Parse(txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
+                    cmbDJLXDM.SelectedItem = ceHistory.Find(c => c.idPerson == global::ValdaLor.Classes.PriceBarcodes.ProductID);
                     ((Control)txtZZSE).Text = txtDJH.Text.Substring(global::ValdaLor.Classes.PriceBarcodes.BarcodePreCount, global::ValdaLor.Classes.PriceBarcodes.BarcodeCount);
                     ((Control)txtSL).Text = 0.ToString();
                 }

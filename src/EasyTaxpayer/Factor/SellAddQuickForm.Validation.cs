@@ -310,12 +310,12 @@ namespace EasyTaxpayer.Factor
             return;
           }
           // A price barcode is recognised only by its total length, which must equal the prefix,
-          // code and suffix counts added together. The middle segment is read as a product Id.
+          // code and suffix counts added together. The product is PriceBarcodes.ProductID.
           if (ValdaLor.Classes.PriceBarcodes.PriceBarcodeEnable && txtDJH.Text.Length == ValdaLor.Classes.PriceBarcodes.BarcodePreCount + ValdaLor.Classes.PriceBarcodes.BarcodeCount + ValdaLor.Classes.PriceBarcodes.BarcodePostCount)
           {
-            if (ceHistory.Exists(c => c.idPerson == int.Parse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount))) && double.TryParse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out f))
+            if (ceHistory.Exists(c => c.idPerson == ValdaLor.Classes.PriceBarcodes.ProductID) && double.TryParse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount), out f))
             {
-              cmbDJLXDM.SelectedItem = ceHistory.Find(c => c.idPerson == int.Parse(txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount)));
+              cmbDJLXDM.SelectedItem = ceHistory.Find(c => c.idPerson == ValdaLor.Classes.PriceBarcodes.ProductID);
               // The price field takes the digits of the middle segment, and the discount is set to
               // 0.
               txtZZSE.Text = txtDJH.Text.Substring(ValdaLor.Classes.PriceBarcodes.BarcodePreCount, ValdaLor.Classes.PriceBarcodes.BarcodeCount);
