@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Windows.Forms;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
 using static EasyTaxpayer.Tests.TestApp;
@@ -139,5 +140,43 @@ public class InvoicesTests
             Assert.Equal("20", lines.Items[0].SubItems[6].Text);
             Assert.Equal(196.2, double.Parse(lines.Items[0].SubItems[8].Text), 6);
         });
+    }
+
+    [Fact]
+    public void APriceBarcodeInTheFastFormsCodeBoxAddsTheSetProductAtTheBarcodesPrice()
+    {
+        _ = TestApp.Main;
+        Factor.SellAddFastForm form = TestApp.Ui(() => new Factor.SellAddFastForm());
+        var saved = (PriceBarcodes.PriceBarcodeEnable, PriceBarcodes.ProductID, PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount, PriceBarcodes.BarcodePostCount);
+        (PriceBarcodes.PriceBarcodeEnable, PriceBarcodes.ProductID, PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount, PriceBarcodes.BarcodePostCount) = (true, 9, 2, 5, 1);
+        try
+        {
+            TestApp.Ui(() =>
+            {
+                foreach ((int id, string name) in new[] { (7, "کالا"), (9, "کالای وزنی") })
+                {
+                    object product = Item(typeof(Factor.SellAddFastForm), "ProductItemClass", ("ID", id), ("Name", name), ("Unit", "عدد"), ("PriceOne", 100d));
+                    ((System.Collections.IList)Field<object>(form, "products")).Add(product);
+                    Field<ComboBox>(form, "productComboBox").Items.Add(product);
+                }
+                Field<TextBox>(form, "numericTextBox11").Text = Field<TextBox>(form, "numericTextBox12").Text = "0";
+                Field<TextBox>(form, "numericTextBox2").Text = "2";
+                // Prefix 21, price 12500, suffix 7.
+                Field<TextBox>(form, "textBox1").Text = "21125007";
+                form.GetType().GetMethod("txtBarcode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { Field<TextBox>(form, "textBox1"), new KeyEventArgs(Keys.Return) });
+            });
+            TestApp.Ui(() =>
+            {
+                ListView lines = Field<ListView>(form, "itemsListView");
+                Assert.Single(lines.Items);
+                Assert.Equal(9, lines.Items[0].Tag);
+                Assert.Equal("12500", lines.Items[0].SubItems[4].Text);
+            });
+        }
+        finally
+        {
+            (PriceBarcodes.PriceBarcodeEnable, PriceBarcodes.ProductID, PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount, PriceBarcodes.BarcodePostCount) = saved;
+        }
     }
 }
