@@ -192,9 +192,9 @@ namespace EasyTaxpayer.Factor
                 {
                     // The numeric key on ID is tried first, and a9d text equality second.
                     // Input that matches both finds its product by the numeric key.
-                    if (this.products.Exists(x => x.ID == int.Parse(this.textBox1.Text)))
+                    if (int.TryParse(this.textBox1.Text, out int code) && this.products.Exists(x => x.ID == code))
                     {
-                        productComboBox.SelectedItem = products.Find(x => x.ID == int.Parse(textBox1.Text));
+                        productComboBox.SelectedItem = products.Find(x => x.ID == code);
                         // Indexing products by the combo's SelectedIndex relies on the combo
                         // items being in the same order as that list.
                         numericTextBox3.Text = products[productComboBox.SelectedIndex].PriceOne.ToString();
