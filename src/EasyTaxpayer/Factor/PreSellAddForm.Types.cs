@@ -40,18 +40,6 @@ namespace EasyTaxpayer.Factor
             }
         }
         /// <summary>
-        /// Exact, case-sensitive comparison with the text box as it is at call time; surrounding
-        /// spaces make the match fail.
-        /// </summary>
-        private bool IsCodeMatch1(ProductEntry c)
-        {
-            return c.Code == bizNumberBox2.Text;
-        }
-        private bool IsCodeMatch2(ProductEntry c)
-        {
-            return c.Code == bizNumberBox2.Text;
-        }
-        /// <summary>
         /// A product whose Barcode is null never matches typed text, because the text box always
         /// yields a non-null string.
         /// </summary>
