@@ -463,7 +463,7 @@ namespace EasyTaxpayer
                 }
             }
 
-            int num = 1;
+            int num = 0;
             // Reset IDs 0 to 7 map to the period codes passed to Utils.SetDates. Any other ID
             // leaves resetTime at 0. IDs below 4 also ask for the year.
             int reset = Pattern.GetResetID(Config.Patterns[indexPattern].ResetCode);
@@ -520,7 +520,7 @@ namespace EasyTaxpayer
             else
             {
                 // The cached maximum is used only when its MaxDate falls inside the current reset
-                // window; otherwise num stays at its initial 1.
+                // window; otherwise num stays at its initial 0, so numbering starts again at 1.
                 bool resetChanged = true;
                 if (dateFirst.HasValue && Config.Patterns[indexPattern].MaxDate < dateFirst.Value)
                 {

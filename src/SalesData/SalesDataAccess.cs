@@ -283,7 +283,7 @@ namespace SalesData
                     "DELETE FROM BK_SELLDELIVERYDETAIL WHERE Refrence in (SELECT ReferenceNo FROM BK_EXTRASELLDELIVERY)");
                 EasyTaxpayer.DataAccess.setCommand("DELETE FROM BK_EXTRASELLDELIVERY");
                 EasyTaxpayer.DataAccess.setCommand(
-                    "DELETE FROM BK_BUYDELIVERYDETAIL WHERE Refrence in (SELECT ReferenceNo FROM BK_EXTRASELLDELIVERY)");
+                    "DELETE FROM BK_BUYDELIVERYDETAIL WHERE Refrence in (SELECT ReferenceNo FROM BK_EXTRABUYDELIVERY)");
                 EasyTaxpayer.DataAccess.setCommand("DELETE FROM BK_EXTRABUYDELIVERY");
             }
             else
@@ -444,8 +444,7 @@ namespace SalesData
         /// <summary>
         /// Deletion order matters here: the EXTRACTPLUS and CHEQUEEXTRA deletes select bill numbers
         /// from CHECKBILLEXTRA, so they must run while CHECKBILLEXTRA still holds the rows they
-        /// look up. The CHEQUEEXTRA delete runs after the dated CHECKBILLEXTRA rows are gone, so it
-        /// only reaches cheques whose bills are still in that table.
+        /// look up. The CHEQUEEXTRA delete reaches the cheques of the dated bills only.
         /// </summary>
         public static void RebuildDailyTotals(System.DateTime c)
         {
@@ -457,14 +456,16 @@ namespace SalesData
             oleDbCommand.ExecuteNonQuery();
             new OleDbCommand("DELETE FROM EXTRACTPLUS WHERE ReferenceNo in (SELECT BillNo FROM CHECKBILLEXTRA)",
                 EasyTaxpayer.DataAccess.Connection).ExecuteNonQuery();
+            OleDbCommand oleDbCommand3 = new OleDbCommand(
+                "DELETE FROM CHEQUEEXTRA WHERE ChequeNo in (SELECT ChequeNo FROM CHEQUE WHERE BillNo in (SELECT BillNo FROM CHECKBILLEXTRA WHERE BillDate = CDate(@BillDate)))",
+                EasyTaxpayer.DataAccess.Connection);
+            oleDbCommand3.Parameters.AddWithValue("@BillDate", c);
+            oleDbCommand3.ExecuteNonQuery();
             OleDbCommand oleDbCommand2 = new OleDbCommand(
                 "DELETE FROM CHECKBILLEXTRA WHERE BillDate = CDate(@BillDate)",
                 EasyTaxpayer.DataAccess.Connection);
             oleDbCommand2.Parameters.AddWithValue("@BillDate", c);
             oleDbCommand2.ExecuteNonQuery();
-            new OleDbCommand(
-                "DELETE FROM CHEQUEEXTRA WHERE ChequeNo in (SELECT ChequeNo FROM CHEQUE WHERE BillNo in (SELECT BillNo FROM CHECKBILLEXTRA))",
-                EasyTaxpayer.DataAccess.Connection).ExecuteNonQuery();
             // Bourse and Coin keep no sell bills in these tables, so their sales rows are left
             // alone.
             if (EasyTaxpayer.Program.Software != ValdaLor.Classes.Constants.Softwares.Bourse &&

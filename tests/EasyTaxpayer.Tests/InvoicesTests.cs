@@ -189,4 +189,36 @@ public class InvoicesTests
             (PriceBarcodes.PriceBarcodeEnable, PriceBarcodes.ProductID, PriceBarcodes.BarcodePreCount, PriceBarcodes.BarcodeCount, PriceBarcodes.BarcodePostCount) = saved;
         }
     }
+
+    [Fact]
+    public void AfterItsResetPeriodAnInvoiceNumberStartsAgainAtOne()
+    {
+        _ = TestApp.Main;
+        Pattern pattern = System.Array.Find(Constants.Patterns, p => p.ID == (int)Constants.FactorPatterns.Sell);
+        var saved = (pattern.PatternCode, pattern.ResetCode, pattern.Start, pattern.MaxNumber, pattern.MaxDate);
+        try
+        {
+            (pattern.PatternCode, pattern.ResetCode, pattern.Start, pattern.MaxNumber, pattern.MaxDate) =
+                ("[$Number($D)]", "Year", 1, 5, System.DateTime.Today.AddYears(-2));
+            Assert.Equal("1", TestApp.Ui(() => DataAccess.GetFactorNumber("NoTable", "ID", "", "Number", Constants.FactorPatterns.Sell)));
+        }
+        finally
+        {
+            (pattern.PatternCode, pattern.ResetCode, pattern.Start, pattern.MaxNumber, pattern.MaxDate) = saved;
+        }
+    }
+
+    [Fact]
+    public void ChangingAReturnLinesAmountResetsItsDiscountPercent()
+    {
+        _ = TestApp.Main;
+        Factor.ReturnAddForm form = TestApp.Ui(() => new Factor.ReturnAddForm(0, ""));
+        TestApp.Ui(() =>
+        {
+            Field<TextBox>(form, "TXT37_vaTaxOrImposePer").Text = "100";
+            Field<TextBox>(form, "TXT36_vaTaxOrImposeRid").Text = "4";
+            Assert.Equal("0", Field<TextBox>(form, "TXT6_year").Text);
+            Assert.Equal("0", Field<TextBox>(form, "TXT8_points").Text);
+        });
+    }
 }

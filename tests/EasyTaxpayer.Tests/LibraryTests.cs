@@ -63,6 +63,8 @@ public class LibraryTests
         Assert.Equal((10f, System.Drawing.FontStyle.Regular), (plain.Size, plain.Style));
         System.Drawing.Font styled = Printing.ReportHtml.ParseFont("Tahoma;9pt;font-style:Bold;Italic");
         Assert.Equal((9f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic), (styled.Size, styled.Style));
+        // A family name holding the letters "pt" keeps its size.
+        Assert.Equal(12f, Printing.ReportHtml.ParseFont("Segoe Script;12pt").Size);
     }
 
     [Fact]

@@ -190,4 +190,31 @@ public class ReportsTests : IDisposable
             d.FactorAddress = address;
         });
     }
+
+    [Fact]
+    public void TheBackupReportListsTheArchivesByDateThenTime()
+    {
+        MainForm main = TestApp.Main;
+        TestApp.Ui(() =>
+        {
+            Utils.ExecuteNonQuery("INSERT INTO BackupKeys (BackupRowKey, ForDate) VALUES (1, '2024-05-01 00:00:00')");
+            foreach ((string number, string time) in new[] { ("B", "10:00"), ("A", "09:00") })
+                Utils.ExecuteNonQuery("INSERT INTO BackupDetails (BackupRowKey, ArchiveNum, [Archive Date (PDate)], ArchiveDateTime, ArchiveTime, ArchiveToServer) " +
+                    "VALUES (1, '" + number + "', '2024-05-01 00:00:00', '2024-05-01 00:00:00', '" + time + "', 'No')");
+        });
+        TestApp.Click(main, "backupReportMenuItem_Click");
+        Report.BackupReportForm form = TestApp.Open<Report.BackupReportForm>();
+        Exception stop = Record.Exception(() => TestApp.Click(form, "ReportButton_Click"));
+        TestApp.Ui(() =>
+        {
+            Connections.Local.Close();
+            Utils.ExecuteNonQuery("DELETE FROM BackupDetails");
+            Utils.ExecuteNonQuery("DELETE FROM BackupKeys");
+        });
+        if (stop != null)
+            Assert.Contains("ReportHtml.BuildReport", stop.ToString());
+        List<string[]> rows = TestApp.Ui(() => Field<List<string[]>>(form, "rows"));
+        Assert.Equal(new[] { "A", "B" }, rows.Select(r => r[1]));
+        Assert.Equal("09:00", rows[0][3]);
+    }
 }

@@ -293,8 +293,8 @@ CREATE TABLE [شرح فاکتور] ([شماره فاکتور] TEXT);
 CREATE TABLE [فاکتور منبع] (IID INT, PID INT);
 -- BackupReportForm.
 CREATE TABLE BackupKeys (BackupRowKey INT, ForDate DATETIME);
-CREATE TABLE BackupDetails (BackupRowKey INT, [Archive #] TEXT, [Archive Date (PDate)] DATETIME, [Archive Time] TEXT,
-    [Archive To Server] TEXT);
+CREATE TABLE BackupDetails (BackupRowKey INT, ArchiveNum TEXT, [Archive Date (PDate)] DATETIME, ArchiveDateTime DATETIME,
+    ArchiveTime TEXT, ArchiveToServer TEXT);
 -- ServiceReportForm.
 CREATE TABLE Reg_Licence (Licence_Id INT, Fname TEXT, Lname TEXT, Firm TEXT, Nat_ID TEXT);
 CREATE TABLE Invoice_Basic (Invoice_Id INT, OprDate DATETIME, CustomerName TEXT, Comp TEXT, CustomerURL TEXT,

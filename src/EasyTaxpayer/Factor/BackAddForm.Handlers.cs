@@ -270,10 +270,11 @@ namespace EasyTaxpayer.Factor
             product.Discount = double.Parse( reader[12].ToString());
             product.Cost = double.Parse(reader[11].ToString());
                        ProductList[cmbGoods.SelectedIndex] = product;
-            txtItemUnitPrice.Text = reader[11].ToString();
-            // The per-unit discount is multiplied by the count box. If the count does not parse,
-            // this throws.
-            txtItemDiscount.Text = (product.Discount * double.Parse(txtItemQuantity.  Text)).ToString();
+            txtItemUnitPrice.Text = reader[19].ToString();
+            // The per-unit discount is multiplied by the count box; a count that does not parse
+            // counts as 0.
+            double.TryParse(txtItemQuantity.  Text, out double quantity);
+            txtItemDiscount.Text = (product.Discount * quantity).ToString();
             double amount =   0.0;
             try   {
                 amount = double.Parse(txtItemQuantity.     Text)  

@@ -94,7 +94,8 @@ namespace EasyTaxpayer.Factor
                     cmbPaymentAccount.Items.Add(_Pr);
                 }
                 myDataReader.Close();
-                cmbPaymentAccount.SelectedIndex = 0;
+                if (cmbPaymentAccount.Items.Count > 0)
+                    cmbPaymentAccount.SelectedIndex = 0;
             }
 
             if (_id != 0)
@@ -184,10 +185,9 @@ namespace EasyTaxpayer.Factor
             }
             else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
-                // StoreList is filled above under the same product check, so index 0 exists only
-                // if at least one active store was read. Otherwise this throws. The same holds for
-                // SelectedIndex = 0 in the store block above.
-                if (StoreList[0].ProductId != 0)
+                // StoreList is filled above under the same product check; it is empty when no
+                // active store was read.
+                if (StoreList.Count > 0 && StoreList[0].ProductId != 0)
                 {
                     cmbPaymentAccount.Text = StoreList[0].Name;
                 }

@@ -89,8 +89,9 @@ public partial class BuyAddForm : LocalForm
 				cmbPaymentAccount.Items.Add(factorItem3);
 			}
 			sqlDataReader.Close();
-			// Setting SelectedIndex to 0 throws if the account query returned no rows.
-			cmbPaymentAccount.SelectedIndex = 0;
+			// The account query may return no rows.
+			if (cmbPaymentAccount.Items.Count > 0)
+				cmbPaymentAccount.SelectedIndex = 0;
 		}
 		// A nonzero id means an existing invoice is being opened, and its lines are loaded in both
 		// edit modes.
@@ -167,9 +168,8 @@ public partial class BuyAddForm : LocalForm
 		}
 		else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
 		{
-			// Indexing [0] assumes the account query returned at least one row, and the list is
-			// only filled for the softwares excluded above.
-			if (PatternList[0].Id != 0)
+			// The list is only filled for the softwares excluded above, and may be empty.
+			if (PatternList.Count > 0 && PatternList[0].Id != 0)
 			{
 				cmbPaymentAccount.Text = PatternList[0].Name;
 			}

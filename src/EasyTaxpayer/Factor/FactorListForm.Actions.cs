@@ -225,7 +225,7 @@ namespace EasyTaxpayer.Factor
                     im++;
                     string sq2 =
                             "INSERT INTO 删除商品 " +
-                            "(序号,操作员编号,客户编号,数量,售价,商品编号,条码,备注) " +
+                            "(序号,操作员编号,商品编号,条码,数量,客户编号,售价,备注) " +
                             "VALUES (?,?,?,?,?,?,?,?)";
                     // The values are bound by position as in the header insert, so each
                     // AddWithValue call must stay in the same order as the column list above.
@@ -234,11 +234,11 @@ namespace EasyTaxpayer.Factor
                     // Every item row stores the header's 序号 (ftnmbr), which ties the items to the
                     // record inserted above.
                     cmtDelItem.Parameters.AddWithValue("[操作员编号]", ftnmbr);
-                    cmtDelItem.Parameters.AddWithValue("[客户编号]", goodID[i]);
-                    cmtDelItem.Parameters.AddWithValue("[数量]", barCodes[i]);
-                    cmtDelItem.Parameters.AddWithValue("[售价]", qties[i]);
-                    cmtDelItem.Parameters.AddWithValue("[商品编号]", admID);
-                    cmtDelItem.Parameters.AddWithValue("[条码]", adBa);
+                    cmtDelItem.Parameters.AddWithValue("[商品编号]", goodID[i]);
+                    cmtDelItem.Parameters.AddWithValue("[条码]", barCodes[i]);
+                    cmtDelItem.Parameters.AddWithValue("[数量]", qties[i]);
+                    cmtDelItem.Parameters.AddWithValue("[客户编号]", admID);
+                    cmtDelItem.Parameters.AddWithValue("[售价]", adBa);
                     cmtDelItem.Parameters.AddWithValue("[备注]", notes[i]);
                     cmtDelItem.ExecuteNonQuery();
                     Thread.Sleep(10);

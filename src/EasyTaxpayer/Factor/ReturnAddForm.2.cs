@@ -94,7 +94,8 @@ namespace EasyTaxpayer.Factor
                 }
                 // Closed before the return header and items are read on the same connection.
                 state.Reader.Close();
-                this.CMB37_returnPayId.SelectedIndex = 0;
+                if (this.CMB37_returnPayId.Items.Count > 0)
+                    this.CMB37_returnPayId.SelectedIndex = 0;
             }
             // A nonzero id means an existing return. The header is loaded only in Edit mode, but
             // the line items are loaded for any nonzero id, so SaveAs also starts from the
@@ -168,7 +169,7 @@ namespace EasyTaxpayer.Factor
             }
             else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
-                if (this.AccountList[0].Id != 0)
+                if (this.AccountList.Count > 0 && this.AccountList[0].Id != 0)
                 {
                     this.CMB37_returnPayId.Text = this.AccountList[0].Description;
                 }

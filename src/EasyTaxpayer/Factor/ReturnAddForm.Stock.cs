@@ -182,9 +182,9 @@ namespace EasyTaxpayer.Factor
             {
                 try
                 {
-                    // This overwrites the percent box with 0.25 on every change to TXT36_vaTaxOrImposeRid.
-                    // Percent_TextChanged may then recompute TXT8_points.
-                    TXT6_year.Text = "0.25";
+                    // The percent box is reset to 0 on every change to TXT36_vaTaxOrImposeRid, and
+                    // the discount comes from the selected item below.
+                    TXT6_year.Text = "0";
                     // Multiplies TXT36_vaTaxOrImposeRid by the selected item's DiscPercent. The parsed
                     // multiplier text is not used here. A SelectedIndex of -1 lands in the empty
                     // catch and leaves the field unchanged.

@@ -66,14 +66,14 @@ namespace EasyTaxpayer.Factor
 
                     item.Count = double.Parse(reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1997341001 ^ -1997509261)].ToString());
 
-                    // The discount amount is recalculated from the quantity box, so an empty or
-                    // non-numeric quantity throws at this point, after the list entry has already been
-                    // updated.
+                    // The discount amount is recalculated from the quantity box; an empty or
+                    // non-numeric quantity counts as 0.
                     products[productComboBox.SelectedIndex] = item;
 
                     ((System.Windows.Forms.Control)numericTextBox3).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-831125425 ^ -831490119)].ToString();
 
-                    ((System.Windows.Forms.Control)numericTextBox5).Text = (item.BuyDiscountRate * double.Parse(((System.Windows.Forms.Control)numericTextBox2).Text)).ToString();
+                    double.TryParse(((System.Windows.Forms.Control)numericTextBox2).Text, out double quantity);
+                    ((System.Windows.Forms.Control)numericTextBox5).Text = (item.BuyDiscountRate * quantity).ToString();
 
                     ((System.Windows.Forms.Control)numericTextBox9).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31395761)].ToString();
                 }

@@ -80,7 +80,7 @@ namespace EasyTaxpayer.Factor
             codeTextBox.Text = DataAccess.GetFactorNumber(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(183600308)) ^ -184143084), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(~2117051303 ^ -2116556872), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(689304853 ^ 689349455), mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(779467068 ^ 779546504), Constants.FactorPatterns.Sell);
 
             // The third list is loaded and its first entry selected only outside the Factor,
-            // Taxpayer and Asset editions. SelectedIndex = 0 throws if the query returns no rows.
+            // Taxpayer and Asset editions; the query may return no rows.
             if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
                 command = new OleDbCommand(mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(747287780 + 1968798332) ^ -1578350888), DataAccess.Connection);
@@ -94,7 +94,8 @@ namespace EasyTaxpayer.Factor
                     detailKindComboBox.Items.Add(item);
                 }
                 query.Reader.Close();
-                detailKindComboBox.SelectedIndex = 0;
+                if (detailKindComboBox.Items.Count > 0)
+                    detailKindComboBox.SelectedIndex = 0;
             }
 
             if (id != 0)
@@ -177,9 +178,8 @@ namespace EasyTaxpayer.Factor
             }
             else if (Program.Software != Constants.Softwares.Factor && Program.Software != Constants.Softwares.Taxpayer && Program.Software != Constants.Softwares.Asset)
             {
-                // Only runs when no invoice was opened. It relies on the list filled above having
-                // at least one entry; an empty result makes PatternList[0] throw.
-                if (PatternList[0].idProduct != 0)
+                // Only runs when no invoice was opened. The list filled above may be empty.
+                if (PatternList.Count > 0 && PatternList[0].idProduct != 0)
                 {
                     detailKindComboBox.Text = PatternList[0].ProductName;
                 }

@@ -211,9 +211,8 @@ namespace EasyTaxpayer.Factor
             {
                 this.firstKindRadioButton.Checked = true;
                 Utils.OpenConnection();
-                // The added product is taken as the first row by NowAmount descending, not by id;
-                // that is the new row only when it sorts first.
-                OleDbCommand command = new OleDbCommand("SELECT * FROM 10100 ORDER BY NowAmount DESC", DataAccess.Connection);
+                // The added product is the first row by id descending, as ids grow with each insert.
+                OleDbCommand command = new OleDbCommand("SELECT * FROM 10100 ORDER BY IDProduct DESC", DataAccess.Connection);
                 OleDbDataReader reader = command.ExecuteReader();
                 reader.Read();
 
@@ -382,8 +381,9 @@ namespace EasyTaxpayer.Factor
 
                 weightTextBox.Text = reader["StartAmount"].ToString();
                 // Here the box shows Oour multiplied by the value in quantityTextBox, while the name
-                // handler shows Oour unscaled; Parse throws if that box does not hold a number.
-                firstValueTextBox.Text = (pc.Oour * double.Parse(quantityTextBox.Text)).ToString();
+                // handler shows Oour unscaled; a box that does not hold a number counts as 0.
+                double.TryParse(quantityTextBox.Text, out double quantity);
+                firstValueTextBox.Text = (pc.Oour * quantity).ToString();
                 secondUnitTextBox.Text = reader["FactoryPrice"].ToString();
 
                 reader.Close();

@@ -238,9 +238,9 @@ namespace EasyTaxpayer.Factor
                 // FactorDetailInfo is a value type.
                 ceHistory[cmbDJLXDM.SelectedIndex] = info;
                 txtZZSE.Text = rd2["售价"].ToString();
-                // Cost is purchase price times quantity. A non-numeric quantity throws here,
-                // because this line is not guarded.
-                txtSL.Text = (info.Price2 * double.Parse(txtZE.Text)).ToString();
+                // Cost is purchase price times quantity; an empty or non-numeric quantity counts as 0.
+                double.TryParse(txtZE.Text, out double quantity);
+                txtSL.Text = (info.Price2 * quantity).ToString();
                 txtSLKDD.Text = rd2["税率"].ToString();
                 rd2.Close();
                 DataAccess.Connection.Close();

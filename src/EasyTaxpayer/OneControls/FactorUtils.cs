@@ -509,7 +509,10 @@ namespace EasyTaxpayer.OneControls
                 if (Code.InformationsSection.Software == ValdaLor.Classes.Constants.Softwares.Accounting || 
                     Code.InformationsSection.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus)
                 {
-                    double SubjectBalance = FactorUtils.GetSubjectBalance(int.Parse(Reader["ترتیب_نمایش"].ToString()));
+                    // The balance is read on the same connection, so this reader is closed first.
+                    int SubjectID = int.Parse(Reader["ترتیب_نمایش"].ToString());
+                    Reader.Close();
+                    double SubjectBalance = FactorUtils.GetSubjectBalance(SubjectID);
                     // A negative balance is sent as a positive amount owed, and a zero or positive
                     // balance is sent as 0. For example, -1200 becomes 1200 and 350 becomes 0.
                     if (SubjectBalance < 0.0)

@@ -188,9 +188,9 @@ namespace EasyTaxpayer.Printing
                 // example, "Tahoma;" gives Tahoma at 8.25pt.
                 if (index < trimmed.Length - 1)
                 {
-                    // Everything from the first "pt" to the end is treated as the style part. The
-                    // size is the text between the separator and that "pt".
-                    int ptIndex = trimmed.IndexOf("pt");
+                    // Everything from the first "pt" after the separator to the end is treated as
+                    // the style part. The size is the text between the separator and that "pt".
+                    int ptIndex = trimmed.IndexOf("pt", index + 1);
                     string sizeText;
                     if (ptIndex != -1)
                     {

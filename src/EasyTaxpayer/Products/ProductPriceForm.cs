@@ -96,9 +96,9 @@ namespace EasyTaxpayer.Products
 				// which history is read.
 				double discountvalue = (double)this.txtDiscountValue.GetValue();
                 string from = Constants.PRODUCTSDISCOUNTSHISTORY;
-                // Kinds 1 and 3 read their base price from the percentage history table. Kinds 0
-                // and 2 read from the plain history table.
-                if (cbDiscountKind.SelectedIndex == 1 || cbDiscountKind.SelectedIndex == 3)
+                // The percentage kinds 2 and 3 read their base price from the percentage history
+                // table. Kinds 0 and 1 read from the plain history table.
+                if (cbDiscountKind.SelectedIndex == 2 || cbDiscountKind.SelectedIndex == 3)
                     from = Constants.PRODUCTSDISCOUNTSPERCENTAGEHISTORY;
 
                 string applyto = Constants.PRODUCTSDISCOUNTSAPPLYTSALE;

@@ -499,6 +499,8 @@ public class BackupReportForm : LocalForm
                 return "ArchiveNum";
             case "Archive Date (PDate)":
                 return "ArchiveDateTime";
+            case "Archive Time":
+                return "ArchiveTime";
             case "Archive To Server":
                 return "ArchiveToServer";
             default:

@@ -767,7 +767,7 @@ namespace ValdaLor.Code
                     }
                     str = str + "False" + "#";
                     str = str + values[10] + "#" + values[11] + "#" + "1000";
-                    OleDbCommand updateCmd = new OleDbCommand("UPDATE [TableSetting] SET Value=@value", Connections.Local);
+                    OleDbCommand updateCmd = new OleDbCommand("UPDATE [TableSetting] SET Value=@value WHERE [Key]='r_setting'", Connections.Local);
                     updateCmd.Parameters.AddWithValue("@value", str);
                     updateCmd.ExecuteNonQuery();
                 }
