@@ -273,8 +273,7 @@ namespace EasyTaxpayer.Factor
             txtItemUnitPrice.Text = reader[19].ToString();
             // The per-unit discount is multiplied by the count box; a count that does not parse
             // counts as 0.
-            double.TryParse(txtItemQuantity.  Text, out double quantity);
-            txtItemDiscount.Text = (product.Discount * quantity).ToString();
+            txtItemDiscount.Text = (product.Discount * Numeral.ToDouble(txtItemQuantity.  Text)).ToString();
             double amount =   0.0;
             try   {
                 amount = double.Parse(txtItemQuantity.     Text)  

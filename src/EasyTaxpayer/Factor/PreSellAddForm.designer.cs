@@ -248,8 +248,7 @@ namespace EasyTaxpayer.Factor
                         product.SalePrice = double.Parse(OleDbDataReader[kgV9RaqNnpX(unchecked(252820772 - -1247354900) ^ 1500008188)].ToString());
                         productList[innerPurchaseCompleteDescriptionBox1.SelectedIndex] = product;
                         unitPriceNumberBox.Text = OleDbDataReader[kgV9RaqNnpX(1892821475 << 2 ^ -1018242950)].ToString();
-                        double.TryParse(sourceTaxablePriceNumberBox1.Text, out double quantity);
-                        itemDiscountNumberBox.Text = (product.Amount * quantity).ToString();
+                        itemDiscountNumberBox.Text = (product.Amount * Numeral.ToDouble(sourceTaxablePriceNumberBox1.Text)).ToString();
                         itemTaxPercentNumberBox.Text = OleDbDataReader[kgV9RaqNnpX(134044086 ^ 134204018)].ToString();
                         OleDbDataReader.Close();
                         DataAccess.Connection.Close();

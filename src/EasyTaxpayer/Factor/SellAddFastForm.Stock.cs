@@ -72,8 +72,7 @@ namespace EasyTaxpayer.Factor
 
                     ((System.Windows.Forms.Control)numericTextBox3).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-831125425 ^ -831490119)].ToString();
 
-                    double.TryParse(((System.Windows.Forms.Control)numericTextBox2).Text, out double quantity);
-                    ((System.Windows.Forms.Control)numericTextBox5).Text = (item.BuyDiscountRate * quantity).ToString();
+                    ((System.Windows.Forms.Control)numericTextBox5).Text = (item.BuyDiscountRate * ValdaLor.Classes.Numeral.ToDouble(((System.Windows.Forms.Control)numericTextBox2).Text)).ToString();
 
                     ((System.Windows.Forms.Control)numericTextBox9).Text = reader[mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(unchecked(-(31300725)) ^ -31395761)].ToString();
                 }

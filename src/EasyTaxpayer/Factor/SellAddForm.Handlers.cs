@@ -382,8 +382,7 @@ namespace EasyTaxpayer.Factor
                 weightTextBox.Text = reader["StartAmount"].ToString();
                 // Here the box shows Oour multiplied by the value in quantityTextBox, while the name
                 // handler shows Oour unscaled; a box that does not hold a number counts as 0.
-                double.TryParse(quantityTextBox.Text, out double quantity);
-                firstValueTextBox.Text = (pc.Oour * quantity).ToString();
+                firstValueTextBox.Text = (pc.Oour * Numeral.ToDouble(quantityTextBox.Text)).ToString();
                 secondUnitTextBox.Text = reader["FactoryPrice"].ToString();
 
                 reader.Close();

@@ -239,8 +239,7 @@ namespace EasyTaxpayer.Factor
                 ceHistory[cmbDJLXDM.SelectedIndex] = info;
                 txtZZSE.Text = rd2["售价"].ToString();
                 // Cost is purchase price times quantity; an empty or non-numeric quantity counts as 0.
-                double.TryParse(txtZE.Text, out double quantity);
-                txtSL.Text = (info.Price2 * quantity).ToString();
+                txtSL.Text = (info.Price2 * Numeral.ToDouble(txtZE.Text)).ToString();
                 txtSLKDD.Text = rd2["税率"].ToString();
                 rd2.Close();
                 DataAccess.Connection.Close();
