@@ -114,7 +114,8 @@ public static class TaxApiServer
                 Invoices.Add(invoice);
                 sent[reference] = new JObject { { "uid", packet["uid"] }, { "fiscalId", packet["fiscalId"] }, { "packetType", packet["packetType"] } };
             }
-            return Result(new JObject { { "uid", packet["uid"] }, { "referenceNumber", reference }, { "status", null } });
+            // An accepted packet's result carries no status.
+            return Result(new JObject { { "uid", packet["uid"] }, { "referenceNumber", reference } });
         }
         if (path.EndsWith("/inquiry/by-reference-id"))
         {

@@ -122,6 +122,20 @@ public class DataTests : IDisposable
     }
 
     [Fact]
+    public void BothDateFiltersKeepOnlyTheDaysBetweenTheirBounds()
+    {
+        Utils.OpenConnection();
+        foreach (int day in new[] { 1, 5, 10 })
+            new OleDbCommand("INSERT INTO Reminder (DueDate, Title) VALUES (#2024/03/" + day.ToString("00") + "#, 'r')", DataAccess.Connection).ExecuteNonQuery();
+        int Count(OleDbCommand cmd) => Convert.ToInt32(cmd.ExecuteScalar());
+        DateTime March(int day) => new DateTime(2024, 3, day);
+
+        Assert.Equal(1, Count(Utils.GetDateCmdWithFunc("SELECT COUNT(*) FROM Reminder WHERE 1=1 DATE", "importantDate", March(2), March(6))));
+        Assert.Equal(1, Count(Utils.GetDateCmd("SELECT COUNT(*) FROM Reminder WHERE 1=1 @FIELD @FIELD2", "importantDate", March(2), March(11), "DueDate", March(4), March(9))));
+        DataAccess.Connection.Close();
+    }
+
+    [Fact]
     public void CustomSortIsSavedAndFoundByFormName()
     {
         CustomSort sort = new CustomSort(0, "گزارش") { Level1Name = "تاریخ", Level1Asc = true, Level2Name = "نام" };

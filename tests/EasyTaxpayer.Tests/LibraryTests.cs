@@ -57,6 +57,13 @@ public class LibraryTests
     }
 
     [Fact]
+    public void AnAmountInWordsNamesItsBillionsAndAnEvenTrillion()
+    {
+        Assert.Equal("دو میلیارد و پانصد میلیون", PersianConvert.NumberToWords("2500000000"));
+        Assert.Equal("دو تریلیون و پنج میلیون", PersianConvert.NumberToWords("2000005000000"));
+    }
+
+    [Fact]
     public void AStoredFontTextGivesItsSizeAndStyles()
     {
         System.Drawing.Font plain = Printing.ReportHtml.ParseFont("Tahoma;10pt");

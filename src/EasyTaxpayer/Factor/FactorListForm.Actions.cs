@@ -280,10 +280,10 @@ namespace EasyTaxpayer.Factor
                 try { guid = (int)DataAccess.getCommandString(sq0); } catch { }
                 if (guid != 0)
                 {
-                    DataAccess.setCommand("INSERT INTO 删除" + mainTable + " SELECT * FROM " + mainTable + " WHERE ID=" + guid.ToString());
+                    DataAccess.setCommand("INSERT INTO 删除" + mainTable + " SELECT * FROM " + mainTable + " WHERE ID=" + rtryT.ToString());
                     // The copy into the 删除 table runs before this delete, so the rows still exist
                     // when they are copied.
-                    DataAccess.setCommand("DELETE " + mainTable + ".* FROM " + mainTable + " WHERE ID=" + guid.ToString());
+                    DataAccess.setCommand("DELETE " + mainTable + ".* FROM " + mainTable + " WHERE ID=" + rtryT.ToString());
                     return;
                 }
             }

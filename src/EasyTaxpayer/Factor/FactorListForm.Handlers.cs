@@ -170,15 +170,16 @@ namespace EasyTaxpayer.Factor
                 return;
 
             // Only the first selected row is edited. The item's Tag must hold the int row id.
+            // Each form loads the invoice's header only in its own edit mode.
             int RowId = (int)lvResults.SelectedItems[0].Tag;
             Form frm;
             switch (FormType)
             {
-                case DocTypes.BuyFactor: frm = new BuyAddForm(RowId, DocType); break;
-                case DocTypes.SellFactor: frm = new SellAddForm(RowId, DocType); break;
-                case DocTypes.ReturnFactor: frm = new ReturnAddForm(RowId, DocType); break;
-                case DocTypes.PreSellFactor: frm = new PreSellAddForm(RowId, DocType); break;
-                default: frm = new BackAddForm(RowId, DocType); break;
+                case DocTypes.BuyFactor: frm = new BuyAddForm(RowId, EncodedStrings.Get(799776955 ^ 799862679)); break;
+                case DocTypes.SellFactor: frm = new SellAddForm(RowId, mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(-1873149943 ^ -1872933083)); break;
+                case DocTypes.ReturnFactor: frm = new ReturnAddForm(RowId, "Edit"); break;
+                case DocTypes.PreSellFactor: frm = new PreSellAddForm(RowId, Strings.Get(-626495939 ^ -626056943)); break;
+                default: frm = new BackAddForm(RowId, "می بری برگشت از فروش"); break;
             }
 
             if (frm.ShowDialog() == DialogResult.OK)
@@ -331,16 +332,17 @@ namespace EasyTaxpayer.Factor
             // though it starts from the selected row.
             if (!UserAccess.HasAccess(AccessRules.Add, true))
                 return;
-            // The selected row's id seeds the form, and only the first selected row is used.
+            // The selected row's id seeds the form, and only the first selected row is used. In its
+            // copy mode each form loads the lines and then clears the id, so the copy saves as new.
             int RowId = (int)lvResults.SelectedItems[0].Tag;
             Form frm;
             switch (FormType)
             {
-                case DocTypes.BuyFactor: frm = new BuyAddForm(RowId, DocType); break;
-                case DocTypes.SellFactor: frm = new SellAddForm(RowId, DocType); break;
-                case DocTypes.ReturnFactor: frm = new ReturnAddForm(RowId, DocType); break;
-                case DocTypes.PreSellFactor: frm = new PreSellAddForm(RowId, DocType); break;
-                default: frm = new BackAddForm(RowId, DocType); break;
+                case DocTypes.BuyFactor: frm = new BuyAddForm(RowId, EncodedStrings.Get(unchecked(-620133225 + -178137946) ^ -798114453)); break;
+                case DocTypes.SellFactor: frm = new SellAddForm(RowId, mDS7yi9RToVOr8Jc7FRd.aCgUHH9RsMVZoANLVmUm.kgV9RaqNnpX(124195886 ^ 123859064)); break;
+                case DocTypes.ReturnFactor: frm = new ReturnAddForm(RowId, "SaveAs"); break;
+                case DocTypes.PreSellFactor: frm = new PreSellAddForm(RowId, Strings.Get(unchecked(747287780 + 1968798332) ^ -1578972362)); break;
+                default: frm = new BackAddForm(RowId, "می برم"); break;
             }
 
             if (frm.ShowDialog() == DialogResult.OK)

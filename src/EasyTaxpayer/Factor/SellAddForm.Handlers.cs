@@ -370,16 +370,16 @@ namespace EasyTaxpayer.Factor
                 OleDbDataReader reader = command.ExecuteReader();
                 reader.Read();
                 ProductCombo pc = ProductList[personComboBox.SelectedIndex];
-                // NowAmount is refreshed from StartAmount, not NowAmount, and the box shows that
-                // same value below.
-                pc.NowAmount = double.Parse(reader["StartAmount"].ToString());
+                // NowAmount is refreshed from the stored NowAmount, as the add handler reads it, and
+                // the box shows that same value below.
+                pc.NowAmount = double.Parse(reader["NowAmount"].ToString());
                 pc.Oour = double.Parse(reader["RebateRate"].ToString());
                 pc.FactoryPrice = double.Parse(reader["FactoryPrice"].ToString());
                 // pc is a copy of the list element because ProductCombo is a struct; without this
                 // write-back the list keeps its old NowAmount, Oour and FactoryPrice.
                 ProductList[personComboBox.SelectedIndex] = pc;
 
-                weightTextBox.Text = reader["StartAmount"].ToString();
+                weightTextBox.Text = reader["NowAmount"].ToString();
                 // Here the box shows Oour multiplied by the value in quantityTextBox, while the name
                 // handler shows Oour unscaled; a box that does not hold a number counts as 0.
                 firstValueTextBox.Text = (pc.Oour * Numeral.ToDouble(quantityTextBox.Text)).ToString();

@@ -148,10 +148,12 @@ namespace EasyTaxpayer.Factor
                 oleDbCommand.Parameters.AddWithValue("@PatternCode", num5);
                 oleDbCommand.Parameters.AddWithValue("@MalyatBarArzeshAfzoode", num6);
                 oleDbCommand.Parameters.AddWithValue("@AvarezeHazineh", num7);
+                oleDbCommand.Parameters.AddWithValue("@OnvaneForoosh", DBNull.Value);
                 oleDbCommand.ExecuteNonQuery();
-                // From here on pOrder holds the new OrderIndex. The item lines below use it as
-                // their FactorID, and a second save on the same form would take the update branch.
-                id = num;
+                // From here on pOrder holds the new row's ID. The item lines below use it as their
+                // FactorID, as an edit does, and a second save on the same form would take the
+                // update branch.
+                id = (int)DataAccess.getCommandString("SELECT MAX(ID) FROM Sell");
                 CreateStoreExit();
             }
             else

@@ -372,7 +372,7 @@ namespace EasyTaxpayer.OneControls
             Command.Parameters.AddWithValue("@date", date);
             Command.ExecuteNonQuery();
             new OleDbCommand("UPDATE CheckReceivable SET Paid=true", Configuration.Connection).ExecuteNonQuery();
-            OleDbCommand Command2 = new OleDbCommand("UPDATE قیمت محصولات SET تاریخ_اخرین_عملیات=@date", Configuration.Connection);
+            OleDbCommand Command2 = new OleDbCommand("UPDATE [قیمت محصولات] SET تاریخ_اخرین_عملیات=@date", Configuration.Connection);
             Command2.Parameters.AddWithValue("@date", date);
             Command2.ExecuteNonQuery();
             new OleDbCommand("UPDATE CheckPayable SET Paid=true", Configuration.Connection).ExecuteNonQuery();

@@ -865,6 +865,8 @@ namespace EasyTaxpayer.Printing
             Font[] fonts;
             StringBuilder html = new StringBuilder();
             html.Append(GetReportHeader(a4, out fonts, out mark));
+            // The header closes its own table, so the report's rows get one of their own.
+            html.Append("<table width=\"100%\">");
             int count = columns.Count;
             // The cell style is applied after the header's own style block, so the td rules here
             // come later in the page.
@@ -1086,8 +1088,7 @@ namespace EasyTaxpayer.Printing
                 html.Append("<br>");
             }
             html.Append(GetFooter(mark));
-            // This closes the table opened by GetReportHeader, so the two methods must stay
-            // paired.
+            // This closes the rows' table opened after GetReportHeader.
             html.Append("</td></tr></table>");
             return html.ToString();
         }

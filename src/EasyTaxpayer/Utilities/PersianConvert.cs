@@ -557,7 +557,7 @@ namespace EasyTaxpayer.Utilities
 
         /// <summary>
         /// Expects a string of ASCII digits only. It is left-padded to 15 digits and read as five
-        /// groups of three: trillions, billiards, millions, thousands and units. For example "2500"
+        /// groups of three: trillions, billions, millions, thousands and units. For example "2500"
         /// pads to 000000000002500 and gives "دو هزار و پانصد"-style output built from the group
         /// words. An empty string gives the zero word, while an all-zero string gives "". Input
         /// longer than 15 characters is not padded, and the Substring offsets assume exactly 15.
@@ -604,21 +604,21 @@ namespace EasyTaxpayer.Utilities
             {
                 result = result + ThreeDigitsToWords(c.Substring(0, 3)) + " تریلیون";
 
-                // The joining " و " is added here only if the billiard group is also non-zero.
-                // When that group is zero, the else branch below appends the billiard word
-                // directly after the trillion group.
+                // The joining " و " is added here only if the billion group is also non-zero.
+                // When that group is zero, the else branch below adds it if a later group is
+                // non-zero.
                 if (c.Substring(3, 12) != "000000000000" && c.Substring(3, 3) != "000")
                     result += " و ";
             }
 
             if (c.Substring(3, 3) != "000")
             {
-                result = result + ThreeDigitsToWords(c.Substring(3, 3)) + " بیلیارد";
+                result = result + ThreeDigitsToWords(c.Substring(3, 3)) + " میلیارد";
                 if (c.Substring(6, 9) != "000000000")
                     result += " و ";
             }
-            else if (c.Substring(0, 3) != "000")
-                result += " بیلیارد";
+            else if (c.Substring(0, 3) != "000" && c.Substring(6, 9) != "000000000")
+                result += " و ";
 
             if (c.Substring(6, 3) != "000")
             {

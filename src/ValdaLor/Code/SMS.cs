@@ -612,25 +612,25 @@ namespace ValdaLor.Code
                     switch (SMSDataTypes[key])
                     {
                         case SMSDataType.String:
-                            text = text.Replace("#" + SMSKeywords[key] + "#", reader[fileds[i]].ToString());
+                            text = text.Replace("{" + SMSKeywords[key] + "}", reader[fileds[i]].ToString());
                             break;
                         case SMSDataType.Number:
-                            text = text.Replace("#" + SMSKeywords[key] + "#", Utils.ToNumberString((double)reader[fileds[i]], false));
+                            text = text.Replace("{" + SMSKeywords[key] + "}", Utils.ToNumberString((double)reader[fileds[i]], false));
                             break;
                         case SMSDataType.Money:
-                            text = text.Replace("#" + SMSKeywords[key] + "#", Utils.ToNumberString((double)reader[fileds[i]], true));
+                            text = text.Replace("{" + SMSKeywords[key] + "}", Utils.ToNumberString((double)reader[fileds[i]], true));
                             break;
                         case SMSDataType.Date:
-                            text = text.Replace("#" + SMSKeywords[key] + "#", (((DateTime)reader[fileds[i]])).ToCalendarString());
+                            text = text.Replace("{" + SMSKeywords[key] + "}", (((DateTime)reader[fileds[i]])).ToCalendarString());
                             break;
                         case SMSDataType.Time:
-                            text = text.Replace("#" + SMSKeywords[key] + "#", Utils.MinutesToTime((int)reader[fileds[i]]));
+                            text = text.Replace("{" + SMSKeywords[key] + "}", Utils.MinutesToTime((int)reader[fileds[i]]));
                             break;
                     }
                 }
                 catch
                 {
-                    text = text.Replace("#" + SMSKeywords[key] + "#", "");
+                    text = text.Replace("{" + SMSKeywords[key] + "}", "");
                 }
             }
 

@@ -943,7 +943,7 @@ namespace ValdaLor.Code
                             // A missing or null status on the result item means the packet was
                             // accepted and carries a reference number. Any status value is treated
                             // as a rejection, and its message is returned.
-                            if (item["status"].Value<int?>() == null)
+                            if (item["status"]?.Value<int?>() == null)
                             {
                                 
                                 return new EnqueueModel()
@@ -1101,7 +1101,7 @@ namespace ValdaLor.Code
 
                                 // As in Enqueue, a null status means accepted. A non-null status
                                 // turns the item into a failure carrying the server message.
-                                int? responseStatus = item["status"].Value<int?>();
+                                int? responseStatus = item["status"]?.Value<int?>();
                                 if (responseStatus == null)
                                 {
                                     string referenceNumber = item["referenceNumber"].Value<string>();

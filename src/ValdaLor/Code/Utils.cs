@@ -356,7 +356,7 @@ namespace ValdaLor.Code
             }
             if (date1 != null && date2 != null)
             {
-                co = " AND " + field + " < @date2 AND " + field + ">= @date1";
+                co = " AND " + field + ">= @date1 AND " + field + " < @date2";
             }
             else if (date1 == null && date2 != null)
             {
@@ -392,11 +392,14 @@ namespace ValdaLor.Code
             string field2, DateTime? date3, DateTime? date4)
         {
             var co = "";
+            // The second marker is set aside while the first is replaced, since "@FIELD" is also
+            // the start of "@FIELD2".
+            query = query.Replace("@FIELD2", "@SECONDFIELD");
             // This overload does not add a day to date2 or date4, so the end bound leaves out the
             // given day unless the caller has already added one.
             if (date1 != null && date2 != null)
             {
-                co = " AND #date# < @date2 AND #date#>= @date1";
+                co = " AND #date#>= @date1 AND #date# < @date2";
 
             }
             else if (date1 == null && date2 != null)
@@ -416,19 +419,20 @@ namespace ValdaLor.Code
             }
             co = co.Replace("#date#", field);
             query = query.Replace("@FIELD", co);
+            query = query.Replace("@SECONDFIELD", "@FIELD2");
             co = "";
             if (date3 != null && date4 != null)
             {
-                co = " AND [TableFactor].[DateTask] < @date4 AND [TableFactor].[DateTask]>= @date3";
+                co = " AND #date#>= @date3 AND #date# < @date4";
 
             }
             else if (date3 == null && date4 != null)
             {
-                co = " AND [TableFactor].[DateTask] < @date4";
+                co = " AND #date# < @date4";
             }
             else if (date3 != null) //also date4 is null
             {
-                co = " AND [TableFactor].[DateTask] >= @date3";
+                co = " AND #date# >= @date3";
             }
             else
             {

@@ -347,7 +347,7 @@ namespace ValdaLor.SettingsUC
             this.invoiceFontButton.Name = "Button4";
             this.invoiceFontButton.Size = new Size(160, 23);
             this.invoiceFontButton.TabIndex = 9;
-            this.invoiceFontButton.Tag = "4";
+            this.invoiceFontButton.Tag = "3";
             this.invoiceFontButton.TextAlign = ContentAlignment.MiddleLeft;
             this.invoiceFontButton.UseVisualStyleBackColor = false;
             this.invoiceFontButton.Click += new EventHandler(this.FontButton_Click);
@@ -368,7 +368,7 @@ namespace ValdaLor.SettingsUC
             this.totalFontButton.Name = "Button5";
             this.totalFontButton.Size = new Size(160, 23);
             this.totalFontButton.TabIndex = 11;
-            this.totalFontButton.Tag = "0";
+            this.totalFontButton.Tag = "4";
             this.totalFontButton.TextAlign = ContentAlignment.MiddleLeft;
             this.totalFontButton.UseVisualStyleBackColor = false;
             this.totalFontButton.Click += new EventHandler(this.FontButton_Click);
@@ -382,7 +382,7 @@ namespace ValdaLor.SettingsUC
             this.nameFontButton.Name = "Button3";
             this.nameFontButton.Size = new Size(160, 23);
             this.nameFontButton.TabIndex = 7;
-            this.nameFontButton.Tag = "3";
+            this.nameFontButton.Tag = "2";
             this.nameFontButton.TextAlign = ContentAlignment.MiddleLeft;
             this.nameFontButton.UseVisualStyleBackColor = false;
             this.nameFontButton.Click += new EventHandler(this.FontButton_Click);
@@ -396,7 +396,7 @@ namespace ValdaLor.SettingsUC
             this.titleFontButton.Name = "Button2";
             this.titleFontButton.Size = new Size(160, 23);
             this.titleFontButton.TabIndex = 5;
-            this.titleFontButton.Tag = "2";
+            this.titleFontButton.Tag = "1";
             this.titleFontButton.TextAlign = ContentAlignment.MiddleLeft;
             this.titleFontButton.UseVisualStyleBackColor = false;
             this.titleFontButton.Click += new EventHandler(this.FontButton_Click);
@@ -410,7 +410,7 @@ namespace ValdaLor.SettingsUC
             this.numberFontButton.Name = "Button1";
             this.numberFontButton.Size = new Size(160, 23);
             this.numberFontButton.TabIndex = 3;
-            this.numberFontButton.Tag = "1";
+            this.numberFontButton.Tag = "0";
             this.numberFontButton.TextAlign = ContentAlignment.MiddleLeft;
             this.numberFontButton.UseVisualStyleBackColor = false;
             this.numberFontButton.Click += new EventHandler(this.FontButton_Click);
