@@ -54,6 +54,7 @@ public class LibraryTests
         Assert.Equal(nowruz, PersianConvert.ParsePersianDate(PersianConvert.ToPersianDateString(nowruz)));
         Assert.False(PersianConvert.IsValidPersianDate("1403/13/01"));
         Assert.Equal("یک فروردین هزار و چهارصد و سه", PersianConvert.ToPersianDateInWords(nowruz));
+        Assert.Equal("فروردین 1403", PersianConvert.FormatYearPeriod(14034));
     }
 
     [Fact]
@@ -61,6 +62,12 @@ public class LibraryTests
     {
         Assert.Equal("دو میلیارد و پانصد میلیون", PersianConvert.NumberToWords("2500000000"));
         Assert.Equal("دو تریلیون و پنج میلیون", PersianConvert.NumberToWords("2000005000000"));
+        // A negative money format keeps the fraction, which is read with its unit.
+        _ = TestApp.Main;
+        int format = Utils.DisplayData.FormatMoney;
+        Utils.DisplayData.FormatMoney = -2;
+        try { Assert.Equal("دوازده ممیز پنج دهم", PersianConvert.AmountToWords(12.5)); }
+        finally { Utils.DisplayData.FormatMoney = format; }
     }
 
     [Fact]
@@ -72,6 +79,12 @@ public class LibraryTests
         Assert.Equal((9f, System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic), (styled.Size, styled.Style));
         // A family name holding the letters "pt" keeps its size.
         Assert.Equal(12f, Printing.ReportHtml.ParseFont("Segoe Script;12pt").Size);
+        // Each cell style names the family as such and gives the size in points.
+        string family = "font-family: " + plain.FontFamily.Name + ";";
+        Assert.Contains(family, Printing.ReportHtml.GetCellStyle(plain));
+        Assert.Contains("font-size:10pt;", Printing.ReportHtml.GetCellStyle(plain));
+        Assert.Contains(family, Printing.ReportHtml.GetSizedCellStyle(plain, 0, 20, 20));
+        Assert.Contains(family, Printing.ReportHtml.GetSquareCellStyle(plain, 20));
     }
 
     [Fact]

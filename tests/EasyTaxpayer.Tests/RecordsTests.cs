@@ -253,14 +253,20 @@ public class RecordsTests : IDisposable
         TestApp.Click(main, "serviceMenuItem_Click");
         Products.ServiceListForm list = TestApp.Open<Products.ServiceListForm>();
         Products.ServiceAddForm form = ClickForDialog<Products.ServiceAddForm>(list, "AddButton_Click");
+        // The quick-add button adds the last penalty row to the list.
+        Framework.UnitAddForm unit = ClickForDialog<Framework.UnitAddForm>(form, "addPenaltyButton_Click");
+        TestApp.Ui(() => Field<TextBox>(unit, "txtName").Text = "ساعت");
+        ClickAndWaitClosed(unit, "btnOK_Click");
+        TestApp.Ui(() => Assert.Equal(2, Field<ComboBox>(form, "penaltyComboBox").Items.Count));
         TestApp.Ui(() =>
         {
+            Field<CheckBox>(form, "lateFeeCheckBox").Checked = true;
             Field<TextBox>(form, "serviceNameTextBox").Text = "نصب";
             Field<TextBox>(form, "invoiceAmountTextBox").Text = "1000";
             Field<TextBox>(form, "vatAmountTextBox").Text = "90";
             Field<TextBox>(form, "quantityTextBox").Text = "9";
             Field<TextBox>(form, "delayRateTextBox").Text = "1";
-            Field<TextBox>(form, "lateFeeAmountTextBox").Text = "1";
+            Field<TextBox>(form, "lateFeeAmountTextBox").Text = "1.5";
         });
         ClickAndWaitClosed(form, "saveButton_Click");
 
@@ -274,6 +280,11 @@ public class RecordsTests : IDisposable
             DataAccess.Connection.Close();
             return count;
         }));
+        // Opened again, a fee with a fraction is shown.
+        int id = Convert.ToInt32(Scalar("SELECT Id FROM fendenix_hizmetler_tablosu WHERE hizmet_adi = 'نصب'"));
+        Products.ServiceAddForm edit = TestApp.Ui(() => new Products.ServiceAddForm(id));
+        TestApp.Click(edit, "ServiceAddForm_Load");
+        TestApp.Ui(() => Assert.True(Field<CheckBox>(edit, "lateFeeCheckBox").Checked));
     }
 
     [Fact]

@@ -206,7 +206,7 @@ namespace EasyTaxpayer.OneControls
         /// </summary>
         public static void RevokeFactorPermissions()
         {
-            Configuration.ChangePermission("uSlMsAwrZwn2WbjOaDW");
+            Configuration.ChangePermission("aSLMsAwrZwn2WbjOaDW");
             Configuration.ChangePermission("5rBVoZ6S4IQplSoer9v");
             Configuration.ChangePermission("f21Tl5Qeo9olYQuxQMh");
             Configuration.ChangePermission("OhJOm8OpnYUu0D5e6MH");

@@ -76,9 +76,9 @@ namespace EasyTaxpayer.Printing
             Font font)
         {
             string res =
-                "td {white-space: nowrap;font-size: " + 
+                "td {white-space: nowrap;font-family: " + 
                 font.FontFamily.Name +
-                "; text-align: center; font-size:" + font.Size.ToString() + ";";
+                "; text-align: center; font-size:" + font.Size.ToString() + "pt;";
             if (font.Bold)
             {
                 res += "font-weight: bold;";
@@ -96,7 +96,7 @@ namespace EasyTaxpayer.Printing
             int height,
             int lineHeight)
         {
-            string res = "td {white-space: normal; font-size: " + font.FontFamily.Name;
+            string res = "td {white-space: normal; font-family: " + font.FontFamily.Name;
             res += "; text-align: center; font-size:" + font.Size.ToString() + "pt;";
             if (font.Bold)
             {
@@ -124,7 +124,7 @@ namespace EasyTaxpayer.Printing
             Font font,
             int size)
         {
-            string res = "td {white-space: normal; font-size: " + font.FontFamily.Name;
+            string res = "td {white-space: normal; font-family: " + font.FontFamily.Name;
             res += "; text-align: center; font-size:" + font.Size.ToString() + "pt;";
             res += "width:" + size.ToString() + "px;";
             res += "height:" + size.ToString() + "px;";

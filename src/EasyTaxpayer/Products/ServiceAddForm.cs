@@ -205,7 +205,7 @@ public class ServiceAddForm : LocalForm
 			penaltyComboBox.Text = penalties.Find((PenaltyItem x) => x.Id == penaltyId).Description;
 			// A late fee counts as present only when the stored amount is non-empty and above
 			// zero. Otherwise the checkbox stays unchecked.
-			if (oleDbDataReader["Gecikme_cezasi_tutari"].ToString() != "" && int.Parse(oleDbDataReader["Gecikme_cezasi_tutari"].ToString()) > 0)
+			if (oleDbDataReader["Gecikme_cezasi_tutari"].ToString() != "" && double.Parse(oleDbDataReader["Gecikme_cezasi_tutari"].ToString()) > 0)
 			{
 				lateFeeCheckBox.Checked = true;
 				delayRateTextBox.Text = oleDbDataReader["Gecikme_orani"].ToString();
@@ -577,7 +577,7 @@ public class ServiceAddForm : LocalForm
 		Utils.OpenConnection();
 		// Takes the row with the highest Id as the penalty just added by UnitAddForm. It is
 		// appended to both penalties and the combo so their indexes stay aligned.
-		OleDbCommand oleDbCommand = new OleDbCommand("SELECT MAX(Id) FROM fendenix_hizmet_ceza_orani_tablosu", Database.Connection);
+		OleDbCommand oleDbCommand = new OleDbCommand("SELECT Id, kisa_aciklamasi FROM fendenix_hizmet_ceza_orani_tablosu WHERE Id = (SELECT MAX(Id) FROM fendenix_hizmet_ceza_orani_tablosu)", Database.Connection);
 		OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
 		oleDbDataReader.Read();
 		PenaltyItem item = default(PenaltyItem);

@@ -190,7 +190,7 @@ namespace EasyTaxpayer.Utilities
             }
             else if (c == "4")
             {
-                d = "بهمن";
+                d = "فروردین";
             }
             return d;
         }
@@ -646,14 +646,15 @@ namespace EasyTaxpayer.Utilities
         }
 
         /// <summary>
-        /// The amount is rounded to a whole number first, and a negative amount is made positive
-        /// with the negative prefix added. FormatMoney sets the precision. When it is 0 or more,
-        /// the value is rounded to a multiple of 10^FormatMoney; for example 1234 with 2 gives
+        /// A negative amount is made positive with the negative prefix added. FormatMoney sets the
+        /// precision. When it is 0 or more, the amount is rounded to a whole number first, and
+        /// then to a multiple of 10^FormatMoney; for example 1234 with 2 gives
         /// 1200.
         /// </summary>
         public static string AmountToWords(double h)
         {
-            h = (long)Math.Round(h);
+            if (ValdaLor.Code.Utils.DisplayData.FormatMoney >= 0)
+                h = (long)Math.Round(h);
             long o;
             string c = "";
 
